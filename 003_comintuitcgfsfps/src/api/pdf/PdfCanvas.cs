@@ -1,0 +1,75 @@
+using com.intuit.cg.fs.fps.api.pdf;
+using com.intuit.cg.fs.fps.util;
+using java.awt;
+namespace com.intuit.cg.fs.fps.api.pdf
+{
+	/// <summary>
+	/// Graphics state changes persist until restored, so every save needs a matching restore.
+	/// </summary>
+	public interface PdfCanvas : java.lang.AutoCloseable
+	{
+		void saveState();
+		void restoreState();
+		/// <summary>
+		/// Overloads differ only in the optional third argument, an optional value or a colour
+		/// string.
+		/// </summary>
+		void applyFont(com.intuit.cg.fs.fps.api.pdf.PdfFont pf, float f, java.util.Optional o);
+		float getEffectiveTextWidth(string str);
+		/// <summary>
+		/// The width argument lets the caller pass an already measured width, so it need not be
+		/// measured again.
+		/// </summary>
+		void drawText(com.intuit.cg.fs.fps.api.pdf.PdfRegion region, string text, com.intuit.cg.fs.fps.util.PdfJustification justification, float textWidth);
+		void drawText(float f1, float f2, string str);
+		void applyHorizontalScaling(float f);
+		void drawText(com.intuit.cg.fs.fps.api.pdf.PdfRegion region, string text, com.intuit.cg.fs.fps.util.PdfJustification justification);
+		/// <summary>
+		/// Saves state only when the region carries a transform; pair it with the matching restore
+		/// for the same region.
+		/// </summary>
+		void saveStateIfTransformed(com.intuit.cg.fs.fps.api.pdf.PdfRegion region);
+		void restoreStateIfTransformed(com.intuit.cg.fs.fps.api.pdf.PdfRegion region);
+		void applyWatermarkState(float f);
+		void translateToPoint(com.intuit.cg.fs.fps.util.PdfPoint pp);
+		void applyTransform(com.intuit.cg.fs.fps.api.pdf.PdfRegion pr);
+		void applyFont(com.intuit.cg.fs.fps.api.pdf.PdfFont pf, float f);
+		void applyFont(com.intuit.cg.fs.fps.api.pdf.PdfFont font, float size, string color);
+		/// <summary>
+		/// The consumer draws while the clip is active.
+		/// </summary>
+		void clipTo(com.intuit.cg.fs.fps.api.pdf.PdfRegion pr, java.util.function.Consumer c);
+		void setColorFill(string str);
+		/// <summary>
+		/// Fill and stroke paint the path built by addRectangle with the current colours.
+		/// </summary>
+		void fill();
+		void setColorStroke(string str);
+		void stroke();
+		void addRectangle(float f1, float f2, float f3, float f4);
+		void drawLine(float f1, float f2, float f3, float f4, float f5);
+		void drawRectangle(com.intuit.cg.fs.fps.api.pdf.PdfRegion pr, float f);
+		void drawRectangleAndFill(com.intuit.cg.fs.fps.api.pdf.PdfRegion pr, float f);
+		void drawRoundedRectangleAndFill(com.intuit.cg.fs.fps.api.pdf.PdfRegion pr, float f1, float f2);
+		void drawdEllipseAndFill(com.intuit.cg.fs.fps.api.pdf.PdfRegion pr, float f);
+		void drawImage(com.intuit.cg.fs.fps.api.pdf.PdfRegion pr, byte[] barr);
+		void drawImage(com.intuit.cg.fs.fps.api.pdf.PdfRegion pr, java.awt.Image i);
+		void drawX(com.intuit.cg.fs.fps.api.pdf.PdfRegion pr, float f);
+		void drawScaledText(com.intuit.cg.fs.fps.api.pdf.PdfRegion region, string text, com.intuit.cg.fs.fps.util.PdfJustification justification, float scale);
+		void drawScaledText(float xPosition, float yPosition, string text, float scale);
+		/// <summary>
+		/// Returns the scale needed for the text to fit the region's width, for use with
+		/// drawScaledText.
+		/// </summary>
+		float scaleToFit(com.intuit.cg.fs.fps.api.pdf.PdfRegion pr, string str);
+		/// <summary>
+		/// Returns the text shortened to fit, with the justification deciding which end is dropped.
+		/// </summary>
+		string trimToFit(com.intuit.cg.fs.fps.api.pdf.PdfRegion pr, string str, com.intuit.cg.fs.fps.util.PdfJustification pj);
+		void drawTemplate(com.intuit.cg.fs.fps.api.pdf.PdfTemplate pt, float f1, float f2);
+		/// <summary>
+		/// Redeclared so close hides the inherited AutoCloseable member.
+		/// </summary>
+		new void close();
+	}
+}

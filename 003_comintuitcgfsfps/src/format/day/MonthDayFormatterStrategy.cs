@@ -1,0 +1,27 @@
+using System;
+
+namespace com.intuit.cg.fs.fps.format.day
+{
+	/// <summary>
+	/// Joins the month part, then the delimiter, then the day part into one string.
+	/// </summary>
+	internal sealed class MonthDayFormatterStrategy : DayFormatterStrategy
+	{
+		internal MonthDayFormatterStrategy() {
+		}
+		public global::System.String format(global::com.intuit.cg.fs.fps.format.day.DayBlockStrategy b, global::com.intuit.cg.fs.fps.format.DelimiterBlock c) {
+			global::java.lang.StringBuilder stringBuilder = new global::java.lang.StringBuilder();
+			stringBuilder.append(b.getMonth().getContent());
+			stringBuilder.append(c.toString());
+			stringBuilder.append(b.getDay().getContent());
+			global::System.String s = stringBuilder.toString();
+			global::System.String replacestring = global::com.intuit.cg.fs.fps.format.Delimiter.bnq.getValue();
+			global::java.lang.CharSequence cf = global::java.lang.CharSequence.Cast(replacestring);
+			global::java.lang.CharSequence replacechar = global::java.lang.CharSequence.Cast(" ");
+			// Every occurrence of Delimiter.bnq's value in the joined text, including any inside
+			// the parts, becomes a single space.
+			global::System.String s7 = global::java.lang.String.instancehelper_replace(s, cf, replacechar);
+			return s7;
+		}
+	}
+}

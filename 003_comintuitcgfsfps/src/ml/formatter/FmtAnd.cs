@@ -1,0 +1,85 @@
+using System;
+using System.Text;
+using java.lang;
+using StringBuilder = System.Text.StringBuilder;
+using Boolean = java.lang.Boolean;
+using com.intuit.cg.fs.fps.context;
+using com.intuit.cg.fs.fps.context.view;
+using com.intuit.cg.fs.fps.ml.common;
+using com.intuit.cg.fs.fps.ml.xml;
+using com.intuit.cg.fs.fps.util;
+
+namespace com.intuit.cg.fs.fps.ml.formatter
+{
+	using Container_Java = com.intuit.cg.fs.fps.util.Container;
+
+    /// <summary>
+    /// Boolean group whose result is the three-valued AND of its expressions, folded left to right.
+    /// </summary>
+    public sealed class FmtAnd : FmtBooleanGroup
+    {
+    	public new class Builder : BooleanGroupBuilder<FmtAnd, Builder>
+				{
+				    protected internal Builder(FmtAnd product)
+            : base(product)
+				    {}
+				}
+				
+		public const string TAG = "and";
+		
+		public static new Builder builder()
+        {
+            return new Builder(new FmtAnd());
+        }
+        
+				public static FmtAnd create(params FmtBoolean[] expressions)
+				{
+						Builder b = builder();
+						foreach(FmtBoolean expression in expressions)
+						{
+						    b.expression(expression);
+						}
+						return b.build();
+				}
+        
+        FmtAnd()
+			: base(TAG)
+			{}
+			
+			/// <summary>
+			/// Null results only when both sides are null, so one null with one true gives false.
+			/// </summary>
+			private static FmtBooleanResult and(Boolean b, Boolean c)
+        {
+            if(Boolean.TRUE.equals(b) && Boolean.TRUE.equals(c))
+            {
+                return FmtBooleanResult.BOOLEAN_TRUE;
+            }
+            else if(b == null && c == null)
+            {
+                return FmtBooleanResult.BOOLEAN_NULL;
+            }
+            else
+            {
+                return FmtBooleanResult.BOOLEAN_FALSE;
+            }
+        }
+        
+        public override FmtResult evaluate(string input, InputContext inCtx, OutputContext outCtx)
+				{
+				    // Requires at least one expression, since element 0 is read without a size
+				    // check.
+				    FmtResult intermediate = ((FmtExpression)expressions.get(0)).evaluate(input, inCtx, outCtx);
+				    for(int i = 1; i < expressions.size(); i++)
+				    {
+				        // Copies intermediate so the lambda captures this step's value, not the
+				        // variable reassigned later.
+				        FmtResult tmp = intermediate;
+				        FmtResult next = ((FmtExpression)expressions.get(i)).evaluate(input, inCtx, outCtx);
+				        // Every expression is evaluated, with no short circuit on false.
+				        intermediate = next.flatMapAsBoolean(n => tmp.flatMapAsBoolean(t => and((Boolean)t, (Boolean)n)));
+				    }
+				    return intermediate;
+				}
+    }
+}

@@ -1,0 +1,463 @@
+using com.intuit.cg.fs.fps.ml.xml;
+namespace com.intuit.cg.fs.fps.ml.printjob
+{
+	[global::IKVM.Attributes.ImplementsAttribute(new string[] { "com.intuit.cg.fs.fps.ml.xml.XmlElement" })]
+	public sealed partial class PjmlRoot : com.intuit.cg.fs.fps.ml.common.DefaultContent, com.intuit.cg.fs.fps.ml.xml.XmlElement, com.intuit.cg.fs.fps.ml.common.Content
+	{
+		[global::IKVM.Attributes.SignatureAttribute("Lcom/intuit/cg/fs/fps/ml/common/DefaultContent$DefaultBuilder<Lcom/intuit/cg/fs/fps/ml/printj" +
+			"ob/PjmlRoot;Lcom/intuit/cg/fs/fps/ml/printjob/PjmlRoot$Builder;>;")]
+		public partial class Builder : com.intuit.cg.fs.fps.ml.common.DefaultContent.DefaultBuilder
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			[global::IKVM.Attributes.LineNumberTableAttribute(608)]
+			public global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder generateRequirePOR(bool value)
+			{
+				// Instead of writing the field directly, the setter hands the job a deferred
+				// action through the base builder's with, and returns this builder so calls can be
+				// chained.
+				return (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder)(object)@with((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.fnt(value));
+			}
+			
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			[global::IKVM.Attributes.LineNumberTableAttribute(591)]
+			public global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder generateCompliance(global::com.intuit.cg.fs.fps.ml.printlist.PlmlCompliance value)
+			{
+				// A null level is passed on to the deferred action unchanged. The action wraps it
+				// with ofNullable, so null clears the option.
+				return (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder)(object)@with((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.fnm(value));
+			}
+			
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			[global::IKVM.Attributes.LineNumberTableAttribute(546)]
+			private static void lac(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			{
+				// The text is parsed by the shared content parser. Whatever that parser returns,
+				// including an empty result, is stored as it is, so parsing can leave the option
+				// unset.
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyx(root, com.intuit.cg.fs.fps.ml.common.ContentBuilder.parseBoolean(value));
+			}
+			
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			[global::IKVM.Attributes.LineNumberTableAttribute(547)]
+			private static void lad(bool value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			{
+				// The primitive overload always stores a present value, so false is kept as a set
+				// option and is copied by copyAttributes.
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyx(root, global::java.util.Optional.of((object)global::java.lang.Boolean.valueOf(value)));
+			}
+			
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			[global::IKVM.Attributes.LineNumberTableAttribute(549)]
+			private static void lae(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			{
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyw(root, com.intuit.cg.fs.fps.ml.common.ContentBuilder.parseBoolean(value));
+			}
+			
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			[global::IKVM.Attributes.LineNumberTableAttribute(550)]
+			private static void laf(bool value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			{
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyw(root, global::java.util.Optional.of((object)global::java.lang.Boolean.valueOf(value)));
+			}
+			
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			[global::IKVM.Attributes.LineNumberTableAttribute(552)]
+			private static void lag(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			{
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyv(root, com.intuit.cg.fs.fps.ml.common.ContentBuilder.parseBoolean(value));
+			}
+			
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			[global::IKVM.Attributes.LineNumberTableAttribute(553)]
+			private static void lah(bool value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			{
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyv(root, global::java.util.Optional.of((object)global::java.lang.Boolean.valueOf(value)));
+			}
+			
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			[global::IKVM.Attributes.LineNumberTableAttribute(555)]
+			private static void lai(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			{
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyu(root, com.intuit.cg.fs.fps.ml.common.ContentBuilder.parseBoolean(value));
+			}
+			
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			[global::IKVM.Attributes.LineNumberTableAttribute(556)]
+			private static void laj(bool value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			{
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyu(root, global::java.util.Optional.of((object)global::java.lang.Boolean.valueOf(value)));
+			}
+			
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			[global::IKVM.Attributes.LineNumberTableAttribute(558)]
+			private static void lak(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			{
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyt(root, com.intuit.cg.fs.fps.ml.common.ContentBuilder.parseBoolean(value));
+			}
+			
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			[global::IKVM.Attributes.LineNumberTableAttribute(559)]
+			private static void lal(bool value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			{
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyt(root, global::java.util.Optional.of((object)global::java.lang.Boolean.valueOf(value)));
+			}
+			
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			[global::IKVM.Attributes.LineNumberTableAttribute(561)]
+			private static void lam(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			{
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kys(root, com.intuit.cg.fs.fps.ml.common.ContentBuilder.parseBoolean(value));
+			}
+			
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			[global::IKVM.Attributes.LineNumberTableAttribute(562)]
+			private static void lan(bool value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			{
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kys(root, global::java.util.Optional.of((object)global::java.lang.Boolean.valueOf(value)));
+			}
+			
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			[global::IKVM.Attributes.LineNumberTableAttribute(564)]
+			private static void lao(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			{
+				// The offset text is parsed as a float by the shared parser. Unparseable text is
+				// handled by that parser, not here.
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyr(root, com.intuit.cg.fs.fps.ml.common.ContentBuilder.parseFloat(value));
+			}
+			
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			[global::IKVM.Attributes.LineNumberTableAttribute(565)]
+			private static void lap(float value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			{
+				// A float offset is always stored as present, including zero. A zero offset is
+				// still copied by copyAttributes.
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyr(root, global::java.util.Optional.of((object)global::java.lang.Float.valueOf(value)));
+			}
+			
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			[global::IKVM.Attributes.LineNumberTableAttribute(567)]
+			private static void laq(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			{
+				// Same float parsing as the other offset.
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyq(root, com.intuit.cg.fs.fps.ml.common.ContentBuilder.parseFloat(value));
+			}
+			
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			[global::IKVM.Attributes.LineNumberTableAttribute(568)]
+			private static void lar(float value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			{
+				// A zero value is stored as set, the same as the other offset.
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyq(root, global::java.util.Optional.of((object)global::java.lang.Float.valueOf(value)));
+			}
+			
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			[global::IKVM.Attributes.LineNumberTableAttribute(570)]
+			private static void las(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			{
+				// Text values are wrapped with ofNullable, so passing null clears the option
+				// instead of throwing.
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyp(root, global::java.util.Optional.ofNullable((object)value));
+			}
+			
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			[global::IKVM.Attributes.LineNumberTableAttribute(572)]
+			private static void lat(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			{
+				// The text is parsed only when it is present. A null value leaves the option empty
+				// instead of failing, because the mapping step is skipped for an empty Optional.
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyo(root, global::java.util.Optional.ofNullable((object)value).map((global::java.util.function.Function)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.fnn()));
+			}
+			
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			[global::IKVM.Attributes.LineNumberTableAttribute(573)]
+			private static void lau(global::java.lang.Boolean value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			{
+				// A null Boolean leaves the option empty. This differs from the primitive bool
+				// setters, which always store a value.
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyo(root, global::java.util.Optional.ofNullable((object)value));
+			}
+			
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			[global::IKVM.Attributes.LineNumberTableAttribute(575)]
+			private static void lav(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			{
+				// Same null handling as the text setter above: text is mapped only when it is
+				// present.
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyn(root, global::java.util.Optional.ofNullable((object)value).map((global::java.util.function.Function)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.fnn()));
+			}
+			
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			[global::IKVM.Attributes.LineNumberTableAttribute(576)]
+			private static void law(global::java.lang.Boolean value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			{
+				// A null Boolean here also leaves the option empty instead of storing false.
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyn(root, global::java.util.Optional.ofNullable((object)value));
+			}
+			
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			[global::IKVM.Attributes.LineNumberTableAttribute(578)]
+			private static void lax(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			{
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kym(root, global::java.util.Optional.ofNullable((object)value));
+			}
+			
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			[global::IKVM.Attributes.LineNumberTableAttribute(579)]
+			private static void lay(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			{
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyl(root, global::java.util.Optional.ofNullable((object)value));
+			}
+			
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			[global::IKVM.Attributes.LineNumberTableAttribute(580)]
+			private static void laz(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			{
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyk(root, global::java.util.Optional.ofNullable((object)value));
+			}
+			
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			[global::IKVM.Attributes.LineNumberTableAttribute(581)]
+			private static void lba(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			{
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyj(root, global::java.util.Optional.ofNullable((object)value));
+			}
+			
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			[global::IKVM.Attributes.LineNumberTableAttribute(582)]
+			private static void lbb(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			{
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyi(root, global::java.util.Optional.ofNullable((object)value));
+			}
+			
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			[global::IKVM.Attributes.LineNumberTableAttribute(583)]
+			private static void lbc(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			{
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyh(root, global::java.util.Optional.ofNullable((object)value));
+			}
+			
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			[global::IKVM.Attributes.LineNumberTableAttribute(584)]
+			private static void lbd(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			{
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyg(root, global::java.util.Optional.ofNullable((object)value));
+			}
+			
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			[global::IKVM.Attributes.LineNumberTableAttribute(586)]
+			private static void lbe(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			{
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyf(root, global::java.util.Optional.ofNullable((object)value));
+			}
+			
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			[global::IKVM.Attributes.LineNumberTableAttribute(588)]
+			private static void lbf(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			{
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kye(root, global::java.util.Optional.ofNullable((object)value));
+			}
+			
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			[global::IKVM.Attributes.LineNumberTableAttribute(590)]
+			private static void lbg(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			{
+				// Compliance text goes through the compliance type's own fromString. Its result is
+				// stored as it is, so whatever that method returns for unknown text becomes the
+				// stored value.
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyd(root, global::com.intuit.cg.fs.fps.ml.printlist.PlmlCompliance.fromString(value));
+			}
+			
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			[global::IKVM.Attributes.LineNumberTableAttribute(591)]
+			private static void lbh(global::com.intuit.cg.fs.fps.ml.printlist.PlmlCompliance value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			{
+				// A null compliance level leaves the option empty.
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyd(root, global::java.util.Optional.ofNullable((object)value));
+			}
+			
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			[global::IKVM.Attributes.LineNumberTableAttribute(600)]
+			private static void lbi(global::java.lang.Boolean value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			{
+				// A null Boolean leaves this option empty.
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyc(root, global::java.util.Optional.ofNullable((object)value));
+			}
+			
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			[global::IKVM.Attributes.LineNumberTableAttribute(602)]
+			private static void lbj(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			{
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyb(root, global::java.util.Optional.ofNullable((object)value));
+			}
+			
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			[global::IKVM.Attributes.LineNumberTableAttribute(604)]
+			private static void lbk(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			{
+				// The text is parsed as a boolean by the shared parser, and the parser's result is
+				// stored as it is.
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kya(root, com.intuit.cg.fs.fps.ml.common.ContentBuilder.parseBoolean(value));
+			}
+			
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			[global::IKVM.Attributes.LineNumberTableAttribute(605)]
+			private static void lbl(bool value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			{
+				// Always stores a present value, so false still counts as set.
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kya(root, global::java.util.Optional.of((object)global::java.lang.Boolean.valueOf(value)));
+			}
+			
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			[global::IKVM.Attributes.LineNumberTableAttribute(607)]
+			private static void lbm(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			{
+				// The text is parsed by the shared boolean parser before it is stored.
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kxz(root, com.intuit.cg.fs.fps.ml.common.ContentBuilder.parseBoolean(value));
+			}
+			
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			[global::IKVM.Attributes.LineNumberTableAttribute(608)]
+			private static void lbn(bool value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			{
+				// Always stores a present value. This is the action behind generateRequirePOR.
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kxz(root, global::java.util.Optional.of((object)global::java.lang.Boolean.valueOf(value)));
+			}
+			
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			[global::IKVM.Attributes.LineNumberTableAttribute(610)]
+			private static void lbo(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			{
+				// The text is parsed by the shared boolean parser before it is stored.
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kxy(root, com.intuit.cg.fs.fps.ml.common.ContentBuilder.parseBoolean(value));
+			}
+			
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			[global::IKVM.Attributes.LineNumberTableAttribute(611)]
+			private static void lbp(bool value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			{
+				// Always stores a present value, including false.
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kxy(root, global::java.util.Optional.of((object)global::java.lang.Boolean.valueOf(value)));
+			}
+			
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			[global::IKVM.Attributes.LineNumberTableAttribute(613)]
+			private static void lbq(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			{
+				// A null string clears this option.
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kxx(root, global::java.util.Optional.ofNullable((object)value));
+			}
+			
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			[global::IKVM.Attributes.LineNumberTableAttribute(615)]
+			private static void lbr(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			{
+				// A null string clears this option.
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kxw(root, global::java.util.Optional.ofNullable((object)value));
+			}
+			
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			[global::IKVM.Attributes.LineNumberTableAttribute(646)]
+			private static void lbs(global::com.intuit.cg.fs.fps.ml.formatter.FmtSwitch.Case value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			{
+				// Adding to a case collection yields a collection that is stored back into the
+				// job. The add call is not relied on to change the stored list in place.
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kxu(root, com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kxt(root).@add(value));
+			}
+			
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			[global::IKVM.Attributes.LineNumberTableAttribute(649)]
+			private static void lbt(global::com.intuit.cg.fs.fps.ml.printlist.PlmlRoot value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			{
+				// A null print list leaves the option empty.
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kxv(root, global::java.util.Optional.ofNullable((object)value));
+			}
+			
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			[global::IKVM.Attributes.LineNumberTableAttribute(652)]
+			private static void lbu(global::com.intuit.cg.fs.fps.ml.xml.XmlElement value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			{
+				// The element list follows the same add-and-store-back pattern as the case list
+				// above.
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kxs(root, com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kxr(root).@add(value));
+			}
+			
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			[global::IKVM.Attributes.LineNumberTableAttribute(654)]
+			private static void lbv(global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			{
+				// Resets the element list to a new empty list. Elements added before this call are
+				// dropped from the job.
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kxs(root, global::com.intuit.cg.fs.fps.util.Containers.list());
+			}
+			
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			[global::IKVM.Attributes.LineNumberTableAttribute(659)]
+			private static void lbw(global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			{
+				// Stores a read-only form of the case list. After this runs, cases are meant to be
+				// set only by replacing the list, not by adding to it.
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kxu(root, com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kxt(root).immutable());
+			}
+			
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			[global::IKVM.Attributes.LineNumberTableAttribute(660)]
+			private static void lbx(global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			{
+				// Stores a read-only form of the element list, the same way as the case list.
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kxs(root, com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kxr(root).immutable());
+			}
+			
+			/// <summary>
+			/// Copies each option the source job has set into this builder, one getter at a time.
+			/// An option the source leaves empty is skipped, so whatever this builder already holds
+			/// for it stays as it was. Each copy goes through a separate helper object that wraps
+			/// this builder.
+			/// </summary>
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			[global::IKVM.Attributes.LineNumberTableAttribute(    new byte[] {    161, 89, 118, 118, 118, 150, 118, 118, 118, 150, 118, 118, 150, 118, 118, 118, 118, 118,     118, 150, 118, 118, 118, 118, 118, 118, 118, 150, 118, 150 })]
+			public virtual global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder copyAttributes(global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot source)
+			{
+				// The copy runs in the order the options are listed on the job. Because each
+				// option lands in its own slot, changing this order changes only the order in
+				// which the helpers run, not the values that end up set.
+				source.getPrintSmartWorksheets().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.flq(this));
+				source.getPrintAnnotations().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.flr(this));
+				source.getPrintItemizations().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.fls(this));
+				source.getMaskPII().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.flt(this));
+				source.getPrintAllPages().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.flu(this));
+				source.getPrintDataOnly().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.flv(this));
+				source.getHorizontalOffset().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.flw(this));
+				source.getVerticalOffset().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.flx(this));
+				// The encryption password is copied as well, so a job built from an existing one
+				// is protected with the same password unless it is overwritten later.
+				source.getEncryptionPassword().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.fjx(this));
+				source.getCollectSignatures().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.fly(this));
+				source.getSkipFillSignatures().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.flz(this));
+				source.getPreviewWatermark().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.fkd(this));
+				source.getNonFinalWatermark().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.fkf(this));
+				source.getNoFileWatermark().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.fkh(this));
+				source.getNoMailWatermark().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.fkj(this));
+				source.getEFileOnlyWatermark().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.fkl(this));
+				source.getMaskPIIWatermark().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.fkn(this));
+				source.getCustomClientWatermark().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.fkp(this));
+				source.getGenerateAttachments().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.fma(this));
+				source.getGenerateApplicationPrintList().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.fmb(this));
+				source.getGenerateRequireActive().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.fmc(this));
+				source.getGenerateRequirePOR().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.fmd(this));
+				// The compliance level is copied as the parsed value the source already holds. It
+				// is not parsed again from text.
+				source.getGenerateCompliance().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.fme(this));
+				source.getGenerateRequireFilterForms().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.fld(this));
+				source.getGenerateFormsetIds().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.flf(this));
+				source.getGenerateSpecial().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.flh(this));
+				// The filter paths are copied in the same way as the scalar options, with one call
+				// made only when the source has them set.
+				source.getFilterPaths().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.flj(this));
+				// The font colour is copied last. Nothing after it depends on it.
+				source.getFontColor().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.fkr(this));
+				// The same builder is returned so that calls can be chained after the copy.
+				return this;
+			}
+		}
+	}
+}

@@ -1,0 +1,1176 @@
+#pragma warning disable 109
+
+using System;
+
+namespace com.intuit.cg.fs.fps.ml.printjob
+{
+    [global::IKVM.Attributes.ImplementsAttribute(new string[]
+	{
+		"com.intuit.cg.fs.fps.ml.xml.XmlElement"})]
+    public sealed partial class PjmlRoot : com.intuit.cg.fs.fps.ml.common.DefaultContent, com.intuit.cg.fs.fps.ml.xml.XmlElement, com.intuit.cg.fs.fps.ml.common.Content
+    {
+        [global::IKVM.Attributes.SignatureAttribute("Lcom/intuit/cg/fs/fps/ml/common/DefaultContent$DefaultBuilder<Lcom/intuit/cg/fs/fps/ml/pri" +
+    "ntjob/PjmlRoot;Lcom/intuit/cg/fs/fps/ml/printjob/PjmlRoot$Builder;>;")]
+        public partial class Builder : com.intuit.cg.fs.fps.ml.common.DefaultContent.DefaultBuilder
+        {
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            internal sealed partial class fne : java.util.function.Consumer
+            {
+                [global::System.Runtime.CompilerServices.SpecialName()]
+                public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+                {
+                    // Consumer.andThen returns a consumer that runs this one and then after on the
+                    // same item; a null after throws NullPointerException here, not later, and if
+                    // this one throws, after is skipped.
+                    return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+                }
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            internal sealed partial class fnf : java.util.function.Consumer
+            {
+                private readonly string value;
+                internal fnf(string value)
+                {
+                    this.value = value;
+                }
+
+                public void accept(object item)
+                {
+                    // The cast runs before lba is called, so an item that is not a PjmlRoot throws
+                    // InvalidCastException and lba never runs; a null item passes the cast
+                    // unchanged.
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lba(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                }
+
+                [global::System.Runtime.CompilerServices.SpecialName()]
+                public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+                {
+                    return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+                }
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            internal sealed partial class fng : java.util.function.Consumer
+            {
+                private readonly string value;
+                internal fng(string value)
+                {
+                    this.value = value;
+                }
+
+                public void accept(object item)
+                {
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbb(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                }
+
+                [global::System.Runtime.CompilerServices.SpecialName()]
+                public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+                {
+                    return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+                }
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            internal sealed partial class fnh : java.util.function.Consumer
+            {
+                private readonly string value;
+                internal fnh(string value)
+                {
+                    this.value = value;
+                }
+
+                public void accept(object item)
+                {
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbc(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                }
+
+                [global::System.Runtime.CompilerServices.SpecialName()]
+                public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+                {
+                    return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+                }
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            internal sealed partial class fni : java.util.function.Consumer
+            {
+                private readonly string value;
+                internal fni(string value)
+                {
+                    this.value = value;
+                }
+
+                public void accept(object item)
+                {
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbd(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                }
+
+                [global::System.Runtime.CompilerServices.SpecialName()]
+                public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+                {
+                    return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+                }
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            internal sealed partial class fnj : java.util.function.Consumer
+            {
+                private readonly string value;
+                internal fnj(string value)
+                {
+                    this.value = value;
+                }
+
+                public void accept(object item)
+                {
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbe(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                }
+
+                [global::System.Runtime.CompilerServices.SpecialName()]
+                public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+                {
+                    return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+                }
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            internal sealed partial class fnk : java.util.function.Consumer
+            {
+                private readonly string value;
+                internal fnk(string value)
+                {
+                    this.value = value;
+                }
+
+                public void accept(object item)
+                {
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbf(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                }
+
+                [global::System.Runtime.CompilerServices.SpecialName()]
+                public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+                {
+                    return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+                }
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            internal sealed partial class fnl : java.util.function.Consumer
+            {
+                private readonly string value;
+                internal fnl(string value)
+                {
+                    this.value = value;
+                }
+
+                public void accept(object item)
+                {
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbg(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                }
+
+                [global::System.Runtime.CompilerServices.SpecialName()]
+                public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+                {
+                    return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+                }
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            internal sealed partial class fnm : java.util.function.Consumer
+            {
+                /// <summary>
+                /// Holds one compliance level captured when the consumer is made; lbh receives it
+                /// together with each root the consumer is applied to.
+                /// </summary>
+                private readonly global::com.intuit.cg.fs.fps.ml.printlist.PlmlCompliance compliance;
+                internal fnm(global::com.intuit.cg.fs.fps.ml.printlist.PlmlCompliance compliance)
+                {
+                    this.compliance = compliance;
+                }
+
+                public void accept(object item)
+                {
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbh(compliance, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                }
+
+                [global::System.Runtime.CompilerServices.SpecialName()]
+                public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+                {
+                    return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+                }
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            internal sealed partial class fnn : java.util.function.Function
+            {
+                internal fnn()
+                {
+                }
+
+                /// <summary>
+                /// Boolean.valueOf(String) yields true only when the text equals "true" ignoring
+                /// case, so "TRUE" gives true while "yes", "1", an empty string or a null input all
+                /// give false; no text makes this throw.
+                /// </summary>
+                public object apply(object input)
+                {
+                    return global::java.lang.Boolean.valueOf((string)input);
+                }
+
+                [global::System.Runtime.CompilerServices.SpecialName()]
+                public global::java.util.function.Function compose(global::java.util.function.Function before)
+                {
+                    // Function.compose runs before first and passes its result to this function; a
+                    // null before throws NullPointerException.
+                    return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+                }
+
+                [global::System.Runtime.CompilerServices.SpecialName()]
+                public global::java.util.function.Function andThen(global::java.util.function.Function after)
+                {
+                    // Function.andThen passes this function's result on to after; a null after
+                    // throws NullPointerException.
+                    return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+                }
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            internal sealed partial class fno : java.util.function.Consumer
+            {
+                /// <summary>
+                /// This field is the nullable java.lang.Boolean, unlike the System.Boolean flags in
+                /// fnr, fnt and fnv, so lbi can receive null as a third state besides true and
+                /// false.
+                /// </summary>
+                private readonly global::java.lang.Boolean flag;
+                internal fno(global::java.lang.Boolean flag)
+                {
+                    this.flag = flag;
+                }
+
+                public void accept(object item)
+                {
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbi(flag, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                }
+
+                [global::System.Runtime.CompilerServices.SpecialName()]
+                public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+                {
+                    return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+                }
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            internal sealed partial class fnp : java.util.function.Consumer
+            {
+                private readonly string value;
+                internal fnp(string value)
+                {
+                    this.value = value;
+                }
+
+                public void accept(object item)
+                {
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbj(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                }
+
+                [global::System.Runtime.CompilerServices.SpecialName()]
+                public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+                {
+                    return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+                }
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            internal sealed partial class fnq : java.util.function.Consumer
+            {
+                private readonly string value;
+                internal fnq(string value)
+                {
+                    this.value = value;
+                }
+
+                public void accept(object item)
+                {
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbk(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                }
+
+                [global::System.Runtime.CompilerServices.SpecialName()]
+                public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+                {
+                    return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+                }
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            internal sealed partial class fnr : java.util.function.Consumer
+            {
+                /// <summary>
+                /// A System.Boolean can never be null, so lbl always receives true or false.
+                /// </summary>
+                private readonly global::System.Boolean flag;
+                internal fnr(global::System.Boolean flag)
+                {
+                    this.flag = flag;
+                }
+
+                public void accept(object item)
+                {
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbl(flag, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                }
+
+                [global::System.Runtime.CompilerServices.SpecialName()]
+                public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+                {
+                    return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+                }
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            internal sealed partial class fns : java.util.function.Consumer
+            {
+                private readonly string value;
+                internal fns(string value)
+                {
+                    this.value = value;
+                }
+
+                public void accept(object item)
+                {
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbm(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                }
+
+                [global::System.Runtime.CompilerServices.SpecialName()]
+                public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+                {
+                    return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+                }
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            internal sealed partial class fnt : java.util.function.Consumer
+            {
+                /// <summary>
+                /// A System.Boolean can never be null, so lbn always receives true or false.
+                /// </summary>
+                private readonly global::System.Boolean flag;
+                internal fnt(global::System.Boolean flag)
+                {
+                    this.flag = flag;
+                }
+
+                public void accept(object item)
+                {
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbn(flag, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                }
+
+                [global::System.Runtime.CompilerServices.SpecialName()]
+                public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+                {
+                    return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+                }
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            internal sealed partial class fnu : java.util.function.Consumer
+            {
+                private readonly string value;
+                internal fnu(string value)
+                {
+                    this.value = value;
+                }
+
+                public void accept(object item)
+                {
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbo(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                }
+
+                [global::System.Runtime.CompilerServices.SpecialName()]
+                public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+                {
+                    return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+                }
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            internal sealed partial class fnv : java.util.function.Consumer
+            {
+                /// <summary>
+                /// A System.Boolean can never be null, so lbp always receives true or false.
+                /// </summary>
+                private readonly global::System.Boolean flag;
+                internal fnv(global::System.Boolean flag)
+                {
+                    this.flag = flag;
+                }
+
+                public void accept(object item)
+                {
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbp(flag, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                }
+
+                [global::System.Runtime.CompilerServices.SpecialName()]
+                public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+                {
+                    return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+                }
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            internal sealed partial class fnw : java.util.function.Consumer
+            {
+                private readonly string value;
+                internal fnw(string value)
+                {
+                    this.value = value;
+                }
+
+                public void accept(object item)
+                {
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbq(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                }
+
+                [global::System.Runtime.CompilerServices.SpecialName()]
+                public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+                {
+                    return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+                }
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            internal sealed partial class fnx : java.util.function.Consumer
+            {
+                private readonly string value;
+                internal fnx(string value)
+                {
+                    this.value = value;
+                }
+
+                public void accept(object item)
+                {
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbr(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                }
+
+                [global::System.Runtime.CompilerServices.SpecialName()]
+                public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+                {
+                    return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+                }
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            internal sealed partial class fny : java.util.function.Consumer
+            {
+                /// <summary>
+                /// Holds one font case captured when the consumer is made; lbs receives it for each
+                /// root, so reusing this consumer applies the same case to every root.
+                /// </summary>
+                private readonly global::com.intuit.cg.fs.fps.ml.formatter.FmtSwitch.Case fontCase;
+                internal fny(global::com.intuit.cg.fs.fps.ml.formatter.FmtSwitch.Case fontCase)
+                {
+                    this.fontCase = fontCase;
+                }
+
+                public void accept(object item)
+                {
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbs(fontCase, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                }
+
+                [global::System.Runtime.CompilerServices.SpecialName()]
+                public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+                {
+                    return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+                }
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            internal sealed partial class fnz : java.util.function.Consumer
+            {
+                /// <summary>
+                /// Holds one print list captured when the consumer is made; applying this consumer
+                /// to several roots passes the same list to lbt each time.
+                /// </summary>
+                private readonly global::com.intuit.cg.fs.fps.ml.printlist.PlmlRoot printList;
+                internal fnz(global::com.intuit.cg.fs.fps.ml.printlist.PlmlRoot printList)
+                {
+                    this.printList = printList;
+                }
+
+                public void accept(object item)
+                {
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbt(printList, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                }
+
+                [global::System.Runtime.CompilerServices.SpecialName()]
+                public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+                {
+                    return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+                }
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            internal sealed partial class foa : java.util.function.Consumer
+            {
+                /// <summary>
+                /// Holds one data element captured when the consumer is made; applying this
+                /// consumer to several roots passes the same element to lbu each time.
+                /// </summary>
+                private readonly global::com.intuit.cg.fs.fps.ml.xml.XmlElement element;
+                internal foa(global::com.intuit.cg.fs.fps.ml.xml.XmlElement element)
+                {
+                    this.element = element;
+                }
+
+                public void accept(object item)
+                {
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbu(element, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                }
+
+                [global::System.Runtime.CompilerServices.SpecialName()]
+                public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+                {
+                    return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+                }
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            internal sealed partial class fob : java.util.function.Consumer
+            {
+                internal fob()
+                {
+                }
+
+                public void accept(object item)
+                {
+                    // Takes no captured value; lbv receives only the root, and a root of another
+                    // type throws InvalidCastException.
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbv((global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                }
+
+                [global::System.Runtime.CompilerServices.SpecialName()]
+                public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+                {
+                    return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+                }
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            internal sealed partial class foc : java.util.function.Consumer
+            {
+                internal foc()
+                {
+                }
+
+                public void accept(object item)
+                {
+                    // Takes no captured value; lbw receives only the root.
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbw((global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                }
+
+                [global::System.Runtime.CompilerServices.SpecialName()]
+                public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+                {
+                    return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+                }
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            internal sealed partial class fod : java.util.function.Consumer
+            {
+                internal fod()
+                {
+                }
+
+                public void accept(object item)
+                {
+                    // Takes no captured value; lbx receives only the root.
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbx((global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                }
+
+                [global::System.Runtime.CompilerServices.SpecialName()]
+                public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+                {
+                    return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+                }
+            }
+        }
+
+        [global::System.Runtime.CompilerServices.SpecialName()]
+        private sealed partial class foe : java.util.function.Consumer
+        {
+            /// <summary>
+            /// Every consumer of this kind forwards into the one builder captured when it is made,
+            /// so applying it to several items changes that single builder each time.
+            /// </summary>
+            private readonly global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder builder;
+            internal foe(global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder builder)
+            {
+                this.builder = builder;
+            }
+
+            public void accept(object item)
+            {
+                // Whatever printListML returns is dropped; only its effect on the captured builder
+                // counts, and an item of another type throws InvalidCastException before the call.
+                builder.printListML((com.intuit.cg.fs.fps.ml.printlist.PlmlRoot)item);
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+            {
+                return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+            }
+        }
+
+        [global::System.Runtime.CompilerServices.SpecialName()]
+        private sealed partial class fof : java.util.function.Consumer
+        {
+            private readonly global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder builder;
+            internal fof(global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder builder)
+            {
+                this.builder = builder;
+            }
+
+            public void accept(object item)
+            {
+                // Whatever data returns is dropped; only its effect on the captured builder
+                // counts.
+                builder.data((com.intuit.cg.fs.fps.ml.xml.XmlElement)item);
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+            {
+                return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+            }
+        }
+
+        [global::System.Runtime.CompilerServices.SpecialName()]
+        private sealed partial class fog : java.util.function.Consumer
+        {
+            private readonly global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder builder;
+            internal fog(global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder builder)
+            {
+                this.builder = builder;
+            }
+
+            public void accept(object item)
+            {
+                // Whatever fontOverride returns is dropped; only its effect on the captured
+                // builder counts.
+                builder.fontOverride((com.intuit.cg.fs.fps.ml.formatter.FmtSwitch.Case)item);
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+            {
+                return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+            }
+        }
+
+        [global::System.Runtime.CompilerServices.SpecialName()]
+        private sealed partial class foh : java.util.function.Function
+        {
+            internal foh()
+            {
+            }
+
+            public object apply(object input)
+            {
+                // Maps a string to a handler through createHandler; foi takes the handler next, so
+                // the two functions can be chained as string to handler to content.
+                return global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.createHandler((string)input);
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            public global::java.util.function.Function compose(global::java.util.function.Function before)
+            {
+                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            public global::java.util.function.Function andThen(global::java.util.function.Function after)
+            {
+                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+            }
+        }
+
+        [global::System.Runtime.CompilerServices.SpecialName()]
+        private sealed partial class foi : java.util.function.Function
+        {
+            internal foi()
+            {
+            }
+
+            public object apply(object input)
+            {
+                // The input must be a ContentHandler, such as the one foh produces; any other type
+                // throws InvalidCastException.
+                return global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.createContent((global::com.intuit.cg.fs.fps.ml.common.ContentHandler)input);
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            public global::java.util.function.Function compose(global::java.util.function.Function before)
+            {
+                return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18(this, before);
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            public global::java.util.function.Function andThen(global::java.util.function.Function after)
+            {
+                return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a(this, after);
+            }
+        }
+
+        [global::System.Runtime.CompilerServices.SpecialName()]
+        private sealed partial class foj : java.util.function.Predicate
+        {
+            private readonly global::com.intuit.cg.fs.fps.ml.printlist.PlmlCompliance compliance;
+            internal foj(global::com.intuit.cg.fs.fps.ml.printlist.PlmlCompliance compliance)
+            {
+                this.compliance = compliance;
+            }
+
+            public bool test(object item)
+            {
+                // The captured compliance is the receiver of equals, so a null capture throws
+                // NullPointerException on every test; the tested item is cast first, and a null
+                // item passes the cast and reaches equals as an argument.
+                return this.compliance.equals((com.intuit.cg.fs.fps.ml.printlist.PlmlCompliance)item);
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            public global::java.util.function.Predicate and(global::java.util.function.Predicate other)
+            {
+                // Predicate.and short-circuits, so other is not tested once this test returns
+                // false; a null other throws NullPointerException.
+                return global::java.util.function.Predicate.__n25bf7eae7cd432260432898c(this, other);
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            public global::java.util.function.Predicate negate()
+            {
+                // The negated predicate still calls test, so a null capture throws there as well.
+                return global::java.util.function.Predicate.__nb80c15481f5b7b3aabb3d495(this);
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            public global::java.util.function.Predicate or(global::java.util.function.Predicate other)
+            {
+                // Predicate.or short-circuits, so other is not tested once this test returns true;
+                // a null other throws NullPointerException.
+                return global::java.util.function.Predicate.__n5ac97d0c1e6e613eb5ff74ff(this, other);
+            }
+        }
+
+        [global::System.Runtime.CompilerServices.SpecialName()]
+        private sealed partial class fok : java.util.function.Consumer
+        {
+            private readonly global::com.intuit.cg.fs.fps.ml.common.XmlStreamHandler handler;
+            internal fok(global::com.intuit.cg.fs.fps.ml.common.XmlStreamHandler handler)
+            {
+                this.handler = handler;
+            }
+
+            public void accept(object item)
+            {
+                // Each print list is handed to the same captured handler, so lists reach the
+                // stream in the order this consumer is applied to them.
+                handler.serialize((com.intuit.cg.fs.fps.ml.printlist.PlmlRoot)item);
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+            {
+                return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+            }
+        }
+
+        [global::System.Runtime.CompilerServices.SpecialName()]
+        private sealed partial class fol : java.util.function.Consumer
+        {
+            private readonly global::com.intuit.cg.fs.fps.ml.common.XmlStreamHandler handler;
+            internal fol(global::com.intuit.cg.fs.fps.ml.common.XmlStreamHandler handler)
+            {
+                this.handler = handler;
+            }
+
+            public void accept(object item)
+            {
+                // Each data element is handed to the same captured handler, so elements reach the
+                // stream in the order this consumer is applied to them.
+                handler.serialize((com.intuit.cg.fs.fps.ml.xml.XmlElement)item);
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+            {
+                return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+            }
+        }
+
+        [global::System.Runtime.CompilerServices.SpecialName()]
+        private sealed partial class fom : java.util.function.Consumer
+        {
+            /// <summary>
+            /// Every consumer of this kind writes into the one container captured when it is made,
+            /// so consumers sharing a container write into the same settings.
+            /// </summary>
+            private readonly global::com.intuit.cg.fs.fps.util.Container container;
+            internal fom(global::com.intuit.cg.fs.fps.util.Container container)
+            {
+                this.container = container;
+            }
+
+            public void accept(object item)
+            {
+                // The item must be a java.lang.Boolean; kyy receives the captured container and
+                // the value, which may be null.
+                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyy(container, (java.lang.Boolean)item);
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+            {
+                return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+            }
+        }
+
+        [global::System.Runtime.CompilerServices.SpecialName()]
+        private sealed partial class fon : java.util.function.Consumer
+        {
+            private readonly global::com.intuit.cg.fs.fps.util.Container container;
+            internal fon(global::com.intuit.cg.fs.fps.util.Container container)
+            {
+                this.container = container;
+            }
+
+            public void accept(object item)
+            {
+                // The item must be a java.lang.Boolean; kyz receives the captured container and
+                // the value.
+                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyz(container, (java.lang.Boolean)item);
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+            {
+                return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+            }
+        }
+
+        [global::System.Runtime.CompilerServices.SpecialName()]
+        private sealed partial class foo : java.util.function.Consumer
+        {
+            private readonly global::com.intuit.cg.fs.fps.util.Container container;
+            internal foo(global::com.intuit.cg.fs.fps.util.Container container)
+            {
+                this.container = container;
+            }
+
+            public void accept(object item)
+            {
+                // The item must be a java.lang.Boolean; kza receives the captured container and
+                // the value.
+                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kza(container, (java.lang.Boolean)item);
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+            {
+                return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+            }
+        }
+
+        [global::System.Runtime.CompilerServices.SpecialName()]
+        private sealed partial class fop : java.util.function.Consumer
+        {
+            private readonly global::com.intuit.cg.fs.fps.util.Container container;
+            internal fop(global::com.intuit.cg.fs.fps.util.Container container)
+            {
+                this.container = container;
+            }
+
+            public void accept(object item)
+            {
+                // The item must be a java.lang.Boolean; kzb receives the captured container and
+                // the value.
+                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzb(container, (java.lang.Boolean)item);
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+            {
+                return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+            }
+        }
+
+        [global::System.Runtime.CompilerServices.SpecialName()]
+        private sealed partial class foq : java.util.function.Consumer
+        {
+            private readonly global::com.intuit.cg.fs.fps.util.Container container;
+            internal foq(global::com.intuit.cg.fs.fps.util.Container container)
+            {
+                this.container = container;
+            }
+
+            public void accept(object item)
+            {
+                // The item must be a java.lang.Boolean; kzc receives the captured container and
+                // the value.
+                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzc(container, (java.lang.Boolean)item);
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+            {
+                return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+            }
+        }
+
+        [global::System.Runtime.CompilerServices.SpecialName()]
+        private sealed partial class fos : java.util.function.Consumer
+        {
+            private readonly global::com.intuit.cg.fs.fps.util.Container container;
+            internal fos(global::com.intuit.cg.fs.fps.util.Container container)
+            {
+                this.container = container;
+            }
+
+            public void accept(object item)
+            {
+                // The item must be a java.lang.Boolean; kzd receives the captured container and
+                // the value.
+                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzd(container, (java.lang.Boolean)item);
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+            {
+                return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+            }
+        }
+
+        [global::System.Runtime.CompilerServices.SpecialName()]
+        private sealed partial class fou : java.util.function.Consumer
+        {
+            private readonly global::com.intuit.cg.fs.fps.util.Container container;
+            internal fou(global::com.intuit.cg.fs.fps.util.Container container)
+            {
+                this.container = container;
+            }
+
+            public void accept(object item)
+            {
+                // The item must be a boxed java.lang.Float; a System.Single or a java.lang.Double
+                // throws InvalidCastException here.
+                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kze(container, (java.lang.Float)item);
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+            {
+                return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+            }
+        }
+
+        [global::System.Runtime.CompilerServices.SpecialName()]
+        private sealed partial class fov : java.util.function.Consumer
+        {
+            private readonly global::com.intuit.cg.fs.fps.util.Container container;
+            internal fov(global::com.intuit.cg.fs.fps.util.Container container)
+            {
+                this.container = container;
+            }
+
+            public void accept(object item)
+            {
+                // The item must be a boxed java.lang.Float; kzf receives the captured container
+                // and the value.
+                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzf(container, (java.lang.Float)item);
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+            {
+                return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+            }
+        }
+
+        [global::System.Runtime.CompilerServices.SpecialName()]
+        private sealed partial class fow : java.util.function.Consumer
+        {
+            private readonly global::com.intuit.cg.fs.fps.util.Container container;
+            internal fow(global::com.intuit.cg.fs.fps.util.Container container)
+            {
+                this.container = container;
+            }
+
+            public void accept(object item)
+            {
+                // The item must be a string; kzg receives the captured container and the text,
+                // which may be null or empty.
+                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzg(container, (string)item);
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+            {
+                return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+            }
+        }
+
+        [global::System.Runtime.CompilerServices.SpecialName()]
+        private sealed partial class fox : java.util.function.Consumer
+        {
+            private readonly global::com.intuit.cg.fs.fps.util.Container container;
+            internal fox(global::com.intuit.cg.fs.fps.util.Container container)
+            {
+                this.container = container;
+            }
+
+            public void accept(object item)
+            {
+                // The item must be a java.lang.Boolean; kzh receives the captured container and
+                // the value.
+                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzh(container, (java.lang.Boolean)item);
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+            {
+                return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+            }
+        }
+
+        [global::System.Runtime.CompilerServices.SpecialName()]
+        private sealed partial class foy : java.util.function.Consumer
+        {
+            private readonly global::com.intuit.cg.fs.fps.util.Container container;
+            internal foy(global::com.intuit.cg.fs.fps.util.Container container)
+            {
+                this.container = container;
+            }
+
+            public void accept(object item)
+            {
+                // The item must be a java.lang.Boolean; kzi receives the captured container and
+                // the value.
+                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzi(container, (java.lang.Boolean)item);
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+            {
+                return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+            }
+        }
+
+        [global::System.Runtime.CompilerServices.SpecialName()]
+        private sealed partial class foz : java.util.function.Consumer
+        {
+            private readonly global::com.intuit.cg.fs.fps.util.Container container;
+            internal foz(global::com.intuit.cg.fs.fps.util.Container container)
+            {
+                this.container = container;
+            }
+
+            public void accept(object item)
+            {
+                // The item must be a string; kzj receives the captured container and the text.
+                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzj(container, (string)item);
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+            {
+                return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+            }
+        }
+
+        [global::System.Runtime.CompilerServices.SpecialName()]
+        private sealed partial class fpa : java.util.function.Consumer
+        {
+            private readonly global::com.intuit.cg.fs.fps.util.Container container;
+            internal fpa(global::com.intuit.cg.fs.fps.util.Container container)
+            {
+                this.container = container;
+            }
+
+            public void accept(object item)
+            {
+                // The item must be a string; kzk receives the captured container and the text.
+                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzk(container, (string)item);
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+            {
+                return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+            }
+        }
+
+        [global::System.Runtime.CompilerServices.SpecialName()]
+        private sealed partial class fpb : java.util.function.Consumer
+        {
+            private readonly global::com.intuit.cg.fs.fps.util.Container container;
+            internal fpb(global::com.intuit.cg.fs.fps.util.Container container)
+            {
+                this.container = container;
+            }
+
+            public void accept(object item)
+            {
+                // The item must be a string; kzl receives the captured container and the text.
+                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzl(container, (string)item);
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+            {
+                return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+            }
+        }
+
+        [global::System.Runtime.CompilerServices.SpecialName()]
+        private sealed partial class fpc : java.util.function.Consumer
+        {
+            private readonly global::com.intuit.cg.fs.fps.util.Container container;
+            internal fpc(global::com.intuit.cg.fs.fps.util.Container container)
+            {
+                this.container = container;
+            }
+
+            public void accept(object item)
+            {
+                // The item must be a string; kzm receives the captured container and the text.
+                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzm(container, (string)item);
+            }
+
+            [global::System.Runtime.CompilerServices.SpecialName()]
+            public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+            {
+                return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a(this, after);
+            }
+        }
+
+        [global::System.Runtime.CompilerServices.SpecialName()]
+        private sealed partial class fpd : java.util.function.Consumer
+        {
+            private readonly global::com.intuit.cg.fs.fps.util.Container rbn;
+        }
+
+        [global::System.Runtime.CompilerServices.SpecialName()]
+        [global::IKVM.Attributes.InnerClassAttribute(null, global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Synthetic)]
+        [global::IKVM.Attributes.EnclosingMethodAttribute(null, null, null)]
+		[global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Synthetic | global::IKVM.Attributes.Modifiers.Synchronized)]
+        internal class ey : global::java.lang.Object
+		{
+			internal ey()
+			{
+				throw new global::java.lang.Error("Unresolved compilation problem: \r\n");
+			}
+		}
+	}
+}

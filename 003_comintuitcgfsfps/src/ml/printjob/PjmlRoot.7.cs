@@ -1,0 +1,382 @@
+using System;
+
+namespace com.intuit.cg.fs.fps.ml.printjob
+{
+	
+	//===========================================
+	// 	class com.intuit.cg.fs.fps.ml.printjob.PjmlRoot
+	//===========================================
+	
+	public sealed partial class PjmlRoot : global::com.intuit.cg.fs.fps.ml.common.DefaultContent, global::com.intuit.cg.fs.fps.ml.xml.XmlElement, global::com.intuit.cg.fs.fps.ml.common.Content
+	{
+		private sealed partial class fpd : global::java.util.function.Consumer
+		{
+			/// <summary>
+			/// Wraps a Container so a value delivered through the Consumer interface is handed to
+			/// PjmlRoot.kzn together with that Container; every sibling class below follows the
+			/// same shape with a different static target.
+			/// </summary>
+			internal fpd(global::com.intuit.cg.fs.fps.util.Container container)
+			{
+				this.rbn = container;
+			}
+			
+			public void accept(object value)
+			{
+				// The cast to string is unchecked: a value of any other type fails here with an
+				// InvalidCastException rather than reaching kzn, while a null passes through the
+				// cast unchanged.
+				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzn(this.rbn, (string) value);
+			}
+			
+			[global::System.Runtime.CompilerServices.SpecialName]
+			public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+			{
+				// Composition is delegated to the shared helper that backs the Consumer default
+				// method, so the chained consumer runs this accept first and then the after
+				// consumer on the same value.
+				return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Consumer)this, after);
+			}
+		}
+		
+		/// <summary>
+		/// Each of these wrappers captures one Container and forwards accepted values to a single
+		/// static member of PjmlRoot, keeping the target and the argument type fixed per class so
+		/// the caller can pass it where a Consumer is required.
+		/// </summary>
+		[global::System.Runtime.CompilerServices.SpecialName]
+		private sealed class fpe : global::java.util.function.Consumer
+		{
+			private readonly global::com.intuit.cg.fs.fps.util.Container container;
+			
+			internal fpe(global::com.intuit.cg.fs.fps.util.Container container)
+			{
+				this.container = container;
+			}
+			
+			public void accept(object value)
+			{
+				// The value must be a string or null; the string wrappers fpd, fpe, fpf, fpg, fpm,
+				// fpn, fpo and fpp differ only in which static member receives it.
+				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzo(this.container, (string) value);
+			}
+			
+			[global::System.Runtime.CompilerServices.SpecialName]
+			public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+			{
+				return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Consumer)this, after);
+			}
+		}
+		
+		[global::System.Runtime.CompilerServices.SpecialName]
+		private sealed class fpf : global::java.util.function.Consumer
+		{
+			private readonly global::com.intuit.cg.fs.fps.util.Container container;
+			
+			internal fpf(global::com.intuit.cg.fs.fps.util.Container container)
+			{
+				this.container = container;
+			}
+			
+			public void accept(object value)
+			{
+				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzp(this.container, (string) value);
+			}
+			
+			[global::System.Runtime.CompilerServices.SpecialName]
+			public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+			{
+				return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Consumer)this, after);
+			}
+		}
+		
+		[global::System.Runtime.CompilerServices.SpecialName]
+		private sealed class fpg : global::java.util.function.Consumer
+		{
+			private readonly global::com.intuit.cg.fs.fps.util.Container container;
+			
+			internal fpg(global::com.intuit.cg.fs.fps.util.Container container)
+			{
+				this.container = container;
+			}
+			
+			public void accept(object value)
+			{
+				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzq(this.container, (string) value);
+			}
+			
+			[global::System.Runtime.CompilerServices.SpecialName]
+			public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+			{
+				return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Consumer)this, after);
+			}
+		}
+		
+		[global::System.Runtime.CompilerServices.SpecialName]
+		private sealed class fph : global::java.util.function.Consumer
+		{
+			private readonly global::com.intuit.cg.fs.fps.util.Container container;
+			
+			internal fph(global::com.intuit.cg.fs.fps.util.Container container)
+			{
+				this.container = container;
+			}
+			
+			public void accept(object value)
+			{
+				// The value is cast to the boxed java.lang.Boolean, not to a .NET bool, so a null
+				// reaches kzr as null instead of failing on unboxing; fpi, fpj and fpk forward the
+				// same boxed type to their own targets.
+				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzr(this.container, (global::java.lang.Boolean) value);
+			}
+			
+			[global::System.Runtime.CompilerServices.SpecialName]
+			public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+			{
+				return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Consumer)this, after);
+			}
+		}
+		
+		[global::System.Runtime.CompilerServices.SpecialName]
+		private sealed class fpi : global::java.util.function.Consumer
+		{
+			private readonly global::com.intuit.cg.fs.fps.util.Container container;
+			
+			internal fpi(global::com.intuit.cg.fs.fps.util.Container container)
+			{
+				this.container = container;
+			}
+			
+			public void accept(object value)
+			{
+				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzs(this.container, (global::java.lang.Boolean) value);
+			}
+			
+			[global::System.Runtime.CompilerServices.SpecialName]
+			public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+			{
+				return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Consumer)this, after);
+			}
+		}
+		
+		[global::System.Runtime.CompilerServices.SpecialName]
+		private sealed class fpj : global::java.util.function.Consumer
+		{
+			private readonly global::com.intuit.cg.fs.fps.util.Container container;
+			
+			internal fpj(global::com.intuit.cg.fs.fps.util.Container container)
+			{
+				this.container = container;
+			}
+			
+			public void accept(object value)
+			{
+				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzt(this.container, (global::java.lang.Boolean) value);
+			}
+			
+			[global::System.Runtime.CompilerServices.SpecialName]
+			public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+			{
+				return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Consumer)this, after);
+			}
+		}
+		
+		[global::System.Runtime.CompilerServices.SpecialName]
+		private sealed class fpk : global::java.util.function.Consumer
+		{
+			private readonly global::com.intuit.cg.fs.fps.util.Container container;
+			
+			internal fpk(global::com.intuit.cg.fs.fps.util.Container container)
+			{
+				this.container = container;
+			}
+			
+			public void accept(object value)
+			{
+				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzu(this.container, (global::java.lang.Boolean) value);
+			}
+			
+			[global::System.Runtime.CompilerServices.SpecialName]
+			public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+			{
+				return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Consumer)this, after);
+			}
+		}
+		
+		[global::System.Runtime.CompilerServices.SpecialName]
+		private sealed class fpl : global::java.util.function.Consumer
+		{
+			private readonly global::com.intuit.cg.fs.fps.util.Container container;
+			
+			internal fpl(global::com.intuit.cg.fs.fps.util.Container container)
+			{
+				this.container = container;
+			}
+			
+			public void accept(object value)
+			{
+				// Only a PlmlCompliance instance or null is accepted; anything else fails at this
+				// cast before kzv runs.
+				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzv(this.container, (global::com.intuit.cg.fs.fps.ml.printlist.PlmlCompliance) value);
+			}
+			
+			[global::System.Runtime.CompilerServices.SpecialName]
+			public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+			{
+				return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Consumer)this, after);
+			}
+		}
+		
+		[global::System.Runtime.CompilerServices.SpecialName]
+		private sealed class fpm : global::java.util.function.Consumer
+		{
+			private readonly global::com.intuit.cg.fs.fps.util.Container container;
+			
+			internal fpm(global::com.intuit.cg.fs.fps.util.Container container)
+			{
+				this.container = container;
+			}
+			
+			public void accept(object value)
+			{
+				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzw(this.container, (string) value);
+			}
+			
+			[global::System.Runtime.CompilerServices.SpecialName]
+			public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+			{
+				return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Consumer)this, after);
+			}
+		}
+		
+		[global::System.Runtime.CompilerServices.SpecialName]
+		private sealed class fpn : global::java.util.function.Consumer
+		{
+			private readonly global::com.intuit.cg.fs.fps.util.Container container;
+			
+			internal fpn(global::com.intuit.cg.fs.fps.util.Container container)
+			{
+				this.container = container;
+			}
+			
+			public void accept(object value)
+			{
+				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzx(this.container, (string) value);
+			}
+			
+			[global::System.Runtime.CompilerServices.SpecialName]
+			public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+			{
+				return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Consumer)this, after);
+			}
+		}
+		
+		[global::System.Runtime.CompilerServices.SpecialName]
+		private sealed class fpo : global::java.util.function.Consumer
+		{
+			private readonly global::com.intuit.cg.fs.fps.util.Container container;
+			
+			internal fpo(global::com.intuit.cg.fs.fps.util.Container container)
+			{
+				this.container = container;
+			}
+			
+			public void accept(object value)
+			{
+				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzy(this.container, (string) value);
+			}
+			
+			[global::System.Runtime.CompilerServices.SpecialName]
+			public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+			{
+				return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Consumer)this, after);
+			}
+		}
+		
+		[global::System.Runtime.CompilerServices.SpecialName]
+		private sealed class fpp : global::java.util.function.Consumer
+		{
+			private readonly global::com.intuit.cg.fs.fps.util.Container container;
+			
+			internal fpp(global::com.intuit.cg.fs.fps.util.Container container)
+			{
+				this.container = container;
+			}
+			
+			public void accept(object value)
+			{
+				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzz(this.container, (string) value);
+			}
+			
+			[global::System.Runtime.CompilerServices.SpecialName]
+			public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+			{
+				return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Consumer)this, after);
+			}
+		}
+		
+		/// <summary>
+		/// A stateless mapper that turns a nested PlmlRoot into its JSON form; it holds no
+		/// Container, so one instance can be reused for every list it is applied to.
+		/// </summary>
+		[global::System.Runtime.CompilerServices.SpecialName]
+		private sealed class fpq : global::java.util.function.Function
+		{
+			
+			internal fpq()
+			{}
+			
+			public object apply(object value)
+			{
+				// A null input fails here on the toJsonObject call after the cast succeeds, so a
+				// caller mapping a list must not pass null elements through this function.
+				return ((global::com.intuit.cg.fs.fps.ml.printlist.PlmlRoot) value).toJsonObject();
+			}
+			
+			[global::System.Runtime.CompilerServices.SpecialName]
+			public global::java.util.function.Function compose(global::java.util.function.Function before)
+			{
+				// compose runs the before function first and feeds its result to apply, so the
+				// value reaching apply must already be a PlmlRoot.
+				return global::java.util.function.Function.__n67dba47f1395bfb0dcac5b18((global::java.util.function.Function)this, before);
+			}
+			
+			[global::System.Runtime.CompilerServices.SpecialName]
+			public global::java.util.function.Function andThen(global::java.util.function.Function after)
+			{
+				// andThen feeds the JsonObject returned by apply to the after function, which is
+				// how a mapped list can be passed on to a consumer such as fpr.
+				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Function)this, after);
+			}
+		}
+		
+		/// <summary>
+		/// Receives the JsonObject values produced by fpq and forwards each to laa with the
+		/// captured Container, so the two classes are meant to be used as a map step followed by a
+		/// consume step.
+		/// </summary>
+		[global::System.Runtime.CompilerServices.SpecialName]
+		private sealed class fpr : global::java.util.function.Consumer
+		{
+			private readonly global::com.intuit.cg.fs.fps.util.Container container;
+			
+			internal fpr(global::com.intuit.cg.fs.fps.util.Container container)
+			{
+				this.container = container;
+			}
+			
+			public void accept(object value)
+			{
+				// The cast requires a JsonObject or null; passing the PlmlRoot itself instead of
+				// its mapped form fails with an InvalidCastException.
+				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.laa(this.container, (global::com.intuit.cg.fs.fps.ml.json.JsonObject) value);
+			}
+			
+			[global::System.Runtime.CompilerServices.SpecialName]
+			public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
+			{
+				return global::java.util.function.Consumer.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Consumer)this, after);
+			}
+		}
+	}
+}
