@@ -4,10 +4,7 @@ namespace Intuit.Dalvevik.Wte.Common
 {
     public static class ValidationHelper
     {
-        /// <summary>
-        /// Anchored only at the start, so any text that begins with a digit matches, e.g. "12abc".
-        /// </summary>
-        private static readonly Regex numberRegex = new Regex("^[0-9]+");
+        private static readonly Regex numberRegex = new Regex("^[0-9]+$");
         /// <summary>
         /// The * lets the empty string match as alphanumeric.
         /// </summary>
