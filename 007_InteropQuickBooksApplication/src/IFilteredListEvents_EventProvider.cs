@@ -108,7 +108,7 @@ namespace Interop.QuickBooks.Application
                             // the next add runs Init again.
                             if (num == 1)
                             {
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             }
@@ -161,7 +161,7 @@ namespace Interop.QuickBooks.Application
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if (num == 1)
                             {
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             }
@@ -214,7 +214,7 @@ namespace Interop.QuickBooks.Application
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if (num == 1)
                             {
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             }
@@ -267,7 +267,7 @@ namespace Interop.QuickBooks.Application
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if (num == 1)
                             {
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             }
@@ -320,7 +320,7 @@ namespace Interop.QuickBooks.Application
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if (num == 1)
                             {
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             }
@@ -373,7 +373,7 @@ namespace Interop.QuickBooks.Application
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if (num == 1)
                             {
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             }
@@ -385,9 +385,44 @@ namespace Interop.QuickBooks.Application
             return;
         }
 
+        /// <summary>
+        /// The finalizer of a generated event provider: unadvises the sinks still connected and
+        /// releases the connection point. Dispose runs it directly.
+        /// </summary>
+        ~IFilteredListEvents_EventProvider()
+        {
+            Cleanup();
+        }
+
+        private void Cleanup()
+        {
+            lock (this)
+            {
+                try
+                {
+                    if (m_ConnectionPoint != null)
+                    {
+                        int nCount = m_aEventSinkHelpers.Count;
+                        for (int i = 0; i < nCount; i++)
+                        {
+                            IFilteredListEvents_SinkHelper helper = (IFilteredListEvents_SinkHelper)m_aEventSinkHelpers[i];
+                            m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                        }
+                        if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                        m_ConnectionPoint = null;
+                        m_aEventSinkHelpers = null;
+                    }
+                }
+                catch (System.Exception)
+                {
+                    // As in a generated provider: a source already gone must not fail the finalizer.
+                }
+            }
+        }
+
         public void Dispose()
         {
-            this.Finalize();
+            this.Cleanup();
             // Suppressing finalization after the explicit cleanup means the cleanup does not run a
             // second time on collection.
             System.GC.SuppressFinalize((object)this);

@@ -114,7 +114,7 @@ namespace Interop.QuickBooks.Application
                                 // nCount holds the count from before removal, so 1 means the list
                                 // is now empty. Nulling both fields makes the next add call Init
                                 // again.
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             }
@@ -198,7 +198,7 @@ namespace Interop.QuickBooks.Application
                                 // The count before removal was 1, so this was the last sink of any
                                 // list event. The connection point is released and will be looked
                                 // up again on the next add.
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             }
@@ -277,7 +277,7 @@ namespace Interop.QuickBooks.Application
                             {
                                 // Releasing happens only when the list held just this helper, so
                                 // it covers subscriptions to all three events.
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             }
@@ -305,11 +305,46 @@ namespace Interop.QuickBooks.Application
         }
 
         /// <summary>
+        /// The finalizer of a generated event provider: unadvises the sinks still connected and
+        /// releases the connection point. Dispose runs it directly.
+        /// </summary>
+        ~IListsEvents_EventProvider()
+        {
+            Cleanup();
+        }
+
+        private void Cleanup()
+        {
+            lock (this)
+            {
+                try
+                {
+                    if (m_ConnectionPoint != null)
+                    {
+                        int nCount = m_aEventSinkHelpers.Count;
+                        for (int i = 0; i < nCount; i++)
+                        {
+                            IListsEvents_SinkHelper helper = (IListsEvents_SinkHelper)m_aEventSinkHelpers[i];
+                            m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                        }
+                        if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                        m_ConnectionPoint = null;
+                        m_aEventSinkHelpers = null;
+                    }
+                }
+                catch (System.Exception)
+                {
+                    // As in a generated provider: a source already gone must not fail the finalizer.
+                }
+            }
+        }
+
+        /// <summary>
         /// Clean up
         /// </summary>
         public void Dispose()
         {
-            Finalize();
+            Cleanup();
             System.GC.SuppressFinalize(this);
         }
     }

@@ -108,7 +108,7 @@ namespace Interop.QuickBooks.Application
                                 // A count of 1 before removal means no sink is left for any of the
                                 // four transaction events. The next add looks up the connection
                                 // point again.
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             }
@@ -186,7 +186,7 @@ namespace Interop.QuickBooks.Application
                             {
                                 // This was the last transaction sink, so the connection point and
                                 // the list are dropped together.
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             }
@@ -263,7 +263,7 @@ namespace Interop.QuickBooks.Application
                             if (nCount == 1)
                             {
                                 // Released only when this helper was the last one in the list.
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             }
@@ -340,7 +340,7 @@ namespace Interop.QuickBooks.Application
                             {
                                 // The list held only this helper, so the connection point is
                                 // released and both fields are reset.
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             }
@@ -368,11 +368,46 @@ namespace Interop.QuickBooks.Application
         }
 
         /// <summary>
+        /// The finalizer of a generated event provider: unadvises the sinks still connected and
+        /// releases the connection point. Dispose runs it directly.
+        /// </summary>
+        ~ITransactionsEvents_EventProvider()
+        {
+            Cleanup();
+        }
+
+        private void Cleanup()
+        {
+            lock (this)
+            {
+                try
+                {
+                    if (m_ConnectionPoint != null)
+                    {
+                        int nCount = m_aEventSinkHelpers.Count;
+                        for (int i = 0; i < nCount; i++)
+                        {
+                            ITransactionsEvents_SinkHelper helper = (ITransactionsEvents_SinkHelper)m_aEventSinkHelpers[i];
+                            m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                        }
+                        if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                        m_ConnectionPoint = null;
+                        m_aEventSinkHelpers = null;
+                    }
+                }
+                catch (System.Exception)
+                {
+                    // As in a generated provider: a source already gone must not fail the finalizer.
+                }
+            }
+        }
+
+        /// <summary>
         /// Clean up
         /// </summary>
         public void Dispose()
         {
-            Finalize();
+            Cleanup();
             System.GC.SuppressFinalize(this);
         }
     }

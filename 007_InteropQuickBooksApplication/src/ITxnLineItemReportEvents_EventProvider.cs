@@ -118,7 +118,7 @@ namespace Interop.QuickBooks.Application
                             // released and the next add will call Init again.
                             if (num == 1)
                             {
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             }
@@ -130,10 +130,45 @@ namespace Interop.QuickBooks.Application
             return;
         }
 
+        /// <summary>
+        /// The finalizer of a generated event provider: unadvises the sinks still connected and
+        /// releases the connection point. Dispose runs it directly.
+        /// </summary>
+        ~ITxnLineItemReportEvents_EventProvider()
+        {
+            Cleanup();
+        }
+
+        private void Cleanup()
+        {
+            lock (this)
+            {
+                try
+                {
+                    if (m_ConnectionPoint != null)
+                    {
+                        int nCount = m_aEventSinkHelpers.Count;
+                        for (int i = 0; i < nCount; i++)
+                        {
+                            ITxnLineItemReportEvents_SinkHelper helper = (ITxnLineItemReportEvents_SinkHelper)m_aEventSinkHelpers[i];
+                            m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                        }
+                        if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                        m_ConnectionPoint = null;
+                        m_aEventSinkHelpers = null;
+                    }
+                }
+                catch (System.Exception)
+                {
+                    // As in a generated provider: a source already gone must not fail the finalizer.
+                }
+            }
+        }
+
         public void Dispose()
         {
             // Suppressing finalization afterwards keeps the cleanup from running a second time.
-            this.Finalize();
+            this.Cleanup();
             System.GC.SuppressFinalize((object)this);
         }
     }

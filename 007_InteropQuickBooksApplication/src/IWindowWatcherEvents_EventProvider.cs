@@ -103,7 +103,7 @@ namespace Interop.QuickBooks.Application
                             {
                                 // The count of 1 before removal means both window events now have
                                 // no sinks. The next add calls Init again.
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             }
@@ -180,7 +180,7 @@ namespace Interop.QuickBooks.Application
                             if (nCount == 1)
                             {
                                 // Released only when this was the last window sink.
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             }
@@ -208,11 +208,46 @@ namespace Interop.QuickBooks.Application
         }
 
         /// <summary>
+        /// The finalizer of a generated event provider: unadvises the sinks still connected and
+        /// releases the connection point. Dispose runs it directly.
+        /// </summary>
+        ~IWindowWatcherEvents_EventProvider()
+        {
+            Cleanup();
+        }
+
+        private void Cleanup()
+        {
+            lock (this)
+            {
+                try
+                {
+                    if (m_ConnectionPoint != null)
+                    {
+                        int nCount = m_aEventSinkHelpers.Count;
+                        for (int i = 0; i < nCount; i++)
+                        {
+                            IWindowWatcherEvents_SinkHelper helper = (IWindowWatcherEvents_SinkHelper)m_aEventSinkHelpers[i];
+                            m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                        }
+                        if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                        m_ConnectionPoint = null;
+                        m_aEventSinkHelpers = null;
+                    }
+                }
+                catch (System.Exception)
+                {
+                    // As in a generated provider: a source already gone must not fail the finalizer.
+                }
+            }
+        }
+
+        /// <summary>
         /// Clean up
         /// </summary>
         public void Dispose()
         {
-            Finalize();
+            Cleanup();
             System.GC.SuppressFinalize(this);
         }
     }

@@ -61,15 +61,15 @@ namespace Interop.QuickBooks.Application
         [DispId(2)]
         void BrowserClosing();
         [DispId(3)]
-        void GetSaveDesktopCommand([MarshalAs(UnmanagedType.BStr)] out string commandString);
+        void GetSaveDesktopCommand([MarshalAs(UnmanagedType.BStr)] ref string commandString);
         /// <summary>
-        /// Callback that returns its answer through the out parameter. Each out argument must be
-        /// assigned before the handler returns.
+        /// Callback that returns its answer through the ref parameter; a sink that does not set it
+        /// leaves the caller's value.
         /// </summary>
         [DispId(4)]
-        void CanCreateShortcut(out bool retVal);
+        void CanCreateShortcut(ref bool retVal);
         [DispId(5)]
-        void GetShortcutCommand([MarshalAs(UnmanagedType.BStr)] out string commandString);
+        void GetShortcutCommand([MarshalAs(UnmanagedType.BStr)] ref string commandString);
         [DispId(6)]
         void WindowResized();
         [DispId(7)]
