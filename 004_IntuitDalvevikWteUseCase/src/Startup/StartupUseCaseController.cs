@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Intuit.Dalvevik.Map;
 using Intuit.Dalvevik.Map.Base.Config;
 using Intuit.Dalvevik.Map.Factory;
+using Factory = Intuit.Dalvevik.Map.Factory;
 using Intuit.Dalvevik.Map.Mediator;
 using Intuit.Dalvevik.Map.Net;
 using Intuit.Dalvevik.Map.UI;

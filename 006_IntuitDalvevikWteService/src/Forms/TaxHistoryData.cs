@@ -80,8 +80,8 @@ namespace Intuit.Dalvevik.Wte.Service.Forms
             {
                 path = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
             }
-            // Folder and file name joined with a backslash.
-            return path + "\\" + kTaxHistoryDataMapFile;
+            // Folder and file name joined with a slash.
+            return path + "/" + kTaxHistoryDataMapFile;
         }
 
         public void SetFedFormSetId(string fedFormSetId)

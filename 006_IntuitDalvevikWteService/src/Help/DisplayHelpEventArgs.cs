@@ -31,7 +31,12 @@ namespace Intuit.Dalvevik.Wte.Service.Help
 		/// <summary>
         /// Used to open browser to HCR help
         /// </summary>
-        OpenHcrHelp
+        OpenHcrHelp,
+
+        /// <summary>
+        /// Used to show the help topic named by the caller
+        /// </summary>
+        Topic
     }
 
     /// <summary>

@@ -13,6 +13,7 @@ using Intuit.Dalvevik.Map;
 using Intuit.Dalvevik.Map.Mediator;
 using Intuit.Dalvevik.Map.Base.Config;
 using Intuit.Dalvevik.Map.UI;
+using Factory = Intuit.Dalvevik.Map.Factory;
 
 using Intuit.Dalvevik.Wte.Kernel.Config;
 using Intuit.Dalvevik.Wte.Service.Registration;

@@ -1,4 +1,5 @@
 using System;
+using AccountingMethod = Interop.QuickBooks.Application.AccountingBasisType;
 
 namespace Intuit.Dalvevik.Wte.Service.Import.QuickBooks
 {

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using Interop.QuickBooks.Application;
+using AccountingMethod = Interop.QuickBooks.Application.AccountingBasisType;
 
 namespace Intuit.Dalvevik.Wte.Service.Import.QuickBooks
 {

@@ -81,6 +81,15 @@ namespace Intuit.Dalvevik.Wte.UseCase.TaxReturn.WPF.Personal
         }
 
         /// <summary>
+        /// Lists the returns already known, then starts the search for last year's returns.
+        /// </summary>
+        internal void WpfTransferFilesUserControl_Loaded(object sender, RoutedEventArgs e)
+        {
+            PopulateTransferableReturnsList();
+            TaxReturnService.Instance.BeginScanForTransferableReturns(ScanForTaxReturnsHandler);
+        }
+
+        /// <summary>
         /// Ends the scan when the control leaves the tree.
         /// </summary>
         internal void WpfTransferFilesUserControl_Unloaded(object sender, RoutedEventArgs e)
