@@ -1,0 +1,40 @@
+// Replacement for the java.io exceptions and errors that 001/003 throw and catch (Java runtime stand-in).
+using System.Runtime.Serialization;
+
+namespace java.io
+{
+    [System.Serializable]
+    public class IOException : java.lang.Exception
+    {
+        public IOException() { }
+        public IOException(string message) : base(message) { }
+        public IOException(string message, System.Exception cause) : base(message, cause) { }
+        public IOException(System.Exception cause) : base(cause) { }
+        protected IOException(SerializationInfo info, StreamingContext context) : base(info, context) { }
+    }
+
+    [System.Serializable]
+    public class UnsupportedEncodingException : IOException
+    {
+        public UnsupportedEncodingException() { }
+        public UnsupportedEncodingException(string message) : base(message) { }
+        protected UnsupportedEncodingException(SerializationInfo info, StreamingContext context) : base(info, context) { }
+    }
+
+    [System.Serializable]
+    public class FileNotFoundException : IOException
+    {
+        public FileNotFoundException() { }
+        public FileNotFoundException(string message) : base(message) { }
+        protected FileNotFoundException(SerializationInfo info, StreamingContext context) : base(info, context) { }
+    }
+
+    [System.Serializable]
+    public class EOFException : IOException
+    {
+        public EOFException() { }
+        public EOFException(string message) : base(message) { }
+        protected EOFException(SerializationInfo info, StreamingContext context) : base(info, context) { }
+    }
+
+}

@@ -1,0 +1,41 @@
+// Replacement runtime (stand-in for org.xml.sax exceptions): a SAX failure, and a parse error
+// with its position in the document.
+namespace org.xml.sax
+{
+    public class SAXException : java.lang.Exception
+    {
+        public SAXException(string message) : base(message)
+        {
+        }
+
+        public SAXException(System.Exception cause) : base(cause)
+        {
+        }
+
+        public SAXException(string message, System.Exception cause) : base(message, cause)
+        {
+        }
+    }
+
+    public class SAXParseException : SAXException
+    {
+        private readonly int lineNumber;
+        private readonly int columnNumber;
+
+        public SAXParseException(string message, int lineNumber, int columnNumber, System.Exception cause) : base(message, cause)
+        {
+            this.lineNumber = lineNumber;
+            this.columnNumber = columnNumber;
+        }
+
+        public virtual int getLineNumber()
+        {
+            return lineNumber;
+        }
+
+        public virtual int getColumnNumber()
+        {
+            return columnNumber;
+        }
+    }
+}
