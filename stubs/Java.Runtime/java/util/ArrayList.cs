@@ -1,7 +1,5 @@
 // Replacement for java.util.ArrayList, LinkedList, Stack and ArrayDeque over a .NET list,
-// with the members 001/003 call.
-using System.Runtime.Serialization;
-
+// with the members 001/003 call. Stack and LinkedList reuse ArrayList's storage (no Vector/AbstractSequentialList).
 namespace java.util
 {
     public partial class ArrayList : AbstractList
@@ -17,8 +15,6 @@ namespace java.util
         }
 
         public ArrayList(Collection c) { items = new System.Collections.Generic.List<object>(c.toArray()); }
-
-        protected ArrayList(SerializationInfo info, StreamingContext context) : this() { }
 
         public override int size() => items.Count;
 

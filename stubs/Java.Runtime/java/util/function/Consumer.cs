@@ -1,5 +1,5 @@
-// Replacement for java.util.function.Consumer (raw, IKVM-erased shape) written from how 001/003 call it.
-// andThen is reachable under every helper name the decompiled callers use.
+// Replacement for java.util.function.Consumer, BiConsumer and Supplier (raw, IKVM-erased shape) written
+// from how 001/003 call them. andThen is reachable under every helper name the decompiled callers use.
 namespace java.util.function
 {
     public interface Consumer
