@@ -10,7 +10,7 @@ internal sealed partial class CardCommander
 	{
 		SetLabel(StringTable.Get(-693133578));
 		byte[] code = command.GetCode();
-		List<DeviceKey> tags = TlvParser2.Parse(ByteConverter.ToHex(command.GetData()));
+		List<DeviceKey> tags = TlvParser2.fjs(ByteConverter.ToHex(command.GetData()));
 		// Only the four update frames may arrive without parseable tags, since they carry a single
 		// raw status byte. Any other untagged reply is refused with a bare NAK.
 		if (tags == null && !CommandComparer.Matches(code, CommandCode.ReplyStatusFrame) && !CommandComparer.Matches(code, CommandCode.ReplyCodeFrame) && !CommandComparer.Matches(code, CommandCode.ReplyModeFrame) && !CommandComparer.Matches(code, CommandCode.ReplyFinishFrame))
@@ -72,7 +72,7 @@ internal sealed partial class CardCommander
 					// before the error is reported. This keeps the reader from waiting on its own
 					// request.
 					SendFrame(replyPairs[i + 1], Flags.Ack);
-					Presenter.OnError(ResultCode.DeviceError, ByteConverter.DescribeStatus(status));
+					Presenter.ReportResult(ResultCode.DeviceError, ByteConverter.DescribeStatus(status));
 					return;
 				}
 			}
@@ -341,18 +341,18 @@ internal sealed partial class CardCommander
 			// Plain device info is reported only when none of them is set.
 			if (IsKeyLoading)
 			{
-				Presenter.OnKeyLoading(true);
+				Presenter.RaiseAttach(true);
 			}
 			else if (IsKeyLoaded)
 			{
 				try
 				{
 					DictionaryHelper.Put(info, StringTable.Get(-693135212), true.ToString());
-					Presenter.OnKeyLoaded(info);
+					Presenter.RaiseStop(info);
 				}
 				catch (Exception)
 				{
-					Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+					Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 				}
 			}
 			else if (isReady)
@@ -370,12 +370,12 @@ internal sealed partial class CardCommander
 				DictionaryHelper.Put(payload, StringTable.Get(-693135264), (object)ByteConverter.Encrypt(serial, firstKey));
 				DictionaryHelper.Put(payload, StringTable.Get(-693135242), (object)ByteConverter.Encrypt(serial, secondKey));
 				DictionaryHelper.Put(payload, StringTable.Get(-693135283), (object)ByteConverter.Encrypt(serial, thirdKey));
-				DictionaryHelper.Put(payload, StringTable.Get(-693135266), (object)ByteConverter.BuildKeyBlock(keyData, keySerial, firstKey, secondKey, thirdKey));
+				DictionaryHelper.Put(payload, StringTable.Get(-693135266), (object)ByteConverter.BuildKeyBlock(keyBlock, keySerial, firstKey, secondKey, thirdKey));
 				SendCardData(payload);
 			}
 			else
 			{
-				Presenter.OnDeviceInfo(info);
+				Presenter.RaiseReceive(info);
 			}
 		}
 		else if (CommandComparer.Matches(code, CommandCode.Sync))
@@ -553,7 +553,7 @@ internal sealed partial class CardCommander
 				SendFrame(CommandCode.DisplayRequestReply, Flags.Ack);
 				if (!silent)
 				{
-					Presenter.OnRequestDisplayText(message);
+					Presenter.RaiseSend(message);
 				}
 			}
 			catch (Exception)
@@ -570,7 +570,7 @@ internal sealed partial class CardCommander
 				SendFrame(CommandCode.SelectionRequestReply, Flags.Ack);
 				if (!silent)
 				{
-					Presenter.OnRequestSelection(selection);
+					Presenter.RaiseReceive(selection);
 				}
 			}
 			catch (Exception)
@@ -587,7 +587,7 @@ internal sealed partial class CardCommander
 			// before the mode.
 			if (errorStatus != null)
 			{
-				Presenter.OnError(ResultCode.DeviceError, ByteConverter.DescribeStatus(errorStatus));
+				Presenter.ReportResult(ResultCode.DeviceError, ByteConverter.DescribeStatus(errorStatus));
 			}
 			else if (resultText != null)
 			{
@@ -603,14 +603,14 @@ internal sealed partial class CardCommander
 							present = false;
 							break;
 						default:
-							Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+							Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 							return;
 					}
-					Presenter.OnCardStatus(present);
+					Presenter.RaiseShow(present);
 				}
 				catch (Exception)
 				{
-					Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+					Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 				}
 			}
 			else if (modeText != null)
@@ -645,19 +645,19 @@ internal sealed partial class CardCommander
 							mode = valsavel_universal.CheckCardMode.MANUAL_PAN_ENTRY;
 							break;
 						default:
-							Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+							Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 							return;
 					}
-					Presenter.OnWaitingForCard(mode);
+					Presenter.RaiseSend(mode);
 				}
 				catch (Exception)
 				{
-					Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+					Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 				}
 			}
 			else
 			{
-				Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+				Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 			}
 		}
 		else if (CommandComparer.Matches(code, CommandCode.CheckCardResult))
@@ -725,16 +725,16 @@ internal sealed partial class CardCommander
 						break;
 					case 7:
 						SendFrame(CommandCode.CheckCardResultReply, Flags.Ack);
-						Presenter.OnError(ResultCode.DeviceError, string.Empty);
+						Presenter.ReportResult(ResultCode.DeviceError, string.Empty);
 						return;
 					default:
 						SendFrame(CommandCode.CheckCardResultReply, Flags.Nak);
-						Presenter.OnError(ResultCode.InvalidResponse, StringTable.Get(-693135308));
+						Presenter.ReportResult(ResultCode.InvalidResponse, StringTable.Get(-693135308));
 						return;
 				}
 				if (!silent)
 				{
-					Presenter.OnTransactionResult(accountType, new Dictionary<string, string>());
+					Presenter.RaiseSend(accountType, new Dictionary<string, string>());
 				}
 			}
 
@@ -760,7 +760,7 @@ internal sealed partial class CardCommander
 					SendFrameWithTail(CommandCode.CheckCardResultReply, Flags.Ack, ByteConverter.FromHex(StringTable.Get(-693135335)));
 					if (!silent)
 					{
-						Presenter.OnCardStatus(present);
+						Presenter.RaiseShow(present);
 					}
 				}
 				catch (Exception)
@@ -791,7 +791,7 @@ internal sealed partial class CardCommander
 									if (parser.HasError)
 									{
 										SendFrame(CommandCode.CheckCardResultReply, Flags.Ack);
-										Presenter.OnError(ResultCode.InvalidCard, string.Empty);
+										Presenter.ReportResult(ResultCode.InvalidCard, string.Empty);
 										return;
 									}
 									cardData = parser.ToDictionary();
@@ -1167,7 +1167,7 @@ internal sealed partial class CardCommander
 								// reported as a device error instead of a card result.
 								string message = ByteConverter.DescribeStatus(errorStatus);
 								SendFrame(CommandCode.CheckCardResultReply, Flags.Ack);
-								Presenter.OnError(ResultCode.DeviceError, message);
+								Presenter.ReportResult(ResultCode.DeviceError, message);
 								return;
 							}
 						case 249:
@@ -1202,7 +1202,7 @@ internal sealed partial class CardCommander
 						}
 						if (!silent)
 						{
-							Presenter.OnCardDetected(checkResult, cardNumber);
+							Presenter.RaiseSend(checkResult, cardNumber);
 						}
 					}
 					else
@@ -1242,7 +1242,7 @@ internal sealed partial class CardCommander
 						{
 							cardData = new Dictionary<string, string>();
 						}
-						Presenter.OnCheckCardResult(checkResult, cardData);
+						Presenter.RaiseSend(checkResult, cardData);
 					}
 				}
 				catch (Exception)
@@ -1296,7 +1296,7 @@ internal sealed partial class CardCommander
 					SendFrame(CommandCode.CardModeNoticeReply, Flags.Ack);
 					if (!silent)
 					{
-						Presenter.OnWaitingForCard(mode);
+						Presenter.RaiseSend(mode);
 					}
 				}
 				catch (Exception)
@@ -1329,7 +1329,7 @@ internal sealed partial class CardCommander
 							ok = false;
 							break;
 						default:
-							Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+							Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 							return;
 					}
 					if (ok)
@@ -1337,12 +1337,12 @@ internal sealed partial class CardCommander
 						Dictionary<string, string> empty = new Dictionary<string, string>();
 						// A successful PIN status is reported as a Cheque transaction result with
 						// empty data.
-						Presenter.OnTransactionResult(AccountType.Cheque, empty);
+						Presenter.RaiseSend(AccountType.Cheque, empty);
 					}
 				}
 				catch (Exception)
 				{
-					Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+					Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 				}
 			}
 			else if (statusText != null)
@@ -1359,18 +1359,18 @@ internal sealed partial class CardCommander
 							ok = false;
 							break;
 						default:
-							Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+							Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 							return;
 					}
 					if (!ok)
 					{
 						if (errorStatus != null)
 						{
-							Presenter.OnError(ResultCode.Failed, ByteConverter.DescribeStatus(errorStatus));
+							Presenter.ReportResult(ResultCode.Failed, ByteConverter.DescribeStatus(errorStatus));
 						}
 						else
 						{
-							Presenter.OnError(ResultCode.Failed, string.Empty);
+							Presenter.ReportResult(ResultCode.Failed, string.Empty);
 						}
 					}
 					else if (!silent)
@@ -1389,17 +1389,17 @@ internal sealed partial class CardCommander
 								method = PinEntryMethod.OnApplication;
 							}
 						}
-						Presenter.OnRequestPinEntry(method);
+						Presenter.RaiseSend(method);
 					}
 				}
 				catch (Exception)
 				{
-					Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+					Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 				}
 			}
 			else
 			{
-				Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+				Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 			}
 		}
 		else if (CommandComparer.Matches(code, CommandCode.TransactionResult) || CommandComparer.Matches(code, CommandCode.BatchResult))
@@ -1446,7 +1446,7 @@ internal sealed partial class CardCommander
 							break;
 						case 7:
 							SendFrame(reply, Flags.Ack);
-							Presenter.OnError(ResultCode.DeviceError, string.Empty);
+							Presenter.ReportResult(ResultCode.DeviceError, string.Empty);
 							return;
 						default:
 							SendFrame(reply, Flags.Nak);
@@ -1462,7 +1462,7 @@ internal sealed partial class CardCommander
 					SendFrame(reply, Flags.Ack);
 					if (!silent)
 					{
-						Presenter.OnTransactionResult(accountType, result);
+						Presenter.RaiseSend(accountType, result);
 					}
 				}
 				catch (Exception)
@@ -1483,10 +1483,10 @@ internal sealed partial class CardCommander
 					case 0:
 						break;
 					case 1:
-						Presenter.OnError(ResultCode.Failed, string.Empty);
+						Presenter.ReportResult(ResultCode.Failed, string.Empty);
 						break;
 					default:
-						Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+						Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 						break;
 				}
 			}
@@ -1547,7 +1547,7 @@ internal sealed partial class CardCommander
 				SendFrame(CommandCode.OnlineResultReply, Flags.Ack);
 				if (!silent)
 				{
-					Presenter.OnOnlineResult(ok, result);
+					Presenter.RaiseStop(ok, result);
 				}
 			}
 			catch (Exception)
@@ -1585,18 +1585,18 @@ internal sealed partial class CardCommander
 							ok = false;
 							break;
 						default:
-							Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+							Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 							return;
 					}
 					if (!ok)
 					{
 						string message = ByteConverter.DescribeStatus(errorStatus);
-						Presenter.OnError(ByteConverter.ToResultCode(errorStatus), message);
+						Presenter.ReportResult(ByteConverter.ToResultCode(errorStatus), message);
 					}
 				}
 				catch (Exception)
 				{
-					Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+					Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 				}
 			}
 		}
@@ -1610,7 +1610,7 @@ internal sealed partial class CardCommander
 				ChunkOffset = 0;
 				PendingCommand = new ApduCommand(CommandCode.SignData, ChannelId, Flags.Ack, ByteConverter.FromHex(DeferredPayload));
 				DeferredPayload = string.Empty;
-				channel.Send(PendingCommand);
+				channel.SendCommand(PendingCommand);
 			}
 			else
 			{
@@ -1640,17 +1640,17 @@ internal sealed partial class CardCommander
 							ok = false;
 							break;
 						default:
-							Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+							Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 							return;
 					}
 					if (!ok)
 					{
-						Presenter.OnError(ResultCode.DeviceError, string.Empty);
+						Presenter.ReportResult(ResultCode.DeviceError, string.Empty);
 					}
 				}
 				catch (Exception)
 				{
-					Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+					Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 				}
 			}
 		}
@@ -1712,7 +1712,7 @@ internal sealed partial class CardCommander
 					SendFrame(CommandCode.SelectApplicationReply, Flags.Ack);
 					if (!silent)
 					{
-						Presenter.OnRequestSelectApplication(names, fallback);
+						Presenter.RaiseSend(names, fallback);
 					}
 				}
 			}
@@ -1740,7 +1740,7 @@ internal sealed partial class CardCommander
 						method = PinEntryMethod.OnApplication;
 					}
 				}
-				Presenter.OnRequestPinEntry(method);
+				Presenter.RaiseSend(method);
 			}
 		}
 		else if (CommandComparer.Matches(code, CommandCode.PinAck))
@@ -1757,7 +1757,7 @@ internal sealed partial class CardCommander
 				SendFrame(CommandCode.DeviceTextReply, Flags.Ack);
 				if (!silent)
 				{
-					Presenter.OnDeviceTextPrimary(primaryText);
+					Presenter.RaiseShow(primaryText);
 				}
 				else if (CommandComparer.Matches(PendingCommand.GetCode(), CommandCode.PendingText))
 				{
@@ -1769,7 +1769,7 @@ internal sealed partial class CardCommander
 				SendFrame(CommandCode.DeviceTextReply, Flags.Ack);
 				if (!silent)
 				{
-					Presenter.OnDeviceTextSecondary(secondaryText);
+					Presenter.RaiseClear(secondaryText);
 				}
 			}
 			else if (tertiaryText != null)
@@ -1860,7 +1860,7 @@ internal sealed partial class CardCommander
 					SendFrame(CommandCode.DeviceErrorReply, Flags.Ack);
 					if (!silent)
 					{
-						Presenter.OnDeviceError(error);
+						Presenter.RaiseSend(error);
 					}
 				}
 				catch (Exception)
@@ -1914,7 +1914,7 @@ internal sealed partial class CardCommander
 				SendFrame(CommandCode.FinishStatusReply, Flags.Ack);
 				if (!silent)
 				{
-					Presenter.OnFinishStatus(ok);
+					Presenter.RaiseStart(ok);
 				}
 			}
 			catch (Exception)
@@ -1934,21 +1934,21 @@ internal sealed partial class CardCommander
 						case 0:
 							if (IsStarted)
 							{
-								Presenter.OnMaskedPanResult(false, string.Empty);
+								Presenter.RaiseStart(false, string.Empty);
 								break;
 							}
-							Presenter.OnTrackData(false, string.Empty);
+							Presenter.RaiseReceive(false, string.Empty);
 							break;
 						case 1:
 							break;
 						default:
-							Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+							Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 							break;
 					}
 				}
 				catch (Exception)
 				{
-					Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+					Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 				}
 			}
 		}
@@ -1973,32 +1973,32 @@ internal sealed partial class CardCommander
 						}
 						if (!silent)
 						{
-							Presenter.OnMaskedPanResult(true, pan);
+							Presenter.RaiseStart(true, pan);
 						}
 					}
 					catch (Exception)
 					{
 						if (!silent)
 						{
-							Presenter.OnMaskedPanResult(false, string.Empty);
+							Presenter.RaiseStart(false, string.Empty);
 						}
 					}
 				}
 				else if (!silent)
 				{
-					Presenter.OnTrackData(true, trackPayload);
+					Presenter.RaiseReceive(true, trackPayload);
 				}
 			}
 			else if (IsStarted)
 			{
 				if (!silent)
 				{
-					Presenter.OnMaskedPanResult(false, string.Empty);
+					Presenter.RaiseStart(false, string.Empty);
 				}
 			}
 			else if (!silent)
 			{
-				Presenter.OnTrackData(false, (string)null);
+				Presenter.RaiseReceive(false, (string)null);
 			}
 		}
 		else if (CommandComparer.Matches(code, CommandCode.RawData))
@@ -2006,7 +2006,7 @@ internal sealed partial class CardCommander
 			SendFrame(CommandCode.RawDataReply, Flags.Ack);
 			if (!silent)
 			{
-				Presenter.OnRawData(ByteConverter.ToHex(command.GetData()));
+				Presenter.RaiseSend(ByteConverter.ToHex(command.GetData()));
 			}
 		}
 		else if (CommandComparer.Matches(code, CommandCode.RawAck))
@@ -2022,7 +2022,7 @@ internal sealed partial class CardCommander
 			string dataKeySerial = TlvParser2.Find(tags, FieldTags.DataKeySerial)._label;
 			if (pinKeySerial == null || trackKeySerial == null || emvKeySerial == null || keyProfile == null)
 			{
-				Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+				Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 			}
 			else
 			{
@@ -2033,7 +2033,7 @@ internal sealed partial class CardCommander
 				versions.Add(StringTable.Get(-693133399), emvKeySerial);
 				versions.Add(StringTable.Get(-693133437), keyProfile);
 				versions.Add(StringTable.Get(-693133427), dataKeySerial);
-				Presenter.OnReaderVersions(versions);
+				Presenter.RaiseNotice(versions);
 			}
 		}
 		else if (CommandComparer.Matches(code, CommandCode.KeyStatus))
@@ -2054,7 +2054,7 @@ internal sealed partial class CardCommander
 						ok = false;
 						break;
 					default:
-						Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+						Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 						return;
 				}
 				keyCheckValue = keyCheckValue == null ? string.Empty : keyCheckValue;
@@ -2064,11 +2064,11 @@ internal sealed partial class CardCommander
 				keyInfo.Add(StringTable.Get(-693140923), keyCheckValue);
 				keyInfo.Add(StringTable.Get(-693140901), Convert.ToInt32(keyCount, 16).ToString());
 				keyInfo.Add(StringTable.Get(-693140949), trackKeySerial);
-				Presenter.OnKeyStatus(ok, keyInfo);
+				Presenter.RaiseReset(ok, keyInfo);
 			}
 			catch (Exception)
 			{
-				Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+				Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 			}
 		}
 		else if (CommandComparer.Matches(code, CommandCode.PowerStatus))
@@ -2086,14 +2086,14 @@ internal sealed partial class CardCommander
 						ok = false;
 						break;
 					default:
-						Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+						Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 						return;
 				}
-				Presenter.OnPowerStatus(ok);
+				Presenter.RaiseReset(ok);
 			}
 			catch (Exception)
 			{
-				Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+				Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 			}
 		}
 		else if (CommandComparer.Matches(code, CommandCode.EncryptionStatus))
@@ -2113,7 +2113,7 @@ internal sealed partial class CardCommander
 						ok = false;
 						break;
 					default:
-						Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+						Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 						return;
 				}
 				Dictionary<string, string> encryption = null;
@@ -2121,7 +2121,7 @@ internal sealed partial class CardCommander
 				{
 					if (encryptedBlock == null)
 					{
-						Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+						Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 						return;
 					}
 					encryption = new Dictionary<string, string>();
@@ -2132,11 +2132,11 @@ internal sealed partial class CardCommander
 						DictionaryHelper.Put(encryption, StringTable.Get(-693119409), index.ToString());
 					}
 				}
-				Presenter.OnEncryptionResult(ok, encryption);
+				Presenter.RaiseReceive(ok, encryption);
 			}
 			catch (Exception)
 			{
-				Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+				Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 			}
 		}
 		else if (CommandComparer.Matches(code, CommandCode.ReadTags))
@@ -2173,7 +2173,7 @@ internal sealed partial class CardCommander
 							tagStatus = TagStatus.USER_DEFINED_DATA_NOT_ENALBLED;
 							break;
 						default:
-							Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+							Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 							return;
 					}
 					string value = string.Empty;
@@ -2198,15 +2198,15 @@ internal sealed partial class CardCommander
 						}
 						if (value.Equals(string.Empty, StringComparison.OrdinalIgnoreCase))
 						{
-							Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+							Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 							return;
 						}
 					}
-					Presenter.OnReadTagResult(tagStatus, value);
+					Presenter.RaiseSend(tagStatus, value);
 				}
 				catch (Exception)
 				{
-					Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+					Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 				}
 			}
 			else if (statusText != null)
@@ -2257,7 +2257,7 @@ internal sealed partial class CardCommander
 												DictionaryHelper.Put(texts, StringTable.Get(-693134681), (object)ByteConverter.HexToAscii(secondText));
 												DictionaryHelper.Put(texts, StringTable.Get(-693134659), (object)ByteConverter.HexToAscii(thirdText));
 												DictionaryHelper.Put(texts, StringTable.Get(-693134708), (object)ByteConverter.HexToAscii(fourthText));
-												Presenter.OnDisplayTextsRead(true, texts);
+												Presenter.RaiseObjectResult(true, texts);
 												break;
 											}
 											if (Presenter.pendingOperation == SessionMode.Grouped && (key.Equals(FieldTags.TerminalName, StringComparison.OrdinalIgnoreCase) || key.Equals(FieldTags.TerminalVersion, StringComparison.OrdinalIgnoreCase) || key.Equals(FieldTags.TerminalModel, StringComparison.OrdinalIgnoreCase) || key.Equals(FieldTags.TerminalCounter, StringComparison.OrdinalIgnoreCase)))
@@ -2290,10 +2290,10 @@ internal sealed partial class CardCommander
 													terminalVersion = terminalVersion == null ? string.Empty : ByteConverter.HexToAscii(terminalVersion);
 													DictionaryHelper.Put(terminalInfo, StringTable.Get(-693134708), (object)terminalVersion);
 												}
-												Presenter.OnTerminalInfoRead(true, terminalInfo);
+												Presenter.RaiseReceive(true, terminalInfo);
 												break;
 											}
-											Presenter.OnReadTagResult(TagStatus.SUCCESS, DictionaryHelper.Get(values, key));
+											Presenter.RaiseSend(TagStatus.SUCCESS, DictionaryHelper.Get(values, key));
 											break;
 										}
 										break;
@@ -2330,14 +2330,14 @@ internal sealed partial class CardCommander
 														tagStatus = TagStatus.USER_DEFINED_DATA_NOT_ENALBLED;
 														break;
 													default:
-														Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+														Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 														return;
 												}
 												if (Presenter.pendingOperation == SessionMode.Basic && key.Equals(FieldTags.DisplayTexts, StringComparison.OrdinalIgnoreCase))
 												{
 													Dictionary<string, object> texts = new Dictionary<string, object>();
 													DictionaryHelper.Put(texts, StringTable.Get(-693134727), (object)tagStatus);
-													Presenter.OnDisplayTextsRead(false, texts);
+													Presenter.RaiseObjectResult(false, texts);
 												}
 												else if (Presenter.pendingOperation == SessionMode.Grouped && (key.Equals(FieldTags.TerminalName, StringComparison.OrdinalIgnoreCase) || key.Equals(FieldTags.TerminalVersion, StringComparison.OrdinalIgnoreCase) || key.Equals(FieldTags.TerminalModel, StringComparison.OrdinalIgnoreCase) || key.Equals(FieldTags.TerminalCounter, StringComparison.OrdinalIgnoreCase)))
 												{
@@ -2358,11 +2358,11 @@ internal sealed partial class CardCommander
 													{
 														DictionaryHelper.Put(terminalInfo, StringTable.Get(-693134744), (object)tagStatus);
 													}
-													Presenter.OnTerminalInfoRead(false, terminalInfo);
+													Presenter.RaiseReceive(false, terminalInfo);
 												}
 												else
 												{
-													Presenter.OnReadTagResult(tagStatus, string.Empty);
+													Presenter.RaiseSend(tagStatus, string.Empty);
 												}
 												// The loop exits after the first key, so only one
 												// status is reported.
@@ -2370,25 +2370,25 @@ internal sealed partial class CardCommander
 											}
 											catch (Exception)
 											{
-												Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+												Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 												return;
 											}
 										}
 										break;
 									}
 								default:
-									Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+									Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 									break;
 							}
 						}
 						catch (Exception)
 						{
-							Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+							Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 						}
 					}
 					else
 					{
-						Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+						Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 					}
 				}
 				else if (groupText != null && Presenter.pendingOperation == SessionMode.Grouped)
@@ -2443,11 +2443,11 @@ internal sealed partial class CardCommander
 										}
 										if (Presenter.pendingOperation == SessionMode.Grouped)
 										{
-											Presenter.OnTerminalInfoRead(true, terminalInfo);
+											Presenter.RaiseReceive(true, terminalInfo);
 										}
 										else
 										{
-											Presenter.OnTagsRead(true, otherValues);
+											Presenter.RaiseSend(true, otherValues);
 										}
 										break;
 									}
@@ -2481,7 +2481,7 @@ internal sealed partial class CardCommander
 														tagStatus = TagStatus.USER_DEFINED_DATA_NOT_ENALBLED;
 														break;
 													default:
-														Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+														Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 														return;
 												}
 												if (Presenter.pendingOperation == SessionMode.Grouped && (key.Equals(FieldTags.TerminalName, StringComparison.OrdinalIgnoreCase) || key.Equals(FieldTags.TerminalVersion, StringComparison.OrdinalIgnoreCase) || key.Equals(FieldTags.TerminalModel, StringComparison.OrdinalIgnoreCase) || key.Equals(FieldTags.TerminalCounter, StringComparison.OrdinalIgnoreCase)))
@@ -2510,33 +2510,33 @@ internal sealed partial class CardCommander
 											}
 											catch (Exception)
 											{
-												Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+												Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 												return;
 											}
 										}
 										if (Presenter.pendingOperation == SessionMode.Grouped)
 										{
-											Presenter.OnTerminalInfoRead(false, terminalInfo);
+											Presenter.RaiseReceive(false, terminalInfo);
 										}
 										else
 										{
-											Presenter.OnTagsRead(false, otherValues);
+											Presenter.RaiseSend(false, otherValues);
 										}
 										break;
 									}
 								default:
-									Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+									Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 									break;
 							}
 						}
 						catch (Exception)
 						{
-							Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+							Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 						}
 					}
 					else
 					{
-						Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+						Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 					}
 				}
 				else if (namedValuesText != null && namedStatusesText != null)
@@ -2563,7 +2563,7 @@ internal sealed partial class CardCommander
 							}
 							catch (Exception)
 							{
-								Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+								Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 								return;
 							}
 						}
@@ -2598,7 +2598,7 @@ internal sealed partial class CardCommander
 										tagStatus = TagStatus.USER_DEFINED_DATA_NOT_ENALBLED;
 										break;
 									default:
-										Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+										Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 										return;
 								}
 								if (Presenter.pendingOperation == SessionMode.Named)
@@ -2612,31 +2612,31 @@ internal sealed partial class CardCommander
 							}
 							catch (Exception)
 							{
-								Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+								Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 								return;
 							}
 						}
 					}
 					else
 					{
-						Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+						Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 						return;
 					}
 					// Named results are reported only in named mode. In other modes the collected
 					// values are dropped.
 					if (Presenter.pendingOperation == SessionMode.Named)
 					{
-						Presenter.OnValuesRead(readResult);
+						Presenter.RaiseSend(readResult);
 					}
 				}
 				else
 				{
-					Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+					Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 				}
 			}
 			else
 			{
-				Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+				Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 			}
 		}
 		else if (CommandComparer.Matches(code, CommandCode.WriteTags))
@@ -2680,14 +2680,14 @@ internal sealed partial class CardCommander
 							tagStatus = TagStatus.INVALID_VALUE;
 							break;
 						default:
-							Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+							Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 							return;
 					}
-					Presenter.OnWriteTagResult(tagStatus);
+					Presenter.RaiseSend(tagStatus);
 				}
 				catch (Exception)
 				{
-					Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+					Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 				}
 			}
 			else if (statusText != null)
@@ -2709,7 +2709,7 @@ internal sealed partial class CardCommander
 									ok = false;
 									break;
 								default:
-									Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+									Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 									return;
 							}
 							Dictionary<string, TagStatus> writeResults = new Dictionary<string, TagStatus>();
@@ -2748,13 +2748,13 @@ internal sealed partial class CardCommander
 										tagStatus = TagStatus.INVALID_VALUE;
 										break;
 									default:
-										Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+										Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 										return;
 								}
 								if (Presenter.pendingOperation == SessionMode.Basic && key.Equals(FieldTags.DisplayTexts, StringComparison.OrdinalIgnoreCase))
 								{
 									DictionaryHelper.Put(writeResults, StringTable.Get(-693134727), tagStatus);
-									Presenter.OnWriteTagsResult(ok, writeResults);
+									Presenter.RaiseReceive(ok, writeResults);
 									// Only the first sorted key produces a callback. Each branch
 									// breaks out after one report.
 									break;
@@ -2777,21 +2777,21 @@ internal sealed partial class CardCommander
 									{
 										DictionaryHelper.Put(writeResults, StringTable.Get(-693134744), tagStatus);
 									}
-									Presenter.OnTerminalInfoWritten(ok, writeResults);
+									Presenter.RaiseTagResult(ok, writeResults);
 									break;
 								}
-								Presenter.OnWriteTagResult(tagStatus);
+								Presenter.RaiseSend(tagStatus);
 								break;
 							}
 						}
 						catch (Exception)
 						{
-							Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+							Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 						}
 					}
 					else
 					{
-						Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+						Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 					}
 				}
 				else if (groupText != null)
@@ -2811,7 +2811,7 @@ internal sealed partial class CardCommander
 									ok = false;
 									break;
 								default:
-									Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+									Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 									return;
 							}
 							// This check matches keys exactly. The per-key checks below ignore
@@ -2855,7 +2855,7 @@ internal sealed partial class CardCommander
 											tagStatus = TagStatus.INVALID_VALUE;
 											break;
 										default:
-											Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+											Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 											return;
 									}
 									if (Presenter.pendingOperation == SessionMode.Grouped && hasTerminalTags)
@@ -2892,35 +2892,35 @@ internal sealed partial class CardCommander
 							}
 							if (Presenter.pendingOperation == SessionMode.Grouped && hasTerminalTags)
 							{
-								Presenter.OnTerminalInfoWritten(ok, writeResults);
+								Presenter.RaiseTagResult(ok, writeResults);
 							}
 							else if (Presenter.pendingOperation == SessionMode.Named)
 							{
-								Presenter.OnTagsWritten(writeResults);
+								Presenter.RaiseSend(writeResults);
 							}
 							else
 							{
-								Presenter.OnTagsWriteResult(ok, writeResults);
+								Presenter.RaiseSend(ok, writeResults);
 							}
 						}
 						catch (Exception)
 						{
-							Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+							Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 						}
 					}
 					else
 					{
-						Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+						Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 					}
 				}
 				else
 				{
-					Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+					Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 				}
 			}
 			else
 			{
-				Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+				Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 			}
 		}
 		else if (CommandComparer.Matches(code, CommandCode.TransactionSummary))
@@ -2948,16 +2948,16 @@ internal sealed partial class CardCommander
 							{
 								DictionaryHelper.Put(failure, StringTable.Get(-693134597), ByteConverter.DescribeStatus(errorStatus));
 							}
-							Presenter.OnTransactionSummary(ok, failure);
+							Presenter.RaiseSend(ok, failure);
 							return;
 						default:
-							Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+							Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 							return;
 					}
 				}
 				catch (Exception)
 				{
-					Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+					Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 					return;
 				}
 			}
@@ -2976,7 +2976,7 @@ internal sealed partial class CardCommander
 				ok = false;
 				DictionaryHelper.Put(summary, StringTable.Get(-693134597), ByteConverter.DescribeStatus(errorStatus));
 			}
-			Presenter.OnTransactionSummary(ok, summary);
+			Presenter.RaiseSend(ok, summary);
 		}
 		else if (CommandComparer.Matches(code, CommandCode.SecurityCheck))
 		{
@@ -3022,7 +3022,7 @@ internal sealed partial class CardCommander
 				SendFrame(CommandCode.ConfirmStatusReply, Flags.Ack);
 				if (!silent)
 				{
-					Presenter.OnConfirmResult(ok);
+					Presenter.RaiseSend(ok);
 				}
 			}
 			catch (Exception)
@@ -3047,19 +3047,19 @@ internal sealed partial class CardCommander
 							ok = false;
 							break;
 						default:
-							Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+							Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 							return;
 					}
-					Presenter.OnLockResult(ok);
+					Presenter.RaiseDetach(ok);
 				}
 				else
 				{
-					Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+					Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 				}
 			}
 			catch (Exception)
 			{
-				Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+				Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 			}
 		}
 		else if (CommandComparer.Matches(code, CommandCode.CardEvent))
@@ -3069,7 +3069,7 @@ internal sealed partial class CardCommander
 			if (eventType == null)
 			{
 				SendFrame(CommandCode.CardEventReply, Flags.Nak);
-				Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+				Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 			}
 			else
 			{
@@ -3081,46 +3081,46 @@ internal sealed partial class CardCommander
 							if (eventCount == null)
 							{
 								SendFrame(CommandCode.CardEventReply, Flags.Nak);
-								Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+								Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 								return;
 							}
 							SendFrame(CommandCode.CardEventReply, Flags.Ack);
 							if (!silent)
 							{
-								Presenter.OnCardAction(CardAction.Presented, Convert.ToInt32(eventCount, 16));
+								Presenter.RaiseCardAction(CardAction.Presented, Convert.ToInt32(eventCount, 16));
 							}
 							break;
 						case 1:
 							SendFrame(CommandCode.CardEventReply, Flags.Ack);
 							if (!silent)
 							{
-								Presenter.OnCardAction(CardAction.Removed, 0);
+								Presenter.RaiseCardAction(CardAction.Removed, 0);
 							}
 							break;
 						case 2:
 							SendFrame(CommandCode.CardEventReply, Flags.Ack);
 							if (!silent)
 							{
-								Presenter.OnCardAction(CardAction.Inserted, 0);
+								Presenter.RaiseCardAction(CardAction.Inserted, 0);
 							}
 							break;
 						case 3:
 							SendFrame(CommandCode.CardEventReply, Flags.Ack);
 							if (!silent)
 							{
-								Presenter.OnCardAction(CardAction.Timeout, 0);
+								Presenter.RaiseCardAction(CardAction.Timeout, 0);
 							}
 							break;
 						default:
 							SendFrame(CommandCode.CardEventReply, Flags.Nak);
-							Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+							Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 							break;
 					}
 				}
 				catch (Exception)
 				{
 					SendFrame(CommandCode.CardEventReply, Flags.Nak);
-					Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+					Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 				}
 			}
 		}
@@ -3142,10 +3142,10 @@ internal sealed partial class CardCommander
 							ok = false;
 							break;
 						default:
-							Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+							Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 							return;
 					}
-					Presenter.OnCancelResult(ok);
+					Presenter.RaiseReceive(ok);
 				}
 				else if (statusText != null)
 				{
@@ -3159,19 +3159,19 @@ internal sealed partial class CardCommander
 							ok = false;
 							break;
 						default:
-							Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+							Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 							return;
 					}
-					Presenter.OnResetStatus(ok);
+					Presenter.RaiseDisconnect(ok);
 				}
 				else
 				{
-					Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+					Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 				}
 			}
 			catch (Exception)
 			{
-				Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+				Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 			}
 		}
 		else if (CommandComparer.Matches(code, CommandCode.AmountEntry))
@@ -3217,7 +3217,7 @@ internal sealed partial class CardCommander
 							SendFrame(CommandCode.AmountEntryReply, Flags.Ack);
 							if (!silent)
 							{
-								Presenter.OnAmountEntered(enteredAmount);
+								Presenter.RaiseSend(enteredAmount);
 							}
 							break;
 						case 1:
@@ -3226,7 +3226,7 @@ internal sealed partial class CardCommander
 							SendFrame(CommandCode.AmountEntryReply, Flags.Ack);
 							if (!silent)
 							{
-								Presenter.OnCancelResult(true);
+								Presenter.RaiseReceive(true);
 							}
 							break;
 						case 2:
@@ -3254,13 +3254,13 @@ internal sealed partial class CardCommander
 					switch (Convert.ToInt32(resultText, 16))
 					{
 						case 0:
-							Presenter.OnAmountConfirmation(ReturnCode.Completed, string.Empty);
+							Presenter.RaiseSend(ReturnCode.Completed, string.Empty);
 							break;
 						case 1:
-							Presenter.OnError(ResultCode.Failed, string.Empty);
+							Presenter.ReportResult(ResultCode.Failed, string.Empty);
 							break;
 						default:
-							Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+							Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 							return;
 					}
 				}
@@ -3273,23 +3273,23 @@ internal sealed partial class CardCommander
 					{
 						if (statusValue == 1)
 						{
-							Presenter.OnError(ResultCode.Failed, string.Empty);
+							Presenter.ReportResult(ResultCode.Failed, string.Empty);
 						}
 						else
 						{
-							Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+							Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 							return;
 						}
 					}
 				}
 				else
 				{
-					Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+					Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 				}
 			}
 			catch (Exception)
 			{
-				Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+				Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 			}
 		}
 		else if (CommandComparer.Matches(code, CommandCode.ConfirmAmount))
@@ -3307,12 +3307,12 @@ internal sealed partial class CardCommander
 							SendFrame(CommandCode.ConfirmAmountReply, Flags.Ack);
 							if (!silent)
 							{
-								Presenter.OnAmountConfirmation(ReturnCode.Completed, string.Empty);
+								Presenter.RaiseSend(ReturnCode.Completed, string.Empty);
 							}
 							break;
 						case 1:
 							SendFrame(CommandCode.ConfirmAmountReply, Flags.Ack);
-							Presenter.OnError(ResultCode.Failed, string.Empty);
+							Presenter.ReportResult(ResultCode.Failed, string.Empty);
 							break;
 						default:
 							SendFrame(CommandCode.ConfirmAmountReply, Flags.Nak);
@@ -3360,7 +3360,7 @@ internal sealed partial class CardCommander
 					SendFrame(CommandCode.ConfirmAmountReply, Flags.Ack);
 					if (!silent)
 					{
-						Presenter.OnAmountConfirmation(returnCode, confirmData);
+						Presenter.RaiseSend(returnCode, confirmData);
 					}
 				}
 				else
@@ -3379,7 +3379,7 @@ internal sealed partial class CardCommander
 			string requestedCommand = TlvParser2.Find(tags, FieldTags.RequestedCommand)._label;
 			if (statusText == null || requestedCommand == null || requestedCommand.Length != 4)
 			{
-				Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+				Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 			}
 			else
 			{
@@ -3391,15 +3391,15 @@ internal sealed partial class CardCommander
 						case 0:
 							if (CommandComparer.Matches(requested, CommandCode.CardStatusRequest))
 							{
-								Presenter.OnCardStatus(true);
+								Presenter.RaiseShow(true);
 							}
 							else if (CommandComparer.Matches(requested, CommandCode.ConfirmAmountRequest))
 							{
-								Presenter.OnAmountConfirmation(ReturnCode.Completed, string.Empty);
+								Presenter.RaiseSend(ReturnCode.Completed, string.Empty);
 							}
 							else if (CommandComparer.Matches(requested, CommandCode.BatchRequest))
 							{
-								Presenter.OnTransactionResult(AccountType.Cheque, (Dictionary<string, string>)null);
+								Presenter.RaiseSend(AccountType.Cheque, (Dictionary<string, string>)null);
 							}
 							else if (CommandComparer.Matches(requested, CommandCode.SelectApplicationRequest) || CommandComparer.Matches(requested, CommandCode.SignData))
 							{
@@ -3407,77 +3407,77 @@ internal sealed partial class CardCommander
 							}
 							else if (CommandComparer.Matches(requested, CommandCode.ResetRequest))
 							{
-								Presenter.OnCancelResult(true);
+								Presenter.RaiseReceive(true);
 							}
 							else if (CommandComparer.Matches(requested, CommandCode.TransactionRequest))
 							{
-								Presenter.OnTransactionResult(AccountType.Cheque, (Dictionary<string, string>)null);
+								Presenter.RaiseSend(AccountType.Cheque, (Dictionary<string, string>)null);
 							}
 							else if (CommandComparer.Matches(requested, CommandCode.TrackRequest))
 							{
-								Presenter.OnCardStatus(true);
+								Presenter.RaiseShow(true);
 							}
 							else if (CommandComparer.Matches(requested, CommandCode.GeneralRequest))
 							{
-								Presenter.OnGeneralResult(true);
+								Presenter.RaiseToggle(true);
 							}
 							else
 							{
-								Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+								Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 								return;
 							}
 							break;
 						case 1:
 							if (CommandComparer.Matches(requested, CommandCode.CardStatusRequest))
 							{
-								Presenter.OnCardStatus(false);
+								Presenter.RaiseShow(false);
 							}
 							else if (CommandComparer.Matches(requested, CommandCode.ConfirmAmountRequest))
 							{
-								Presenter.OnError(ResultCode.Failed, string.Empty);
+								Presenter.ReportResult(ResultCode.Failed, string.Empty);
 							}
 							else if (CommandComparer.Matches(requested, CommandCode.BatchRequest))
 							{
-								Presenter.OnError(ResultCode.Failed, string.Empty);
+								Presenter.ReportResult(ResultCode.Failed, string.Empty);
 							}
 							else if (CommandComparer.Matches(requested, CommandCode.SelectApplicationRequest))
 							{
-								Presenter.OnError(ResultCode.Failed, string.Empty);
+								Presenter.ReportResult(ResultCode.Failed, string.Empty);
 							}
 							else if (CommandComparer.Matches(requested, CommandCode.SignData))
 							{
-								Presenter.OnError(ResultCode.Failed, string.Empty);
+								Presenter.ReportResult(ResultCode.Failed, string.Empty);
 							}
 							else if (CommandComparer.Matches(requested, CommandCode.ResetRequest))
 							{
-								Presenter.OnCancelResult(false);
+								Presenter.RaiseReceive(false);
 							}
 							else if (CommandComparer.Matches(requested, CommandCode.TransactionRequest))
 							{
-								Presenter.OnError(ResultCode.Failed, string.Empty);
+								Presenter.ReportResult(ResultCode.Failed, string.Empty);
 							}
 							else if (CommandComparer.Matches(requested, CommandCode.TrackRequest))
 							{
-								Presenter.OnCardStatus(false);
+								Presenter.RaiseShow(false);
 							}
 							else if (CommandComparer.Matches(requested, CommandCode.GeneralRequest))
 							{
-								Presenter.OnGeneralResult(false);
+								Presenter.RaiseToggle(false);
 							}
 							else
 							{
-								Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+								Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 								return;
 							}
 							break;
 						default:
-							Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+							Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 							break;
 					}
 				}
 				catch (Exception)
 				{
-					Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+					Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 				}
 			}
 		}
@@ -3486,11 +3486,11 @@ internal sealed partial class CardCommander
 			string value = TlvParser2.Find(tags, FieldTags.ReadValue)._label;
 			if (value == null)
 			{
-				Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+				Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 			}
 			else if (!IsPrepared)
 			{
-				Presenter.OnReadValue(value);
+				Presenter.SetSessionKeyText(value);
 			}
 			else
 			{
@@ -3512,7 +3512,7 @@ internal sealed partial class CardCommander
 					DictionaryHelper.Put(Cache, SlotNumbers[ReadIndex - 1], value);
 					if (!value.EndsWith(StringTable.Get(-693134779)))
 					{
-						Presenter.OnValuesRead(Cache);
+						Presenter.RaiseSend(Cache);
 					}
 					else
 					{
@@ -3524,7 +3524,7 @@ internal sealed partial class CardCommander
 		else if (CommandComparer.Matches(code, CommandCode.RawNotice))
 		{
 			string hex = ByteConverter.ToHex(command.GetData());
-			Presenter.OnRawNotice(false, hex);
+			Presenter.RaiseListenerNotify(false, hex);
 		}
 		else if (CommandComparer.Matches(code, CommandCode.BatteryNotice))
 		{
@@ -3555,7 +3555,7 @@ internal sealed partial class CardCommander
 				// The idle state is parsed but never reported.
 				if (!silent && state != ReaderState.Idle)
 				{
-					Presenter.OnBatteryState(state);
+					Presenter.RaiseSend(state);
 					Presenter.RunCheckTaskAsync();
 				}
 			}
@@ -3589,7 +3589,7 @@ internal sealed partial class CardCommander
 				if (!silent)
 				{
 					// The reported count is one less than the length field, so 0x05 gives 4.
-					Presenter.OnPinProgress(digitCount - 1, alternateMode);
+					Presenter.RaiseSend(digitCount - 1, alternateMode);
 				}
 			}
 		}
@@ -3627,7 +3627,7 @@ internal sealed partial class CardCommander
 				SendFrame(CommandCode.BatteryStatusReply, Flags.Ack);
 				if (!silent)
 				{
-					Presenter.OnBatteryState(state);
+					Presenter.RaiseSend(state);
 					Presenter.RunCheckTaskAsync();
 				}
 			}
@@ -3683,18 +3683,18 @@ internal sealed partial class CardCommander
 					switch (Convert.ToInt32(resultText, 16))
 					{
 						case 0:
-							Presenter.OnLogEntry(false, string.Empty);
+							Presenter.RaiseSend(false, string.Empty);
 							break;
 						case 1:
 							break;
 						default:
-							Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+							Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 							break;
 					}
 				}
 				catch (Exception)
 				{
-					Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+					Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 				}
 			}
 		}
@@ -3723,7 +3723,7 @@ internal sealed partial class CardCommander
 					logEntry = logEntry == null ? string.Empty : logEntry;
 					if (!silent)
 					{
-						Presenter.OnLogEntry(ok, logEntry);
+						Presenter.RaiseSend(ok, logEntry);
 					}
 				}
 				catch (Exception)
@@ -3746,18 +3746,18 @@ internal sealed partial class CardCommander
 					switch (Convert.ToInt32(resultText, 16))
 					{
 						case 0:
-							Presenter.OnLogList((string[])null);
+							Presenter.RaiseNotice((string[])null);
 							break;
 						case 1:
 							break;
 						default:
-							Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+							Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 							break;
 					}
 				}
 				catch (Exception)
 				{
-					Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+					Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 				}
 			}
 		}
@@ -3788,7 +3788,7 @@ internal sealed partial class CardCommander
 						}
 						if (!silent)
 						{
-							Presenter.OnLogList(lines);
+							Presenter.RaiseNotice(lines);
 						}
 					}
 					else
@@ -3816,18 +3816,18 @@ internal sealed partial class CardCommander
 					switch (Convert.ToInt32(resultText, 16))
 					{
 						case 0:
-							Presenter.OnAuditList((string[])null);
+							Presenter.RaiseSend((string[])null);
 							break;
 						case 1:
 							break;
 						default:
-							Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+							Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 							break;
 					}
 				}
 				catch (Exception)
 				{
-					Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+					Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 				}
 			}
 		}
@@ -3856,7 +3856,7 @@ internal sealed partial class CardCommander
 						}
 						if (!silent)
 						{
-							Presenter.OnAuditList(lines);
+							Presenter.RaiseSend(lines);
 						}
 					}
 					else
@@ -3891,7 +3891,7 @@ internal sealed partial class CardCommander
 							ok = false;
 							break;
 						default:
-							Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+							Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 							return;
 					}
 					if (ok)
@@ -3908,7 +3908,7 @@ internal sealed partial class CardCommander
 							// count. For example, 8 characters give a length of 4.
 							string payload = FieldTags.QueryTag + ByteConverter.IntToHex(query.Length / 2) + query;
 							PendingCommand = new ApduCommand(CommandCode.ApplicationListNext, ChannelId, Flags.Ack, ByteConverter.FromHex(payload));
-							channel.Send(PendingCommand);
+							channel.SendCommand(PendingCommand);
 						}
 						else if (readMode == 2)
 						{
@@ -3933,31 +3933,31 @@ internal sealed partial class CardCommander
 										commands.Add(entry);
 									}
 								}
-								Presenter.OnApplicationList(commands);
+								Presenter.RaiseSend(commands);
 							}
 							else
 							{
-								Presenter.OnApplicationList(entries);
+								Presenter.RaiseSend(entries);
 							}
 						}
 						else
 						{
-							Presenter.OnApplicationList(ByteConverter.ToApplicationEntries(tags));
+							Presenter.RaiseSend(ByteConverter.ToApplicationEntries(tags));
 						}
 					}
 					else
 					{
-						Presenter.OnApplicationList((List<ApplicationEntry>)null);
+						Presenter.RaiseSend((List<ApplicationEntry>)null);
 					}
 				}
 				catch (Exception)
 				{
-					Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+					Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 				}
 			}
 			else
 			{
-				Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+				Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 			}
 		}
 		else if (CommandComparer.Matches(code, CommandCode.SingleApplication))
@@ -3977,28 +3977,28 @@ internal sealed partial class CardCommander
 							ok = false;
 							break;
 						default:
-							Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+							Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 							return;
 					}
 					List<ApplicationEntry> entries = ByteConverter.ToApplicationEntries(tags);
 					// Only the first entry is reported. Failure or an empty list reports null.
 					if (ok && entries.Count > 0)
 					{
-						Presenter.OnApplicationEntry(entries[0]);
+						Presenter.RaiseSend(entries[0]);
 					}
 					else
 					{
-						Presenter.OnApplicationEntry((ApplicationEntry)null);
+						Presenter.RaiseSend((ApplicationEntry)null);
 					}
 				}
 				catch (Exception)
 				{
-					Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+					Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 				}
 			}
 			else
 			{
-				Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+				Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 			}
 		}
 		else if (CommandComparer.Matches(code, CommandCode.SessionState))
@@ -4019,7 +4019,7 @@ internal sealed partial class CardCommander
 							ok = false;
 							break;
 						default:
-							Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+							Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 							return;
 					}
 					if (ok)
@@ -4033,12 +4033,12 @@ internal sealed partial class CardCommander
 				}
 				catch (Exception)
 				{
-					Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+					Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 				}
 			}
 			else
 			{
-				Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+				Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 			}
 		}
 		else if (CommandComparer.Matches(code, CommandCode.SoundStatus))
@@ -4047,7 +4047,7 @@ internal sealed partial class CardCommander
 			string errorStatus = TlvParser2.Find(tags, FieldTags.ErrorStatus)._label;
 			if (errorStatus != null)
 			{
-				Presenter.OnError(ResultCode.DeviceError, ByteConverter.DescribeStatus(errorStatus));
+				Presenter.ReportResult(ResultCode.DeviceError, ByteConverter.DescribeStatus(errorStatus));
 			}
 			else if (statusText != null)
 			{
@@ -4063,19 +4063,19 @@ internal sealed partial class CardCommander
 							ok = false;
 							break;
 						default:
-							Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+							Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 							return;
 					}
-					Presenter.OnSoundResult(ok);
+					Presenter.RaiseHide(ok);
 				}
 				catch (Exception)
 				{
-					Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+					Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 				}
 			}
 			else
 			{
-				Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+				Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 			}
 		}
 		else if (CommandComparer.Matches(code, CommandCode.TagDictionary))
@@ -4095,26 +4095,26 @@ internal sealed partial class CardCommander
 							ok = false;
 							break;
 						default:
-							Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+							Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 							return;
 					}
 					if (ok)
 					{
-						Presenter.OnTagDictionary(ByteConverter.ToTagDictionary(tags));
+						Presenter.RaiseListenerNotify(ByteConverter.ToTagDictionary(tags));
 					}
 					else
 					{
-						Presenter.OnTagDictionary((Dictionary<string, string>)null);
+						Presenter.RaiseListenerNotify((Dictionary<string, string>)null);
 					}
 				}
 				catch (Exception)
 				{
-					Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+					Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 				}
 			}
 			else
 			{
-				Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+				Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 			}
 		}
 		else if (CommandComparer.Matches(code, CommandCode.SessionKeyData))
@@ -4134,7 +4134,7 @@ internal sealed partial class CardCommander
 							ok = false;
 							break;
 						default:
-							Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+							Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 							return;
 					}
 					if (ok)
@@ -4159,12 +4159,12 @@ internal sealed partial class CardCommander
 				}
 				catch (Exception)
 				{
-					Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+					Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 				}
 			}
 			else
 			{
-				Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+				Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 			}
 		}
 		else if (CommandComparer.Matches(code, CommandCode.ReplyStatusFrame))
@@ -4182,13 +4182,13 @@ internal sealed partial class CardCommander
 				// its start.
 				ChunkOffset = 0;
 				PendingCommand = new ApduCommand(CommandCode.ReplyStatusData, ChannelId, Flags.Ack, ByteConverter.FromHex(payload));
-				channel.Send(PendingCommand);
+				channel.SendCommand(PendingCommand);
 			}
 			else
 			{
 				Dictionary<string, string> failure = new Dictionary<string, string>();
 				DictionaryHelper.Put(failure, StringTable.Get(-693134597), StringTable.Get(-693134767));
-				Presenter.OnUpdateResult(false, failure);
+				Presenter.RaiseClear(false, failure);
 			}
 		}
 		else if (CommandComparer.Matches(code, CommandCode.ReplyCodeFrame))
@@ -4202,13 +4202,13 @@ internal sealed partial class CardCommander
 				}
 				ChunkOffset = 0;
 				PendingCommand = new ApduCommand(CommandCode.ReplyCodeData, ChannelId, Flags.Ack, ByteConverter.FromHex(payload));
-				channel.Send(PendingCommand);
+				channel.SendCommand(PendingCommand);
 			}
 			else
 			{
 				Dictionary<string, string> failure = new Dictionary<string, string>();
 				DictionaryHelper.Put(failure, StringTable.Get(-693134597), StringTable.Get(-693134791));
-				Presenter.OnUpdateResult(false, failure);
+				Presenter.RaiseClear(false, failure);
 			}
 		}
 		else if (CommandComparer.Matches(code, CommandCode.ReplyModeFrame))
@@ -4222,13 +4222,13 @@ internal sealed partial class CardCommander
 				}
 				ChunkOffset = 0;
 				PendingCommand = new ApduCommand(CommandCode.ReplyModeData, ChannelId, Flags.Ack, ByteConverter.FromHex(payload));
-				channel.Send(PendingCommand);
+				channel.SendCommand(PendingCommand);
 			}
 			else
 			{
 				Dictionary<string, string> failure = new Dictionary<string, string>();
 				DictionaryHelper.Put(failure, StringTable.Get(-693134597), StringTable.Get(-693134818));
-				Presenter.OnUpdateResult(false, failure);
+				Presenter.RaiseClear(false, failure);
 			}
 		}
 		else if (CommandComparer.Matches(code, CommandCode.ReplyFinishFrame))
@@ -4236,13 +4236,13 @@ internal sealed partial class CardCommander
 			if (command.GetData().Length == 1 && command.GetData()[0] == 0)
 			{
 				// The finish frame ends the update, so nothing further is sent.
-				Presenter.OnUpdateResult(true, (Dictionary<string, string>)null);
+				Presenter.RaiseClear(true, (Dictionary<string, string>)null);
 			}
 			else
 			{
 				Dictionary<string, string> failure = new Dictionary<string, string>();
 				DictionaryHelper.Put(failure, StringTable.Get(-693134597), StringTable.Get(-693134818));
-				Presenter.OnUpdateResult(false, failure);
+				Presenter.RaiseClear(false, failure);
 			}
 		}
 		else if (CommandComparer.Matches(code, CommandCode.UpdateStatus))
@@ -4264,7 +4264,7 @@ internal sealed partial class CardCommander
 							ok = false;
 							break;
 						default:
-							Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+							Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 							return;
 					}
 					resultData = resultData == null ? string.Empty : resultData;
@@ -4278,16 +4278,16 @@ internal sealed partial class CardCommander
 					{
 						DictionaryHelper.Put(update, StringTable.Get(-693134597), errorMessage);
 					}
-					Presenter.OnUpdateResult(ok, update);
+					Presenter.RaiseClear(ok, update);
 				}
 				catch (Exception)
 				{
-					Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+					Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 				}
 			}
 			else
 			{
-				Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+				Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 			}
 		}
 		else if (CommandComparer.Matches(code, CommandCode.InstallResult))
@@ -4309,7 +4309,7 @@ internal sealed partial class CardCommander
 							ok = false;
 							break;
 						default:
-							Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+							Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 							return;
 					}
 					resultData = resultData == null ? string.Empty : resultData;
@@ -4323,16 +4323,16 @@ internal sealed partial class CardCommander
 					{
 						DictionaryHelper.Put(install, StringTable.Get(-693134597), errorMessage);
 					}
-					Presenter.OnInstallResult(ok, install);
+					Presenter.RaiseDisable(ok, install);
 				}
 				catch (Exception)
 				{
-					Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+					Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 				}
 			}
 			else
 			{
-				Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+				Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 			}
 		}
 		else if (CommandComparer.Matches(code, CommandCode.UpdateResult))
@@ -4354,7 +4354,7 @@ internal sealed partial class CardCommander
 							ok = false;
 							break;
 						default:
-							Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+							Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 							return;
 					}
 					Dictionary<string, string> update = new Dictionary<string, string>();
@@ -4370,16 +4370,16 @@ internal sealed partial class CardCommander
 							DictionaryHelper.Put(update, StringTable.Get(-693134597), errorMessage);
 						}
 					}
-					Presenter.OnUpdateResult(ok, update);
+					Presenter.RaiseClear(ok, update);
 				}
 				catch (Exception)
 				{
-					Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+					Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 				}
 			}
 			else
 			{
-				Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+				Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 			}
 		}
 		else if (CommandComparer.Matches(code, CommandCode.InstallComplete))
@@ -4399,19 +4399,19 @@ internal sealed partial class CardCommander
 							ok = false;
 							break;
 						default:
-							Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+							Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 							return;
 					}
-					Presenter.OnInstallComplete(ok);
+					Presenter.RaiseSwitch(ok);
 				}
 				catch (Exception)
 				{
-					Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+					Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 				}
 			}
 			else
 			{
-				Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+				Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 			}
 		}
 		else if (CommandComparer.Matches(code, CommandCode.VerifyResult))
@@ -4431,20 +4431,20 @@ internal sealed partial class CardCommander
 							ok = false;
 							break;
 						default:
-							Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+							Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 							return;
 					}
 					Dictionary<string, string> empty = new Dictionary<string, string>();
-					Presenter.OnVerifyResult(ok, empty);
+					Presenter.RaiseEnable(ok, empty);
 				}
 				catch (Exception)
 				{
-					Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+					Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 				}
 			}
 			else
 			{
-				Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+				Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 			}
 		}
 		else if (CommandComparer.Matches(code, CommandCode.CertificateResult))
@@ -4467,7 +4467,7 @@ internal sealed partial class CardCommander
 							ok = false;
 							break;
 						default:
-							Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+							Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 							return;
 					}
 					Dictionary<string, string> certificate = new Dictionary<string, string>();
@@ -4485,16 +4485,16 @@ internal sealed partial class CardCommander
 						errorMessage = errorMessage == null ? string.Empty : ByteConverter.ToAscii(ByteConverter.FromHex(errorMessage));
 						DictionaryHelper.Put(certificate, StringTable.Get(-693134597), errorMessage);
 					}
-					Presenter.OnVerifyResult(ok, certificate);
+					Presenter.RaiseEnable(ok, certificate);
 				}
 				catch (Exception)
 				{
-					Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+					Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 				}
 			}
 			else
 			{
-				Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+				Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 			}
 		}
 		else if (CommandComparer.Matches(code, CommandCode.ConfigResult))
@@ -4514,19 +4514,19 @@ internal sealed partial class CardCommander
 							ok = false;
 							break;
 						default:
-							Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+							Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 							return;
 					}
-					Presenter.OnConfigResult(ok);
+					Presenter.RaiseRefresh(ok);
 				}
 				catch (Exception)
 				{
-					Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+					Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 				}
 			}
 			else
 			{
-				Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+				Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 			}
 		}
 		else if (CommandComparer.Matches(code, CommandCode.ConnectionResult))
@@ -4546,19 +4546,19 @@ internal sealed partial class CardCommander
 							ok = false;
 							break;
 						default:
-							Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+							Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 							return;
 					}
-					Presenter.OnConnectionResult(ok);
+					Presenter.RaiseSignal(ok);
 				}
 				catch (Exception)
 				{
-					Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+					Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 				}
 			}
 			else
 			{
-				Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+				Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 			}
 		}
 		else if (CommandComparer.Matches(code, CommandCode.Retry))
@@ -4570,7 +4570,7 @@ internal sealed partial class CardCommander
 			}
 			else if (PendingCommand != null && PendingCommand.GetCode()[1] % 2 == 0)
 			{
-				channel.Send(PendingCommand);
+				channel.SendCommand(PendingCommand);
 			}
 			else
 			{
@@ -4586,11 +4586,11 @@ internal sealed partial class CardCommander
 				Dictionary<string, string> currency = new Dictionary<string, string>();
 				DictionaryHelper.Put(currency, StringTable.Get(-693122184), randomNumber == null ? string.Empty : randomNumber);
 				DictionaryHelper.Put(currency, StringTable.Get(-693140949), currencyData == null ? string.Empty : currencyData);
-				Presenter.OnCurrencyInfo(currency);
+				Presenter.RaiseEnable(currency);
 			}
 			catch (Exception)
 			{
-				Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+				Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 			}
 		}
 		else if (CommandComparer.Matches(code, CommandCode.ClearResult))
@@ -4610,19 +4610,19 @@ internal sealed partial class CardCommander
 							ok = false;
 							break;
 						default:
-							Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+							Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 							return;
 					}
-					Presenter.OnClearResult(ok);
+					Presenter.RaiseClear(ok);
 				}
 				catch (Exception)
 				{
-					Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+					Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 				}
 			}
 			else
 			{
-				Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+				Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 			}
 		}
 		else if (CommandComparer.Matches(code, CommandCode.DeviceMessage))
@@ -4630,11 +4630,11 @@ internal sealed partial class CardCommander
 			string message = TlvParser2.Find(tags, FieldTags.DeviceMessage)._label;
 			if (message != null)
 			{
-				Presenter.OnDeviceMessage(message);
+				Presenter.SetDeviceMessage(message);
 			}
 			else
 			{
-				Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+				Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 			}
 		}
 		else if (CommandComparer.Matches(code, CommandCode.StatusAck) || CommandComparer.Matches(code, CommandCode.NoticeAck))
@@ -4660,25 +4660,25 @@ internal sealed partial class CardCommander
 						ok = false;
 						break;
 					default:
-						Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+						Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 						return;
 				}
 				if (!ok)
 				{
 					Dictionary<string, string> failure = new Dictionary<string, string>();
 					DictionaryHelper.Put(failure, StringTable.Get(-693134597), ByteConverter.DescribeStatus(errorStatus));
-					Presenter.OnExportResult(ok, failure);
+					Presenter.RaiseStart(ok, failure);
 				}
 				else
 				{
 					Dictionary<string, string> export = new Dictionary<string, string>();
 					DictionaryHelper.Put(export, StringTable.Get(-693134363), exportData);
-					Presenter.OnExportResult(ok, export);
+					Presenter.RaiseStart(ok, export);
 				}
 			}
 			catch (Exception)
 			{
-				Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+				Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 			}
 		}
 		else if (CommandComparer.Matches(code, CommandCode.BufferNotice))
@@ -4720,7 +4720,7 @@ internal sealed partial class CardCommander
 						source = BufferSource.Bluetooth;
 						break;
 					default:
-						Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+						Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 						return;
 				}
 				Dictionary<string, object> notice = new Dictionary<string, object>();
@@ -4730,11 +4730,11 @@ internal sealed partial class CardCommander
 				{
 					DictionaryHelper.Put(notice, StringTable.Get(-693134597), (object)ByteConverter.DescribeStatus(errorStatus));
 				}
-				Presenter.OnBufferNotice(source, notice);
+				Presenter.RaiseSend(source, notice);
 			}
 			catch (Exception)
 			{
-				Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+				Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 			}
 		}
 		else if (CommandComparer.Matches(code, CommandCode.SessionVerify))
@@ -4757,12 +4757,12 @@ internal sealed partial class CardCommander
 				}
 				else
 				{
-					Presenter.OnSessionFailure(FailureKind.VerificationFailed, string.Empty);
+					Presenter.RaiseSend(FailureKind.VerificationFailed, string.Empty);
 				}
 			}
 			else
 			{
-				Presenter.OnSessionFailure(FailureKind.MissingProof, string.Empty);
+				Presenter.RaiseSend(FailureKind.MissingProof, string.Empty);
 			}
 		}
 		else if (CommandComparer.Matches(code, CommandCode.DeviceNotice))
@@ -4770,7 +4770,7 @@ internal sealed partial class CardCommander
 			string noticeCode = TlvParser2.Find(tags, FieldTags.NoticeCode)._label;
 			string noticeDetail = TlvParser2.Find(tags, FieldTags.NoticeDetail)._label;
 			string noticeExtra = TlvParser2.Find(tags, FieldTags.NoticeExtra)._label;
-			Presenter.OnError(ResultCode.DeviceNotice, StringTable.Get(-693133950) + noticeCode + StringTable.Get(-693133969) + noticeDetail + StringTable.Get(-693133964) + noticeExtra);
+			Presenter.ReportResult(ResultCode.DeviceNotice, StringTable.Get(-693133950) + noticeCode + StringTable.Get(-693133969) + noticeDetail + StringTable.Get(-693133964) + noticeExtra);
 		}
 		else if (CommandComparer.Matches(code, CommandCode.OpenRequest))
 		{
@@ -4826,22 +4826,22 @@ internal sealed partial class CardCommander
 							ok = false;
 							break;
 						default:
-							Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+							Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 							return;
 					}
 					if (!ok && errorStatus != null)
 					{
-						Presenter.OnError(ResultCode.CommandError, ByteConverter.DescribeStatus(errorStatus));
+						Presenter.ReportResult(ResultCode.CommandError, ByteConverter.DescribeStatus(errorStatus));
 					}
 				}
 				catch (Exception)
 				{
-					Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+					Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 				}
 			}
 			else
 			{
-				Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+				Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 			}
 		}
 		else if (CommandComparer.Matches(code, CommandCode.AbortRequest))
@@ -4868,26 +4868,26 @@ internal sealed partial class CardCommander
 							ok = false;
 							break;
 						default:
-							Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+							Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 							return;
 					}
 					if (!ok && errorStatus != null)
 					{
-						Presenter.OnActionResult(ok, ByteConverter.DescribeStatus(errorStatus));
+						Presenter.RaiseEnable(ok, ByteConverter.DescribeStatus(errorStatus));
 					}
 					else
 					{
-						Presenter.OnActionResult(ok, string.Empty);
+						Presenter.RaiseEnable(ok, string.Empty);
 					}
 				}
 				catch (Exception)
 				{
-					Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+					Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 				}
 			}
 			else
 			{
-				Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+				Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 			}
 		}
 		else if (CommandComparer.Matches(code, CommandCode.ColorNotice))
@@ -4925,18 +4925,18 @@ internal sealed partial class CardCommander
 						colorSource = ColorSource.White;
 						break;
 					default:
-						Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+						Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 						return;
 				}
 				Dictionary<string, object> color = new Dictionary<string, object>();
 				DictionaryHelper.Put(color, StringTable.Get(-693134462), (object)red);
 				DictionaryHelper.Put(color, StringTable.Get(-693134448), (object)green);
 				DictionaryHelper.Put(color, StringTable.Get(-693134494), (object)blue);
-				Presenter.OnColorNotice(colorSource, color);
+				Presenter.RaiseSend(colorSource, color);
 			}
 			catch (Exception)
 			{
-				Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+				Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 			}
 		}
 		else if (CommandComparer.Matches(code, CommandCode.CompleteRequest))
@@ -5002,7 +5002,7 @@ internal sealed partial class CardCommander
 							mode = Mode.Custom;
 							break;
 						default:
-							Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+							Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 							return;
 					}
 					// When a mode flag is present, only the flag is reported and any mode text is
@@ -5013,30 +5013,30 @@ internal sealed partial class CardCommander
 						{
 							if (Convert.ToInt32(modeFlag, 16) == 0)
 							{
-								Presenter.OnModeFlag(mode, true);
+								Presenter.RaiseSend(mode, true);
 							}
 							else
 							{
-								Presenter.OnModeFlag(mode, false);
+								Presenter.RaiseSend(mode, false);
 							}
 						}
 						catch (Exception)
 						{
-							Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+							Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 						}
 						return;
 					}
 					modeText = modeText == null ? string.Empty : modeText;
-					Presenter.OnModeResult(mode, modeText);
+					Presenter.RaiseSend(mode, modeText);
 				}
 				catch (Exception)
 				{
-					Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+					Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 				}
 			}
 			else
 			{
-				Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+				Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 			}
 		}
 		else if (CommandComparer.Matches(code, CommandCode.ModePrompt))
@@ -5094,7 +5094,7 @@ internal sealed partial class CardCommander
 							mode = Mode.Custom;
 							break;
 						default:
-							Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+							Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 							return;
 					}
 					PromptPosition position;
@@ -5119,7 +5119,7 @@ internal sealed partial class CardCommander
 							position = PromptPosition.BottomRight;
 							break;
 						default:
-							Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+							Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 							return;
 					}
 					// The prompt is acknowledged only after mode and position are both valid. A
@@ -5128,12 +5128,12 @@ internal sealed partial class CardCommander
 					modeText = modeText == null ? string.Empty : modeText;
 					if (!silent)
 					{
-						Presenter.OnModePrompt(mode, position, modeText);
+						Presenter.RaiseSend(mode, position, modeText);
 					}
 				}
 				catch (Exception)
 				{
-					Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+					Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 				}
 			}
 		}
@@ -5145,16 +5145,16 @@ internal sealed partial class CardCommander
 				try
 				{
 					int count = Convert.ToInt32(countText, 16);
-					Presenter.OnCountResult(count);
+					Presenter.RaiseSend(count);
 				}
 				catch (Exception)
 				{
-					Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+					Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 				}
 			}
 			else
 			{
-				Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+				Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 			}
 		}
 		else if (CommandComparer.Matches(code, CommandCode.FinalStatus))
@@ -5174,26 +5174,26 @@ internal sealed partial class CardCommander
 							ok = false;
 							break;
 						default:
-							Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+							Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 							return;
 					}
-					Presenter.OnFinalStatus(ok);
+					Presenter.RaiseStop(ok);
 				}
 				catch (Exception)
 				{
-					Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+					Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 				}
 			}
 			else
 			{
-				Presenter.OnError(ResultCode.InvalidResponse, string.Empty);
+				Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
 			}
 		}
 		else
 		{
 			// An unrecognised code gets no frame reply and is reported to the controller as an
 			// invalid response.
-			Presenter.OnError(ResultCode.InvalidResponse, StringTable.Get(-693134477));
+			Presenter.ReportResult(ResultCode.InvalidResponse, StringTable.Get(-693134477));
 		}
 	}
 }

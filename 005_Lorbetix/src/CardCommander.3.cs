@@ -53,11 +53,11 @@ internal sealed partial class CardCommander
             // is reported as a plain command failure.
             if (flag == Flags.clx || flag == Flags.cly)
             {
-                CardCommander.Presenter.buw(ResultCode.CommandTimeout, string.Empty);
+                CardCommander.Presenter.ReportResult(ResultCode.CommandTimeout, string.Empty);
             }
             else
             {
-                CardCommander.Presenter.buw(ResultCode.CommandFailed, string.Empty);
+                CardCommander.Presenter.ReportResult(ResultCode.CommandFailed, string.Empty);
             }
         }
     }
@@ -148,7 +148,7 @@ internal sealed partial class CardCommander
         this.SetLabel(StringTable.dlq(-693132112));
         if (CardCommander.channel == null)
         {
-            CardCommander.Presenter.buw(ResultCode.NotConnected, string.Empty);
+            CardCommander.Presenter.ReportResult(ResultCode.NotConnected, string.Empty);
             return;
         }
         if (!CardCommander.Presenter.IsReadyForCommand())
@@ -188,12 +188,12 @@ internal sealed partial class CardCommander
         // reached even with no channel.
         if (CardCommander.ExtraData == null || CardCommander.WriteIndex >= CardCommander.ExtraData.Length)
         {
-            CardCommander.Presenter.BuildSignedPayload(CardCommander.Cache);
+            CardCommander.Presenter.RaiseSend(CardCommander.Cache);
             return;
         }
         if (CardCommander.channel == null)
         {
-            CardCommander.Presenter.buw(ResultCode.NotConnected, string.Empty);
+            CardCommander.Presenter.ReportResult(ResultCode.NotConnected, string.Empty);
             return;
         }
         if (!CardCommander.Presenter.IsReadyForCommand())
@@ -221,7 +221,7 @@ internal sealed partial class CardCommander
     {
         if (CardCommander.channel == null)
         {
-            CardCommander.Presenter.buw(ResultCode.NotConnected, string.Empty);
+            CardCommander.Presenter.ReportResult(ResultCode.NotConnected, string.Empty);
             return;
         }
         if (!CardCommander.Presenter.IsReadyForCommand())
@@ -256,7 +256,7 @@ internal sealed partial class CardCommander
         this.SetLabel(StringTable.dlq(-693132167));
         if (CardCommander.channel == null)
         {
-            CardCommander.Presenter.buw(ResultCode.NotConnected, string.Empty);
+            CardCommander.Presenter.ReportResult(ResultCode.NotConnected, string.Empty);
             return;
         }
         if (!CardCommander.Presenter.IsReadyForCommand())
@@ -296,7 +296,7 @@ internal sealed partial class CardCommander
         this.SetLabel(StringTable.dlq(-693132247));
         if (CardCommander.channel == null)
         {
-            CardCommander.Presenter.buw(ResultCode.NotConnected, string.Empty);
+            CardCommander.Presenter.ReportResult(ResultCode.NotConnected, string.Empty);
             return;
         }
         if (!CardCommander.Presenter.IsReadyForCommand())
@@ -317,7 +317,7 @@ internal sealed partial class CardCommander
         this.SetLabel(StringTable.dlq(-693132239));
         if (CardCommander.channel == null)
         {
-            CardCommander.Presenter.buw(ResultCode.NotConnected, string.Empty);
+            CardCommander.Presenter.ReportResult(ResultCode.NotConnected, string.Empty);
             return;
         }
         if (!CardCommander.Presenter.IsReadyForCommand())
@@ -338,7 +338,7 @@ internal sealed partial class CardCommander
         this.SetLabel(StringTable.dlq(-693132270));
         if (CardCommander.channel == null)
         {
-            CardCommander.Presenter.buw(ResultCode.NotConnected, string.Empty);
+            CardCommander.Presenter.ReportResult(ResultCode.NotConnected, string.Empty);
             return;
         }
         if (!CardCommander.Presenter.IsReadyForCommand())
@@ -368,7 +368,7 @@ internal sealed partial class CardCommander
         this.SetLabel(StringTable.dlq(-693131779));
         if (CardCommander.channel == null)
         {
-            CardCommander.Presenter.buw(ResultCode.NotConnected, string.Empty);
+            CardCommander.Presenter.ReportResult(ResultCode.NotConnected, string.Empty);
             return;
         }
         if (!CardCommander.Presenter.IsReadyForCommand())
@@ -389,7 +389,7 @@ internal sealed partial class CardCommander
         this.SetLabel(StringTable.dlq(-693131811));
         if (CardCommander.channel == null)
         {
-            CardCommander.Presenter.buw(ResultCode.NotConnected, string.Empty);
+            CardCommander.Presenter.ReportResult(ResultCode.NotConnected, string.Empty);
             return;
         }
         if (!CardCommander.Presenter.IsReadyForCommand())
@@ -415,7 +415,7 @@ internal sealed partial class CardCommander
         this.SetLabel(StringTable.dlq(-693131867));
         if (CardCommander.channel == null)
         {
-            CardCommander.Presenter.buw(ResultCode.NotConnected, string.Empty);
+            CardCommander.Presenter.ReportResult(ResultCode.NotConnected, string.Empty);
             return;
         }
         if (!CardCommander.Presenter.IsReadyForCommand())
@@ -442,7 +442,7 @@ internal sealed partial class CardCommander
                     }
                     else
                     {
-                        CardCommander.Presenter.buw(ResultCode.InvalidInput, string.Empty);
+                        CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, string.Empty);
                         return;
                     }
                 }
@@ -456,7 +456,7 @@ internal sealed partial class CardCommander
                     }
                     else
                     {
-                        CardCommander.Presenter.buw(ResultCode.InvalidInput, string.Empty);
+                        CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, string.Empty);
                         return;
                     }
                 }
@@ -470,7 +470,7 @@ internal sealed partial class CardCommander
                     }
                     else
                     {
-                        CardCommander.Presenter.buw(ResultCode.InvalidInput, string.Empty);
+                        CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, string.Empty);
                         return;
                     }
                 }
@@ -484,7 +484,7 @@ internal sealed partial class CardCommander
                     }
                     else
                     {
-                        CardCommander.Presenter.buw(ResultCode.InvalidInput, string.Empty);
+                        CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, string.Empty);
                         return;
                     }
                 }
@@ -498,7 +498,7 @@ internal sealed partial class CardCommander
                     }
                     else
                     {
-                        CardCommander.Presenter.buw(ResultCode.InvalidInput, string.Empty);
+                        CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, string.Empty);
                         return;
                     }
                 }
@@ -512,7 +512,7 @@ internal sealed partial class CardCommander
                     }
                     else
                     {
-                        CardCommander.Presenter.buw(ResultCode.InvalidInput, string.Empty);
+                        CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, string.Empty);
                         return;
                     }
                 }
@@ -526,7 +526,7 @@ internal sealed partial class CardCommander
                     }
                     else
                     {
-                        CardCommander.Presenter.buw(ResultCode.InvalidInput, string.Empty);
+                        CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, string.Empty);
                         return;
                     }
                 }
@@ -540,7 +540,7 @@ internal sealed partial class CardCommander
                     }
                     else
                     {
-                        CardCommander.Presenter.buw(ResultCode.InvalidInput, string.Empty);
+                        CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, string.Empty);
                         return;
                     }
                 }
@@ -555,7 +555,7 @@ internal sealed partial class CardCommander
                     }
                     else
                     {
-                        CardCommander.Presenter.buw(ResultCode.InvalidInput, string.Empty);
+                        CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, string.Empty);
                         return;
                     }
                 }
@@ -563,7 +563,7 @@ internal sealed partial class CardCommander
             }
             catch (Exception)
             {
-                CardCommander.Presenter.buw(ResultCode.InvalidInput, string.Empty);
+                CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, string.Empty);
                 return;
             }
         }
@@ -579,7 +579,7 @@ internal sealed partial class CardCommander
         this.SetLabel(StringTable.dlq(-693131853));
         if (CardCommander.channel == null)
         {
-            CardCommander.Presenter.buw(ResultCode.NotConnected, string.Empty);
+            CardCommander.Presenter.ReportResult(ResultCode.NotConnected, string.Empty);
             return;
         }
         if (!CardCommander.Presenter.IsReadyForCommand())
@@ -600,7 +600,7 @@ internal sealed partial class CardCommander
         this.SetLabel(StringTable.dlq(-693131885));
         if (CardCommander.channel == null)
         {
-            CardCommander.Presenter.buw(ResultCode.NotConnected, string.Empty);
+            CardCommander.Presenter.ReportResult(ResultCode.NotConnected, string.Empty);
             return;
         }
         if (!CardCommander.Presenter.IsReadyForCommand())
@@ -621,7 +621,7 @@ internal sealed partial class CardCommander
         this.SetLabel(StringTable.dlq(-693131914));
         if (CardCommander.channel == null)
         {
-            CardCommander.Presenter.buw(ResultCode.NotConnected, string.Empty);
+            CardCommander.Presenter.ReportResult(ResultCode.NotConnected, string.Empty);
             return;
         }
         if (!CardCommander.Presenter.IsReadyForCommand())
@@ -648,7 +648,7 @@ internal sealed partial class CardCommander
         this.SetLabel(StringTable.dlq(-693131938));
         if (CardCommander.channel == null)
         {
-            CardCommander.Presenter.buw(ResultCode.NotConnected, string.Empty);
+            CardCommander.Presenter.ReportResult(ResultCode.NotConnected, string.Empty);
             return;
         }
         if (!CardCommander.Presenter.IsReadyForCommand())
@@ -669,13 +669,13 @@ internal sealed partial class CardCommander
             }
             else
             {
-                CardCommander.Presenter.buw(ResultCode.InvalidInput, string.Empty);
+                CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, string.Empty);
                 return;
             }
         }
         else
         {
-            CardCommander.Presenter.buw(ResultCode.InvalidInput, string.Empty);
+            CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, string.Empty);
             return;
         }
         value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693132025));
@@ -688,13 +688,13 @@ internal sealed partial class CardCommander
             }
             else
             {
-                CardCommander.Presenter.buw(ResultCode.InvalidInput, string.Empty);
+                CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, string.Empty);
                 return;
             }
         }
         else
         {
-            CardCommander.Presenter.buw(ResultCode.InvalidInput, string.Empty);
+            CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, string.Empty);
             return;
         }
         CardCommander.ChunkOffset = 0;
@@ -711,7 +711,7 @@ internal sealed partial class CardCommander
         this.SetLabel(StringTable.dlq(-693131538));
         if (CardCommander.channel == null)
         {
-            CardCommander.Presenter.buw(ResultCode.NotConnected, string.Empty);
+            CardCommander.Presenter.ReportResult(ResultCode.NotConnected, string.Empty);
             return;
         }
         if (!CardCommander.Presenter.IsReadyForCommand())
@@ -730,7 +730,7 @@ internal sealed partial class CardCommander
             }
             else
             {
-                CardCommander.Presenter.buw(ResultCode.InvalidInput, string.Empty);
+                CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, string.Empty);
                 return;
             }
         }
@@ -744,13 +744,13 @@ internal sealed partial class CardCommander
             }
             else
             {
-                CardCommander.Presenter.buw(ResultCode.InvalidInput, string.Empty);
+                CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, string.Empty);
                 return;
             }
         }
         else
         {
-            CardCommander.Presenter.buw(ResultCode.InvalidInput, string.Empty);
+            CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, string.Empty);
             return;
         }
         value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693119165));
@@ -763,7 +763,7 @@ internal sealed partial class CardCommander
             }
             else
             {
-                CardCommander.Presenter.buw(ResultCode.InvalidInput, string.Empty);
+                CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, string.Empty);
                 return;
             }
         }
@@ -780,7 +780,7 @@ internal sealed partial class CardCommander
     {
         if (CardCommander.channel == null)
         {
-            CardCommander.Presenter.buw(ResultCode.NotConnected, string.Empty);
+            CardCommander.Presenter.ReportResult(ResultCode.NotConnected, string.Empty);
             return;
         }
         if (!CardCommander.Presenter.IsReadyForCommand())
@@ -800,7 +800,7 @@ internal sealed partial class CardCommander
             }
             else
             {
-                CardCommander.Presenter.buw(ResultCode.InvalidInput, string.Empty);
+                CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, string.Empty);
                 return;
             }
         }
@@ -814,7 +814,7 @@ internal sealed partial class CardCommander
             }
             else
             {
-                CardCommander.Presenter.buw(ResultCode.InvalidInput, string.Empty);
+                CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, string.Empty);
                 return;
             }
         }
@@ -830,7 +830,7 @@ internal sealed partial class CardCommander
             String field = ByteConverter.dgn(first, second, third, fourth);
             if (field == null)
             {
-                CardCommander.Presenter.buw(ResultCode.InvalidInput, string.Empty);
+                CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, string.Empty);
                 return;
             }
             payload += field;
@@ -845,7 +845,7 @@ internal sealed partial class CardCommander
             String field = ByteConverter.dgn(primary, secondary);
             if (field == null)
             {
-                CardCommander.Presenter.buw(ResultCode.InvalidInput, string.Empty);
+                CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, string.Empty);
                 return;
             }
             payload += field;
@@ -861,7 +861,7 @@ internal sealed partial class CardCommander
             }
             else
             {
-                CardCommander.Presenter.buw(ResultCode.InvalidInput, string.Empty);
+                CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, string.Empty);
                 return;
             }
         }
@@ -875,7 +875,7 @@ internal sealed partial class CardCommander
             }
             else
             {
-                CardCommander.Presenter.buw(ResultCode.InvalidInput, string.Empty);
+                CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, string.Empty);
                 return;
             }
         }
@@ -893,7 +893,7 @@ internal sealed partial class CardCommander
         this.SetLabel(StringTable.dlq(-693131590));
         if (CardCommander.channel == null)
         {
-            CardCommander.Presenter.buw(ResultCode.NotConnected, string.Empty);
+            CardCommander.Presenter.ReportResult(ResultCode.NotConnected, string.Empty);
             return;
         }
         if (!CardCommander.Presenter.IsReadyForCommand())
@@ -917,7 +917,7 @@ internal sealed partial class CardCommander
                     }
                     else
                     {
-                        CardCommander.Presenter.buw(ResultCode.InvalidInput, string.Empty);
+                        CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, string.Empty);
                         return;
                     }
                 }
@@ -931,7 +931,7 @@ internal sealed partial class CardCommander
                     }
                     else
                     {
-                        CardCommander.Presenter.buw(ResultCode.InvalidInput, string.Empty);
+                        CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, string.Empty);
                         return;
                     }
                 }
@@ -945,7 +945,7 @@ internal sealed partial class CardCommander
                     }
                     else
                     {
-                        CardCommander.Presenter.buw(ResultCode.InvalidInput, string.Empty);
+                        CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, string.Empty);
                         return;
                     }
                 }
@@ -959,7 +959,7 @@ internal sealed partial class CardCommander
                     }
                     else
                     {
-                        CardCommander.Presenter.buw(ResultCode.InvalidInput, string.Empty);
+                        CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, string.Empty);
                         return;
                     }
                 }
@@ -973,7 +973,7 @@ internal sealed partial class CardCommander
                     }
                     else
                     {
-                        CardCommander.Presenter.buw(ResultCode.InvalidInput, string.Empty);
+                        CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, string.Empty);
                         return;
                     }
                 }
@@ -987,7 +987,7 @@ internal sealed partial class CardCommander
                     }
                     else
                     {
-                        CardCommander.Presenter.buw(ResultCode.InvalidInput, string.Empty);
+                        CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, string.Empty);
                         return;
                     }
                 }
@@ -995,7 +995,7 @@ internal sealed partial class CardCommander
             }
             catch (Exception)
             {
-                CardCommander.Presenter.buw(ResultCode.InvalidInput, string.Empty);
+                CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, string.Empty);
                 return;
             }
         }
@@ -1013,7 +1013,7 @@ internal sealed partial class CardCommander
     {
         if (CardCommander.channel == null)
         {
-            CardCommander.Presenter.buw(ResultCode.NotConnected, string.Empty);
+            CardCommander.Presenter.ReportResult(ResultCode.NotConnected, string.Empty);
             return;
         }
         if (!CardCommander.Presenter.IsReadyForCommand())
@@ -1023,7 +1023,7 @@ internal sealed partial class CardCommander
         }
         if (!ByteConverter.dgn(parameters))
         {
-            CardCommander.Presenter.buw(ResultCode.InvalidInput, StringTable.dlq(-693131617));
+            CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, StringTable.dlq(-693131617));
             return;
         }
         String payload = string.Empty;
@@ -1042,7 +1042,7 @@ internal sealed partial class CardCommander
                     }
                     else
                     {
-                        CardCommander.Presenter.buw(ResultCode.InvalidInput, string.Empty);
+                        CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, string.Empty);
                         return;
                     }
                 }
@@ -1056,14 +1056,14 @@ internal sealed partial class CardCommander
                     }
                     else
                     {
-                        CardCommander.Presenter.buw(ResultCode.InvalidInput, string.Empty);
+                        CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, string.Empty);
                         return;
                     }
                 }
             }
             catch (Exception)
             {
-                CardCommander.Presenter.buw(ResultCode.InvalidInput, string.Empty);
+                CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, string.Empty);
                 return;
             }
         }
@@ -1080,7 +1080,7 @@ internal sealed partial class CardCommander
     {
         if (CardCommander.channel == null)
         {
-            CardCommander.Presenter.buw(ResultCode.NotConnected, string.Empty);
+            CardCommander.Presenter.ReportResult(ResultCode.NotConnected, string.Empty);
             return;
         }
         if (!CardCommander.Presenter.IsReadyForCommand())
@@ -1090,14 +1090,14 @@ internal sealed partial class CardCommander
         }
         if (!ByteConverter.fiv(name))
         {
-            CardCommander.Presenter.buw(ResultCode.InvalidInput, StringTable.dlq(-693131659));
+            CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, StringTable.dlq(-693131659));
             return;
         }
         Dictionary<String, String> check = new Dictionary<String, String>();
         DictionaryHelper.bsp(check, StringTable.dlq(-693131686), name);
         if (!ByteConverter.dgn(check))
         {
-            CardCommander.Presenter.buw(ResultCode.InvalidInput, StringTable.dlq(-693131731));
+            CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, StringTable.dlq(-693131731));
             return;
         }
         String payload = string.Empty;
@@ -1117,7 +1117,7 @@ internal sealed partial class CardCommander
     {
         if (CardCommander.channel == null)
         {
-            CardCommander.Presenter.buw(ResultCode.NotConnected, string.Empty);
+            CardCommander.Presenter.ReportResult(ResultCode.NotConnected, string.Empty);
             return;
         }
         if (!CardCommander.Presenter.IsReadyForCommand())
@@ -1152,7 +1152,7 @@ internal sealed partial class CardCommander
         this.SetLabel(StringTable.dlq(-693131727));
         if (CardCommander.channel == null)
         {
-            CardCommander.Presenter.buw(ResultCode.NotConnected, string.Empty);
+            CardCommander.Presenter.ReportResult(ResultCode.NotConnected, string.Empty);
             return;
         }
         if (!CardCommander.Presenter.IsReadyForCommand())
@@ -1209,7 +1209,7 @@ internal sealed partial class CardCommander
     {
         if (CardCommander.channel == null)
         {
-            CardCommander.Presenter.buw(ResultCode.NotConnected, string.Empty);
+            CardCommander.Presenter.ReportResult(ResultCode.NotConnected, string.Empty);
             return;
         }
         if (!CardCommander.Presenter.IsReadyForCommand())
@@ -1259,7 +1259,7 @@ internal sealed partial class CardCommander
     {
         if (CardCommander.channel == null)
         {
-            CardCommander.Presenter.buw(ResultCode.NotConnected, string.Empty);
+            CardCommander.Presenter.ReportResult(ResultCode.NotConnected, string.Empty);
             return;
         }
         if (!CardCommander.Presenter.IsReadyForCommand())
@@ -1283,7 +1283,7 @@ internal sealed partial class CardCommander
                     }
                     else
                     {
-                        CardCommander.Presenter.buw(ResultCode.InvalidInput, string.Empty);
+                        CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, string.Empty);
                         return;
                     }
                 }
@@ -1297,7 +1297,7 @@ internal sealed partial class CardCommander
                     }
                     else
                     {
-                        CardCommander.Presenter.buw(ResultCode.InvalidInput, string.Empty);
+                        CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, string.Empty);
                         return;
                     }
                 }
@@ -1311,7 +1311,7 @@ internal sealed partial class CardCommander
                     }
                     else
                     {
-                        CardCommander.Presenter.buw(ResultCode.InvalidInput, string.Empty);
+                        CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, string.Empty);
                         return;
                     }
                 }
@@ -1319,7 +1319,7 @@ internal sealed partial class CardCommander
             }
             catch (Exception)
             {
-                CardCommander.Presenter.buw(ResultCode.InvalidInput, string.Empty);
+                CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, string.Empty);
                 return;
             }
         }
@@ -1337,7 +1337,7 @@ internal sealed partial class CardCommander
         this.SetLabel(StringTable.dlq(-693131265));
         if (CardCommander.channel == null)
         {
-            CardCommander.Presenter.buw(ResultCode.NotConnected, string.Empty);
+            CardCommander.Presenter.ReportResult(ResultCode.NotConnected, string.Empty);
             return;
         }
         if (!CardCommander.Presenter.IsReadyForCommand())
@@ -1356,7 +1356,7 @@ internal sealed partial class CardCommander
         this.SetLabel(StringTable.dlq(-693131322));
         if (CardCommander.channel == null)
         {
-            CardCommander.Presenter.buw(ResultCode.NotConnected, string.Empty);
+            CardCommander.Presenter.ReportResult(ResultCode.NotConnected, string.Empty);
             return;
         }
         if (!CardCommander.Presenter.IsReadyForCommand())
@@ -1378,7 +1378,7 @@ internal sealed partial class CardCommander
     {
         if (CardCommander.channel == null)
         {
-            CardCommander.Presenter.buw(ResultCode.NotConnected, string.Empty);
+            CardCommander.Presenter.ReportResult(ResultCode.NotConnected, string.Empty);
             return;
         }
         if (!CardCommander.Presenter.IsReadyForCommand())
@@ -1402,7 +1402,7 @@ internal sealed partial class CardCommander
                     }
                     else
                     {
-                        CardCommander.Presenter.buw(ResultCode.InvalidInput, string.Empty);
+                        CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, string.Empty);
                         return;
                     }
                 }
@@ -1416,7 +1416,7 @@ internal sealed partial class CardCommander
                     }
                     else
                     {
-                        CardCommander.Presenter.buw(ResultCode.InvalidInput, string.Empty);
+                        CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, string.Empty);
                         return;
                     }
                 }
@@ -1430,7 +1430,7 @@ internal sealed partial class CardCommander
                     }
                     else
                     {
-                        CardCommander.Presenter.buw(ResultCode.InvalidInput, string.Empty);
+                        CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, string.Empty);
                         return;
                     }
                 }
@@ -1438,7 +1438,7 @@ internal sealed partial class CardCommander
             }
             catch (Exception)
             {
-                CardCommander.Presenter.buw(ResultCode.InvalidInput, string.Empty);
+                CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, string.Empty);
                 return;
             }
         }
@@ -1454,7 +1454,7 @@ internal sealed partial class CardCommander
     {
         if (CardCommander.channel == null)
         {
-            CardCommander.Presenter.buw(ResultCode.NotConnected, string.Empty);
+            CardCommander.Presenter.ReportResult(ResultCode.NotConnected, string.Empty);
             return;
         }
         if (!CardCommander.Presenter.IsReadyForCommand())
@@ -1466,7 +1466,7 @@ internal sealed partial class CardCommander
         // length is Length / 2.
         if (!ByteConverter.fiv(text))
         {
-            CardCommander.Presenter.buw(ResultCode.InvalidInput, StringTable.dlq(-693131659));
+            CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, StringTable.dlq(-693131659));
             return;
         }
         String payload = string.Empty;
@@ -1481,7 +1481,7 @@ internal sealed partial class CardCommander
     {
         if (CardCommander.channel == null)
         {
-            CardCommander.Presenter.buw(ResultCode.NotConnected, string.Empty);
+            CardCommander.Presenter.ReportResult(ResultCode.NotConnected, string.Empty);
             return;
         }
         if (!CardCommander.Presenter.IsReadyForCommand())
@@ -1501,7 +1501,7 @@ internal sealed partial class CardCommander
     {
         if (CardCommander.channel == null)
         {
-            CardCommander.Presenter.buw(ResultCode.NotConnected, string.Empty);
+            CardCommander.Presenter.ReportResult(ResultCode.NotConnected, string.Empty);
             return;
         }
         if (!CardCommander.Presenter.IsReadyForCommand())
@@ -1525,7 +1525,7 @@ internal sealed partial class CardCommander
                     }
                     else
                     {
-                        CardCommander.Presenter.buw(ResultCode.InvalidInput, string.Empty);
+                        CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, string.Empty);
                         return;
                     }
                 }
@@ -1539,7 +1539,7 @@ internal sealed partial class CardCommander
                     }
                     else
                     {
-                        CardCommander.Presenter.buw(ResultCode.InvalidInput, string.Empty);
+                        CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, string.Empty);
                         return;
                     }
                 }
@@ -1553,7 +1553,7 @@ internal sealed partial class CardCommander
                     }
                     else
                     {
-                        CardCommander.Presenter.buw(ResultCode.InvalidInput, string.Empty);
+                        CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, string.Empty);
                         return;
                     }
                 }
@@ -1561,7 +1561,7 @@ internal sealed partial class CardCommander
             }
             catch (Exception)
             {
-                CardCommander.Presenter.buw(ResultCode.InvalidInput, string.Empty);
+                CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, string.Empty);
                 return;
             }
         }
@@ -1579,7 +1579,7 @@ internal sealed partial class CardCommander
         this.SetLabel(StringTable.dlq(-693131345));
         if (CardCommander.channel == null)
         {
-            CardCommander.Presenter.buw(ResultCode.NotConnected, string.Empty);
+            CardCommander.Presenter.ReportResult(ResultCode.NotConnected, string.Empty);
             return;
         }
         if (!CardCommander.Presenter.IsReadyForCommand())

@@ -33,7 +33,7 @@ internal sealed partial class CardCommander
         if (channel == null)
         {
 
-            Presenter.buw(ResultCode.DeviceNotConnected, String.Empty);
+            Presenter.ReportResult(ResultCode.DeviceNotConnected, String.Empty);
 
 
 
@@ -101,7 +101,7 @@ internal sealed partial class CardCommander
             else
             {
 
-                Presenter.buw(ResultCode.InvalidInput, String.Empty);
+                Presenter.ReportResult(ResultCode.InvalidInput, String.Empty);
 
 
 
@@ -112,7 +112,7 @@ internal sealed partial class CardCommander
         catch (Exception exception)
         {
 
-            Presenter.buw(ResultCode.InvalidInput, String.Empty);
+            Presenter.ReportResult(ResultCode.InvalidInput, String.Empty);
 
 
 
@@ -149,7 +149,7 @@ internal sealed partial class CardCommander
         if (channel == null)
         {
 
-            Presenter.buw(ResultCode.DeviceNotConnected, String.Empty);
+            Presenter.ReportResult(ResultCode.DeviceNotConnected, String.Empty);
 
 
 
@@ -227,7 +227,7 @@ internal sealed partial class CardCommander
         if (channel == null)
         {
 
-            Presenter.buw(ResultCode.DeviceNotConnected, String.Empty);
+            Presenter.ReportResult(ResultCode.DeviceNotConnected, String.Empty);
 
 
 
@@ -290,7 +290,7 @@ internal sealed partial class CardCommander
                     else
                     {
 
-                        Presenter.buw(ResultCode.InvalidInput, String.Empty);
+                        Presenter.ReportResult(ResultCode.InvalidInput, String.Empty);
 
 
 
@@ -305,7 +305,7 @@ internal sealed partial class CardCommander
             catch (Exception exception)
             {
 
-                Presenter.buw(ResultCode.InvalidInput, String.Empty);
+                Presenter.ReportResult(ResultCode.InvalidInput, String.Empty);
 
 
 
@@ -339,7 +339,7 @@ internal sealed partial class CardCommander
         if (channel == null)
         {
 
-            Presenter.buw(ResultCode.DeviceNotConnected, String.Empty);
+            Presenter.ReportResult(ResultCode.DeviceNotConnected, String.Empty);
 
 
 
@@ -401,7 +401,7 @@ internal sealed partial class CardCommander
                     else
                     {
 
-                        Presenter.buw(ResultCode.InvalidInput, String.Empty);
+                        Presenter.ReportResult(ResultCode.InvalidInput, String.Empty);
 
 
 
@@ -416,7 +416,7 @@ internal sealed partial class CardCommander
             catch (Exception exception)
             {
 
-                Presenter.buw(ResultCode.InvalidInput, String.Empty);
+                Presenter.ReportResult(ResultCode.InvalidInput, String.Empty);
 
 
 
@@ -447,7 +447,7 @@ internal sealed partial class CardCommander
         if (channel == null)
         {
 
-            Presenter.buw(ResultCode.DeviceNotConnected, String.Empty);
+            Presenter.ReportResult(ResultCode.DeviceNotConnected, String.Empty);
 
 
 
@@ -507,7 +507,7 @@ internal sealed partial class CardCommander
                     else
                     {
 
-                        Presenter.buw(ResultCode.InvalidInput, String.Empty);
+                        Presenter.ReportResult(ResultCode.InvalidInput, String.Empty);
 
 
 
@@ -522,7 +522,7 @@ internal sealed partial class CardCommander
             catch (Exception exception)
             {
 
-                Presenter.buw(ResultCode.InvalidInput, String.Empty);
+                Presenter.ReportResult(ResultCode.InvalidInput, String.Empty);
 
 
 
@@ -556,7 +556,7 @@ internal sealed partial class CardCommander
         if (channel == null)
         {
 
-            Presenter.buw(ResultCode.DeviceNotConnected, String.Empty);
+            Presenter.ReportResult(ResultCode.DeviceNotConnected, String.Empty);
 
 
 
@@ -607,7 +607,7 @@ internal sealed partial class CardCommander
         if (channel == null)
         {
 
-            Presenter.buw(ResultCode.DeviceNotConnected, String.Empty);
+            Presenter.ReportResult(ResultCode.DeviceNotConnected, String.Empty);
 
 
 
@@ -669,7 +669,7 @@ internal sealed partial class CardCommander
                         else
                         {
 
-                            Presenter.buw(ResultCode.InvalidInput, String.Empty);
+                            Presenter.ReportResult(ResultCode.InvalidInput, String.Empty);
 
 
 
@@ -701,7 +701,7 @@ internal sealed partial class CardCommander
                         else
                         {
 
-                            Presenter.buw(ResultCode.InvalidInput, String.Empty);
+                            Presenter.ReportResult(ResultCode.InvalidInput, String.Empty);
 
 
 
@@ -733,7 +733,7 @@ internal sealed partial class CardCommander
                         else
                         {
 
-                            Presenter.buw(ResultCode.InvalidInput, String.Empty);
+                            Presenter.ReportResult(ResultCode.InvalidInput, String.Empty);
 
 
 
@@ -748,7 +748,7 @@ internal sealed partial class CardCommander
                 catch (Exception exception)
                 {
 
-                    Presenter.buw(ResultCode.InvalidInput, String.Empty);
+                    Presenter.ReportResult(ResultCode.InvalidInput, String.Empty);
 
 
 
@@ -808,7 +808,7 @@ internal sealed partial class CardCommander
                         else
                         {
 
-                            Presenter.buw(ResultCode.InvalidInput, String.Empty);
+                            Presenter.ReportResult(ResultCode.InvalidInput, String.Empty);
 
 
 
@@ -840,7 +840,7 @@ internal sealed partial class CardCommander
                         else
                         {
 
-                            Presenter.buw(ResultCode.InvalidInput, String.Empty);
+                            Presenter.ReportResult(ResultCode.InvalidInput, String.Empty);
 
 
 
@@ -872,7 +872,7 @@ internal sealed partial class CardCommander
                         else
                         {
 
-                            Presenter.buw(ResultCode.InvalidInput, String.Empty);
+                            Presenter.ReportResult(ResultCode.InvalidInput, String.Empty);
 
 
 
@@ -904,7 +904,7 @@ internal sealed partial class CardCommander
                         else
                         {
 
-                            Presenter.buw(ResultCode.InvalidInput, String.Empty);
+                            Presenter.ReportResult(ResultCode.InvalidInput, String.Empty);
 
 
 
@@ -919,7 +919,7 @@ internal sealed partial class CardCommander
                 catch (Exception exception)
                 {
 
-                    Presenter.buw(ResultCode.InvalidInput, String.Empty);
+                    Presenter.ReportResult(ResultCode.InvalidInput, String.Empty);
 
 
 
@@ -952,7 +952,7 @@ internal sealed partial class CardCommander
         if (channel == null)
         {
 
-            Presenter.buw(ResultCode.DeviceNotConnected, String.Empty);
+            Presenter.ReportResult(ResultCode.DeviceNotConnected, String.Empty);
 
 
 
@@ -1003,7 +1003,7 @@ internal sealed partial class CardCommander
         if (channel == null)
         {
 
-            Presenter.buw(ResultCode.DeviceNotConnected, String.Empty);
+            Presenter.ReportResult(ResultCode.DeviceNotConnected, String.Empty);
 
 
 
@@ -1030,7 +1030,7 @@ internal sealed partial class CardCommander
         if (data == null)
         {
 
-            Presenter.buw(ResultCode.InvalidInput, StringTable.dlq(-693131473));
+            Presenter.ReportResult(ResultCode.InvalidInput, StringTable.dlq(-693131473));
 
 
 
@@ -1043,7 +1043,7 @@ internal sealed partial class CardCommander
         if (data.Equals(String.Empty, StringComparison.OrdinalIgnoreCase))
         {
 
-            Presenter.buw(ResultCode.InvalidInput, StringTable.dlq(-693131470));
+            Presenter.ReportResult(ResultCode.InvalidInput, StringTable.dlq(-693131470));
 
 
 
@@ -1056,7 +1056,7 @@ internal sealed partial class CardCommander
         if (!ByteConverter.fiv(data))
         {
 
-            Presenter.buw(ResultCode.InvalidInput, StringTable.dlq(-693131659));
+            Presenter.ReportResult(ResultCode.InvalidInput, StringTable.dlq(-693131659));
 
 
 
@@ -1090,7 +1090,7 @@ internal sealed partial class CardCommander
         if (channel == null)
         {
 
-            Presenter.buw(ResultCode.DeviceNotConnected, String.Empty);
+            Presenter.ReportResult(ResultCode.DeviceNotConnected, String.Empty);
 
 
 
@@ -1165,7 +1165,7 @@ internal sealed partial class CardCommander
         if (channel == null)
         {
 
-            Presenter.buw(ResultCode.DeviceNotConnected, String.Empty);
+            Presenter.ReportResult(ResultCode.DeviceNotConnected, String.Empty);
 
 
 
@@ -1230,7 +1230,7 @@ internal sealed partial class CardCommander
                     else
                     {
 
-                        Presenter.buw(ResultCode.InvalidInput, String.Empty);
+                        Presenter.ReportResult(ResultCode.InvalidInput, String.Empty);
 
 
 
@@ -1244,7 +1244,7 @@ internal sealed partial class CardCommander
         catch (Exception exception)
         {
 
-            Presenter.buw(ResultCode.InvalidInput, String.Empty);
+            Presenter.ReportResult(ResultCode.InvalidInput, String.Empty);
 
 
 
@@ -1278,7 +1278,7 @@ internal sealed partial class CardCommander
         if (channel == null)
         {
 
-            Presenter.buw(ResultCode.DeviceNotConnected, String.Empty);
+            Presenter.ReportResult(ResultCode.DeviceNotConnected, String.Empty);
 
 
 
@@ -1325,7 +1325,7 @@ internal sealed partial class CardCommander
         if (channel == null)
         {
 
-            Presenter.buw(ResultCode.DeviceNotConnected, String.Empty);
+            Presenter.ReportResult(ResultCode.DeviceNotConnected, String.Empty);
 
 
 
@@ -1371,7 +1371,7 @@ internal sealed partial class CardCommander
         if (channel == null)
         {
 
-            Presenter.buw(ResultCode.DeviceNotConnected, String.Empty);
+            Presenter.ReportResult(ResultCode.DeviceNotConnected, String.Empty);
 
 
 
@@ -1425,7 +1425,7 @@ internal sealed partial class CardCommander
                     else
                     {
 
-                        Presenter.buw(ResultCode.InvalidInput, String.Empty);
+                        Presenter.ReportResult(ResultCode.InvalidInput, String.Empty);
 
 
 
@@ -1438,7 +1438,7 @@ internal sealed partial class CardCommander
             catch (Exception exception)
             {
 
-                Presenter.buw(ResultCode.InvalidInput, String.Empty);
+                Presenter.ReportResult(ResultCode.InvalidInput, String.Empty);
 
 
 
@@ -1473,7 +1473,7 @@ internal sealed partial class CardCommander
         if (channel == null)
         {
 
-            Presenter.buw(ResultCode.DeviceNotConnected, String.Empty);
+            Presenter.ReportResult(ResultCode.DeviceNotConnected, String.Empty);
 
 
 
@@ -1488,7 +1488,7 @@ internal sealed partial class CardCommander
         if (channel.GetMode() != ReaderKind.Audio)
         {
 
-            Presenter.buw(ResultCode.CommandNotAvailable, String.Empty);
+            Presenter.ReportResult(ResultCode.CommandNotAvailable, String.Empty);
 
 
 
@@ -1518,7 +1518,7 @@ internal sealed partial class CardCommander
         if (channel == null)
         {
 
-            Presenter.buw(ResultCode.DeviceNotConnected, String.Empty);
+            Presenter.ReportResult(ResultCode.DeviceNotConnected, String.Empty);
 
 
 
@@ -1544,7 +1544,7 @@ internal sealed partial class CardCommander
         if (!ByteConverter.fiv(terminalId))
         {
 
-            Presenter.buw(ResultCode.InvalidInput, StringTable.dlq(-693131659));
+            Presenter.ReportResult(ResultCode.InvalidInput, StringTable.dlq(-693131659));
 
 
 
@@ -1634,7 +1634,7 @@ internal sealed partial class CardCommander
         if (channel == null)
         {
 
-            Presenter.buw(ResultCode.DeviceNotConnected, String.Empty);
+            Presenter.ReportResult(ResultCode.DeviceNotConnected, String.Empty);
 
 
 
@@ -1660,7 +1660,7 @@ internal sealed partial class CardCommander
         if (!ByteConverter.fiv(str))
         {
 
-            Presenter.buw(ResultCode.InvalidInput, StringTable.dlq(-693131659));
+            Presenter.ReportResult(ResultCode.InvalidInput, StringTable.dlq(-693131659));
 
 
 
@@ -1681,7 +1681,7 @@ internal sealed partial class CardCommander
         if (tagList.Count > 1)
         {
 
-            Presenter.buw(ResultCode.InvalidInput, StringTable.dlq(-693133001));
+            Presenter.ReportResult(ResultCode.InvalidInput, StringTable.dlq(-693133001));
 
 
 
@@ -1694,7 +1694,7 @@ internal sealed partial class CardCommander
         if (tagList.Count == 0)
         {
 
-            Presenter.buw(TagStatus.INVALID_TLV_FORMAT, String.Empty);
+            Presenter.RaiseSend(TagStatus.INVALID_TLV_FORMAT, String.Empty);
 
 
 
@@ -1719,7 +1719,7 @@ internal sealed partial class CardCommander
         catch (Exception exception)
         {
 
-            Presenter.buw(ResultCode.InvalidInput, String.Empty);
+            Presenter.ReportResult(ResultCode.InvalidInput, String.Empty);
 
         }
 
@@ -1737,7 +1737,7 @@ internal sealed partial class CardCommander
             if (tagValue < 0xDF2000 || tagValue > 0xDF207F)
             {
 
-                Presenter.buw(TagStatus.TAG_NOT_ALLOWED_TO_ACCESS, String.Empty);
+                Presenter.RaiseSend(TagStatus.TAG_NOT_ALLOWED_TO_ACCESS, String.Empty);
 
 
 
@@ -1781,7 +1781,7 @@ internal sealed partial class CardCommander
         if (channel == null)
         {
 
-            Presenter.buw(ResultCode.DeviceNotConnected, String.Empty);
+            Presenter.ReportResult(ResultCode.DeviceNotConnected, String.Empty);
 
 
 
@@ -1807,7 +1807,7 @@ internal sealed partial class CardCommander
         if (!ByteConverter.fiv(tags))
         {
 
-            Presenter.buw(ResultCode.InvalidInput, StringTable.dlq(-693131659));
+            Presenter.ReportResult(ResultCode.InvalidInput, StringTable.dlq(-693131659));
 
 
 
@@ -1858,7 +1858,7 @@ internal sealed partial class CardCommander
         if (channel == null)
         {
 
-            Presenter.buw(ResultCode.DeviceNotConnected, String.Empty);
+            Presenter.ReportResult(ResultCode.DeviceNotConnected, String.Empty);
 
 
 
@@ -1918,7 +1918,7 @@ internal sealed partial class CardCommander
         if (channel == null)
         {
 
-            Presenter.buw(ResultCode.DeviceNotConnected, String.Empty);
+            Presenter.ReportResult(ResultCode.DeviceNotConnected, String.Empty);
 
 
 
@@ -1971,7 +1971,7 @@ internal sealed partial class CardCommander
                 else
                 {
 
-                    Presenter.buw(ResultCode.InvalidInput, String.Empty);
+                    Presenter.ReportResult(ResultCode.InvalidInput, String.Empty);
 
 
 
@@ -1983,7 +1983,7 @@ internal sealed partial class CardCommander
             else
             {
 
-                Presenter.buw(ResultCode.InvalidInput, String.Empty);
+                Presenter.ReportResult(ResultCode.InvalidInput, String.Empty);
 
 
 
@@ -2014,7 +2014,7 @@ internal sealed partial class CardCommander
                 else
                 {
 
-                    Presenter.buw(ResultCode.InvalidInput, String.Empty);
+                    Presenter.ReportResult(ResultCode.InvalidInput, String.Empty);
 
 
 
@@ -2027,7 +2027,7 @@ internal sealed partial class CardCommander
         catch (Exception exception)
         {
 
-            Presenter.buw(ResultCode.InvalidInput, String.Empty);
+            Presenter.ReportResult(ResultCode.InvalidInput, String.Empty);
 
 
 
@@ -2061,7 +2061,7 @@ internal sealed partial class CardCommander
         if (channel == null)
         {
 
-            Presenter.buw(ResultCode.DeviceNotConnected, String.Empty);
+            Presenter.ReportResult(ResultCode.DeviceNotConnected, String.Empty);
 
 
 
@@ -2138,7 +2138,7 @@ internal sealed partial class CardCommander
         if (channel == null)
         {
 
-            Presenter.buw(ResultCode.DeviceNotConnected, String.Empty);
+            Presenter.ReportResult(ResultCode.DeviceNotConnected, String.Empty);
 
 
 
@@ -2193,7 +2193,7 @@ internal sealed partial class CardCommander
         if (!ByteConverter.fiv(data))
         {
 
-            Presenter.buw(ResultCode.InvalidInput, StringTable.dlq(-693131659));
+            Presenter.ReportResult(ResultCode.InvalidInput, StringTable.dlq(-693131659));
 
 
 
@@ -2208,10 +2208,10 @@ internal sealed partial class CardCommander
         if (data != null && !data.Equals(String.Empty))
         {
 
-            if (TlvParser2.dmq(data).Count == 0)
+            if (TlvParser2.Parse(data).Count == 0)
             {
 
-                Presenter.buw(TagStatus.INVALID_TLV_FORMAT);
+                Presenter.RaiseSend(TagStatus.INVALID_TLV_FORMAT);
 
 
 
@@ -2251,7 +2251,7 @@ internal sealed partial class CardCommander
         if (channel == null)
         {
 
-            Presenter.buw(ResultCode.DeviceNotConnected, String.Empty);
+            Presenter.ReportResult(ResultCode.DeviceNotConnected, String.Empty);
 
 
 
@@ -2287,7 +2287,7 @@ internal sealed partial class CardCommander
         if (!data.Equals(String.Empty) && !ByteConverter.fiv(data))
         {
 
-            Presenter.buw(ResultCode.InvalidInput, StringTable.dlq(-693131659));
+            Presenter.ReportResult(ResultCode.InvalidInput, StringTable.dlq(-693131659));
 
 
 
@@ -2329,7 +2329,7 @@ internal sealed partial class CardCommander
         if (channel == null)
         {
 
-            Presenter.buw(ResultCode.DeviceNotConnected, String.Empty);
+            Presenter.ReportResult(ResultCode.DeviceNotConnected, String.Empty);
 
 
 
@@ -2368,7 +2368,7 @@ internal sealed partial class CardCommander
         if (!payload.Equals(String.Empty) && !ByteConverter.fiv(payload))
         {
 
-            Presenter.buw(ResultCode.InvalidInput, StringTable.dlq(-693131659));
+            Presenter.ReportResult(ResultCode.InvalidInput, StringTable.dlq(-693131659));
 
 
 
@@ -2407,7 +2407,7 @@ internal sealed partial class CardCommander
         if (channel == null)
         {
 
-            Presenter.buw(ResultCode.DeviceNotConnected, String.Empty);
+            Presenter.ReportResult(ResultCode.DeviceNotConnected, String.Empty);
 
 
 
@@ -2435,7 +2435,7 @@ internal sealed partial class CardCommander
         if (digits == null || !Regex.Match(digits, StringTable.dlq(-693132433)).Success)
         {
 
-            Presenter.buw(ResultCode.InvalidInput, String.Empty);
+            Presenter.ReportResult(ResultCode.InvalidInput, String.Empty);
 
 
 
@@ -2516,7 +2516,7 @@ internal sealed partial class CardCommander
         if (channel == null)
         {
 
-            Presenter.buw(ResultCode.DeviceNotConnected, String.Empty);
+            Presenter.ReportResult(ResultCode.DeviceNotConnected, String.Empty);
 
 
 
@@ -2543,7 +2543,7 @@ internal sealed partial class CardCommander
         if (code.Length != 12)
         {
 
-            Presenter.buw(ResultCode.InvalidInput, String.Empty);
+            Presenter.ReportResult(ResultCode.InvalidInput, String.Empty);
 
 
 
@@ -2577,7 +2577,7 @@ internal sealed partial class CardCommander
         catch (Exception exception)
         {
 
-            Presenter.buw(ResultCode.InvalidInput, String.Empty);
+            Presenter.ReportResult(ResultCode.InvalidInput, String.Empty);
 
 
 
@@ -2623,7 +2623,7 @@ internal sealed partial class CardCommander
         if (channel == null)
         {
 
-            Presenter.buw(ResultCode.DeviceNotConnected, String.Empty);
+            Presenter.ReportResult(ResultCode.DeviceNotConnected, String.Empty);
 
 
 
@@ -2701,7 +2701,7 @@ internal sealed partial class CardCommander
         if (channel == null)
         {
 
-            Presenter.buw(ResultCode.DeviceNotConnected, String.Empty);
+            Presenter.ReportResult(ResultCode.DeviceNotConnected, String.Empty);
 
 
 
@@ -2755,7 +2755,7 @@ internal sealed partial class CardCommander
                 if (cardData == null && status[0] == 1)
                 {
 
-                    Presenter.buw(ResultCode.InputOutOfRange, StringTable.dlq(-693132490));
+                    Presenter.ReportResult(ResultCode.InputOutOfRange, StringTable.dlq(-693132490));
 
 
 
@@ -2768,7 +2768,7 @@ internal sealed partial class CardCommander
                 if (cardData == null)
                 {
 
-                    Presenter.buw(ResultCode.InvalidInput, String.Empty);
+                    Presenter.ReportResult(ResultCode.InvalidInput, String.Empty);
 
 
 
@@ -2785,7 +2785,7 @@ internal sealed partial class CardCommander
             else
             {
 
-                Presenter.buw(ResultCode.InvalidInput, String.Empty);
+                Presenter.ReportResult(ResultCode.InvalidInput, String.Empty);
 
 
 
@@ -2816,7 +2816,7 @@ internal sealed partial class CardCommander
                 else
                 {
 
-                    Presenter.buw(ResultCode.InvalidInput, String.Empty);
+                    Presenter.ReportResult(ResultCode.InvalidInput, String.Empty);
 
 
 
@@ -2829,7 +2829,7 @@ internal sealed partial class CardCommander
         catch (Exception exception)
         {
 
-            Presenter.buw(ResultCode.InvalidInput, String.Empty);
+            Presenter.ReportResult(ResultCode.InvalidInput, String.Empty);
 
 
 
@@ -2888,7 +2888,7 @@ internal sealed partial class CardCommander
         if (channel == null)
         {
 
-            Presenter.buw(ResultCode.DeviceNotConnected, String.Empty);
+            Presenter.ReportResult(ResultCode.DeviceNotConnected, String.Empty);
 
 
 
@@ -2901,7 +2901,7 @@ internal sealed partial class CardCommander
         if (channel.GetMode() != ReaderKind.Audio)
         {
 
-            Presenter.buw(ResultCode.CommandNotAvailable, String.Empty);
+            Presenter.ReportResult(ResultCode.CommandNotAvailable, String.Empty);
 
 
 
@@ -2914,7 +2914,7 @@ internal sealed partial class CardCommander
         if (SecurityState.ekb)
         {
 
-            Presenter.buw(ResultCode.DeviceBusy, String.Empty);
+            Presenter.ReportResult(ResultCode.DeviceBusy, String.Empty);
 
 
 
@@ -2944,7 +2944,7 @@ internal sealed partial class CardCommander
         if (channel == null)
         {
 
-            Presenter.buw(ResultCode.DeviceNotConnected, String.Empty);
+            Presenter.ReportResult(ResultCode.DeviceNotConnected, String.Empty);
 
 
 
@@ -2957,7 +2957,7 @@ internal sealed partial class CardCommander
         if (channel.GetMode() != ReaderKind.Audio)
         {
 
-            Presenter.buw(ResultCode.CommandNotAvailable, String.Empty);
+            Presenter.ReportResult(ResultCode.CommandNotAvailable, String.Empty);
 
 
 
@@ -2983,7 +2983,7 @@ internal sealed partial class CardCommander
         if (SecurityState.ekb)
         {
 
-            Presenter.buw(ResultCode.DeviceBusy, String.Empty);
+            Presenter.ReportResult(ResultCode.DeviceBusy, String.Empty);
 
 
 

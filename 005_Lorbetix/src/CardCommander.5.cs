@@ -14,7 +14,7 @@ internal sealed partial class CardCommander
         SetLabel(StringTable.Get(-693130035));
         if (channel == null)
         {
-            Presenter.ReportError(ResultCode.CONNECTION_NOT_ESTABLISHED, string.Empty);
+            Presenter.ReportResult(ResultCode.CONNECTION_NOT_ESTABLISHED, string.Empty);
             return;
         }
         if (!Presenter.IsReadyForCommand())
@@ -44,7 +44,7 @@ internal sealed partial class CardCommander
                 }
                 else
                 {
-                    Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, string.Empty);
+                    Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, string.Empty);
                     return;
                 }
             }
@@ -59,7 +59,7 @@ internal sealed partial class CardCommander
                 }
                 else
                 {
-                    Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, string.Empty);
+                    Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, string.Empty);
                     return;
                 }
             }
@@ -74,7 +74,7 @@ internal sealed partial class CardCommander
                 }
                 else
                 {
-                    Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, string.Empty);
+                    Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, string.Empty);
                     return;
                 }
             }
@@ -89,7 +89,7 @@ internal sealed partial class CardCommander
                 }
                 else
                 {
-                    Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, string.Empty);
+                    Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, string.Empty);
                     return;
                 }
             }
@@ -104,7 +104,7 @@ internal sealed partial class CardCommander
                 }
                 else
                 {
-                    Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, string.Empty);
+                    Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, string.Empty);
                     return;
                 }
             }
@@ -119,7 +119,7 @@ internal sealed partial class CardCommander
                 }
                 else
                 {
-                    Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, string.Empty);
+                    Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, string.Empty);
                     return;
                 }
             }
@@ -134,7 +134,7 @@ internal sealed partial class CardCommander
                 }
                 else
                 {
-                    Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, string.Empty);
+                    Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, string.Empty);
                     return;
                 }
             }
@@ -149,7 +149,7 @@ internal sealed partial class CardCommander
                 }
                 else
                 {
-                    Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, string.Empty);
+                    Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, string.Empty);
                     return;
                 }
             }
@@ -164,7 +164,7 @@ internal sealed partial class CardCommander
                 }
                 else
                 {
-                    Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, string.Empty);
+                    Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, string.Empty);
                     return;
                 }
             }
@@ -179,7 +179,7 @@ internal sealed partial class CardCommander
                 }
                 else
                 {
-                    Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, string.Empty);
+                    Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, string.Empty);
                     return;
                 }
             }
@@ -194,7 +194,7 @@ internal sealed partial class CardCommander
                 }
                 else
                 {
-                    Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, string.Empty);
+                    Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, string.Empty);
                     return;
                 }
             }
@@ -213,12 +213,12 @@ internal sealed partial class CardCommander
                 buffer = ByteConverter.EncodeCombined(firstPart, secondPart, thirdPart, fourthPart, combinationResult);
                 if (buffer == null && combinationResult[0] == 1)
                 {
-                    Presenter.ReportError(ResultCode.NOT_SUPPORTED_BY_FIRMWARE, StringTable.Get(-693132490));
+                    Presenter.ReportResult(ResultCode.NOT_SUPPORTED_BY_FIRMWARE, StringTable.Get(-693132490));
                     return;
                 }
                 if (buffer == null)
                 {
-                    Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, string.Empty);
+                    Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, string.Empty);
                     return;
                 }
                 sendBuffer += buffer;
@@ -242,7 +242,7 @@ internal sealed partial class CardCommander
                 }
                 else
                 {
-                    Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, string.Empty);
+                    Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, string.Empty);
                     return;
                 }
             }
@@ -257,7 +257,7 @@ internal sealed partial class CardCommander
                 }
                 else
                 {
-                    Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, string.Empty);
+                    Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, string.Empty);
                     return;
                 }
             }
@@ -272,7 +272,7 @@ internal sealed partial class CardCommander
                 }
                 else
                 {
-                    Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, string.Empty);
+                    Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, string.Empty);
                     return;
                 }
             }
@@ -287,7 +287,7 @@ internal sealed partial class CardCommander
                 }
                 else
                 {
-                    Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, string.Empty);
+                    Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, string.Empty);
                     return;
                 }
             }
@@ -302,7 +302,7 @@ internal sealed partial class CardCommander
                 }
                 else
                 {
-                    Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, string.Empty);
+                    Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, string.Empty);
                     return;
                 }
             }
@@ -317,7 +317,7 @@ internal sealed partial class CardCommander
                 }
                 else
                 {
-                    Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, string.Empty);
+                    Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, string.Empty);
                     return;
                 }
             }
@@ -332,7 +332,7 @@ internal sealed partial class CardCommander
                 }
                 else
                 {
-                    Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, string.Empty);
+                    Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, string.Empty);
                     return;
                 }
             }
@@ -347,7 +347,7 @@ internal sealed partial class CardCommander
                 }
                 else
                 {
-                    Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, string.Empty);
+                    Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, string.Empty);
                     return;
                 }
             }
@@ -362,7 +362,7 @@ internal sealed partial class CardCommander
                 }
                 else
                 {
-                    Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, string.Empty);
+                    Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, string.Empty);
                     return;
                 }
             }
@@ -377,7 +377,7 @@ internal sealed partial class CardCommander
                 }
                 else
                 {
-                    Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, string.Empty);
+                    Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, string.Empty);
                     return;
                 }
             }
@@ -392,7 +392,7 @@ internal sealed partial class CardCommander
                 }
                 else
                 {
-                    Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, string.Empty);
+                    Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, string.Empty);
                     return;
                 }
             }
@@ -407,14 +407,14 @@ internal sealed partial class CardCommander
                 }
                 else
                 {
-                    Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, string.Empty);
+                    Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, string.Empty);
                     return;
                 }
             }
         }
         catch (Exception)
         {
-            Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, string.Empty);
+            Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, string.Empty);
             return;
         }
 
@@ -434,7 +434,7 @@ internal sealed partial class CardCommander
         SetLabel(StringTable.Get(-693130130));
         if (channel == null)
         {
-            Presenter.ReportError(ResultCode.CONNECTION_NOT_ESTABLISHED, string.Empty);
+            Presenter.ReportResult(ResultCode.CONNECTION_NOT_ESTABLISHED, string.Empty);
             return;
         }
         if (!Presenter.IsReadyForCommand())
@@ -453,7 +453,7 @@ internal sealed partial class CardCommander
     {
         if (channel == null)
         {
-            Presenter.ReportError(ResultCode.CONNECTION_NOT_ESTABLISHED, string.Empty);
+            Presenter.ReportResult(ResultCode.CONNECTION_NOT_ESTABLISHED, string.Empty);
             return;
         }
         if (!Presenter.IsReadyForCommand())
@@ -472,7 +472,7 @@ internal sealed partial class CardCommander
                 var data = ByteConverter.EncodeTlv(value, FieldTags.ParameterTag);
                 if (data == null)
                 {
-                    Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, string.Empty);
+                    Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, string.Empty);
                     return;
                 }
                 else
@@ -487,7 +487,7 @@ internal sealed partial class CardCommander
                 var data = ByteConverter.EncodeTlv(value, FieldTags.AuthorizationTag1);
                 if (data == null)
                 {
-                    Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, string.Empty);
+                    Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, string.Empty);
                     return;
                 }
                 else
@@ -502,7 +502,7 @@ internal sealed partial class CardCommander
                 var data = ByteConverter.EncodeTlv(value, FieldTags.AuthorizationTag2);
                 if (data == null)
                 {
-                    Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, string.Empty);
+                    Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, string.Empty);
                     return;
                 }
                 else
@@ -517,7 +517,7 @@ internal sealed partial class CardCommander
                 var data = ByteConverter.EncodeTlv(value, FieldTags.AuthorizationTag3);
                 if (data == null)
                 {
-                    Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, string.Empty);
+                    Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, string.Empty);
                     return;
                 }
                 else
@@ -545,7 +545,7 @@ internal sealed partial class CardCommander
                         item = ByteConverter.EncodeTlv((object)(index + hexText), FieldTags.AuthorizationItemTag);
                         if (item == null)
                         {
-                            Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, string.Empty);
+                            Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, string.Empty);
                             return;
                         }
                         else
@@ -565,7 +565,7 @@ internal sealed partial class CardCommander
                 var data = ByteConverter.EncodeTlv(value, FieldTags.AuthorizationTag4);
                 if (data == null)
                 {
-                    Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, string.Empty);
+                    Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, string.Empty);
                     return;
                 }
                 else
@@ -576,7 +576,7 @@ internal sealed partial class CardCommander
         }
         catch (Exception)
         {
-            Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, string.Empty);
+            Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, string.Empty);
             return;
         }
 
@@ -590,7 +590,7 @@ internal sealed partial class CardCommander
         SetLabel(StringTable.Get(-693130222));
         if (channel == null)
         {
-            Presenter.ReportError(ResultCode.CONNECTION_NOT_ESTABLISHED, string.Empty);
+            Presenter.ReportResult(ResultCode.CONNECTION_NOT_ESTABLISHED, string.Empty);
             return;
         }
         if (!Presenter.IsReadyForCommand())
@@ -609,7 +609,7 @@ internal sealed partial class CardCommander
                 var data = ByteConverter.EncodeTlv(value, FieldTags.TerminalTag1);
                 if (data == null)
                 {
-                    Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, string.Empty);
+                    Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, string.Empty);
                     return;
                 }
                 else
@@ -624,7 +624,7 @@ internal sealed partial class CardCommander
                 var data = ByteConverter.EncodeTlv(value, FieldTags.TerminalTag2);
                 if (data == null)
                 {
-                    Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, string.Empty);
+                    Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, string.Empty);
                     return;
                 }
                 else
@@ -639,7 +639,7 @@ internal sealed partial class CardCommander
                 var data = ByteConverter.EncodeTlv(value, FieldTags.TerminalTag3);
                 if (data == null)
                 {
-                    Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, string.Empty);
+                    Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, string.Empty);
                     return;
                 }
                 else
@@ -650,7 +650,7 @@ internal sealed partial class CardCommander
         }
         catch (Exception)
         {
-            Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, string.Empty);
+            Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, string.Empty);
             return;
         }
 
@@ -663,7 +663,7 @@ internal sealed partial class CardCommander
     {
         if (channel == null)
         {
-            Presenter.ReportError(ResultCode.CONNECTION_NOT_ESTABLISHED, string.Empty);
+            Presenter.ReportResult(ResultCode.CONNECTION_NOT_ESTABLISHED, string.Empty);
             return;
         }
         if (!Presenter.IsReadyForCommand())
@@ -682,7 +682,7 @@ internal sealed partial class CardCommander
                 string data = ByteConverter.EncodeTlv(value, FieldTags.ConfigurationTag1);
                 if (data == null)
                 {
-                    Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, string.Empty);
+                    Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, string.Empty);
                     return;
                 }
                 else
@@ -697,7 +697,7 @@ internal sealed partial class CardCommander
                 string data = ByteConverter.EncodeTlv(value, FieldTags.ConfigurationTag2);
                 if (data == null)
                 {
-                    Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, string.Empty);
+                    Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, string.Empty);
                     return;
                 }
                 else
@@ -708,7 +708,7 @@ internal sealed partial class CardCommander
         }
         catch (Exception)
         {
-            Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, string.Empty);
+            Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, string.Empty);
             return;
         }
 
@@ -721,7 +721,7 @@ internal sealed partial class CardCommander
     {
         if (channel == null)
         {
-            Presenter.ReportError(ResultCode.CONNECTION_NOT_ESTABLISHED, string.Empty);
+            Presenter.ReportResult(ResultCode.CONNECTION_NOT_ESTABLISHED, string.Empty);
             return;
         }
         if (!Presenter.IsReadyForCommand())
@@ -739,7 +739,7 @@ internal sealed partial class CardCommander
                 string data = ByteConverter.EncodeTlv(value, FieldTags.ParameterTag);
                 if (data == null)
                 {
-                    Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, string.Empty);
+                    Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, string.Empty);
                     return;
                 }
                 else
@@ -750,7 +750,7 @@ internal sealed partial class CardCommander
         }
         catch (Exception)
         {
-            Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, string.Empty);
+            Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, string.Empty);
             return;
         }
 
@@ -763,7 +763,7 @@ internal sealed partial class CardCommander
     {
         if (channel == null)
         {
-            Presenter.ReportError(ResultCode.CONNECTION_NOT_ESTABLISHED, string.Empty);
+            Presenter.ReportResult(ResultCode.CONNECTION_NOT_ESTABLISHED, string.Empty);
             return;
         }
         if (!Presenter.IsReadyForCommand())
@@ -781,7 +781,7 @@ internal sealed partial class CardCommander
     {
         if (channel == null)
         {
-            Presenter.ReportError(ResultCode.CONNECTION_NOT_ESTABLISHED, string.Empty);
+            Presenter.ReportResult(ResultCode.CONNECTION_NOT_ESTABLISHED, string.Empty);
             return;
         }
         if (!Presenter.IsReadyForCommand())
@@ -799,7 +799,7 @@ internal sealed partial class CardCommander
     {
         if (channel == null)
         {
-            Presenter.ReportError(ResultCode.CONNECTION_NOT_ESTABLISHED, string.Empty);
+            Presenter.ReportResult(ResultCode.CONNECTION_NOT_ESTABLISHED, string.Empty);
             return;
         }
         if (!Presenter.IsReadyForCommand())
@@ -811,12 +811,12 @@ internal sealed partial class CardCommander
         // ignoring case, before any field is encoded.
         if (!ByteConverter.Validate(entry))
         {
-            Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, StringTable.Get(-693129792));
+            Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, StringTable.Get(-693129792));
             return;
         }
         if (!ByteConverter.ComputeChecksum(entry).Equals(entry.Checksum, StringComparison.OrdinalIgnoreCase))
         {
-            Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, StringTable.Get(-693129797));
+            Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, StringTable.Get(-693129797));
             return;
         }
 
@@ -836,7 +836,7 @@ internal sealed partial class CardCommander
                 }
                 else
                 {
-                    Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, string.Empty);
+                    Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, string.Empty);
                     return;
                 }
             }
@@ -851,7 +851,7 @@ internal sealed partial class CardCommander
                 }
                 else
                 {
-                    Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, string.Empty);
+                    Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, string.Empty);
                     return;
                 }
             }
@@ -866,7 +866,7 @@ internal sealed partial class CardCommander
                 }
                 else
                 {
-                    Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, string.Empty);
+                    Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, string.Empty);
                     return;
                 }
             }
@@ -881,7 +881,7 @@ internal sealed partial class CardCommander
                 }
                 else
                 {
-                    Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, string.Empty);
+                    Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, string.Empty);
                     return;
                 }
             }
@@ -896,7 +896,7 @@ internal sealed partial class CardCommander
                 }
                 else
                 {
-                    Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, string.Empty);
+                    Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, string.Empty);
                     return;
                 }
             }
@@ -911,7 +911,7 @@ internal sealed partial class CardCommander
                 }
                 else
                 {
-                    Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, string.Empty);
+                    Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, string.Empty);
                     return;
                 }
             }
@@ -926,14 +926,14 @@ internal sealed partial class CardCommander
                 }
                 else
                 {
-                    Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, string.Empty);
+                    Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, string.Empty);
                     return;
                 }
             }
         }
         catch (Exception)
         {
-            Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, string.Empty);
+            Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, string.Empty);
             return;
         }
 
@@ -952,7 +952,7 @@ internal sealed partial class CardCommander
         SetLabel(StringTable.Get(-693129840));
         if (channel == null)
         {
-            Presenter.ReportError(ResultCode.CONNECTION_NOT_ESTABLISHED, string.Empty);
+            Presenter.ReportResult(ResultCode.CONNECTION_NOT_ESTABLISHED, string.Empty);
             return;
         }
         if (!Presenter.IsReadyForCommand())
@@ -1081,7 +1081,7 @@ internal sealed partial class CardCommander
         // empty to the reader.
         if (DictionaryHelper.AreEqual(sendBuffer, string.Empty))
         {
-            Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, string.Empty);
+            Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, string.Empty);
             return;
         }
 
@@ -1096,7 +1096,7 @@ internal sealed partial class CardCommander
     {
         if (channel == null)
         {
-            Presenter.ReportError(ResultCode.CONNECTION_NOT_ESTABLISHED, string.Empty);
+            Presenter.ReportResult(ResultCode.CONNECTION_NOT_ESTABLISHED, string.Empty);
             return;
         }
         if (!Presenter.IsReadyForCommand())
@@ -1107,25 +1107,25 @@ internal sealed partial class CardCommander
 
         if (!param.ContainsKey(StringTable.Get(-693134636)))
         {
-            Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, StringTable.Get(-693129262));
+            Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, StringTable.Get(-693129262));
             return;
         }
 
         if (!param.ContainsKey(StringTable.Get(-693134681)))
         {
-            Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, StringTable.Get(-693129289));
+            Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, StringTable.Get(-693129289));
             return;
         }
 
         if (!param.ContainsKey(StringTable.Get(-693134659)))
         {
-            Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, StringTable.Get(-693129313));
+            Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, StringTable.Get(-693129313));
             return;
         }
 
         if (!param.ContainsKey(StringTable.Get(-693134708)))
         {
-            Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, StringTable.Get(-693129376));
+            Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, StringTable.Get(-693129376));
             return;
         }
 
@@ -1135,38 +1135,38 @@ internal sealed partial class CardCommander
         string firstValue = DictionaryHelper.GetValue(param, StringTable.Get(-693134636));
         if (firstValue.Length <= 0)
         {
-            Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, StringTable.Get(-693129403));
+            Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, StringTable.Get(-693129403));
             return;
         }
         if (firstValue.Length >= 64)
         {
-            Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, StringTable.Get(-693129403));
+            Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, StringTable.Get(-693129403));
             return;
         }
 
         string secondValue = DictionaryHelper.GetValue(param, StringTable.Get(-693134681));
         if (secondValue.Length <= 0)
         {
-            Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, StringTable.Get(-693129455));
+            Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, StringTable.Get(-693129455));
             return;
         }
         if (secondValue.Length >= 64)
         {
-            Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, StringTable.Get(-693129455));
+            Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, StringTable.Get(-693129455));
             return;
         }
 
         string thirdValue = DictionaryHelper.GetValue(param, StringTable.Get(-693134659));
         if (thirdValue.Length >= 64)
         {
-            Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, StringTable.Get(-693131104));
+            Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, StringTable.Get(-693131104));
             return;
         }
 
         string fourthValue = DictionaryHelper.GetValue(param, StringTable.Get(-693134708));
         if (fourthValue.Length >= 64)
         {
-            Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, StringTable.Get(-693131138));
+            Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, StringTable.Get(-693131138));
             return;
         }
 
@@ -1198,7 +1198,7 @@ internal sealed partial class CardCommander
         SetLabel(StringTable.Get(-693131204));
         if (channel == null)
         {
-            Presenter.ReportError(ResultCode.CONNECTION_NOT_ESTABLISHED, string.Empty);
+            Presenter.ReportResult(ResultCode.CONNECTION_NOT_ESTABLISHED, string.Empty);
             return;
         }
         if (!Presenter.IsReadyForCommand())
@@ -1209,7 +1209,7 @@ internal sealed partial class CardCommander
 
         if (!ByteConverter.IsHexString(data))
         {
-            Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, StringTable.Get(-693131659));
+            Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, StringTable.Get(-693131659));
             return;
         }
 
@@ -1218,13 +1218,13 @@ internal sealed partial class CardCommander
         // with different errors.
         if (parameters.Count > 1)
         {
-            Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, StringTable.Get(-693131234));
+            Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, StringTable.Get(-693131234));
             return;
         }
 
         if (parameters.Count == 0)
         {
-            Presenter.ReportError(TagStatus.INVALID_TLV_FORMAT);
+            Presenter.RaiseSend(TagStatus.INVALID_TLV_FORMAT);
             return;
         }
 
@@ -1245,7 +1245,7 @@ internal sealed partial class CardCommander
             }
             catch (Exception)
             {
-                Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, string.Empty);
+                Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, string.Empty);
             }
 
             // Only tags in this list, or tags whose numeric value falls in the range checked
@@ -1280,7 +1280,7 @@ internal sealed partial class CardCommander
                 {
                     if (tagValue.Length != 12)
                     {
-                        Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, StringTable.Get(-693130771));
+                        Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, StringTable.Get(-693130771));
                         return;
                     }
                     continue;
@@ -1290,7 +1290,7 @@ internal sealed partial class CardCommander
                 {
                     if (tagValue.Length != 4)
                     {
-                        Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, StringTable.Get(-693130816));
+                        Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, StringTable.Get(-693130816));
                         return;
                     }
                     continue;
@@ -1300,7 +1300,7 @@ internal sealed partial class CardCommander
                 {
                     if (tagValue.Length != 4)
                     {
-                        Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, StringTable.Get(-693130825));
+                        Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, StringTable.Get(-693130825));
                         return;
                     }
                     continue;
@@ -1310,7 +1310,7 @@ internal sealed partial class CardCommander
                 {
                     if (tagValue.Length != 2)
                     {
-                        Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, StringTable.Get(-693130902));
+                        Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, StringTable.Get(-693130902));
                         return;
                     }
                     continue;
@@ -1326,7 +1326,7 @@ internal sealed partial class CardCommander
                 {
                     if (tagValue.Length != 30)
                     {
-                        Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, StringTable.Get(-693130943));
+                        Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, StringTable.Get(-693130943));
                         return;
                     }
                     continue;
@@ -1336,7 +1336,7 @@ internal sealed partial class CardCommander
                 {
                     if (tagValue.Length != 16)
                     {
-                        Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, StringTable.Get(-693130955));
+                        Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, StringTable.Get(-693130955));
                         return;
                     }
                     continue;
@@ -1346,7 +1346,7 @@ internal sealed partial class CardCommander
                 {
                     if (tagValue.Length != 2)
                     {
-                        Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, StringTable.Get(-693130520));
+                        Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, StringTable.Get(-693130520));
                         return;
                     }
                     continue;
@@ -1358,7 +1358,7 @@ internal sealed partial class CardCommander
                     // characters) is accepted here.
                     if (tagValue.Length != 2 && tagValue.Length != 8)
                     {
-                        Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, StringTable.Get(-693130531));
+                        Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, StringTable.Get(-693130531));
                         return;
                     }
                     continue;
@@ -1368,7 +1368,7 @@ internal sealed partial class CardCommander
                 {
                     if (tagValue.Length != 2)
                     {
-                        Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, StringTable.Get(-693130613));
+                        Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, StringTable.Get(-693130613));
                         return;
                     }
                     continue;
@@ -1381,7 +1381,7 @@ internal sealed partial class CardCommander
             {
                 continue;
             }
-            Presenter.ReportError(TagStatus.TAG_NOT_ALLOWED_TO_ACCESS);
+            Presenter.RaiseSend(TagStatus.TAG_NOT_ALLOWED_TO_ACCESS);
             return;
         }
 
@@ -1399,7 +1399,7 @@ internal sealed partial class CardCommander
     {
         if (channel == null)
         {
-            Presenter.ReportError(ResultCode.CONNECTION_NOT_ESTABLISHED, string.Empty);
+            Presenter.ReportResult(ResultCode.CONNECTION_NOT_ESTABLISHED, string.Empty);
             return;
         }
         if (!Presenter.IsReadyForCommand())
@@ -1412,7 +1412,7 @@ internal sealed partial class CardCommander
         // bytes of valid hex.
         if (!ByteConverter.IsHexString(data))
         {
-            Presenter.ReportError(ResultCode.ERROR_INVALID_INPUT, StringTable.Get(-693131659));
+            Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, StringTable.Get(-693131659));
             return;
         }
 

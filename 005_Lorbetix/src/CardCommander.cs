@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Threading;
-using System.Windows.Forms;
+
 
 internal sealed partial class CardCommander
 {
@@ -251,7 +251,7 @@ internal sealed partial class CardCommander
                     // A cky frame marks the login, and handling continues.
                     if (command.flo() == FrameFlag.cky)
                     {
-                        Presenter.buw(FlagSourceB.Enabled);
+                        Presenter.RaiseSend(FlagSourceB.Enabled);
                         isLoggedIn = true;
                     }
                     else
@@ -260,7 +260,7 @@ internal sealed partial class CardCommander
                         // is read. isLoggedIn keeps its last value.
                         if (command.flo() == FrameFlag.ckz)
                         {
-                            Presenter.buw(FlagSourceB.Disabled);
+                            Presenter.RaiseSend(FlagSourceB.Disabled);
                             return;
                         }
                         // Any frame other than cky or ckz clears the login.
@@ -279,23 +279,23 @@ internal sealed partial class CardCommander
                     }
                     if (command.emr() == Flags.cma)
                     {
-                        Presenter.buw(ResultCode.CommandFailed, string.Empty);
+                        Presenter.ReportResult(ResultCode.CommandFailed, string.Empty);
                         return;
                     }
                     if (command.emr() == Flags.cmb)
                     {
-                        Presenter.buw(ResultCode.DeviceBusy, string.Empty);
+                        Presenter.ReportResult(ResultCode.DeviceBusy, string.Empty);
                         return;
                     }
                     if (command.emr() == Flags.cmc)
                     {
-                        Presenter.buw(ResultCode.InvalidInput, string.Empty);
+                        Presenter.ReportResult(ResultCode.InvalidInput, string.Empty);
                         return;
                     }
                     // A cmd status, or any status not listed here, produces no report.
                     if (command.emr() != Flags.cmd && command.emr() == Flags.cme)
                     {
-                        Presenter.buw(ResultCode.Unsupported, string.Empty);
+                        Presenter.ReportResult(ResultCode.Unsupported, string.Empty);
                         return;
                     }
                 }

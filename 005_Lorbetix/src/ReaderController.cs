@@ -662,7 +662,7 @@ internal sealed partial class ReaderController
 
     internal void RaiseAttach(bool result)
     {
-        new Task(() => GetDevice().Attach(result)).Start();
+        new Task(() => GetDevice().__nf4f4cb1adddad187a6c9d5ac(result)).Start();
     }
 
     internal void RaiseStop(bool result, Dictionary<string, string> data)
@@ -672,7 +672,7 @@ internal sealed partial class ReaderController
 
     internal void RaiseDetach(bool result)
     {
-        new Task(() => GetDevice().Detach(result)).Start();
+        new Task(() => GetDevice().__ne0bb7b0de2b18068c06abdd3(result)).Start();
     }
 
     internal void RaiseStop(Dictionary<string, string> data)
@@ -1670,7 +1670,7 @@ internal sealed partial class ReaderController
         if (this.CanStartOperation(true, true, true, false, true, true))
         {
             this.pendingOperation = SessionMode.EMVMODE_EXTRA_TLV;
-            this.commander.SendBatchContinue(info);
+            this.commander.SendExtendedRecord(info);
         }
     }
 
@@ -2195,12 +2195,12 @@ internal sealed partial class ReaderController
 
     private void NotifyAttach()
     {
-        GetDevice().Attach();
+        GetDevice().__nf4f4cb1adddad187a6c9d5ac();
     }
 
     private void NotifyDetach()
     {
-        GetDevice().Detach();
+        GetDevice().__ne0bb7b0de2b18068c06abdd3();
     }
 
     private void NotifyConnect()
@@ -2245,7 +2245,7 @@ internal sealed partial class ReaderController
 
     private void NotifyVerify()
     {
-        GetDevice().Verify();
+        GetDevice().__n9c1a19a6c75eabab0125dc4e();
     }
 
     private void NotifySelect()
@@ -2255,7 +2255,7 @@ internal sealed partial class ReaderController
 
     private void NotifyInquire()
     {
-        GetDevice().Inquire();
+        GetDevice().__n9e4de3a8d38d6eceb7e57b3c();
     }
 
     private void NotifyLoad()
@@ -2270,12 +2270,12 @@ internal sealed partial class ReaderController
 
     private void NotifySubmit()
     {
-        GetDevice().Submit();
+        GetDevice().__na5b9a2d3b179cd93879ebbe7();
     }
 
     private void NotifyRetry()
     {
-        GetDevice().Retry();
+        GetDevice().__n7e3de77ecff1759c88552b9b();
     }
 
     private void NotifyBegin()

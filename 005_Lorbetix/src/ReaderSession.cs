@@ -115,7 +115,7 @@ internal sealed partial class ReaderSession
 			}
 			else
 			{
-				owner.buw(ResultCode.bur, string.Empty);
+				owner.ReportResult(ResultCode.bur, string.Empty);
 				owner.ReadCardAsync();
 				return;
 			}
@@ -145,7 +145,7 @@ internal sealed partial class ReaderSession
 		{
 			if (context == null)
 			{
-				owner.buw(ResultCode.bur, string.Empty);
+				owner.ReportResult(ResultCode.bur, string.Empty);
 				owner.ConnectUsbAsync();
 				return;
 			}
@@ -156,7 +156,7 @@ internal sealed partial class ReaderSession
 		}
 		else
 		{
-			owner.buw(ResultCode.bur, string.Empty);
+			owner.ReportResult(ResultCode.bur, string.Empty);
 			cardCommander.ExecuteAsync(kind);
 			return;
 		}
@@ -220,13 +220,13 @@ internal sealed partial class ReaderSession
 		this.LogDebug(StringTable.dlq(-693134109));
 		if (this.awaitingResponse)
 		{
-			this.controller.buw(ResultCode.byr, string.Empty);
+			this.controller.ReportResult(ResultCode.byr, string.Empty);
 			return;
 		}
 		if (!CommandComparer.wi(response.emq(), CommandCode.bcb) &&
 			!response.flp() && SecurityState.ekb)
 		{
-			this.controller.buw(ResultCode.byr, string.Empty);
+			this.controller.ReportResult(ResultCode.byr, string.Empty);
 			return;
 		}
 
@@ -315,7 +315,7 @@ internal sealed partial class ReaderSession
 	/// thread until a reply pulses handshakeLock. While key loading is active, only the handshake
 	/// result is reported and the command is not sent.
 	/// </summary>
-	private void SendCommand(ApduCommand command)
+	internal void SendCommand(ApduCommand command)
 	{
 		this.LogDebug(StringTable.dlq(-693134113));
 		if (!this.isSecure)
@@ -326,10 +326,10 @@ internal sealed partial class ReaderSession
 				this.commander.ClearPendingFrame();
 				if (this.isSecure)
 				{
-					this.controller.bvj(true);
+					this.controller.RaiseShow(true);
 					return;
 				}
-				this.controller.bvj(false);
+				this.controller.RaiseShow(false);
 				return;
 			}
 		}
@@ -342,7 +342,7 @@ internal sealed partial class ReaderSession
 				// before any SendJob is created below.
 				ReaderSession.isLongResponse = true;
 				List<DeviceKey> request = TlvParser2.fjs(ByteConverter.dgn(command.flr()));
-				DeviceKey key = TlvParser2.dmp(request, StringTable.dlq(-693134128));
+				DeviceKey key = TlvParser2.Find(request, StringTable.dlq(-693134128));
 				if (key._label != null && key._label.Equals(StringTable.dlq(-693134169), StringComparison.OrdinalIgnoreCase))
 				{
 					ReaderSession.isExtendedTimeout = true;
@@ -582,7 +582,7 @@ internal sealed partial class ReaderSession
 			int num = ReaderSession.MaxPayloadSizes[this.mode];
 			if (num <= 0)
 			{
-				this.controller.buw(ResultCode.bur, string.Empty);
+				this.controller.ReportResult(ResultCode.bur, string.Empty);
 				return;
 			}
 			memoryStream.WriteByte((byte)(num >> 8 & 255));
@@ -688,7 +688,7 @@ internal sealed partial class ReaderSession
 			int num = ReaderSession.MaxPayloadSizes[this.mode];
 			if (num <= 0)
 			{
-				this.controller.buw(ResultCode.bur, string.Empty);
+				this.controller.ReportResult(ResultCode.bur, string.Empty);
 				return;
 			}
 			memoryStream.WriteByte((byte)(num >> 8 & 255));
@@ -706,16 +706,16 @@ internal sealed partial class ReaderSession
 			}
 			else
 			{
-				this.controller.buw(ResultCode.bus, string.Empty);
+				this.controller.ReportResult(ResultCode.bus, string.Empty);
 				return;
 			}
 		}
 		catch (Exception)
 		{
-			this.controller.buw(ResultCode.bus, string.Empty);
+			this.controller.ReportResult(ResultCode.bus, string.Empty);
 			return;
 		}
-		this.controller.bvw(input);
+		this.controller.SetSessionId(input);
 		try
 		{
 			byte[] array2 = ByteConverter.fiu(text);
@@ -723,7 +723,7 @@ internal sealed partial class ReaderSession
 		}
 		catch (IOException)
 		{
-			this.controller.buw(ResultCode.bus, string.Empty);
+			this.controller.ReportResult(ResultCode.bus, string.Empty);
 		}
 		if (this.mode == ReaderKind.dil)
 		{
@@ -817,7 +817,7 @@ internal sealed partial class ReaderSession
 						if (Checksum.clv(frame) == buffer[frame.Length])
 						{
 							this.CancelPending();
-							this.controller.buw(ResultCode.buq, string.Empty);
+							this.controller.ReportResult(ResultCode.buq, string.Empty);
 							lock (handshakeLock)
 							{
 								Monitor.Pulse(handshakeLock);
@@ -892,12 +892,12 @@ internal sealed partial class ReaderSession
 										byte[] content = new byte[innerLength];
 										Array.Copy(body, 5, content, 0, content.Length);
 										List<DeviceKey> request = TlvParser2.fjs(ByteConverter.dgn(content));
-										string modelText = TlvParser2.dmp(request, FieldTags.cxo)._label;
-										string nameText = TlvParser2.dmp(request, FieldTags.cxk)._label;
-										string unusedText = TlvParser2.dmp(request, FieldTags.cxl)._label;
-										string blockSizeText = TlvParser2.dmp(request, FieldTags.czo)._label;
-										string batteryText = TlvParser2.dmp(request, FieldTags.dfm)._label;
-										string statusText = TlvParser2.dmp(request, FieldTags.dfn)._label;
+										string modelText = TlvParser2.Find(request, FieldTags.cxo)._label;
+										string nameText = TlvParser2.Find(request, FieldTags.cxk)._label;
+										string unusedText = TlvParser2.Find(request, FieldTags.cxl)._label;
+										string blockSizeText = TlvParser2.Find(request, FieldTags.czo)._label;
+										string batteryText = TlvParser2.Find(request, FieldTags.dfm)._label;
+										string statusText = TlvParser2.Find(request, FieldTags.dfn)._label;
 										CardCommander.deviceName = ((nameText == null) ? string.Empty : nameText);
 										CardCommander.deviceModel = ByteConverter.dgo(ByteConverter.fiu(modelText));
 										if (batteryText != null)
@@ -956,10 +956,10 @@ internal sealed partial class ReaderSession
 										byte[] content = new byte[innerLength];
 										Array.Copy(body, 5, content, 0, content.Length);
 										List<DeviceKey> request2 = TlvParser2.fjs(ByteConverter.dgn(content));
-										string firstValue = TlvParser2.dmp(request2, FieldTags.dgg)._label;
-										string secondValue = TlvParser2.dmp(request2, FieldTags.dgh)._label;
-										string thirdValue = TlvParser2.dmp(request2, FieldTags.dgi)._label;
-										this.controller.buw(ResultCode.bxn, StringTable.dlq(-693133950) + firstValue + StringTable.dlq(-693133969) + secondValue + StringTable.dlq(-693133964) + thirdValue);
+										string firstValue = TlvParser2.Find(request2, FieldTags.dgg)._label;
+										string secondValue = TlvParser2.Find(request2, FieldTags.dgh)._label;
+										string thirdValue = TlvParser2.Find(request2, FieldTags.dgi)._label;
+										this.controller.ReportResult(ResultCode.bxn, StringTable.dlq(-693133950) + firstValue + StringTable.dlq(-693133969) + secondValue + StringTable.dlq(-693133964) + thirdValue);
 									}
 									else
 									{
@@ -1037,19 +1037,19 @@ internal sealed partial class ReaderSession
 					if (blockType == sf.ejt)
 					{
 						this.CancelPending();
-						this.controller.buw(FailureKind.dnx, string.Empty);
+						this.controller.RaiseSend(FailureKind.dnx, string.Empty);
 						return;
 					}
 					if (blockType == sf.ejv)
 					{
 						this.CancelPending();
-						this.controller.buw(ResultCode.byh, string.Empty);
+						this.controller.ReportResult(ResultCode.byh, string.Empty);
 						return;
 					}
 					if (blockType == sf.ejx)
 					{
 						this.CancelPending();
-						this.controller.buw(ResultCode.bup, string.Empty);
+						this.controller.ReportResult(ResultCode.bup, string.Empty);
 						return;
 					}
 					else if (blockType == sf.ejw)
@@ -1243,7 +1243,7 @@ internal sealed partial class ReaderSession
 						// third report nothing.
 						if (this.errorCount == ReaderSession.maxChecksumErrors)
 						{
-							this.controller.buw(ResultCode.ChecksumError, string.Empty);
+							this.controller.ReportResult(ResultCode.ChecksumError, string.Empty);
 						}
 					}
 				}
@@ -1256,7 +1256,7 @@ internal sealed partial class ReaderSession
 					this.errorCount++;
 					if (this.errorCount == ReaderSession.maxChecksumErrors)
 					{
-						this.controller.buw(ResultCode.bup, string.Empty);
+						this.controller.ReportResult(ResultCode.bup, string.Empty);
 					}
 				}
 			}
@@ -1269,7 +1269,7 @@ internal sealed partial class ReaderSession
 				this.errorCount++;
 				if (this.errorCount == ReaderSession.maxChecksumErrors)
 				{
-					this.controller.buw(ResultCode.bup, string.Empty);
+					this.controller.ReportResult(ResultCode.bup, string.Empty);
 				}
 			}
 		}

@@ -104,7 +104,7 @@ internal sealed partial class TerminalController
                 {
                     if (!portName.Equals(string.Empty, StringComparison.OrdinalIgnoreCase))
                     {
-                        reader.ConnectPort(portName);
+                        reader.StartUsbConnection(portName);
                     }
                     else
                     {
@@ -651,7 +651,7 @@ internal sealed partial class TerminalController
             // connection is being made.
             useReader = true;
             portName = port;
-            reader.ConnectPort(port);
+            reader.StartUsbConnection(port);
             return;
         }
         if (GetStatus() == ConnectionState.Audio)
@@ -748,7 +748,7 @@ internal sealed partial class TerminalController
         }
         if (useReader)
         {
-            reader.SendValidatedHex(value);
+            reader.SendUserName(value);
             return;
         }
         terminal.SendValidatedHex(value);
@@ -762,7 +762,7 @@ internal sealed partial class TerminalController
         }
         if (useReader)
         {
-            reader.SendKeyParameters(options);
+            reader.SendTagDictionary(options);
             return;
         }
         terminal.SendKeyParameters(options);
@@ -776,7 +776,7 @@ internal sealed partial class TerminalController
         }
         if (useReader)
         {
-            reader.SendKeyRecord(ValueConverters.ToTransactionRecord(record));
+            reader.SendCardRecord(ValueConverters.ToTransactionRecord(record));
             return;
         }
         terminal.SendKeyRecord(ValueConverters.ToTransactionBlock(record));
@@ -804,7 +804,7 @@ internal sealed partial class TerminalController
         }
         if (useReader)
         {
-            reader.SendCheckValue(value);
+            reader.SendMessageText(value);
             return;
         }
         terminal.SendCheckValue(value);
@@ -1029,7 +1029,7 @@ internal sealed partial class TerminalController
             {
                 DictionaryHelper4.Set(readerOptions, StringTable.Get(-693122445), seventhText);
             }
-            reader.StartCardCheck(readerOptions);
+            reader.LoadKeyTable(readerOptions);
             return;
         }
         // The terminal path forwards only the first three entries. Null and empty strings are
@@ -1082,7 +1082,7 @@ internal sealed partial class TerminalController
             Dictionary<string, object> data = new Dictionary<string, object>();
             DictionaryHelper4.Set(data, StringTable.Get(-693131639), firstValue);
             DictionaryHelper4.Set(data, StringTable.Get(-693119885), secondValue);
-            reader.SendAccountNumber(data);
+            reader.SendEmvTags(data);
             return;
         }
         terminal.SendAccountNumber(firstValue, secondValue);
@@ -1096,7 +1096,7 @@ internal sealed partial class TerminalController
         }
         if (useReader)
         {
-            reader.SendAccountNumber(options);
+            reader.SendEmvTags(options);
             return;
         }
         // On the terminal path both values must be strings or absent, since the casts throw on any
@@ -1116,7 +1116,7 @@ internal sealed partial class TerminalController
         {
             Dictionary<string, object> data = new Dictionary<string, object>();
             DictionaryHelper4.Set(data, StringTable.Get(-693120878), value);
-            reader.LoadFirmwareImage(data);
+            reader.SendExtendedRecord(data);
             return;
         }
         terminal.LoadFirmwareImage(value);
@@ -1182,7 +1182,7 @@ internal sealed partial class TerminalController
                 {
                     config.Add(fifthKey, options[fifthKey]);
                 }
-                reader.LoadFirmwareImage(config);
+                reader.SendExtendedRecord(config);
             }
             catch (Exception)
             {
@@ -1232,10 +1232,10 @@ internal sealed partial class TerminalController
             // The reader is always asked for INSERT here, whatever card mode the caller was using
             // before.
             readerOptions.Add(StringTable.Get(-693122125), valsavel_universal.CheckCardMode.INSERT);
-            reader.StartEmvTransaction(readerOptions);
+            reader.SendTransactionData(readerOptions);
             return;
         }
-        terminal.StartTransactionRequest(ValueConverters.ToEmvOptionKind(option));
+        terminal.SendBacklightMode(ValueConverters.ToEmvOptionKind(option));
     }
 
     /// <summary>
@@ -1392,7 +1392,7 @@ internal sealed partial class TerminalController
                     readerOptions.Add(key, DictionaryHelper4.Get(options, key));
                 }
             }
-            reader.StartEmvTransaction(readerOptions);
+            reader.SendTransactionData(readerOptions);
             return;
         }
         // This defaults to START when the key is absent.
@@ -1480,7 +1480,7 @@ internal sealed partial class TerminalController
         }
         if (useReader)
         {
-            reader.SendMenuIndex(index);
+            reader.SendConfigIndex(index);
             return;
         }
         terminal.SendMenuIndex(index);
@@ -1522,7 +1522,7 @@ internal sealed partial class TerminalController
         }
         if (useReader)
         {
-            reader.SendNumericInput(value);
+            reader.SendTwelveDigitCode(value);
             return;
         }
         terminal.SendNumericInput(value);
@@ -1536,7 +1536,7 @@ internal sealed partial class TerminalController
         }
         if (useReader)
         {
-            reader.SendSoundEnabled(enabled);
+            reader.SendEnableFlag(enabled);
             return;
         }
         terminal.SendSoundEnabled(enabled);
@@ -1564,7 +1564,7 @@ internal sealed partial class TerminalController
         }
         if (useReader)
         {
-            reader.SendTextPayload(value);
+            reader.SendOptionalData(value);
             return;
         }
         terminal.SendTextPayload(value);
@@ -1578,7 +1578,7 @@ internal sealed partial class TerminalController
         }
         if (useReader)
         {
-            reader.SendPinBlock(value);
+            reader.SendRawHex(value);
             return;
         }
         terminal.SendPinBlock(value);
@@ -1595,7 +1595,7 @@ internal sealed partial class TerminalController
             SendCodeWithText(ResultCode2.NotSupported, string.Empty);
             return;
         }
-        terminal.StartModeRequest(ValueConverters.ToToggleState(request));
+        terminal.SendEncryptionMode(ValueConverters.ToToggleState(request));
     }
 
     internal void SetPinPadEnabled(bool enabled)
@@ -1606,7 +1606,7 @@ internal sealed partial class TerminalController
         }
         if (useReader)
         {
-            reader.SendPinPadState(enabled);
+            reader.SendSwitchFlag(enabled);
             return;
         }
         terminal.SendPinPadState(enabled);
@@ -1623,7 +1623,7 @@ internal sealed partial class TerminalController
         }
         if (useReader)
         {
-            reader.SendPinPadState(enabled, text);
+            reader.SendSwitchFlagWithData(enabled, text);
             return;
         }
         terminal.SendPinPadState(enabled);
@@ -1668,7 +1668,7 @@ internal sealed partial class TerminalController
             Dictionary<string, object> data = new Dictionary<string, object>();
             data.Add(StringTable.Get(-693119368), text);
             data.Add(StringTable.Get(-693119409), number);
-            reader.SendSizedText(data);
+            reader.SendPaymentRequest(data);
             return;
         }
         terminal.SendSizedText(text, number);
@@ -1696,7 +1696,7 @@ internal sealed partial class TerminalController
         }
         if (useReader)
         {
-            reader.SendTagPayload(value);
+            reader.SendPrefixedData(value);
             return;
         }
         terminal.SendTagPayload(value);
@@ -1710,10 +1710,10 @@ internal sealed partial class TerminalController
         }
         if (useReader)
         {
-            reader.BuildSignedPayload(items);
+            reader.LoadKeyTable(items);
             return;
         }
-        terminal.SendIndexedArrays(items);
+        terminal.LoadTagTable(items);
     }
 
     internal void SendObjectAlt(Dictionary<string, object> options)
@@ -1724,7 +1724,7 @@ internal sealed partial class TerminalController
         }
         if (useReader)
         {
-            reader.ApplyObjectSettings(options);
+            reader.SendTagDictionary(options);
             return;
         }
         SendCodeWithText(ResultCode2.NotSupported, string.Empty);
@@ -1738,7 +1738,7 @@ internal sealed partial class TerminalController
         }
         if (useReader)
         {
-            reader.SendObjectDetails(options);
+            reader.SendBatchContinue(options);
             return;
         }
         SendCodeWithText(ResultCode2.NotSupported, string.Empty);
@@ -1752,7 +1752,7 @@ internal sealed partial class TerminalController
         }
         if (useReader)
         {
-            reader.HandleSessionResponse(options);
+            reader.SendTagDictionary(options);
             return;
         }
         SendCodeWithText(ResultCode2.NotSupported, string.Empty);
@@ -1808,7 +1808,7 @@ internal sealed partial class TerminalController
         }
         if (useReader)
         {
-            reader.SendCardData(value);
+            reader.SendRawTlv(value);
             return;
         }
         terminal.SendCardData(value);
@@ -1822,7 +1822,7 @@ internal sealed partial class TerminalController
         }
         if (useReader)
         {
-            reader.SendCardTrack(value);
+            reader.SendTagQuery(value);
             return;
         }
         terminal.SendCardTrack(value);
@@ -1836,7 +1836,7 @@ internal sealed partial class TerminalController
         }
         if (useReader)
         {
-            reader.SetDisplayValue(value);
+            reader.SendTerminalId(value);
             return;
         }
         SendCodeWithText(ResultCode2.NotSupported, string.Empty);
@@ -1850,7 +1850,7 @@ internal sealed partial class TerminalController
         }
         if (useReader)
         {
-            reader.SendStringSettings(options);
+            reader.LoadKeyTable(options);
             return;
         }
         SendCodeWithText(ResultCode2.NotSupported, string.Empty);
@@ -1896,7 +1896,7 @@ internal sealed partial class TerminalController
                 // with the reader's terminal mode.
                 DictionaryHelper4.Set(options, modeKey, terminalMode);
             }
-            reader.ApplyTerminalMode(options);
+            reader.SendAuthorizationData(options);
             return;
         }
         SendCodeWithText(ResultCode2.NotSupported, string.Empty);
@@ -1910,7 +1910,7 @@ internal sealed partial class TerminalController
         }
         if (useReader)
         {
-            reader.ApplyMode(options);
+            reader.SendSingleParameter(options);
             return;
         }
         SendCodeWithText(ResultCode2.NotSupported, string.Empty);
@@ -1931,7 +1931,7 @@ internal sealed partial class TerminalController
                 // value. A wrongly typed value throws here, because no catch surrounds the cast.
                 DictionaryHelper4.Set(options, readModeKey, ValueConverters.ToReadNdefRecord((ReadMode)DictionaryHelper4.Get(options, readModeKey)));
             }
-            reader.ApplyEmvConfig(options);
+            reader.SendCardHolderData(options);
             return;
         }
         SendCodeWithText(ResultCode2.NotSupported, string.Empty);
@@ -1973,7 +1973,7 @@ internal sealed partial class TerminalController
         }
         if (useReader)
         {
-            reader.ApplyOptions(options);
+            reader.SendIdentity(options);
             return;
         }
         SendCodeWithText(ResultCode2.NotSupported, string.Empty);
@@ -2035,7 +2035,7 @@ internal sealed partial class TerminalController
                     }
                 }
             }
-            reader.ApplyLedModes(options);
+            reader.SendProfile(options);
             return;
         }
         SendCodeWithText(ResultCode2.NotSupported, string.Empty);
@@ -2049,7 +2049,7 @@ internal sealed partial class TerminalController
         }
         if (useReader)
         {
-            reader.SetLedValue(value);
+            reader.SelectDevice(value);
             return;
         }
         SendCodeWithText(ResultCode2.NotSupported, string.Empty);
@@ -2086,7 +2086,7 @@ internal sealed partial class TerminalController
         }
         if (useReader)
         {
-            reader.SetDeviceValue(value);
+            reader.ResendPrefixedData(value);
             return;
         }
         SendCodeWithText(ResultCode2.NotSupported, string.Empty);

@@ -277,7 +277,7 @@ internal sealed class DeviceEventRelay : IDeviceCommands
     void IDeviceCommands.Send(System.Collections.Generic.List<string> items, bool flag)
     {
         Log(StringTable.dlq(-693139545));
-        _controller.RaiseCapkListResult(items);
+        _controller.RaiseSelectApplication(items);
     }
     void IDeviceCommands.Pause()
     {
@@ -368,7 +368,7 @@ internal sealed class DeviceEventRelay : IDeviceCommands
             data.Add(StringTable.dlq(-693141378), StringTable.dlq(-693141426));
         }
 
-        _controller.LogIntDictionary(data);
+        _controller.RaisePendingDictionary(data);
     }
     void IDeviceCommands.Stop(bool success)
     {
@@ -410,7 +410,7 @@ internal sealed class DeviceEventRelay : IDeviceCommands
     void IDeviceCommands.Start(bool success, System.Collections.Generic.Dictionary<string, string> data)
     {
         Log(StringTable.dlq(-693141164));
-        _controller.RaiseReadGprsResult(success, data);
+        _controller.RaiseFlaggedDataResult(success, data);
     }
     void IDeviceCommands.Stop(System.Collections.Generic.Dictionary<string, string> data)
     {
@@ -466,7 +466,7 @@ internal sealed class DeviceEventRelay : IDeviceCommands
     void IDeviceCommands.Send(ReaderState state)
     {
         Log(StringTable.dlq(-693140959));
-        _controller.RaiseTransactionResult(ConvertHelper.wp(state));
+        _controller.RaisePrintResult(ConvertHelper.wp(state));
     }
     void IDeviceCommands.Send(TagStatus status, string text)
     {
@@ -617,7 +617,7 @@ internal sealed class DeviceEventRelay : IDeviceCommands
     void IDeviceCommands.Stop(bool success, System.Collections.Generic.Dictionary<string, string> data)
     {
         Log(StringTable.dlq(-693137707));
-        _controller.RaiseApduResult(success, data);
+        _controller.RaiseInjectSessionKeyResult(success, data);
     }
     /// <summary>
     /// TagStatus values are replaced in place with their public equivalents, and the caller's
@@ -656,7 +656,7 @@ internal sealed class DeviceEventRelay : IDeviceCommands
             }
         }
 
-        _controller.RaiseDisableInputResult(success, data);
+        _controller.RaiseReadWiFiResult(success, data);
     }
     /// <summary>
     /// Here the whole typed dictionary is converted at once, so the same event listeners receive
@@ -665,12 +665,12 @@ internal sealed class DeviceEventRelay : IDeviceCommands
     void IDeviceCommands.Send(bool success, System.Collections.Generic.Dictionary<string, TagStatus> data)
     {
         Log(StringTable.dlq(-693137826));
-        _controller.RaiseReadGprsResult(success, ConvertHelper.wp(data));
+        _controller.RaiseUpdateGprsResult(success, ConvertHelper.wp(data));
     }
     void IDeviceCommands.Receive(bool success, System.Collections.Generic.Dictionary<string, TagStatus> data)
     {
         Log(StringTable.dlq(-693137865));
-        _controller.RaiseDisableInputResult(success, ConvertHelper.wp(data));
+        _controller.RaiseUpdateWiFiResult(success, ConvertHelper.wp(data));
     }
     void IDeviceCommands.__n7e3de77ecff1759c88552b9b()
     {
@@ -735,12 +735,12 @@ internal sealed class DeviceEventRelay : IDeviceCommands
     void IDeviceCommands.Send(System.Collections.Generic.Dictionary<string, object> data)
     {
         Log(StringTable.dlq(-693139433));
-        _controller.LogIntDictionary(ConvertHelper.wp(data));
+        _controller.RaiseReadAidResult(ConvertHelper.wp(data));
     }
     void IDeviceCommands.Send(System.Collections.Generic.Dictionary<string, TagStatus> data)
     {
         Log(StringTable.dlq(-693138951));
-        _controller.LogIntDictionary(ConvertHelper.wp(data));
+        _controller.RaiseUpdateAidResult(ConvertHelper.wp(data));
     }
     void IDeviceCommands.Begin()
     {

@@ -8,7 +8,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop {
     /// from a fixed fallback value and overwrites it only on an exact match. So a member missing a
     /// branch never throws; it silently takes that fallback.
     /// </summary>
-    internal sealed class ConvertHelper {
+    internal sealed partial class ConvertHelper {
         
         /// <summary>
         /// Every member is static, so an instance carries no state.

@@ -1,5 +1,5 @@
 using Microsoft.Win32;
-using System.Windows.Forms;
+
 
 namespace Lorbetix.ValsaVel.ClassicDesktop
 {

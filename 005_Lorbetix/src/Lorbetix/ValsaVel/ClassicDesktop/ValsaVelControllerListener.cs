@@ -556,7 +556,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
     public enum CurrencyCharacter
     {
         A, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z,
-        RUPEE, YEN, POUND, EURO, WON, DIRHAM, RIYAL, RIYAL_ALTERNATE, DOLLAR, SPACE, SLASH_AND_DOT, DOT, YUAN, NEW_SHEKEL,
+        RUPEE, YEN, POUND, EURO, WON, DIRHAM, RIYAL, RIYAL_ALTERNATE, DOLLAR, SPACE, SLASH_AND_DOT, DOT, YUAN, NEW_SHEKEL, NULL,
     }
 
     /// <summary>
@@ -640,7 +640,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
     public enum EncryptionPaddingMethod
     {
-        ZERO_PADDING, PKCS7,
+        ZERO_PADDING, PKCS7, NO_PADDING,
     }
 
     /// <summary>
@@ -767,7 +767,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
     /// </summary>
     public enum SessionError
     {
-        FIRMWARE_NOT_SUPPORTED, INVALID_SESSION, INVALID_VENDOR_TOKEN, SESSION_NOT_INITIALIZED
+        FIRMWARE_NOT_SUPPORTED, INVALID_SESSION, INVALID_VENDOR_TOKEN, SESSION_NOT_INITIALIZED, SESSION_IN_USE
     }
 
     /// <summary>

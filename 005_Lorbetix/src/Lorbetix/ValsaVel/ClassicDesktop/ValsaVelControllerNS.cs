@@ -85,7 +85,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			// Each controller's listeners are registered here. connectBT and startUsb register
 			// them again before switching mode, so a later re-registration elsewhere does not
 			// leave a link pointing at stale handlers.
-			readerController = ReaderController.buw();
+			readerController = ReaderController.GetInstance();
 			readerController.SetDevice(deviceEventRelay);
 			readerController.SetBusy(false);
 			readerController.SetListener(btConnectionHandler);
@@ -151,13 +151,13 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 					if (GetRawConnectionMode() == ConnectionMode2.BLUETOOTH)
 					{
 						sessionController.fii().aqr();
-						readerController.buw((object)sessionController.fii().aqo());
+						readerController.ConnectAccessory((object)sessionController.fii().aqo());
 					}
 					else if (GetRawConnectionMode() == ConnectionMode2.USB)
 					{
 						sessionController.cpn();
 						if (!usbPath.Equals(string.Empty))
-							readerController.bvy(usbPath);
+							readerController.StartUsbConnection(usbPath);
 						else
 							readerController.StartUsbConnection();
 					}
@@ -1283,7 +1283,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 				{
 					unifiedData["amount"] = data["amount"];
 				}
-				readerController.bux(unifiedData);
+				readerController.LoadKeyTable(unifiedData);
 			}
 			else
 			{
@@ -1325,7 +1325,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
             else if (this.IsAudioOrUsbCommand())
 			{
-				terminalController.dyk();
+				terminalController.FinishInput();
 			}
 			else if (isBluetoothStarted)
 			{
@@ -1370,7 +1370,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 				{
 					unifiedData[StringTable.dlq(-693119885)] = data[StringTable.dlq(-693119885)];
 				}
-				readerController.bvk(unifiedData);
+				readerController.SendTerminalInfo(unifiedData);
 			}
 			else
 			{
@@ -1418,7 +1418,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else if (this.IsAudioOrUsbCommand())
 			{
-				terminalController.dyn();
+				terminalController.CancelInput();
 			}
 			else if (isBluetoothStarted)
 			{
@@ -1445,11 +1445,11 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else if (this.IsAudioOrUsbCommand())
 			{
-				terminalController.dxy(pin);
+				terminalController.SendPinData(pin);
 			}
 			else if (isBluetoothStarted)
 			{
-				readerController.bvn(pin);
+				readerController.SendRawHex(pin);
 			}
 			else
 			{
@@ -1524,11 +1524,11 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else if (this.IsAudioOrUsbCommand())
 			{
-				terminalController.dyo();
+				terminalController.BeginSession();
 			}
 			else if (isBluetoothStarted)
 			{
-				readerController.bvg(data);
+				readerController.SendLoyaltyData(data);
 			}
 			else
 			{
@@ -1550,7 +1550,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else if (this.IsAudioOrUsbCommand())
 			{
-				terminalController.dyp();
+				terminalController.EndCardSession();
 			}
 			else if (isBluetoothStarted)
 			{
@@ -1630,7 +1630,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else if (isBluetoothStarted)
 			{
-				readerController.bvh(data);
+				readerController.SendPaymentRequest(data);
 			}
 			else
 			{
@@ -1657,7 +1657,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else if (isBluetoothStarted)
 			{
-				readerController.bve(data);
+				readerController.SendEmvTags(data);
 			}
 			else
 			{
@@ -1955,7 +1955,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 				{
 					unifiedData[StringTable.dlq(-693120955)] = data[StringTable.dlq(-693120955)];
 				}
-				readerController.bvi(unifiedData);
+				readerController.SendTransactionData(unifiedData);
 			}
 			else
 			{
@@ -2140,11 +2140,11 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else if (this.IsAudioOrUsbCommand())
 			{
-				terminalController.dxj(index);
+				terminalController.SelectMenuItem(index);
 			}
 			else if (isBluetoothStarted)
 			{
-				readerController.buy(index);
+				readerController.SendConfigIndex(index);
 			}
 			else
 			{
@@ -2166,7 +2166,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else if (this.IsAudioOrUsbCommand())
 			{
-				terminalController.dyl();
+				terminalController.ClearMenu();
 			}
 			else if (isBluetoothStarted)
 			{
@@ -2193,11 +2193,11 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else if (this.IsAudioOrUsbCommand())
 			{
-				terminalController.dxz(tlv);
+				terminalController.SendTextData(tlv);
 			}
 			else if (isBluetoothStarted)
 			{
-				readerController.bvl(tlv);
+				readerController.SendOptionalData(tlv);
 			}
 			else
 			{
@@ -2220,11 +2220,11 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else if (this.IsAudioOrUsbCommand())
 			{
-				terminalController.dya(terminalTime);
+				terminalController.SendNumericValue(terminalTime);
 			}
 			else if (isBluetoothStarted)
 			{
-				readerController.bvo(terminalTime);
+				readerController.SendTwelveDigitCode(terminalTime);
 			}
 			else
 			{
@@ -2247,11 +2247,11 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else if (this.IsAudioOrUsbCommand())
 			{
-				terminalController.dxs(isConfirmed);
+				terminalController.SetPinPadEnabled(isConfirmed);
 			}
 			else if (isBluetoothStarted)
 			{
-				readerController.bvm(isConfirmed);
+				readerController.SendSwitchFlag(isConfirmed);
 			}
 			else
 			{
@@ -2275,11 +2275,11 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else if (this.IsAudioOrUsbCommand())
 			{
-				terminalController.dxo(isConfirmed, tlv);
+				terminalController.SetPinPadEnabledWithText(isConfirmed, tlv);
 			}
 			else if (isBluetoothStarted)
 			{
-				readerController.bvc(isConfirmed, tlv);
+				readerController.SendSwitchFlagWithData(isConfirmed, tlv);
 			}
 			else
 			{
@@ -2310,7 +2310,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 				Dictionary<string, object> data = new Dictionary<string, object>();
 				data[StringTable.dlq(-693120474)] = numOfReceipt;
 				data[StringTable.dlq(-693120459)] = reprintOrPrintNextTimeout;
-				readerController.bvl(data);
+				readerController.SendConfiguration(data);
 			}
 			else
 			{
@@ -2337,7 +2337,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else if (isBluetoothStarted)
 			{
-				readerController.buw(data);
+				readerController.QueueBinaryPayload(data);
 			}
 			else
 			{
@@ -2363,7 +2363,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else if (isBluetoothStarted)
 			{
-				readerController.buy(data);
+				readerController.SendIdentity(data);
 			}
 			else
 			{
@@ -2465,7 +2465,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 						CurrencyCharacterData[] charSet = ConvertHelper.ffc(currencyCharacters);
 						dicts["currencyCharacters"] = charSet;
 					}
-					readerController.buz(data);
+					readerController.SendRecord(data);
 					return;
 				}
 				else
@@ -2524,11 +2524,11 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else if (this.IsAudioOrUsbCommand())
 			{
-				terminalController.ProcessEmvOptions(data);
+				terminalController.ApplyStringConfig(data);
 			}
 			else if (isBluetoothStarted)
 			{
-				readerController.bvg(data);
+				readerController.SendTagDictionary(data);
 			}
 			else
 			{
@@ -2555,7 +2555,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else if (isBluetoothStarted)
 			{
-				readerController.bvh(data);
+				readerController.SendBatchStart(data);
 			}
 			else
 			{
@@ -2582,7 +2582,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else if (isBluetoothStarted)
 			{
-				readerController.bvq(tlv);
+				readerController.SendRawTlv(tlv);
 			}
 			else
 			{
@@ -2609,7 +2609,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else if (isBluetoothStarted)
 			{
-				readerController.bvi(data);
+				readerController.SendBatchContinue(data);
 			}
 			else
 			{
@@ -2636,7 +2636,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else if (isBluetoothStarted)
 			{
-				readerController.bvi(appIndex);
+				readerController.SendTerminalId(appIndex);
 			}
 			else
 			{
@@ -2689,7 +2689,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else if (isBluetoothStarted)
 			{
-				readerController.bvj(tag);
+				readerController.SendTagQuery(tag);
 			}
 			else
 			{
@@ -2820,7 +2820,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else if (isBluetoothStarted)
 			{
-				readerController.bvg(location);
+				readerController.SendUserName(location);
 			}
 			else
 			{
@@ -2843,11 +2843,11 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else if (this.IsAudioOrUsbCommand())
 			{
-				terminalController.ApplyConfig(data);
+				terminalController.SendStringSettings(data);
 			}
 			else if (isBluetoothStarted)
 			{
-				readerController.bvc(data);
+				readerController.LoadKeyTable(data);
 			}
 			else
 			{
@@ -2874,7 +2874,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else if (isBluetoothStarted)
 			{
-				readerController.bux(ConvertHelper.ffe(capk));
+				readerController.SendCardRecord(ConvertHelper.ffe(capk));
 			}
 			else
 			{
@@ -2926,7 +2926,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else if (isBluetoothStarted)
 			{
-				readerController.bvh(applicationIndex);
+				readerController.SendMessageText(applicationIndex);
 			}
 			else
 			{
@@ -2953,7 +2953,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else if (isBluetoothStarted)
 			{
-				readerController.bvb(data);
+				readerController.SendEmvTags(data);
 			}
 			else
 			{
@@ -3025,7 +3025,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 						data[StringTable.dlq(-693118467)] = ConvertHelper.wp((EncryptionKeyUsage)data[StringTable.dlq(-693118467)]);
 					}
 
-					readerController.bva(data);
+					readerController.SendExtendedRecord(data);
 				}
 				catch (Exception)
 				{
@@ -3080,7 +3080,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else if (isBluetoothStarted)
 			{
-				readerController.bvv(vendorToken);
+				readerController.SelectDevice(vendorToken);
 			}
 			else
 			{
@@ -3179,7 +3179,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 					valsavel_universal.VASTerminalMode vasTerminalModeLib = ConvertHelper.wp(vasTerminalMode);
 					data[StringTable.dlq(-693118717)] = vasTerminalModeLib;
 				}
-				readerController.bvj(data);
+				readerController.SendAuthorizationData(data);
 			}
 			else
 			{
@@ -3205,7 +3205,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else if (isBluetoothStarted)
 			{
-				readerController.bvm(data);
+				readerController.SendSingleParameter(data);
 			}
 			else
 			{
@@ -3239,7 +3239,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 				{
 					data[StringTable.dlq(-693118331)] = ConvertHelper.wp((ReadNdefRecord)data[StringTable.dlq(-693118331)]);
 				}
-				readerController.bvf(data);
+				readerController.SendCardHolderData(data);
 			}
 			else
 			{
@@ -3370,7 +3370,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 						}
 					}
 				}
-				readerController.bvn(data);
+				readerController.SendProfile(data);
 			}
 			else
 			{
@@ -3417,7 +3417,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else if (isBluetoothStarted)
 			{
-				readerController.bvz(command);
+				readerController.ResendPrefixedData(command);
 			}
 			else
 			{

@@ -1,0 +1,42 @@
+// The method halves of ValsaVelController's callback state classes, which the file declares with
+// their fields only. Each one calls the listener callback that no other member raises.
+namespace Lorbetix.ValsaVel.ClassicDesktop
+{
+	public partial class ValsaVelController
+	{
+		private sealed partial class CheckCardCallbackState
+		{
+			internal void exp() { controller.listener.onWaitingForCard(checkCardMode); }
+		}
+
+		private sealed partial class CheckCardResultCallbackState
+		{
+			internal void eyp() { controller.listener.onReturnCheckCardResult(checkCardResult, null); }
+		}
+
+		private sealed partial class CheckCardResultWithTagsState
+		{
+			internal void ezr() { controller.listener.onReturnCheckCardResult(checkCardResult, decodeData); }
+		}
+
+		private sealed partial class SessionCallbackState
+		{
+			internal void fby() { controller.listener.onReturnCancelCheckCardResult(isConfirmed); }
+		}
+
+		private sealed partial class ReadGprsNoCallbackState
+		{
+			internal void fau() { controller.listener.onReturnEncryptPinResult(isSuccess, data); }
+		}
+
+		private sealed partial class ConfirmDictCallbackState
+		{
+			internal void fcz() { controller.listener.onReturnEncryptDataResult(isSuccess, data); }
+		}
+
+		private sealed partial class PendingDictionaryState
+		{
+			internal void feb() { controller.listener.onReturnDeviceInfo(data); }
+		}
+	}
+}
