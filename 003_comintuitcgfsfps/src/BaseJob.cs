@@ -3,17 +3,17 @@ namespace com.intuit.cg.fs.fps
 	using Event = com.intuit.cg.fs.fps.journal.Event;
 	using DomainEvent = com.intuit.cg.fs.fps.journal.DomainEvent;
 	using EventJournal = com.intuit.cg.fs.fps.journal.EventJournal;
-	using PrintListOptions = com.intuit.cg.fs.fps.api.PrintListOptions;
+	using PrintListOptions = com.intuit.service.fps.api.PrintListOptions;
 	using PrintOptions = com.intuit.cg.fs.fps.api.PrintOptions;
 	using PagePolicy = com.intuit.cg.fs.fps.api.PagePolicy;
-	using PrintType = com.intuit.cg.fs.fps.api.PrintType;
+	using PrintType = com.intuit.service.fps.api.PrintType;
 	using DocumentWriter = com.intuit.cg.fs.fps.api.DocumentWriter;
 	using SignatureFormset = com.intuit.cg.fs.fps.api.signature.SignatureFormset;
 	using SignaturePdf = com.intuit.cg.fs.fps.api.signature.SignaturePdf;
 	using PdfBookmark = com.intuit.cg.fs.fps.api.pdf.PdfBookmark;
 	using AllRootsInputContext = com.intuit.cg.fs.fps.context.AllRootsInputContext;
 	using FormOutputContext = com.intuit.cg.fs.fps.context.FormOutputContext;
-	using FmlElementEvaluationContext = com.intuit.cg.fs.fps.xpath.context.FmlElementEvaluationContext;
+	using FmlElementEvaluationContext = com.intuit.cg.fs.fps.ml.xpath.context.FmlElementEvaluationContext;
 	using DocumentModel = com.intuit.cg.fs.fps.model.DocumentModel;
 	using ReportFormModel = com.intuit.cg.fs.fps.model.ReportFormModel;
 	using FormModel = com.intuit.cg.fs.fps.model.FormModel;
@@ -359,7 +359,7 @@ namespace com.intuit.cg.fs.fps
 			java.lang.Throwable.instancehelper_printStackTrace(ex, printWriter);
 			printWriter.flush();
 			printWriter.close();
-			DomainEvent de = new DomainEvent.Generator(Event.Severity.Info, "PrintJob: unable to write document due to RuntimeException: " + os.ToString()).inResponse(true).loggable(true).generate();
+			DomainEvent de = new DomainEvent.Generator(Event.Severity.INFO, "PrintJob: unable to write document due to RuntimeException: " + os.ToString()).inResponse(true).loggable(true).generate();
 			EventJournal.addEvent(de);
 		}
 
@@ -439,7 +439,7 @@ namespace com.intuit.cg.fs.fps
 
 		internal virtual void logFormError(PlmlForm plForm, Exception e)
 		{
-			DomainEvent.Generator de = new DomainEvent.Generator(Event.Severity.Info).inResponse(true).loggable(true);
+			DomainEvent.Generator de = new DomainEvent.Generator(Event.Severity.INFO).inResponse(true).loggable(true);
 			EventJournal.addEvent(de.message(ERROR_PROCESSING_FORM + plForm.getId() + ": " + e.Message).generate());
 		}
 
@@ -874,7 +874,7 @@ namespace com.intuit.cg.fs.fps
 		{
 			// The id is formed under the form's grandparent in the id tree, and uses the source
 			// id.
-			return Item.Type.Form.createId(plForm.getFullId().getParent().getParent(), plForm.getSourceIdOrDefault());
+			return Item.Type.FORM.createId(plForm.getFullId().getParent().getParent(), plForm.getSourceIdOrDefault());
 		}
 
 		private void writeFormattedAutoFill(FieldTemplate fieldTemplate, string formattedAutoFill, LegacyFormModel formModel)

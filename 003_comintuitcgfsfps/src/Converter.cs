@@ -1,4 +1,4 @@
-using com.intuit.cg.fs.common.journal;
+using com.intuit.cg.fs.fps.journal;
 using com.intuit.cg.fs.fps.identity;
 using com.intuit.cg.fs.fps.ml.printformat;
 using com.intuit.services.fs.common.exception;

@@ -54,13 +54,13 @@ namespace com.intuit.cg.fs.fps
 		{
 			// The log file and the service both use ./FpsService.log, resolved against the current
 			// working directory.
-			com.intuit.cg.fs.fps.api.Application.setLogFile((new File("./FpsService.log")).getAbsolutePath(), "debug");
-			com.intuit.cg.fs.fps.api.FpsService.initialize(jobId, (new File("./FpsService.log")).getAbsolutePath(), contentDirectoryPath.getAbsolutePath(), fontFolderPath.getAbsolutePath());
+			com.intuit.service.fps.api.Application.setLogFile((new File("./FpsService.log")).getAbsolutePath(), "debug");
+			com.intuit.service.fps.api.FpsService.initialize(jobId, (new File("./FpsService.log")).getAbsolutePath(), contentDirectoryPath.getAbsolutePath(), fontFolderPath.getAbsolutePath());
 		}
 
 		private static byte[] generatePdfWithOptions(string xml, com.intuit.cg.fs.fps.api.PrintOptions printOptions)
 		{
-			return com.intuit.cg.fs.fps.api.FpsService.generatePDF(null, null, xml, printOptions);
+			return com.intuit.service.fps.api.FpsService.generatePDF(null, null, xml, printOptions);
 		}
 
 		private static string readFileAsString(string path)
@@ -99,13 +99,13 @@ namespace com.intuit.cg.fs.fps
 			// An empty print list, with records, status checks and attachment calculation turned
 			// off, leaves form selection to the service.
 			string appPrintList = "<PrintListML/>";
-			com.intuit.cg.fs.fps.api.PrintListOptions printListOptions = (new com.intuit.cg.fs.fps.api.PrintListOptions()).setIncludeRecords(false).setRequireFormMLStatusPOR(false).setRequireFormMLStatusActive(false).setCalculateAttachments(false);
+			com.intuit.service.fps.api.PrintListOptions printListOptions = (new com.intuit.service.fps.api.PrintListOptions()).setIncludeRecords(false).setRequireFormMLStatusPOR(false).setRequireFormMLStatusActive(false).setCalculateAttachments(false);
 			com.intuit.cg.fs.fps.api.PrintOptions printOptions = (new com.intuit.cg.fs.fps.api.PrintOptions()).setItemizations(true).setSmartWorksheets(true).setForceAllSupportingStatements(true);
 			// hch is the default policy for the legacy job, and OPTIONS_OVERRIDE replaces it per
 			// form for the 1040 cases.
 			printOptions.setPagePolicy(com.intuit.cg.fs.fps.api.PagePolicy.hch);
 			printOptions.setPrintOptionsOverrideHandler(OPTIONS_OVERRIDE);
-			return com.intuit.cg.fs.fps.api.FpsService.getPrintJob(xml, appPrintList, printListOptions, printOptions);
+			return com.intuit.service.fps.api.FpsService.getPrintJob(xml, appPrintList, printListOptions, printOptions);
 		}
 
 		private static void perf(File inputDocument)

@@ -6,7 +6,7 @@ using com.intuit.cg.fs.fps.ml.xml;
 using com.intuit.cg.fs.fps.template;
 using com.intuit.cg.fs.fps.util;
 using com.intuit.cg.fs.fps.xpath;
-using com.intuit.cg.fs.fps.xpath.context;
+using com.intuit.cg.fs.fps.ml.xpath.context;
 using java.lang;
 using java.util;
 using java.util.function;
@@ -294,7 +294,7 @@ public class FmlFromCustomXml
 		SingleEvaluationContext rootContext = XmlElementEvaluationContext.createRoot(rootElement);
 		XPathExpression expression = XPath.parseOrDefault(path);
 		EvaluationContext evaluationContext = expression.evaluate((EvaluationContext)(object)rootContext);
-		EvaluationContext none = EvaluationContext.none();
+		EvaluationContext none = EvaluationContext.NULL;
 		if (evaluationContext == none)
 		{
 			return null;

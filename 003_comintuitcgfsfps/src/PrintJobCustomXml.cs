@@ -160,9 +160,9 @@ namespace com.intuit.cg.fs.fps
                         else
                         {
                             evaluationContext = documentSelectorAsExpression.evaluate(rootEvaluationContext);
-                            // The aov context marks a selector that matched nothing, so the form
+                            // The NULL context marks a selector that matched nothing, so the form
                             // is skipped without a missing-form event.
-                            if ((object) evaluationContext != (object) EvaluationContext.aov)
+                            if ((object) evaluationContext != (object) EvaluationContext.NULL)
                             {
                                 processForms(formTemplate, plmlForm, evaluationContext, formsetModel, locationPredicatePath);
                             }
@@ -220,7 +220,7 @@ namespace com.intuit.cg.fs.fps
                     // print list entry unchanged.
                     if (plmlForm.getCopy() == 0)
                     {
-                        _plmlForm = new PlmlForm.Builder(plmlForm, Depth.sd).copy(index).build();
+                        _plmlForm = new PlmlForm.Builder(plmlForm, Depth.DEEP).copy(index).build();
                     }
 
                     formsetModel.processForm(template, context, _plmlForm, hasMultiple);
@@ -230,7 +230,7 @@ namespace com.intuit.cg.fs.fps
             {
                 var message = java.lang.String.format("Form Not Found: Formset: %s, From: %s, Copy: %s",
                     new object[] { formsetModel.getId(), ((PlmlItem) plmlForm).getId(), java.lang.Integer.valueOf(firstCopy) });
-                var domainEvent = new DomainEvent.Generator(Event.Severity.cca, message).inResponse(true).loggable(true)
+                var domainEvent = new DomainEvent.Generator(Event.Severity.WARNING, message).inResponse(true).loggable(true)
                     .generate();
                 EventJournal.addEvent(domainEvent);
             }

@@ -4,9 +4,9 @@ using System.Runtime.CompilerServices;
 namespace com.intuit.cg.fs.fps
 {
     using DomUtil = com.intuit.cg.fs.common.DomUtil;
-    using DomainEvent = com.intuit.cg.fs.common.journal.DomainEvent;
-    using Event = com.intuit.cg.fs.common.journal.Event;
-    using EventJournal = com.intuit.cg.fs.common.journal.EventJournal;
+    using DomainEvent = com.intuit.cg.fs.fps.journal.DomainEvent;
+    using Event = com.intuit.cg.fs.fps.journal.Event;
+    using EventJournal = com.intuit.cg.fs.fps.journal.EventJournal;
     using AcmlApplication = com.intuit.cg.fs.fps.ml.appconfig.AcmlApplication;
     using AcmlApplicationFamily = com.intuit.cg.fs.fps.ml.appconfig.AcmlApplicationFamily;
     using AcmlRoot = com.intuit.cg.fs.fps.ml.appconfig.AcmlRoot;
@@ -23,7 +23,6 @@ namespace com.intuit.cg.fs.fps
     using TfmlFormset = com.intuit.cg.fs.fps.ml.templateform.TfmlFormset;
     using TfmlRoot = com.intuit.cg.fs.fps.ml.templateform.TfmlRoot;
     using ServiceImplementationVersion = com.intuit.cg.fs.fps.generated.ServiceImplementationVersion;
-    using PdfDocWriter = com.intuit.cg.fs.fps.pdf.PdfDocWriter;
     using InvalidCompatibilityVersionException = com.intuit.cg.fs.fps.exception.InvalidCompatibilityVersionException;
     using InvalidRefException = com.intuit.cg.fs.fps.exception.InvalidRefException;
     using NoSuchFormException = com.intuit.cg.fs.fps.exception.NoSuchFormException;
@@ -36,7 +35,7 @@ namespace com.intuit.cg.fs.fps
     using FormsetTemplate = com.intuit.cg.fs.fps.template.FormsetTemplate;
     using FormTemplate = com.intuit.cg.fs.fps.template.FormTemplate;
     using PrintListOptions = com.intuit.service.fps.api.PrintListOptions;
-    using PrintOptions = com.intuit.service.fps.api.PrintOptions;
+    using PrintOptions = com.intuit.cg.fs.fps.api.PrintOptions;
     using PrintType = com.intuit.service.fps.api.PrintType;
     using ServiceException = com.intuit.services.fs.common.exception.ServiceException;
     using Element = org.w3c.dom.Element;
@@ -335,8 +334,7 @@ namespace com.intuit.cg.fs.fps
                             "</PrintJobML>";
                     PrintOptions printOptions = new PrintOptions().setPrintType(PrintType.BLANK);
                     PrintJob printJobObject = new PrintJob(null, printJob, printOptions);
-                    PdfDocWriter pdfWriter = new PdfDocWriter(baos);
-                    printJobObject.writeDocument(pdfWriter, formsetRepository);
+                    printJobObject.generateDocument(baos, formsetRepository);
                 }
             }
             catch (InvalidRefException e)
@@ -480,10 +478,9 @@ namespace com.intuit.cg.fs.fps
         {
             try
             {
-                PdfDocWriter pdfWriter = new PdfDocWriter(@out);
                 // setPreview returns the print job that is then written, so the watermark choice
                 // applies to this rendering.
-                printJob.setPreview(previewWatermark).writeDocument(pdfWriter, formsetRepository);
+                printJob.setPreview(previewWatermark).generateDocument(@out, formsetRepository);
             }
             catch (InvalidCompatibilityVersionException e)
             {
@@ -520,17 +517,8 @@ namespace com.intuit.cg.fs.fps
         {
             try
             {
-                // Smart-worksheet jobs take a separate path that writes form values through
-                // FormValueAndPdfDocWriter instead of a plain FormValueDocWriter.
-                if (printJob.getPrintOptions().isSmartWorksheets())
-                {
-                    FormValueAndPdfDocWriter.processSmartWorksheetFormValueML(formsetRepository, printJob, @out);
-                }
-                else
-                {
-                    com.intuit.cg.fs.fps.preview.FormValueDocWriter formValueDocWriter = new com.intuit.cg.fs.fps.preview.FormValueDocWriter(@out);
-                    printJob.writeDocument(formValueDocWriter, formsetRepository);
-                }
+                // FormValueML output is written by the DocWriter generation, which is out of the build.
+                throw new java.lang.UnsupportedOperationException("FormValueML output is not available");
             }
             catch (InvalidCompatibilityVersionException e)
             {
@@ -547,9 +535,7 @@ namespace com.intuit.cg.fs.fps
         {
             try
             {
-                FormValueAndPdfDocWriter formValueMLAndPdfWriter = new FormValueAndPdfDocWriter(@out);
-                PrintJob printJobPreview = printJob.setPreview(previewWatermark);
-                printJobPreview.writeDocument(formValueMLAndPdfWriter, formsetRepository);
+                throw new java.lang.UnsupportedOperationException("FormValueML output is not available");
             }
             catch (InvalidCompatibilityVersionException e)
             {

@@ -165,12 +165,12 @@ namespace com.intuit.cg.fs.fps
 			currentPdfDocWriter.removeFormEvent(formId);
 		}
 
-		public com.intuit.cg.fs.fps.util.Checksum getChecksum()
+		public com.intuit.cg.fs.common.Checksum getChecksum()
 		{
 			return currentPdfDocWriter.getChecksum();
 		}
 
-		public ITextReportFormWriter createReportWriter(ReportFormModel reportForm)
+		public PdfReportFormWriter createReportWriter(ReportFormModel reportForm)
 		{
 			return LegacyDocumentWriter.bzn(this, reportForm);
 		}

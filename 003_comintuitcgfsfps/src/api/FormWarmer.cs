@@ -1,6 +1,8 @@
 using System;
 using com.intuit.cg.fs.fps.ml.printlist;
 using com.intuit.cg.fs.fps.repository;
+using FormML = com.intuit.service.fps.api.FormML;
+using PrintListML = com.intuit.service.fps.api.PrintListML;
 using com.intuit.cg.fs.fps.template;
 using com.intuit.services.fs.common.exception;
 using IKVM.Attributes;

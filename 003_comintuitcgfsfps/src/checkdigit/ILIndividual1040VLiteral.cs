@@ -22,7 +22,7 @@ namespace com.intuit.cg.fs.fps.checkdigit
 		}
 
         [LineNumberTable(new byte[] { 159, 189, 147, 191, 6, 130, 142, 168, 144, 191, 6, 133, 233, 52, 230, 79, 142, 135, 165 }), MethodImpl(MethodImplOptions.NoInlining), Throws(new string[] { "com.intuit.cg.fs.fps.checkdigit.InvalidCheckDigitInputException" })]
-        public virtual string transform(string input, string @params, FmlElement fieldContainer, FormTemplate formTemplate)
+        public virtual string transform(string input, string @params, com.intuit.cg.fs.fps.ml.form.FmlFieldContainer fieldContainer, FormTemplate formTemplate)
 		{
 			// Null or any length other than 9 is rejected before the loop, so the weights 10 down
 			// to 2 always line up with the nine positions.

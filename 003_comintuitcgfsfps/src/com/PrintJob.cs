@@ -120,6 +120,39 @@ namespace com
 						}
 
 						/// <summary>
+						/// Turns the preview watermark on or off for this job and returns the job.
+						/// </summary>
+						public virtual PrintJob setPreview(bool preview)
+						{
+							this.printOptions.setPreview(preview);
+							return this;
+						}
+
+						/// <summary>
+						/// Reads the stream as UTF-8 text and drops the characters XML 1.0 does not
+						/// allow (control characters other than tab, line feed and carriage return,
+						/// unpaired surrogates, U+FFFE and U+FFFF).
+						/// </summary>
+						public static string stripBadXmlCharacters(java.io.InputStream @in)
+						{
+							string text = com.intuit.cg.fs.fps.util.StringUtil.fromUtf8(com.intuit.cg.fs.fps.util.StringUtil.readFully(@in));
+							System.Text.StringBuilder result = new System.Text.StringBuilder(text.Length);
+							for (int i = 0; i < text.Length; i++)
+							{
+								char c = text[i];
+								if (char.IsHighSurrogate(c) && i + 1 < text.Length && char.IsLowSurrogate(text[i + 1]))
+								{
+									result.Append(c).Append(text[++i]);
+								}
+								else if (c == '\t' || c == '\n' || c == '\r' || (c >= 0x20 && c <= 0xD7FF) || (c >= 0xE000 && c <= 0xFFFD))
+								{
+									result.Append(c);
+								}
+							}
+							return result.ToString();
+						}
+
+						/// <summary>
 						/// Preferred entry point. The app id is set at once, so later chained calls
 						/// only add the other parts. The cast is needed because the base setters
 						/// return BaseBuilder.

@@ -1,6 +1,6 @@
 using com.intuit.cg.fs.fps.ml.xml;
 using com.intuit.cg.fs.fps.util;
-using com.intuit.cg.fs.fps.xpath.context;
+using com.intuit.cg.fs.fps.ml.xpath.context;
 
 namespace com.intuit.cg.fs.fps.context
 {

@@ -22,7 +22,7 @@ namespace com.intuit.cg.fs.fps.context
 		{
 			// Null or sentinel inputs map to InputContext.NULL rather than throwing, so callers
 			// test for NULL, not null.
-			if ((object)evaluationContext == null || (object)evaluationContext == (object)com.intuit.cg.fs.fps.ml.xpath.context.EvaluationContext.aov || rootContext == null || (object)rootContext == (object)InputContext.NULL)
+			if ((object)evaluationContext == null || (object)evaluationContext == (object)com.intuit.cg.fs.fps.ml.xpath.context.EvaluationContext.NULL || rootContext == null || (object)rootContext == (object)InputContext.NULL)
 				return InputContext.NULL;
 			string path = evaluationContext.getAbsolutePath();
 			string msg;
@@ -32,7 +32,7 @@ namespace com.intuit.cg.fs.fps.context
 			if (path == null)
 			{
 				msg = new global::java.lang.StringBuilder().append("Could not produce a valid path from evaluation context: ").append(global::java.lang.Object.instancehelper_toString((object)evaluationContext)).toString();
-				evt = new global::com.intuit.cg.fs.fps.journal.DomainEvent.Generator(com.intuit.cg.fs.fps.journal.Event.Severity.ccb, msg).loggable(true).inResponse(true).generate();
+				evt = new global::com.intuit.cg.fs.fps.journal.DomainEvent.Generator(com.intuit.cg.fs.fps.journal.Event.Severity.ERROR, msg).loggable(true).inResponse(true).generate();
 				com.intuit.cg.fs.fps.journal.EventJournal.addEvent(evt);
 				return InputContext.NULL;
 			}

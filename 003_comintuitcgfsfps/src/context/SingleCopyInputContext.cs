@@ -2,7 +2,7 @@ using System;
 using System.Runtime.CompilerServices;
 using IKVM.Attributes;
 using com.intuit.cg.fs.fps.ml.xml;
-using com.intuit.cg.fs.fps.xpath.context;
+using com.intuit.cg.fs.fps.ml.xpath.context;
 
 namespace com.intuit.cg.fs.fps.context
 {

@@ -7,6 +7,8 @@ namespace com.intuit.cg.fs.fps.journal
     [SourceFile("DomainEvent.java")]
     public sealed partial class DomainEvent : GenericEvent
     {
+        private readonly bool inResponse;
+
         [LineNumberTable(new byte[] {
             25,
             105,
@@ -45,6 +47,8 @@ namespace com.intuit.cg.fs.fps.journal
         [SourceFile("DomainEvent.java")]
         public partial class Generator : GenericEventGenerator
         {
+            private bool ifl;
+
             [LineNumberTable(new byte[] {
                 159,
                 183,

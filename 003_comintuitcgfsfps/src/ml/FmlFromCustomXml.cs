@@ -1,6 +1,8 @@
+using FieldType = com.intuit.cg.fs.fps.ml.form.FmlFieldType;
 namespace com.intuit.cg.fs.fps.ml
 {
     using com.intuit.cg.fs.fps.ml.common;
+    using XmlElement = com.intuit.cg.fs.fps.ml.xml.XmlElement;
     using com.intuit.cg.fs.fps.ml.form;
     using com.intuit.cg.fs.fps.ml.xpath;
     using com.intuit.cg.fs.fps.repository;
@@ -44,20 +46,20 @@ namespace com.intuit.cg.fs.fps.ml
             assertionsDisabled = !ikvm.@internal.ClassLiteral<FmlFromCustomXml>.Value.desiredAssertionStatus();
             LOG = FPSLogger.getLogger(ikvm.@internal.ClassLiteral<FmlFromCustomXml>.Value);
             fieldTypes = new java.util.HashMap();
-            fieldTypes.put(BOOLEAN_TRANSFORMATION, com.intuit.cg.fs.fps.ml.common.FieldType.Boolean);
-            fieldTypes.put(CHECKBOX_TRANSFORMATION, com.intuit.cg.fs.fps.ml.common.FieldType.Boolean);
-            fieldTypes.put(CREDIT_CARD_TRANSFORMATION, com.intuit.cg.fs.fps.ml.common.FieldType.CreditCard);
-            fieldTypes.put(DATE_TRANSFORMATION, com.intuit.cg.fs.fps.ml.common.FieldType.Date);
-            fieldTypes.put(DAY_TRANSFORMATION, com.intuit.cg.fs.fps.ml.common.FieldType.Day);
-            fieldTypes.put(EIN_TRANSFORMATION, com.intuit.cg.fs.fps.ml.common.FieldType.EIN);
-            fieldTypes.put(MONEY_TRANSFORMATION, com.intuit.cg.fs.fps.ml.common.FieldType.Money);
-            fieldTypes.put(MONTH_TRANSFORMATION, com.intuit.cg.fs.fps.ml.common.FieldType.Month);
-            fieldTypes.put(NUMBER_TRANSFORMATION, com.intuit.cg.fs.fps.ml.common.FieldType.Number);
-            fieldTypes.put(PHONE_TRANSFORMATION, com.intuit.cg.fs.fps.ml.common.FieldType.Phone);
-            fieldTypes.put(SSN_TRANSFORMATION, com.intuit.cg.fs.fps.ml.common.FieldType.SSN);
-            fieldTypes.put(TEXT_TRANSFORMATION, com.intuit.cg.fs.fps.ml.common.FieldType.Text);
-            fieldTypes.put(YEAR_TRANSFORMATION, com.intuit.cg.fs.fps.ml.common.FieldType.Year);
-            fieldTypes.put(ZIP_TRANSFORMATION, com.intuit.cg.fs.fps.ml.common.FieldType.Zip);
+            fieldTypes.put(BOOLEAN_TRANSFORMATION, com.intuit.cg.fs.fps.ml.form.FmlFieldType.Boolean);
+            fieldTypes.put(CHECKBOX_TRANSFORMATION, com.intuit.cg.fs.fps.ml.form.FmlFieldType.Boolean);
+            fieldTypes.put(CREDIT_CARD_TRANSFORMATION, com.intuit.cg.fs.fps.ml.form.FmlFieldType.CreditCard);
+            fieldTypes.put(DATE_TRANSFORMATION, com.intuit.cg.fs.fps.ml.form.FmlFieldType.Date);
+            fieldTypes.put(DAY_TRANSFORMATION, com.intuit.cg.fs.fps.ml.form.FmlFieldType.Day);
+            fieldTypes.put(EIN_TRANSFORMATION, com.intuit.cg.fs.fps.ml.form.FmlFieldType.EIN);
+            fieldTypes.put(MONEY_TRANSFORMATION, com.intuit.cg.fs.fps.ml.form.FmlFieldType.Money);
+            fieldTypes.put(MONTH_TRANSFORMATION, com.intuit.cg.fs.fps.ml.form.FmlFieldType.Month);
+            fieldTypes.put(NUMBER_TRANSFORMATION, com.intuit.cg.fs.fps.ml.form.FmlFieldType.Number);
+            fieldTypes.put(PHONE_TRANSFORMATION, com.intuit.cg.fs.fps.ml.form.FmlFieldType.Phone);
+            fieldTypes.put(SSN_TRANSFORMATION, com.intuit.cg.fs.fps.ml.form.FmlFieldType.SSN);
+            fieldTypes.put(TEXT_TRANSFORMATION, com.intuit.cg.fs.fps.ml.form.FmlFieldType.Text);
+            fieldTypes.put(YEAR_TRANSFORMATION, com.intuit.cg.fs.fps.ml.form.FmlFieldType.Year);
+            fieldTypes.put(ZIP_TRANSFORMATION, com.intuit.cg.fs.fps.ml.form.FmlFieldType.Zip);
         }
 
         public FmlFromCustomXml(FormsetRepository formsetRepo)
@@ -68,7 +70,7 @@ namespace com.intuit.cg.fs.fps.ml
         internal virtual FmlFormset convertFormset(FmlFormset.Builder formsetBuilder, XmlElement customXml, FormsetTemplate formsetTemplate)
         {
             XmlElement mappingData = formsetTemplate.getMappingData();
-            Container formIds = EmptyContainer.instance();
+            Container formIds = com.intuit.cg.fs.fps.util.Containers.list();
             Iterator iterator = mappingData.getChildren().iterator();
             while (iterator.hasNext())
             {

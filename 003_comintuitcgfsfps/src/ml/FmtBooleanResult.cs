@@ -21,7 +21,7 @@ namespace com.intuit.cg.fs.fps.ml
 		/// 
 		/// </summary>
 		
-		public sealed class FmtBooleanResult:com.intuit.cg.fs.fps.ml.formatter.FmtTextResult
+		public sealed partial class FmtBooleanResult:com.intuit.cg.fs.fps.ml.formatter.FmtTextResult
 		{
 			
 			

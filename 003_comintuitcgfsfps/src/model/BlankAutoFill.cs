@@ -1,3 +1,4 @@
+using Field = com.intuit.cg.fs.fps.format.Field;
 using System;
 
 using AbstractFieldTemplateVisitor = com.intuit.cg.fs.fps.template.AbstractTemplateVisitor;

@@ -115,7 +115,7 @@ namespace com.intuit.cg.fs.fps.model
 			// A nested form takes the enclosing copy under construction as its parent. The
 			// outermost form keeps its original parent.
 			FmlElement fmlElement = (!this.parentBuilder.isEmpty()) ? ((FmlElement)((Element.Builder)this.parentBuilder.getFirst()).access()) : form.getParent();
-			this.parentBuilder.addFirst(new FmlForm.Builder(form, Depth.mk).parent(fmlElement));
+			this.parentBuilder.addFirst(new FmlForm.Builder(form, Depth.SHALLOW).parent(fmlElement));
 			return true;
 		}
 
@@ -194,7 +194,7 @@ namespace com.intuit.cg.fs.fps.model
 						value = null;
 					}
 					FmlValue value2 = field.getValue();
-					FmlField.Builder builder = new FmlField.Builder(field, Depth.mm);
+					FmlField.Builder builder = new FmlField.Builder(field, Depth.SHALLOW);
 					// Keeps the original taint flag on the replacement value.
 					FmlValue value3 = new FmlValue.Builder(value, value2.isTainted()).build();
 					fmlField = builder.add(value3).build();
@@ -216,7 +216,7 @@ namespace com.intuit.cg.fs.fps.model
 		public override bool enterTable(FmlTable table)
 		{
 			FmlElement fmlElement = (FmlElement)((Element.Builder)this.parentBuilder.getFirst()).access();
-			this.parentBuilder.addFirst(new FmlTable.Builder(table, Depth.mk).parent(fmlElement));
+			this.parentBuilder.addFirst(new FmlTable.Builder(table, Depth.SHALLOW).parent(fmlElement));
 			return true;
 		}
 
@@ -235,7 +235,7 @@ namespace com.intuit.cg.fs.fps.model
 			// Row numbers start at 1 and follow the order in which rows are added to the table
 			// copy.
 			int rowNumber = fmlTable.getChildCount() + 1;
-			this.parentBuilder.addFirst(new FmlTable.Row.Builder(row, Depth.mk).parent(fmlTable).rowNumber(rowNumber));
+			this.parentBuilder.addFirst(new FmlTable.Row.Builder(row, Depth.SHALLOW).parent(fmlTable).rowNumber(rowNumber));
 			return true;
 		}
 

@@ -113,7 +113,7 @@ namespace com.intuit.cg.fs.fps.model
 			FmlFormset legacyFormset = TableOverflowStatement.getFormsetElement(legacyFmlForm);
 
 			FmlRoot.Builder rb = FmlRoot.builder();
-			FmlFormset.Builder fsb = new FmlFormset.Builder(legacyFormset, Depth.ipy).parent((FmlElement)rb.getProduct());
+			FmlFormset.Builder fsb = new FmlFormset.Builder(legacyFormset, Depth.SHALLOW).parent((FmlElement)rb.getProduct());
 			FmlForm.Builder fb = FmlForm.builder(legacyFormset.getFullId(), newFormId).attributes(legacyFmlForm).parent((FmlElement)fsb.getProduct());
 			FmlTable.Builder table2Builder = null;
 			FmlTable.Builder tableBuilder;
@@ -145,7 +145,7 @@ namespace com.intuit.cg.fs.fps.model
 			FmlElement printHeader = legacyFormset.get("PrintHeader");
 			if (printHeader != null)
 			{
-				fsb.add(new FmlForm.Builder((FmlForm)printHeader, Depth.ipz).parent((FmlElement)fsb.getProduct()).build());
+				fsb.add(new FmlForm.Builder((FmlForm)printHeader, Depth.DEEP).parent((FmlElement)fsb.getProduct()).build());
 			}
 
 			// Rows are added in index order from startIndex up to endIndex, with endIndex
@@ -167,7 +167,7 @@ namespace com.intuit.cg.fs.fps.model
 				while (fieldIds.hasNext())
 				{
 					string field = (string)fieldIds.next();
-					Item.FullId id = Item.Type.lgw.createId(legacyFmlForm.getFullId(), field);
+					Item.FullId id = Item.Type.FIELD.createId(legacyFmlForm.getFullId(), field);
 					FmlField legacyFormField = (FmlField)legacyFmlForm.get(id);
 					legacyFormField = TableOverflowStatement.checkForceFill(printFormatHeader, id, legacyFormField);
 

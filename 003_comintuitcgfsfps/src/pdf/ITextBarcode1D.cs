@@ -4,7 +4,7 @@ using com.intuit.cg.fs.fps.render;
 using com.intuit.cg.fs.fps.template;
 using com.belvolio.text.pdf;
 using com.intuit.services.fs.common.exception;
-using com.intuit.cg.fs.common.journal;
+using com.intuit.cg.fs.fps.journal;
 using com.belvolio.text;
 
 namespace com.intuit.cg.fs.fps.pdf

@@ -5,9 +5,9 @@ namespace com.intuit.cg.fs.fps.pdf
 	using Image = com.belvolio.text.Image;
 	using PdfContentByte = com.belvolio.text.pdf.PdfContentByte;
 	using SystemException = com.intuit.services.fs.common.exception.SystemException;
-	using Event = com.intuit.cg.fs.common.journal.Event;
-	using DomainEvent = com.intuit.cg.fs.common.journal.DomainEvent;
-	using EventJournal = com.intuit.cg.fs.common.journal.EventJournal;
+	using Event = com.intuit.cg.fs.fps.journal.Event;
+	using DomainEvent = com.intuit.cg.fs.fps.journal.DomainEvent;
+	using EventJournal = com.intuit.cg.fs.fps.journal.EventJournal;
 	using Identifiable = com.intuit.cg.fs.fps.identity.Identifiable;
 	using Region = com.intuit.cg.fs.fps.render.Region;
 	using TextFieldTemplate = com.intuit.cg.fs.fps.template.TextFieldTemplate;

@@ -4,7 +4,7 @@ using iTextImage = com.belvolio.text.Image;
 using BaseFont = com.belvolio.text.pdf.BaseFont;
 using File = java.io.File;
 using Factory = com.intuit.cg.fs.fps.api.pdf.Factory;
-using FormWriter = com.intuit.cg.fs.fps.api.pdf.FormWriter;
+using FormWriter = com.intuit.cg.fs.fps.api.pdf.LegacyFormWriter;
 
 
 namespace com.intuit.cg.fs.fps.pdf {

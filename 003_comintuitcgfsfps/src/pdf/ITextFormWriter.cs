@@ -10,14 +10,15 @@ namespace com.intuit.cg.fs.fps.pdf
 	using BarcodePostnet = com.belvolio.text.pdf.BarcodePostnet;
 	using PdfPCell = com.belvolio.text.pdf.PdfPCell;
 	using PdfPTable = com.belvolio.text.pdf.PdfPTable;
-	using FormWriter = com.intuit.cg.fs.fps.api.pdf.FormWriter;
+	using FormWriter = com.intuit.cg.fs.fps.api.pdf.LegacyFormWriter;
 	using BarcodeOptions = com.intuit.cg.fs.fps.api.pdf.BarcodeOptions;
 	using Watermark = com.intuit.cg.fs.fps.api.pdf.Watermark;
 	using Item = com.intuit.cg.fs.fps.identity.Item;
-	using Justification = com.intuit.cg.fs.fps.format.Justification;
+	using Justification = com.intuit.cg.fs.fps.api.pdf.PdfJustification;
 	using Region = com.intuit.cg.fs.fps.render.Region;
 	using CheckboxFieldTemplate = com.intuit.cg.fs.fps.template.CheckboxFieldTemplate;
 	using CombFieldTemplate = com.intuit.cg.fs.fps.template.CombFieldTemplate;
+	using ChainedFieldTemplate = com.intuit.cg.fs.fps.template.ChainedFieldTemplate;
 	using FieldTemplate = com.intuit.cg.fs.fps.template.FieldTemplate;
 	using MultiLineFieldTemplate = com.intuit.cg.fs.fps.template.MultiLineFieldTemplate;
 	using TextFieldTemplate = com.intuit.cg.fs.fps.template.TextFieldTemplate;
@@ -112,7 +113,7 @@ namespace com.intuit.cg.fs.fps.pdf
 				barcode.setCode(code);
 				applyBarcodeOptions(barcode, options, fieldTemplate);
 				ITextBarcode1D iTextBarcode = new ITextBarcode1D(barcode);
-				int textPage = fieldTemplate.getRegion().getPage();
+				int textPage = Page.toRegion(fieldTemplate, fieldTemplate.getRegion()).getPage();
 
 				// Region pages are 1-based; page 1 is list index 0.
 				PdfContentByte contentByte = ((Page) pages.get(textPage - 1)).getCanvas();
@@ -134,7 +135,7 @@ namespace com.intuit.cg.fs.fps.pdf
 				barcode.setCode(code);
 				applyBarcodeOptions(barcode, options, fieldTemplate);
 				ITextBarcode1D iTextBarcode = new ITextBarcode1D(barcode);
-				int textPage = fieldTemplate.getRegion().getPage();
+				int textPage = Page.toRegion(fieldTemplate, fieldTemplate.getRegion()).getPage();
 
 				PdfContentByte contentByte = ((Page) pages.get(textPage - 1)).getCanvas();
 
@@ -155,7 +156,7 @@ namespace com.intuit.cg.fs.fps.pdf
 				barcode.setCode(code);
 				applyBarcodeOptions(barcode, options, fieldTemplate);
 				ITextBarcode1D iTextBarcode = new ITextBarcode1D(barcode);
-				int textPage = fieldTemplate.getRegion().getPage();
+				int textPage = Page.toRegion(fieldTemplate, fieldTemplate.getRegion()).getPage();
 
 				PdfContentByte contentByte = ((Page) pages.get(textPage - 1)).getCanvas();
 
@@ -181,7 +182,7 @@ namespace com.intuit.cg.fs.fps.pdf
 				barcode.setErrorLevel(options.getMinimumErrorLevel());
 
 				ITextBarcode2D iTextBarcode = new ITextBarcode2D(barcode);
-				int textPage = fieldTemplate.getRegion().getPage();
+				int textPage = Page.toRegion(fieldTemplate, fieldTemplate.getRegion()).getPage();
 
 				PdfContentByte contentByte = ((Page) pages.get(textPage - 1)).getCanvas();
 
@@ -196,7 +197,7 @@ namespace com.intuit.cg.fs.fps.pdf
 		{
 			if (check)
 			{
-				Region region = fieldTemplate.getRegion();
+				Region region = Page.toRegion(fieldTemplate, fieldTemplate.getRegion());
 				Page page = (Page) pages.get(region.getPage() - 1);
 				page.drawCheckmark(region);
 			}
@@ -208,7 +209,7 @@ namespace com.intuit.cg.fs.fps.pdf
 		{
 			if (check)
 			{
-				Region region = fieldTemplate.getRegion();
+				Region region = Page.toRegion(fieldTemplate, fieldTemplate.getRegion());
 				Page page = (Page) pages.get(region.getPage() - 1);
 				page.drawCheckRectangle(region);
 			}
@@ -221,7 +222,7 @@ namespace com.intuit.cg.fs.fps.pdf
 			bool textAdded = false;
 			if (text != null && text.Length > 0)
 			{
-				Region region = fieldTemplate.getRegion();
+				Region region = Page.toRegion(fieldTemplate, fieldTemplate.getRegion());
 				Page page = (Page) pages.get(region.getPage() - 1);
 
 				BaseFont baseFont = getBaseFont(fieldTemplate.getFullId(), fieldTemplate.getFontName());
@@ -244,7 +245,7 @@ namespace com.intuit.cg.fs.fps.pdf
 
 					for (; textStartIndex < textLength && combStartIndex < combLength; textStartIndex++, combStartIndex++)
 					{
-						Region combRegion = fieldTemplate.getCombRegion(combStartIndex);
+						Region combRegion = region.getCombs(combLength, 0f, 0f)[combStartIndex];
 						string s = val.Substring(textStartIndex, (textStartIndex + 1) - (textStartIndex));
 						page.drawText(combRegion, s, Justification.CENTER);
 					}
@@ -265,9 +266,9 @@ namespace com.intuit.cg.fs.fps.pdf
 			bool textAdded = false;
 			if (text != null && text.Length > 0)
 			{
-				Region region = fieldTemplate.getRegion();
+				Region region = Page.toRegion(fieldTemplate, fieldTemplate.getRegion());
 				Page page = (Page) pages.get(region.getPage() - 1);
-				Region offsetRegion = fieldTemplate.getOffsetRegion();
+				Region offsetRegion = Page.toRegion(fieldTemplate, fieldTemplate.getOffsetRegion());
 
 				page.saveState();
 				try
@@ -343,7 +344,7 @@ namespace com.intuit.cg.fs.fps.pdf
 			bool textAdded = false;
 			if (text != null && text.Length > 0)
 			{
-				Region region = fieldTemplate.getOffsetRegion();
+				Region region = Page.toRegion(fieldTemplate, fieldTemplate.getOffsetRegion());
 				Page page = (Page) pages.get(region.getPage() - 1);
 
 				BaseFont baseFont = getBaseFont(fieldTemplate.getFullId(), fieldTemplate.getFontName());
@@ -427,7 +428,7 @@ namespace com.intuit.cg.fs.fps.pdf
 			bool textAdded = false;
 			if (text != null && text.Length > 0)
 			{
-				Region region = fieldTemplate.getOffsetRegion();
+				Region region = Page.toRegion(fieldTemplate, fieldTemplate.getOffsetRegion());
 				if (region == null || pages == null)
 				{
 					return false;
@@ -494,6 +495,86 @@ namespace com.intuit.cg.fs.fps.pdf
 					Page page = (Page) iter.next();
 					iTextWatermark.writeTo(page);
 				}
+			}
+		}
+	
+		// The LegacyFormWriter calls that take the field where the calls above take its regions.
+
+		public virtual bool addChainedText(ChainedFieldTemplate fieldTemplate, string text, int maxScaleFactor)
+		{
+			com.intuit.cg.fs.fps.ml.common.Container fields = fieldTemplate.getFields();
+			Region[] regions = new Region[fields.size()];
+			for (int i = 0; i < regions.Length; i++)
+			{
+				FieldTemplate chained = (FieldTemplate) fields.get(i);
+				regions[i] = Page.toRegion(chained, chained.getRegion());
+			}
+			return addChainedText((FieldTemplate) fieldTemplate, text, regions, maxScaleFactor);
+		}
+
+		public virtual bool addCheckEllipse(CheckboxFieldTemplate fieldTemplate, bool check, Justification justification)
+		{
+			if (check)
+			{
+				Region region = Page.toRegion(fieldTemplate, fieldTemplate.getRegion());
+				((Page) pages.get(region.getPage() - 1)).drawCheckEllipse(region);
+			}
+			return true;
+		}
+
+		public virtual bool addImage(TextFieldTemplate fieldTemplate, java.awt.Image image)
+		{
+			return image != null && addImage(fieldTemplate, com.belvolio.text.Image.getInstance(image, null));
+		}
+
+		public virtual bool addImage(TextFieldTemplate fieldTemplate, byte[] imageBytes)
+		{
+			return imageBytes != null && imageBytes.Length > 0 && addImage(fieldTemplate, com.belvolio.text.Image.getInstance(imageBytes));
+		}
+
+		private bool addImage(TextFieldTemplate fieldTemplate, com.belvolio.text.Image image)
+		{
+			Region region = Page.toRegion(fieldTemplate, fieldTemplate.getRegion());
+			((Page) pages.get(region.getPage() - 1)).drawImage(region, image);
+			return true;
+		}
+
+		/// <summary>
+		/// The QR code is made by the zxing encoder and placed as an image over the region.
+		/// </summary>
+		public virtual bool addBarcodeQR(TextFieldTemplate fieldTemplate, string code, BarcodeOptions options)
+		{
+			if (code == null)
+			{
+				return false;
+			}
+			Region region = Page.toRegion(fieldTemplate, fieldTemplate.getRegion());
+			int size = (int) System.Math.Max(region.getWidth(), region.getHeight());
+			com.google.zxing.common.BitMatrix matrix = new com.google.zxing.qrcode.QRCodeWriter().encode(code, com.google.zxing.BarcodeFormat.QR_CODE, size, size, new java.util.HashMap());
+			return addImage(fieldTemplate, (java.awt.Image) com.google.zxing.client.j2se.MatrixToImageWriter.toBufferedImage(matrix));
+		}
+
+		public virtual void drawBox(FieldTemplate field, float lineWidth)
+		{
+			drawBox(Page.toRegion(field, field.getRegion()), lineWidth);
+		}
+
+		public virtual void drawUnderline(FieldTemplate field, float lineWidth, float lineExtension)
+		{
+			drawUnderline(Page.toRegion(field, field.getRegion()), lineWidth, lineExtension);
+		}
+
+		/// <summary>
+		/// The text is drawn as a watermark inside the field's region.
+		/// </summary>
+		public virtual void drawWatermark(FieldTemplate field, string watermarkText)
+		{
+			if (watermarkText != null && watermarkText.Length > 0)
+			{
+				Region region = Page.toRegion(field, field.getRegion());
+				Page page = (Page) pages.get(region.getPage() - 1);
+				page.applyFont(getBaseFont(field.getFullId(), "Helvetica"), field.getFontSize());
+				page.drawScaledText(region, watermarkText, Justification.CENTER, page.scaleToFit(region, watermarkText));
 			}
 		}
 	}

@@ -7,7 +7,7 @@ using com.belvolio.text;
 using com.belvolio.text.pdf;
 using com.intuit.cg.fs.fps.api;
 using com.intuit.cg.fs.common;
-using com.intuit.cg.fs.common.journal;
+using com.intuit.cg.fs.fps.journal;
 using com.intuit.cg.fs.fps.generated;
 using com.intuit.cg.fs.fps.identity;
 using com.intuit.cg.fs.fps.ml.common;

@@ -80,7 +80,7 @@ namespace com.intuit.cg.fs.fps.pdf
 				String errMsg = java.lang.String.format("Could not create report form: %s: %s", new object[] { reportFormModel.getId(), e.getMessage() });
 				// The failure is logged with the form id and execution continues, so one bad
 				// report does not stop the rest of the output.
-				var generator = new DomainEvent.Generator(Event.Severity.ifo, errMsg).inResponse(true).loggable(true);
+				var generator = new DomainEvent.Generator(Event.Severity.INFO, errMsg).inResponse(true).loggable(true);
 				DomainEvent evt = generator.generate();
 				EventJournal.addEvent(evt);
 			}

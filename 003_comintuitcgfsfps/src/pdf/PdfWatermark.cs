@@ -12,7 +12,7 @@ namespace com.intuit.cg.fs.fps.pdf
 	/// Immutable set of watermark texts for one printed form; instances come only from create() or
 	/// NONE, and writeTo draws them as semi-transparent overlays.
 	/// </summary>
-	public sealed class PdfWatermark : Object
+	public sealed class PdfWatermark : Object, com.intuit.cg.fs.fps.api.pdf.Watermark
 	{
 		public const float FONT_SIZE = 60.0f;
 		public const float DIAG_FONT_SIZE = 96.0f;

@@ -2,6 +2,7 @@ using System.Runtime.CompilerServices;
 using com.intuit.cg.fs.fps;
 using com.intuit.cg.fs.fps.api.pdf;
 using com.intuit.cg.fs.fps.format;
+using Justification = com.intuit.cg.fs.fps.api.pdf.PdfJustification;
 using com.intuit.cg.fs.fps.ml.common;
 using com.intuit.cg.fs.fps.ml.form;
 using com.intuit.cg.fs.fps.ml.formvalue;

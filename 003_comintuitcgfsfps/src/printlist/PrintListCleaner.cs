@@ -30,7 +30,7 @@ namespace com.intuit.cg.fs.fps.printlist
 				}
 			}
 			PrintListOptions options2 = new PrintListOptions(printListOptions);
-			PlmlRoot.Builder builder = PlmlRoot.builder(sourcePrintList, Depth.ShallowCopy);
+			PlmlRoot.Builder builder = PlmlRoot.builder(sourcePrintList, Depth.SHALLOW);
 			Map formMap = formMl.getFormMap();
 			Iterator enumerator = sourcePrintList.getChildren().iterator();
 			while (enumerator.hasNext() == true)
@@ -57,7 +57,7 @@ namespace com.intuit.cg.fs.fps.printlist
 
 		private static PlmlFormset processPlFormset(PlmlFormset formSet, Map formMl, PrintListOptions printListOptions)
 		{
-			PlmlFormset.Builder builder = new PlmlFormset.Builder(formSet, Depth.ShallowCopy);
+			PlmlFormset.Builder builder = new PlmlFormset.Builder(formSet, Depth.SHALLOW);
 			Iterator enumerator = formSet.getChildren().iterator();
 			while (enumerator.hasNext() == true)
 			{
@@ -124,7 +124,7 @@ namespace com.intuit.cg.fs.fps.printlist
 			{
 				return null;
 			}
-			PlmlForm.Builder builder = new PlmlForm.Builder(plForm, Depth.ShallowCopy);
+			PlmlForm.Builder builder = new PlmlForm.Builder(plForm, Depth.SHALLOW);
 			bool hasSubforms = false;
 			if (plForm.getChildCount() > 0)
 			{

@@ -18,25 +18,25 @@ namespace com.intuit.cg.fs.fps.render
 		private com.intuit.cg.fs.fps.ml.common.Container statements;
 		
 		[global::IKVM.Attributes.HideFromJavaAttribute((global::IKVM.Attributes.HideFromJavaFlags) (8 | 4 | 2))]
-		public abstract bool addText(com.intuit.cg.fs.fps.template.FieldTemplate p0, System.String p1, com.intuit.cg.fs.fps.format.Justification p2);
+		public abstract bool addText(com.intuit.cg.fs.fps.template.FieldTemplate p0, System.String p1, com.intuit.cg.fs.fps.api.pdf.PdfJustification p2);
 		
 		[global::IKVM.Attributes.HideFromJavaAttribute((global::IKVM.Attributes.HideFromJavaFlags) (8 | 4 | 2))]
-		public abstract bool addCombText(com.intuit.cg.fs.fps.template.CombFieldTemplate p0, System.String p1, com.intuit.cg.fs.fps.format.Justification p2);
+		public abstract bool addCombText(com.intuit.cg.fs.fps.template.CombFieldTemplate p0, System.String p1, com.intuit.cg.fs.fps.api.pdf.PdfJustification p2);
 		
 		[global::IKVM.Attributes.HideFromJavaAttribute((global::IKVM.Attributes.HideFromJavaFlags) (8 | 4 | 2))]
-		public abstract bool addMultiLineText(com.intuit.cg.fs.fps.template.MultiLineFieldTemplate p0, System.String p1, com.intuit.cg.fs.fps.format.Justification p2);
+		public abstract bool addMultiLineText(com.intuit.cg.fs.fps.template.MultiLineFieldTemplate p0, System.String p1, com.intuit.cg.fs.fps.api.pdf.PdfJustification p2);
 		
 		[global::IKVM.Attributes.HideFromJavaAttribute((global::IKVM.Attributes.HideFromJavaFlags) (8 | 4 | 2))]
 		public abstract bool addChainedText(com.intuit.cg.fs.fps.template.ChainedFieldTemplate p0, System.String p1, int p2);
 		
 		[global::IKVM.Attributes.HideFromJavaAttribute((global::IKVM.Attributes.HideFromJavaFlags) (8 | 4 | 2))]
-		public abstract bool addCheckmark(com.intuit.cg.fs.fps.template.CheckboxFieldTemplate p0, bool p1, com.intuit.cg.fs.fps.format.Justification p2);
+		public abstract bool addCheckmark(com.intuit.cg.fs.fps.template.CheckboxFieldTemplate p0, bool p1, com.intuit.cg.fs.fps.api.pdf.PdfJustification p2);
 		
 		[global::IKVM.Attributes.HideFromJavaAttribute((global::IKVM.Attributes.HideFromJavaFlags) (8 | 4 | 2))]
-		public abstract bool addCheckEllipse(com.intuit.cg.fs.fps.template.CheckboxFieldTemplate p0, bool p1, com.intuit.cg.fs.fps.format.Justification p2);
+		public abstract bool addCheckEllipse(com.intuit.cg.fs.fps.template.CheckboxFieldTemplate p0, bool p1, com.intuit.cg.fs.fps.api.pdf.PdfJustification p2);
 		
 		[global::IKVM.Attributes.HideFromJavaAttribute((global::IKVM.Attributes.HideFromJavaFlags) (8 | 4 | 2))]
-		public abstract bool addCheckRectangle(com.intuit.cg.fs.fps.template.CheckboxFieldTemplate p0, bool p1, com.intuit.cg.fs.fps.format.Justification p2);
+		public abstract bool addCheckRectangle(com.intuit.cg.fs.fps.template.CheckboxFieldTemplate p0, bool p1, com.intuit.cg.fs.fps.api.pdf.PdfJustification p2);
 		
 		[global::IKVM.Attributes.HideFromJavaAttribute((global::IKVM.Attributes.HideFromJavaFlags) (8 | 4 | 2))]
 		public abstract bool addImage(com.intuit.cg.fs.fps.template.TextFieldTemplate p0, global::java.awt.Image p1);
@@ -45,18 +45,18 @@ namespace com.intuit.cg.fs.fps.render
 		public abstract bool addImage(com.intuit.cg.fs.fps.template.TextFieldTemplate p0, byte[] p1);
 		
 		[global::IKVM.Attributes.HideFromJavaAttribute((global::IKVM.Attributes.HideFromJavaFlags) (8 | 4 | 2))]
-		public abstract bool addBarcodeQR(com.intuit.cg.fs.fps.template.TextFieldTemplate p0, System.String p1, com.intuit.cg.fs.fps.api.barcode.BarcodeOptions p2);
+		public abstract bool addBarcodeQR(com.intuit.cg.fs.fps.template.TextFieldTemplate p0, System.String p1, com.intuit.cg.fs.fps.api.pdf.BarcodeOptions p2);
 		
 		[global::IKVM.Attributes.HideFromJavaAttribute((global::IKVM.Attributes.HideFromJavaFlags) (8 | 4 | 2))]
-		public abstract bool addBarcode25(com.intuit.cg.fs.fps.template.TextFieldTemplate p0, System.String p1, com.intuit.cg.fs.fps.api.barcode.BarcodeOptions p2);
+		public abstract bool addBarcode25(com.intuit.cg.fs.fps.template.TextFieldTemplate p0, System.String p1, com.intuit.cg.fs.fps.api.pdf.BarcodeOptions p2);
 		
 		[global::IKVM.Attributes.HideFromJavaAttribute((global::IKVM.Attributes.HideFromJavaFlags) (8 | 4 | 2))]
-		public abstract bool addBarcode39(com.intuit.cg.fs.fps.template.TextFieldTemplate p0, System.String p1, com.intuit.cg.fs.fps.api.barcode.BarcodeOptions p2);
+		public abstract bool addBarcode39(com.intuit.cg.fs.fps.template.TextFieldTemplate p0, System.String p1, com.intuit.cg.fs.fps.api.pdf.BarcodeOptions p2);
 		[global::IKVM.Attributes.HideFromJavaAttribute((global::IKVM.Attributes.HideFromJavaFlags) (8 | 4 | 2))]
-		public abstract bool addBarcode417(com.intuit.cg.fs.fps.template.TextFieldTemplate p0, System.String p1, com.intuit.cg.fs.fps.api.barcode.BarcodeOptions p2);
+		public abstract bool addBarcode417(com.intuit.cg.fs.fps.template.TextFieldTemplate p0, System.String p1, com.intuit.cg.fs.fps.api.pdf.BarcodeOptions p2);
 		
 		[global::IKVM.Attributes.HideFromJavaAttribute((global::IKVM.Attributes.HideFromJavaFlags) (8 | 4 | 2))]
-		public abstract bool addBarcodePostnet(com.intuit.cg.fs.fps.template.TextFieldTemplate p0, System.String p1, com.intuit.cg.fs.fps.api.barcode.BarcodeOptions p2);
+		public abstract bool addBarcodePostnet(com.intuit.cg.fs.fps.template.TextFieldTemplate p0, System.String p1, com.intuit.cg.fs.fps.api.pdf.BarcodeOptions p2);
 		
 		[global::IKVM.Attributes.HideFromJavaAttribute((global::IKVM.Attributes.HideFromJavaFlags) (8 | 4 | 2))]
 		public abstract void  drawBox(com.intuit.cg.fs.fps.template.FieldTemplate p0, float p1);
@@ -97,7 +97,7 @@ namespace com.intuit.cg.fs.fps.render
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.LineNumberTableAttribute((ushort) 47)]
-		public virtual com.intuit.cg.fs.fps.util.Checksum getDocumentChecksum()
+		public virtual com.intuit.cg.fs.common.Checksum getDocumentChecksum()
 		{
 			return form.getDocumentChecksum();
 		}

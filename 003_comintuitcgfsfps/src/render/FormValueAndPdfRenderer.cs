@@ -1,5 +1,6 @@
 using com.intuit.cg.fs.fps.api.pdf;
 using com.intuit.cg.fs.fps.format;
+using Justification = com.intuit.cg.fs.fps.api.pdf.PdfJustification;
 using com.intuit.cg.fs.fps.model;
 using com.intuit.cg.fs.fps.pdf;
 using com.intuit.cg.fs.fps.statement;

@@ -11,7 +11,7 @@ namespace com.intuit.cg.fs.fps.render
 	/// nothing, statements are dropped, and close reports 0 pages. Use it where a form must be
 	/// walked without producing output.
 	/// </summary>
-	public class NonRenderer:AbstractRenderStrategy
+	public class NonRenderer:com.intuit.cg.fs.fps.pdf.LegacyPdfFormWriter
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[]{ (byte) 159, (byte) 183, (byte) 105})]
@@ -29,12 +29,12 @@ namespace com.intuit.cg.fs.fps.render
 		}
 		
 		
-		public  override bool addText(com.intuit.cg.fs.fps.template.FieldTemplate fieldTemplate, System.String text, com.intuit.cg.fs.fps.format.Justification justification)
+		public  override bool addText(com.intuit.cg.fs.fps.template.FieldTemplate fieldTemplate, System.String text, com.intuit.cg.fs.fps.api.pdf.PdfJustification justification)
 		{
 			return false;
 		}
 		
-		public  override bool addCombText(com.intuit.cg.fs.fps.template.CombFieldTemplate fieldTemplate, System.String text, com.intuit.cg.fs.fps.format.Justification justification)
+		public  override bool addCombText(com.intuit.cg.fs.fps.template.CombFieldTemplate fieldTemplate, System.String text, com.intuit.cg.fs.fps.api.pdf.PdfJustification justification)
 		{
 			return false;
 		}
@@ -44,22 +44,22 @@ namespace com.intuit.cg.fs.fps.render
 			return false;
 		}
 		
-		public  override bool addMultiLineText(com.intuit.cg.fs.fps.template.MultiLineFieldTemplate fieldTemplate, System.String text, com.intuit.cg.fs.fps.format.Justification justification)
+		public  override bool addMultiLineText(com.intuit.cg.fs.fps.template.MultiLineFieldTemplate fieldTemplate, System.String text, com.intuit.cg.fs.fps.api.pdf.PdfJustification justification)
 		{
 			return false;
 		}
 		
-		public  override bool addCheckmark(com.intuit.cg.fs.fps.template.CheckboxFieldTemplate fieldTemplate, bool check, com.intuit.cg.fs.fps.format.Justification justification)
+		public  override bool addCheckmark(com.intuit.cg.fs.fps.template.CheckboxFieldTemplate fieldTemplate, bool check, com.intuit.cg.fs.fps.api.pdf.PdfJustification justification)
 		{
 			return false;
 		}
 		
-		public  override bool addCheckEllipse(com.intuit.cg.fs.fps.template.CheckboxFieldTemplate fieldTemplate, bool check, com.intuit.cg.fs.fps.format.Justification justification)
+		public  override bool addCheckEllipse(com.intuit.cg.fs.fps.template.CheckboxFieldTemplate fieldTemplate, bool check, com.intuit.cg.fs.fps.api.pdf.PdfJustification justification)
 		{
 			return false;
 		}
 		
-		public  override bool addCheckRectangle(com.intuit.cg.fs.fps.template.CheckboxFieldTemplate fieldTemplate, bool check, com.intuit.cg.fs.fps.format.Justification justification)
+		public  override bool addCheckRectangle(com.intuit.cg.fs.fps.template.CheckboxFieldTemplate fieldTemplate, bool check, com.intuit.cg.fs.fps.api.pdf.PdfJustification justification)
 		{
 			return false;
 		}
@@ -74,27 +74,27 @@ namespace com.intuit.cg.fs.fps.render
 			return false;
 		}
 		
-		public  override bool addBarcodeQR(com.intuit.cg.fs.fps.template.TextFieldTemplate fieldTemplate, System.String code, com.intuit.cg.fs.fps.api.barcode.BarcodeOptions options)
+		public  override bool addBarcodeQR(com.intuit.cg.fs.fps.template.TextFieldTemplate fieldTemplate, System.String code, com.intuit.cg.fs.fps.api.pdf.BarcodeOptions options)
 		{
 			return false;
 		}
 
-		public  override bool addBarcode25(com.intuit.cg.fs.fps.template.TextFieldTemplate fieldTemplate, System.String code, com.intuit.cg.fs.fps.api.barcode.BarcodeOptions options)
+		public  override bool addBarcode25(com.intuit.cg.fs.fps.template.TextFieldTemplate fieldTemplate, System.String code, com.intuit.cg.fs.fps.api.pdf.BarcodeOptions options)
 		{
 			return false;
 		}
 
-		public override bool addBarcode39(com.intuit.cg.fs.fps.template.TextFieldTemplate fieldTemplate, System.String code, com.intuit.cg.fs.fps.api.barcode.BarcodeOptions options)
+		public override bool addBarcode39(com.intuit.cg.fs.fps.template.TextFieldTemplate fieldTemplate, System.String code, com.intuit.cg.fs.fps.api.pdf.BarcodeOptions options)
 		{
 			return false;
 		}
 
-		public override bool addBarcode417(com.intuit.cg.fs.fps.template.TextFieldTemplate fieldTemplate, System.String code, com.intuit.cg.fs.fps.api.barcode.BarcodeOptions options)
+		public override bool addBarcode417(com.intuit.cg.fs.fps.template.TextFieldTemplate fieldTemplate, System.String code, com.intuit.cg.fs.fps.api.pdf.BarcodeOptions options)
 		{
 			return false;
 		}
 		
-		public  override bool addBarcodePostnet(com.intuit.cg.fs.fps.template.TextFieldTemplate fieldTemplate, System.String code, com.intuit.cg.fs.fps.api.barcode.BarcodeOptions options)
+		public  override bool addBarcodePostnet(com.intuit.cg.fs.fps.template.TextFieldTemplate fieldTemplate, System.String code, com.intuit.cg.fs.fps.api.pdf.BarcodeOptions options)
 		{
 			return false;
 		}

@@ -8,6 +8,7 @@ using com.intuit.cg.fs.fps.api.barcode;
 using com.intuit.cg.fs.fps.api.pdf;
 using com.intuit.cg.fs.fps.api.pdf.itext;
 using com.intuit.cg.fs.fps.format;
+using Justification = com.intuit.cg.fs.fps.api.pdf.PdfJustification;
 using com.intuit.cg.fs.fps.journal;
 using com.intuit.cg.fs.fps.model;
 using com.intuit.cg.fs.fps.pdf;
@@ -26,7 +27,7 @@ using ikvm.@internal;
 namespace com.intuit.cg.fs.fps.render
 {
 	
-	public class PdfFormRenderer : AbstractRenderStrategy
+	public class PdfFormRenderer : LegacyPdfFormWriter
 	{
 		[Modifiers(Modifiers.Private | Modifiers.Final)]
 		[Signature("Ljava/util/List<Lcom/intuit/cg/fs/fps/pdf/Page;>;")]
@@ -221,7 +222,7 @@ namespace com.intuit.cg.fs.fps.render
 					catch (DomainException e)
 					{
 						string errorMsg = "Could not add overflow page(s): " + e.getMessage();
-						DomainEvent requestFail = new DomainEvent.Generator(com.intuit.cg.fs.fps.journal.Event.Severity.ccb, errorMsg).inResponse(true).loggable(true).generate();
+						DomainEvent requestFail = new DomainEvent.Generator(com.intuit.cg.fs.fps.journal.Event.Severity.ERROR, errorMsg).inResponse(true).loggable(true).generate();
 						EventJournal.addEvent(requestFail);
 					}
 				}
@@ -241,7 +242,7 @@ namespace com.intuit.cg.fs.fps.render
 				System.String formsetId = formset != null?formset.getId():"none";
 				System.String msg = new java.lang.StringBuilder().append("Formset ").append(formsetId).append(" Form ").append(form.getId()).append(": Did not result in any pages being written to PDF. ").append("Check whether any 'required' fields have 'significant' data.").ToString();
 				
-				DomainEvent.Generator genError = new DomainEvent.Generator(com.intuit.cg.fs.fps.journal.Event.Severity.ccb).inResponse(true).loggable(true).message(msg);
+				DomainEvent.Generator genError = new DomainEvent.Generator(com.intuit.cg.fs.fps.journal.Event.Severity.ERROR).inResponse(true).loggable(true).message(msg);
 				EventJournal.addEvent(genError.generate());
 			}
 			
@@ -285,7 +286,7 @@ namespace com.intuit.cg.fs.fps.render
             // list.
             pages = determinePages(new java.util.ArrayList(1), pdfWriter, pdfReader);
 
-            formWriter = Factory.getInstance().createFormWriter(pages, getPrintOptions());
+            formWriter = Factory.getInstance().createForm(pages);
 
             currentPageNumber = 1;
             totalPageCount = 0;

@@ -10,6 +10,7 @@ using com.intuit.cg.fs.fps.util;
 using ikvm.@internal;
 using java.util;
 using java.util.function;
+using BarcodeRenderer = com.intuit.cg.fs.fps.pdf.PdfPageWriter.BarcodeRenderer;
 
 namespace com.intuit.cg.fs.fps.report
 {
@@ -19,6 +20,24 @@ namespace com.intuit.cg.fs.fps.report
 	public partial class PhysicalBarcode : PhysicalReportElement
 	{
 		private static readonly RptPadding defaultPadding;
+
+		private const string COULD_NOT_RENDER_BARCODE_REASON = "Could not render barcode %s, its value is printed as text: %s";
+
+		private readonly RptBarcode node;
+		private readonly PhysicalFrame parentFrame;
+		private readonly Optional barcode;
+		private readonly FpsBarcode options;
+
+		/// <summary>The PDF justification for a report alignment; anything but left or right is centered.</summary>
+		private static PdfJustification translateJustification(RptAlignmentHorizontal alignment)
+		{
+			string name = alignment == null ? null : alignment.name();
+			if ("LEFT".Equals(name))
+			{
+				return PdfJustification.LEFT;
+			}
+			return "RIGHT".Equals(name) ? PdfJustification.RIGHT : PdfJustification.CENTER;
+		}
 
 		public PhysicalBarcode(RptBarcode node, float width, PhysicalFrame parentFrame)
 			: base(node, width)
@@ -134,7 +153,7 @@ namespace com.intuit.cg.fs.fps.report
 						// toString gives the display name, such as "Barcode39", so the event names
 						// the type and carries the exception message.
 						string @event = java.lang.String.format(COULD_NOT_RENDER_BARCODE_REASON, new object[] { ((Barcode)barcode.get()).toString(), ex.getMessage() });
-						DomainEvent domainEvent = new DomainEvent.Generator(Event.Severity.INFORMATIONAL, @event).loggable(true).inResponse(true).generate();
+						DomainEvent domainEvent = new DomainEvent.Generator(Event.Severity.INFO, @event).loggable(true).inResponse(true).generate();
 						EventJournal.addEvent(domainEvent);
 					}
 				}

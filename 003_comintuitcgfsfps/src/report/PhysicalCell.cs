@@ -14,6 +14,17 @@ namespace com.intuit.cg.fs.fps.report
 {
 	public partial class PhysicalCell : PhysicalReportElement
 	{
+		private Container runs;
+		private float leading;
+		private Function deferredFormatter;
+		private string fontName;
+		private string fontColor;
+		private float fontSize;
+		private RptFontStyle fontStyle;
+		private RptAlignmentHorizontal textAlignmentHorizontal;
+		private RptAlignmentVertical textAlignmentVertical;
+		private RptTextFitPreference textFitPreference;
+
 		[LineNumberTable(new byte[] {161, 43, 102, 159, 1, 103, 132, 130, 130})]
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual float getMaxAscentHeight()

@@ -13,6 +13,8 @@ namespace com.intuit.cg.fs.fps.report
 
     public class PhysicalImage : PhysicalReportElement
     {
+        private Optional image;
+
         [HideFromJava]
         static PhysicalImage()
         {
@@ -228,6 +230,8 @@ namespace com.intuit.cg.fs.fps.report
 
     public class PhysicalSpacer : PhysicalReportElement
     {
+        private bool expansion;
+
         [HideFromJava]
         static PhysicalSpacer()
         {

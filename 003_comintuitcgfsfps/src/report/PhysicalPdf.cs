@@ -20,6 +20,10 @@ namespace com.intuit.cg.fs.fps.report
 {
 	public partial class PhysicalPdf : PhysicalReportElement
 	{
+		private FormModel reportFormModel;
+		private PdfTemplate stamp;
+		private PdfRegion iar;
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
 		public static void ias()

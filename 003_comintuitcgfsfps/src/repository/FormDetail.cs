@@ -83,7 +83,7 @@ namespace com.intuit.cg.fs.fps.repository
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[LineNumberTable(408)]
-		public virtual PlmlForm.Type getType()
+		public virtual PlmlFormType getType()
 		{
 			return formBase.getType();
 		}
@@ -206,7 +206,7 @@ namespace com.intuit.cg.fs.fps.repository
 			fieldsWithPageCounts = form.fieldsWithPageCounts;
 			fieldsWithPageNumbers = form.fieldsWithPageNumbers;
 			overflowSamePage = form.overflowSamePage;
-			sharePageInstances = com.intuit.cg.fs.fps.ml.common.EmptyContainer.instance();
+			sharePageInstances = com.intuit.cg.fs.fps.util.Containers.list();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -302,7 +302,7 @@ namespace com.intuit.cg.fs.fps.repository
 			162, 123, 98, 134, 109, 168, 134, 191,
 			64, 105, 134
 		})]
-		public virtual com.intuit.cg.fs.fps.format.Formatter getFormatter(string fieldId, com.intuit.cg.fs.fps.ml.common.FieldType fieldType)
+		public virtual com.intuit.cg.fs.fps.format.Formatter getFormatter(string fieldId, com.intuit.cg.fs.fps.ml.form.FmlFieldType fieldType)
 		{
 			com.intuit.cg.fs.fps.format.Formatter formatter = null;
 			if (fieldType != null)
@@ -327,11 +327,11 @@ namespace com.intuit.cg.fs.fps.repository
 		{
 			162, 183, 127, 54, 157, 102
 		})]
-		public virtual void generateDomainEvent(com.intuit.services.fs.common.exception.DomainException domainException, string fieldId, com.intuit.cg.fs.fps.ml.common.FieldType type)
+		public virtual void generateDomainEvent(com.intuit.services.fs.common.exception.DomainException domainException, string fieldId, com.intuit.cg.fs.fps.ml.form.FmlFieldType type)
 		{
 			string comment = $"FieldId:{fieldId} Type:{((type != null) ? type.ToString() : "Null")} :{domainException.getMessage()}";
-			com.intuit.cg.fs.common.journal.DomainEvent domainEvent = new com.intuit.cg.fs.common.journal.DomainEvent.Generator(com.intuit.cg.fs.common.journal.Event.Severity.WARNING, comment).inResponse(true).loggable(true).generate();
-			com.intuit.cg.fs.common.journal.EventJournal.addEvent(domainEvent);
+			com.intuit.cg.fs.fps.journal.DomainEvent domainEvent = new com.intuit.cg.fs.fps.journal.DomainEvent.Generator(com.intuit.cg.fs.fps.journal.Event.Severity.WARNING, comment).inResponse(true).loggable(true).generate();
+			com.intuit.cg.fs.fps.journal.EventJournal.addEvent(domainEvent);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -451,7 +451,7 @@ namespace com.intuit.cg.fs.fps.repository
 			// is set; the copies take an empty container, so instances never nest.
 			if (pfForm.isSharePage())
 			{
-				com.intuit.cg.fs.fps.ml.common.Container container = com.intuit.cg.fs.fps.ml.common.EmptyContainer.instance();
+				com.intuit.cg.fs.fps.ml.common.Container container = com.intuit.cg.fs.fps.util.Containers.list();
 				for (int j = 0; j < templateGenerator.getFormInstanceCount(); j++)
 				{
 					container = container.add(new FormDetail(this, templateGenerator, j));
@@ -460,7 +460,7 @@ namespace com.intuit.cg.fs.fps.repository
 			}
 			else
 			{
-				sharePageInstances = com.intuit.cg.fs.fps.ml.common.EmptyContainer.instance();
+				sharePageInstances = com.intuit.cg.fs.fps.util.Containers.list();
 			}
 		}
 
@@ -712,7 +712,7 @@ namespace com.intuit.cg.fs.fps.repository
 			while (iterator.hasNext())
 			{
 				FieldTemplate fieldTemplate = (FieldTemplate)iterator.next();
-				com.intuit.cg.fs.fps.ml.common.FieldType preferredType = fieldTemplate.getPreferredType();
+				com.intuit.cg.fs.fps.ml.form.FmlFieldType preferredType = fieldTemplate.getPreferredType();
 				if (preferredType != null)
 				{
 					com.intuit.cg.fs.fps.format.Formatter formatter = getFormatter(fieldTemplate.getId(), preferredType);
@@ -729,7 +729,7 @@ namespace com.intuit.cg.fs.fps.repository
 		{
 			162, 147, 173, 167
 		})]
-		public virtual string getFillAllPattern(string fieldId, com.intuit.cg.fs.fps.ml.common.FieldType fieldType)
+		public virtual string getFillAllPattern(string fieldId, com.intuit.cg.fs.fps.ml.form.FmlFieldType fieldType)
 		{
 			PfmlBaseField baseField = pfForm.getBaseField(fieldId);
 			string autoFill = baseField.getAutoFill();
@@ -740,7 +740,7 @@ namespace com.intuit.cg.fs.fps.repository
 		[LineNumberTable(788)]
 		public virtual com.intuit.cg.fs.fps.format.Formatter getFormatter(string fieldId, string type)
 		{
-			return getFormatter(fieldId, com.intuit.cg.fs.fps.ml.common.FieldType.fromString(type));
+			return getFormatter(fieldId, com.intuit.cg.fs.fps.ml.form.FmlFieldType.fromString(type));
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -751,8 +751,8 @@ namespace com.intuit.cg.fs.fps.repository
 		public virtual void generateDomainEvent(com.intuit.services.fs.common.exception.DomainException domainException, Identifiable identifiable)
 		{
 			string comment = $"{identifiable.getFullId()}: {domainException.getMessage()}";
-			com.intuit.cg.fs.common.journal.DomainEvent domainEvent = new com.intuit.cg.fs.common.journal.DomainEvent.Generator(com.intuit.cg.fs.common.journal.Event.Severity.WARNING, comment).inResponse(true).loggable(true).generate();
-			com.intuit.cg.fs.common.journal.EventJournal.addEvent(domainEvent);
+			com.intuit.cg.fs.fps.journal.DomainEvent domainEvent = new com.intuit.cg.fs.fps.journal.DomainEvent.Generator(com.intuit.cg.fs.fps.journal.Event.Severity.WARNING, comment).inResponse(true).loggable(true).generate();
+			com.intuit.cg.fs.fps.journal.EventJournal.addEvent(domainEvent);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -838,7 +838,7 @@ namespace com.intuit.cg.fs.fps.repository
 		}
 
 		[HideFromJava]
-		Identity Identifiable.getFullId()
+		Item.FullId Identifiable.getFullId()
 		{
 			return this.getFullId();
 		}

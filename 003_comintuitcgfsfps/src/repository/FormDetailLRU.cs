@@ -8,7 +8,7 @@ namespace com.intuit.cg.fs.fps.repository
     public sealed class FormDetailLRU : global::java.lang.Object
     {
         private readonly int maxSize;
-        private static global::com.intuit.cg.fs.fps.repository.FPSLogger logger;
+        private static global::com.intuit.cg.fs.fps.FPSLogger logger;
         private readonly global::java.util.Map formDetailCache;
         private readonly global::java.util.Set formLoadingLock;
 
@@ -27,7 +27,7 @@ namespace com.intuit.cg.fs.fps.repository
         {
             // The logger must be set before maxFormDetailCacheSize runs, because that method logs.
             // The size must be known before the instance is built.
-            logger = global::com.intuit.cg.fs.fps.repository.FPSLogger.getLogger(ikvm.@internal.ClassLiteral<global::com.intuit.cg.fs.fps.repository.FormDetailLRU>.Value);
+            logger = global::com.intuit.cg.fs.fps.FPSLogger.getLogger(ikvm.@internal.ClassLiteral<global::com.intuit.cg.fs.fps.repository.FormDetailLRU>.Value);
             // The wait covers one remote connect plus one read, with MIN_WAIT added. For example,
             // timeouts of 10000 and 20000 ms give 60000 ms.
             MAX_FORM_LOADING_WAIT_MS = (global::com.intuit.cg.fs.fps.repository.ReferenceResolver.REF_CONNECT_TIMEOUT + global::com.intuit.cg.fs.fps.repository.ReferenceResolver.REF_READ_TIMEOUT) + MIN_WAIT;
@@ -150,7 +150,7 @@ namespace com.intuit.cg.fs.fps.repository
                         }
                     }
                 } catch(DomainException de) {
-                    com.intuit.cg.fs.common.journal.EventJournal.addEvent(new com.intuit.cg.fs.common.journal.DomainEvent.Generator(com.intuit.cg.fs.common.journal.Event.Severity.ERROR, formBase.getFullId().toString()
+                    com.intuit.cg.fs.fps.journal.EventJournal.addEvent(new com.intuit.cg.fs.fps.journal.DomainEvent.Generator(com.intuit.cg.fs.fps.journal.Event.Severity.ERROR, formBase.getFullId().toString()
                         + ": Unable to get form detail. Reason: " + de.getMessage()).inResponse(true).loggable(true).generate());
                 } catch(RuntimeException re) {
                     ByteArrayOutputStream traceBytes = new ByteArrayOutputStream();
@@ -158,7 +158,7 @@ namespace com.intuit.cg.fs.fps.repository
                     re.printStackTrace(traceWriter);
                     traceWriter.flush();
                     traceWriter.close();
-                    com.intuit.cg.fs.common.journal.EventJournal.addEvent(new com.intuit.cg.fs.common.journal.DomainEvent.Generator(com.intuit.cg.fs.common.journal.Event.Severity.ERROR, formBase.getFullId().toString() + ": Unable to initialize form template: " 
+                    com.intuit.cg.fs.fps.journal.EventJournal.addEvent(new com.intuit.cg.fs.fps.journal.DomainEvent.Generator(com.intuit.cg.fs.fps.journal.Event.Severity.ERROR, formBase.getFullId().toString() + ": Unable to initialize form template: " 
                         + re.getMessage()
                         + ": " + traceBytes.toString()).inResponse(true).loggable(true).generate());
                 } finally {
@@ -253,7 +253,7 @@ namespace com.intuit.cg.fs.fps.repository
                     re.printStackTrace(traceWriter);
                     traceWriter.flush();
                     traceWriter.close();
-                    com.intuit.cg.fs.common.journal.EventJournal.addEvent(new com.intuit.cg.fs.common.journal.DomainEvent.Generator(com.intuit.cg.fs.common.journal.Event.Severity.ERROR, formBase.getFullId().toString()+ ": Unable to create form detail. Reason: " 
+                    com.intuit.cg.fs.fps.journal.EventJournal.addEvent(new com.intuit.cg.fs.fps.journal.DomainEvent.Generator(com.intuit.cg.fs.fps.journal.Event.Severity.ERROR, formBase.getFullId().toString()+ ": Unable to create form detail. Reason: " 
                                             + re.getMessage()
                                             + ": " + traceBytes.toString()).inResponse(true).loggable(true).generate());
                 }

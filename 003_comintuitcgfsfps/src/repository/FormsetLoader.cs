@@ -110,7 +110,7 @@ namespace com.intuit.cg.fs.fps.repository
         /// </summary>
         internal static Container gatherAndSortLoaders(File baseDirectory, string filterFormsetId, string filterCompatibility) 
         {
-            Container allLoaders = EmptyContainer.instance();
+            Container allLoaders = com.intuit.cg.fs.fps.util.Containers.list();
             foreach (File contentDirectory in baseDirectory.listFiles(CONTENT_FILTER))
             {
                 if (isVersionFirstLayout(contentDirectory.getName()))

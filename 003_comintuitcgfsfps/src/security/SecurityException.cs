@@ -2,7 +2,7 @@ using System;
 using System.Runtime.CompilerServices;
 using IKVM.Attributes;
 using IKVM.Runtime;
-using com.intuit.cg.fs.common.journal;
+using com.intuit.cg.fs.fps.journal;
 using com.intuit.cg.fs.fps.identity;
 
 

@@ -5,6 +5,12 @@ namespace com.intuit.cg.fs.fps.statement
 {
 	public partial class TableOverflowCopyPage : TableOverflowPageStatement
 	{
+		private com.intuit.cg.fs.fps.util.Container formCopies;
+		private com.intuit.cg.fs.fps.util.Container preExistingFormCopies;
+		private com.intuit.cg.fs.fps.util.Container tableLastRowAllPages;
+		private int lastTablePage;
+		private bool countPages;
+
 		/// <summary>
 		/// Builds overflow form copies for the rows one table could not fit, sharing copies that
 		/// another table has already made.

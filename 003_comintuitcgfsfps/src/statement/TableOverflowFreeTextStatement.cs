@@ -1,3 +1,4 @@
+using Field = com.intuit.cg.fs.fps.format.Field;
 using System;
 using com.intuit.cg.fs.fps.context;
 using com.intuit.cg.fs.fps.journal;
@@ -197,7 +198,7 @@ namespace com.intuit.cg.fs.fps.statement
                         catch (Exception ex)
                         {
                             string msg = table.getId() + ": " + ex.Message;
-                            DomainEvent evt = new DomainEvent.Generator(Event.Severity.ifo, msg).inResponse(true).loggable(true).generate();
+                            DomainEvent evt = new DomainEvent.Generator(Event.Severity.INFO, msg).inResponse(true).loggable(true).generate();
                             EventJournal.addEvent(evt);
                         }
                     }

@@ -7,7 +7,7 @@ using com.intuit.cg.fs.fps.pdf;
 using com.intuit.cg.fs.fps.repository;
 using com.intuit.cg.fs.fps.template;
 using com.intuit.cg.fs.fps.util;
-using com.intuit.cg.fs.fps.xpath.context;
+using com.intuit.cg.fs.fps.ml.xpath.context;
 using java.lang;
 using java.util;
 using java.util.function;
@@ -22,6 +22,12 @@ namespace com.intuit.cg.fs.fps.statement
 {
 	public sealed partial class TableOverflowSpecificForm : TableOverflowPageStatement
 	{
+		private LegacyFormModel parentForm;
+		private LegacyFormModel specificForm;
+		private ReportFormModel reportFormModel;
+		private int lastPage;
+		private bool closed;
+
 		[LineNumberTable(new byte[]
 		{
 			58, 162, 159, 12, 136, 135, 152, 98,
@@ -181,7 +187,7 @@ namespace com.intuit.cg.fs.fps.statement
 			FmlForm fml = getForm().getFml();
 			FmlFormset formsetElement = TableOverflowStatement.getFormsetElement(fml);
 			FmlRoot.Builder builder = FmlRoot.builder();
-			FmlFormset.Builder builder2 = new FmlFormset.Builder(formsetElement, Depth.ipy).parent((FmlElement)builder.getProduct());
+			FmlFormset.Builder builder2 = new FmlFormset.Builder(formsetElement, Depth.SHALLOW).parent((FmlElement)builder.getProduct());
 			FmlForm.Builder builder3 = FmlForm.builder(formsetElement.getFullId(), copyFormId).attributes(fml).parent((FmlElement)builder2.getProduct());
 			FmlTable.Builder builder4 = new FmlTable.Builder(((FmlForm)builder3.getProduct()).getFullId(), valueId).parent((FmlElement)builder3.getProduct());
 			int num;
@@ -237,7 +243,7 @@ namespace com.intuit.cg.fs.fps.statement
 			{
 				string logMsg = new StringBuilder().append("Table ").append(tableTemplate.getId()).append(" has an invalid overflow form id ").append(tableTemplate.getOverflowFormId())
 					.toString();
-				DomainEvent domainEvent = new DomainEvent.Generator(Event.Severity.ifo, logMsg).loggable(true).inResponse(true).generate();
+				DomainEvent domainEvent = new DomainEvent.Generator(Event.Severity.INFO, logMsg).loggable(true).inResponse(true).generate();
 				EventJournal.addEvent(domainEvent);
 				return null;
 			}

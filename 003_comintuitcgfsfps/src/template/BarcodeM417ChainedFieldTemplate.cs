@@ -1,3 +1,4 @@
+using Field = com.intuit.cg.fs.fps.format.Field;
 using com.intuit.cg.fs.fps.context;
 using com.intuit.cg.fs.fps.ml;
 using com.intuit.cg.fs.fps.ml.formatter;

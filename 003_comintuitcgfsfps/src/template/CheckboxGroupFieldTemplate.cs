@@ -4,7 +4,7 @@ using System.Runtime.CompilerServices;
 using com.intuit.cg.fs.fps.context;
 using com.intuit.cg.fs.fps.ml.formatter;
 using com.intuit.cg.fs.fps.model;
-using com.intuit.cg.fs.fps.xpath.context;
+using com.intuit.cg.fs.fps.ml.xpath.context;
 using IKVM.Attributes;
 using java.util;
 using java.util.function;

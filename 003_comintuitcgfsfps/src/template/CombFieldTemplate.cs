@@ -1,3 +1,5 @@
+using System.Runtime.CompilerServices;
+using Field = com.intuit.cg.fs.fps.format.Field;
 using com.intuit.cg.fs.fps.api.pdf;
 using com.intuit.cg.fs.fps.context;
 using com.intuit.cg.fs.fps.ml;

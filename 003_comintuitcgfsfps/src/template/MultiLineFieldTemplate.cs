@@ -1,3 +1,4 @@
+using Field = com.intuit.cg.fs.fps.format.Field;
 using System.Runtime.CompilerServices;
 using java.awt.geom;
 using java.util;

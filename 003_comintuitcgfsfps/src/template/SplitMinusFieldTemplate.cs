@@ -1,3 +1,4 @@
+using Field = com.intuit.cg.fs.fps.format.Field;
 namespace com.intuit.cg.fs.fps.template
 {
 	using PageWriter = com.intuit.cg.fs.fps.pdf.PageWriter;

@@ -1,3 +1,4 @@
+using System.Runtime.CompilerServices;
 using System;
 using IKVM.Attributes;
 using IKVM.Runtime;

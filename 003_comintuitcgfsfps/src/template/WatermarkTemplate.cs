@@ -143,7 +143,7 @@ namespace com.intuit.cg.fs.fps.template
 
         private void logError(java.lang.Exception e) {
             String message = "Could not determine watermark text: " + java.lang.Throwable.instancehelper_getMessage(e);
-            global::com.intuit.cg.fs.fps.journal.DomainEvent domainEvent = (new com.intuit.cg.fs.fps.journal.DomainEvent.Generator(global::com.intuit.cg.fs.fps.journal.Event.Severity.Info, message))
+            global::com.intuit.cg.fs.fps.journal.DomainEvent domainEvent = (new com.intuit.cg.fs.fps.journal.DomainEvent.Generator(global::com.intuit.cg.fs.fps.journal.Event.Severity.INFO, message))
                     .inResponse(true).loggable(true).generate();
             EventJournal.addEvent(domainEvent);
         }

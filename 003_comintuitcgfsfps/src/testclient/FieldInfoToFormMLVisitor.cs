@@ -1,3 +1,4 @@
+using FieldType = com.intuit.cg.fs.fps.ml.form.FmlFieldType;
 using com.intuit.cg.fs.fps.format;
 using com.intuit.cg.fs.fps.identity;
 using com.intuit.cg.fs.fps.ml.common;

@@ -10,11 +10,11 @@ namespace com.intuit.cg.fs.fps.testclient
 	using global::com.intuit.cg.fs.fps.template;
 	using global::com.intuit.cg.fs.fps.util;
 	using global::com.intuit.cg.fs.fps.xpath;
-	using global::com.intuit.cg.fs.fps.xpath.context;
+	using global::com.intuit.cg.fs.fps.ml.xpath.context;
 
 	public class TemplateToCustomXml : java.lang.Object
 	{
-		private SubpathCollector root;
+		private com.intuit.cg.fs.fps.ml.xpath.XPathTrieRootNode root;
 
 		private ValueFillRequirements requirements;
 
@@ -28,13 +28,13 @@ namespace com.intuit.cg.fs.fps.testclient
 
 		/// <summary>
 		/// Seeds the stack with the formset's select, predicates stripped, resolved against
-		/// PathContext.iix, so every form binding has a base context to resolve against.
+		/// PathContext.EMPTY, so every form binding has a base context to resolve against.
 		/// </summary>
 		private void initFormsetContext()
 		{
 			string select = PredicateStripper.strip(this.formsetTemplate.getSelect());
 			XPathExpression xpathExpression = XPath.parseOrDefault(select);
-			PathContext context = xpathExpression.toPathContext(PathContext.iix);
+			PathContext context = xpathExpression.toPathContext(PathContext.EMPTY);
 			this.bindContextStack.push(context);
 		}
 
@@ -49,9 +49,9 @@ namespace com.intuit.cg.fs.fps.testclient
 				// hold; a form with no select passes null to parseOrDefault.
 				XPathExpression xpathExpression = XPath.parseOrDefault((string)formTemplate.getSelect().map(new TemplateToCustomXml.PredicateStripFunction()).orElse(null));
 				PathContext pathContext = xpathExpression.toPathContext(parentContext);
-				// A select that resolves to PathContext.iix means the form has no usable binding;
+				// A select that resolves to PathContext.EMPTY means the form has no usable binding;
 				// its fields and tables are skipped, and the collected tree is still returned.
-				if (pathContext != PathContext.iix)
+				if (pathContext != PathContext.EMPTY)
 				{
 					// Fields and tables resolve their bindings against the top of this stack, so
 					// the form context must be pushed before both passes and popped after them.
@@ -77,7 +77,7 @@ namespace com.intuit.cg.fs.fps.testclient
 			PathContext parentContext = (PathContext)this.bindContextStack.peek();
 			XPathExpression xpathExpression = XPath.parseOrDefault(table.getInputBinding());
 			PathContext pathContext = xpathExpression.toPathContext(parentContext);
-			if (pathContext != PathContext.iix)
+			if (pathContext != PathContext.EMPTY)
 			{
 				this.bindContextStack.push(pathContext);
 				// One extra row is requested when overflow is wanted and the table allows it, e.g.
@@ -104,7 +104,7 @@ namespace com.intuit.cg.fs.fps.testclient
 				context = xpathExpression.toPathContext(context);
 				unbound = 0;
 			}
-			if (context == PathContext.iix)
+			if (context == PathContext.EMPTY)
 			{
 				return false;
 			}
@@ -359,7 +359,7 @@ namespace com.intuit.cg.fs.fps.testclient
 
 		private TemplateToCustomXml(FormsetTemplate formsetTemplate, ValueFillRequirements requirements)
 		{
-			this.root = new SubpathCollector();
+			this.root = new com.intuit.cg.fs.fps.ml.xpath.XPathTrieRootNode();
 			this.bindContextStack = new global::java.util.ArrayDeque();
 			this.requirements = requirements;
 			this.sampleValue = new SampleValue(requirements);

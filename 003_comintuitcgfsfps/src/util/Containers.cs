@@ -161,15 +161,42 @@ namespace com.intuit.cg.fs.fps.util
 			return ((Container)mutableListContainer).addAll(source);
 		}
 
+		/// <summary>
+		/// The shared empty list, as list() gives it.
+		/// </summary>
+		public static Container emptyList()
+		{
+			return Containers.list();
+		}
+
+		/// <summary>
+		/// The shared empty map container; adding to it gives a new map container.
+		/// </summary>
+		public static MapContainer emptyMap()
+		{
+			return Containers.EMPTY_MAP;
+		}
+
+		/// <summary>
+		/// A map container holding one element, keyed by the element's text.
+		/// </summary>
+		public static MapContainer singletonMap(object element)
+		{
+			return new MapContainer.Singleton(element);
+		}
+
 		[LineNumberTable(18)]
 		static Containers()
 		{
 			// Created once per type load, so every call to list() shares this instance.
 			Containers.EMPTY_LIST = new Container.Empty();
+			Containers.EMPTY_MAP = new MapContainer.Empty();
 		}
 
 		[Modifiers(Modifiers.Static | Modifiers.Private | Modifiers.Final), Signature("Lcom/intuit/cg/fs/fps/util/Container<Ljava/lang/Object;>;")]
 		private static Container EMPTY_LIST;
+
+		private static MapContainer EMPTY_MAP;
 
 		[SpecialName]
 		private sealed class IdentityMapper : Function

@@ -80,6 +80,13 @@ namespace com.intuit.cg.fs.fps.util
 			[Modifiers(Modifiers.Final | Modifiers.Synthetic)]
 			internal LRUCache outer;
 
+			internal BoundedMap(LRUCache outer, int initialCapacity, float loadFactor, bool accessOrder, int maxSize)
+				: base(initialCapacity, loadFactor, accessOrder)
+			{
+				this.outer = outer;
+				this.maxSize = maxSize;
+			}
+
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[LineNumberTable(54)]
 			[Signature("(Ljava/util/Map$Entry<TK;TV;>;)Z")]

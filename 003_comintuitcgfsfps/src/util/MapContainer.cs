@@ -10,6 +10,38 @@ namespace com.intuit.cg.fs.fps.util
 	/// </summary>
 	public abstract class MapContainer : Container
 	{
+		// The changing operations hand back a map container.
+		public abstract override MapContainer add(object item);
+
+		public abstract override MapContainer remove(object item);
+
+		public abstract override MapContainer replace(object item);
+
+		public abstract override MapContainer addAll(Iterable items);
+
+		public abstract override MapContainer immutable();
+
+		/// <summary>
+		/// The item stored under the key (the item's text), or null.
+		/// </summary>
+		public abstract object get(string key);
+
+		/// <summary>
+		/// A map container has no order to sort by.
+		/// </summary>
+		public override MapContainer sort(Comparator comparator)
+		{
+			throw new UnsupportedOperationException("Sort on map container, not supported.");
+		}
+
+		/// <summary>
+		/// Items of a map container are read by key, not by position.
+		/// </summary>
+		public override object get(int index)
+		{
+			throw new UnsupportedOperationException("Get by index on map container, not supported.");
+		}
+
 		/// <summary>
 		/// Keeps items in a LinkedHashMap so iteration follows insertion order; an immutable
 		/// instance wraps that map read-only and answers changes with a new mutable copy.

@@ -7,6 +7,8 @@ namespace com.intuit.cg.fs.fps.util {
 
     public sealed partial class MutableListContainer : Container {
 
+        private List elements;
+
         /// <summary>
         /// Construct mutable list container.
         /// </summary>
@@ -20,7 +22,7 @@ namespace com.intuit.cg.fs.fps.util {
         /// </summary>
         /// <param name="collection"> Collection to be added </param>
         /// <returns> This container. </returns>
-        public MutableListContainer addAll(Iterable collection)
+        public override MutableListContainer addAll(Iterable collection)
         {
             // Elements are appended in iteration order; duplicates are kept and an empty
             // collection leaves the container unchanged.

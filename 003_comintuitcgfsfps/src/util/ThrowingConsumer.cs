@@ -73,6 +73,25 @@ namespace com.intuit.cg.fs.fps.util {
         }
     
         [IKVM.Attributes.HideFromJava]
+        // Bodies of the default methods, under the names the implementers call them by.
+        public static class __DefaultMethods {
+            // A checked Exception from acceptThrows is rethrown wrapped in a RuntimeException.
+            public static void accept(ThrowingConsumer _this, object t) {
+                acceptOrRethrowAs(_this, t, new DefaultConverter());
+            }
+            public static void acceptOrRethrowAs(ThrowingConsumer _this, object t, java.util.function.Function converter) {
+                try {
+                    _this.acceptThrows(t);
+                } catch (java.lang.Exception e) when (!(e is java.lang.RuntimeException)) {
+                    throw (System.Exception)converter.apply(e);
+                }
+            }
+        }
+        public static void iky(ThrowingConsumer _this, object t) { __DefaultMethods.accept(_this, t); }
+        public static void ikz(ThrowingConsumer _this, object t, java.util.function.Function converter) { __DefaultMethods.acceptOrRethrowAs(_this, t, converter); }
+        // Plain Consumers over a throwing one.
+        public static java.util.function.Consumer wrap(ThrowingConsumer consumer) { return new RethrowingConsumer(consumer, new DefaultConverter()); }
+        public static java.util.function.Consumer wrap(ThrowingConsumer consumer, java.util.function.Function converter) { return new RethrowingConsumer(consumer, converter); }
         public static class __Methods {
             /// <summary>
             /// wrap without a converter is expected to use the default wrapping; the two overloads

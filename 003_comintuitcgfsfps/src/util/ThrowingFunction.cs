@@ -7,7 +7,8 @@ namespace com.intuit.cg.fs.fps.util {
         // applyThrows is not visible.
         [IKVM.Attributes.Modifiers(IKVM.Attributes.Modifiers.Public)]
         [IKVM.Attributes.Signature("(TT;)TR;")]
-        object apply(object t);
+        object apply(object t) { return __DefaultMethods.apply(this, t); }
+        object java.util.function.Function.apply(object t) { return apply(t); }
         // The one method an implementer writes; it may raise any Exception.
         [IKVM.Attributes.Throws(new string[] { "java.lang.Exception" })]
         [IKVM.Attributes.Signature("(TT;)TR;^TE;")]
@@ -16,12 +17,12 @@ namespace com.intuit.cg.fs.fps.util {
         // Exception.
         [IKVM.Attributes.Modifiers(IKVM.Attributes.Modifiers.Public)]
         [IKVM.Attributes.Signature("(TT;Ljava/util/function/Function<Ljava/lang/Exception;Ljava/lang/RuntimeException;>;)TR;")]
-        object applyOrRethrowAs(object t, java.util.function.Function converter);
+        object applyOrRethrowAs(object t, java.util.function.Function converter) { return __DefaultMethods.applyOrRethrowAs(this, t, converter); }
         // Returns the result, or on failure the value the supplier yields; the supplier is only
         // consulted on failure.
         [IKVM.Attributes.Modifiers(IKVM.Attributes.Modifiers.Public)]
         [IKVM.Attributes.Signature("(TT;Ljava/util/function/Supplier<TR;>;)TR;")]
-        object applyOrDefault(object t, java.util.function.Supplier defaultValue);
+        object applyOrDefault(object t, java.util.function.Supplier defaultValue) { return __DefaultMethods.applyOrDefault(this, t, defaultValue); }
     
         // Static helpers behind the wrapper classes; each forwards to one instance method.
         private static class Lambdas {
@@ -154,6 +155,35 @@ namespace com.intuit.cg.fs.fps.util {
         }
     
         [IKVM.Attributes.HideFromJava]
+        // Bodies of the default methods, under the names the implementers call them by.
+        public static class __DefaultMethods {
+            // A checked Exception from applyThrows is rethrown wrapped in a RuntimeException.
+            public static object apply(ThrowingFunction _this, object t) {
+                return applyOrRethrowAs(_this, t, new DefaultConverter());
+            }
+            public static object applyOrRethrowAs(ThrowingFunction _this, object t, java.util.function.Function converter) {
+                try {
+                    return _this.applyThrows(t);
+                } catch (java.lang.Exception e) when (!(e is java.lang.RuntimeException)) {
+                    throw (System.Exception)converter.apply(e);
+                }
+            }
+            public static object applyOrDefault(ThrowingFunction _this, object t, java.util.function.Supplier defaultValue) {
+                try {
+                    return _this.applyThrows(t);
+                } catch (System.Exception) {
+                    return defaultValue.get();
+                }
+            }
+        }
+        public static object ily(ThrowingFunction _this, object t) { return __DefaultMethods.apply(_this, t); }
+        public static object ilz(ThrowingFunction _this, object t, java.util.function.Function converter) { return __DefaultMethods.applyOrRethrowAs(_this, t, converter); }
+        public static object ima(ThrowingFunction _this, object t, java.util.function.Supplier defaultValue) { return __DefaultMethods.applyOrDefault(_this, t, defaultValue); }
+        // Plain Functions over a throwing one.
+        public static java.util.function.Function wrap(ThrowingFunction function) { return new RethrowingFunction(function, new DefaultConverter()); }
+        public static java.util.function.Function wrap(ThrowingFunction function, java.util.function.Function converter) { return new RethrowingFunction(function, converter); }
+        public static java.util.function.Function orElse(ThrowingFunction function, object defaultValue) { return new OrElseFunction(function, defaultValue); }
+        public static java.util.function.Function orElseGet(ThrowingFunction function, java.util.function.Supplier defaultValueSupplier) { return new OrElseGetFunction(function, defaultValueSupplier); }
         public static class __Methods {
             public static java.util.function.Function wrap(ThrowingFunction _this) { return ThrowingFunction.wrap(_this); }
             public static java.util.function.Function wrap(ThrowingFunction _this, java.util.function.Function converter) { return ThrowingFunction.wrap(_this, converter); }

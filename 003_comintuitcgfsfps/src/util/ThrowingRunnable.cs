@@ -61,6 +61,25 @@ namespace com.intuit.cg.fs.fps.util {
         }
     
         [IKVM.Attributes.HideFromJava]
+        // Bodies of the default methods, under the names the implementers call them by.
+        public static class __DefaultMethods {
+            // A checked Exception from runThrows is rethrown wrapped in a RuntimeException.
+            public static void run(ThrowingRunnable _this) {
+                runOrRethrowAs(_this, new DefaultConverter());
+            }
+            public static void runOrRethrowAs(ThrowingRunnable _this, java.util.function.Function converter) {
+                try {
+                    _this.runThrows();
+                } catch (java.lang.Exception e) when (!(e is java.lang.RuntimeException)) {
+                    throw (System.Exception)converter.apply(e);
+                }
+            }
+        }
+        public static void ime(ThrowingRunnable _this) { __DefaultMethods.run(_this); }
+        public static void imf(ThrowingRunnable _this, java.util.function.Function converter) { __DefaultMethods.runOrRethrowAs(_this, converter); }
+        // Plain Runnables over a throwing one.
+        public static java.lang.Runnable wrap(ThrowingRunnable runnable) { return new RethrowingRunnable(runnable, new DefaultConverter()); }
+        public static java.lang.Runnable wrap(ThrowingRunnable runnable, java.util.function.Function converter) { return new RethrowingRunnable(runnable, converter); }
         public static class __Methods {
             /// <summary>
             /// Without a converter, failures are expected to surface as a RuntimeException wrapping

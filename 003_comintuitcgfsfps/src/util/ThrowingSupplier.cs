@@ -118,6 +118,43 @@ namespace com.intuit.cg.fs.fps.util {
         }
     
         [IKVM.Attributes.HideFromJava]
+        // Bodies of the default methods, under the names the implementers call them by.
+        public static class __DefaultMethods {
+            // A checked Exception from getThrows is rethrown wrapped in a RuntimeException.
+            public static object get(ThrowingSupplier _this) {
+                return getOrRethrowAs(_this, new DefaultConverter());
+            }
+            public static object getOrRethrowAs(ThrowingSupplier _this, java.util.function.Function converter) {
+                try {
+                    return _this.getThrows();
+                } catch (java.lang.Exception e) when (!(e is java.lang.RuntimeException)) {
+                    throw (System.Exception)converter.apply(e);
+                }
+            }
+            public static object getOrDefault(ThrowingSupplier _this, object defaultValue) {
+                try {
+                    return _this.getThrows();
+                } catch (System.Exception) {
+                    return defaultValue;
+                }
+            }
+            public static object getOrDefault(ThrowingSupplier _this, java.util.function.Supplier defaultValue) {
+                try {
+                    return _this.getThrows();
+                } catch (System.Exception) {
+                    return defaultValue.get();
+                }
+            }
+        }
+        public static object imb(ThrowingSupplier _this) { return __DefaultMethods.get(_this); }
+        public static object imc(ThrowingSupplier _this, java.util.function.Function converter) { return __DefaultMethods.getOrRethrowAs(_this, converter); }
+        public static object imd(ThrowingSupplier _this, object defaultValue) { return __DefaultMethods.getOrDefault(_this, defaultValue); }
+        public static object imd(ThrowingSupplier _this, java.util.function.Supplier defaultValue) { return __DefaultMethods.getOrDefault(_this, defaultValue); }
+        // Plain Suppliers over a throwing one.
+        public static java.util.function.Supplier wrap(ThrowingSupplier supplier) { return new RethrowingSupplier(supplier, new DefaultConverter()); }
+        public static java.util.function.Supplier wrap(ThrowingSupplier supplier, java.util.function.Function converter) { return new RethrowingSupplier(supplier, converter); }
+        public static java.util.function.Supplier wrapOrElse(ThrowingSupplier supplier, object defaultValue) { return new OrElseSupplier(supplier, defaultValue); }
+        public static java.util.function.Supplier wrapOrElseGet(ThrowingSupplier supplier, java.util.function.Supplier defaultValueSupplier) { return new OrElseGetSupplier(supplier, defaultValueSupplier); }
         public static class __Methods {
             public static java.util.function.Supplier wrap(ThrowingSupplier _this) { return ThrowingSupplier.wrap(_this); }
             public static java.util.function.Supplier wrap(ThrowingSupplier _this, java.util.function.Function converter) { return ThrowingSupplier.wrap(_this, converter); }

@@ -2,7 +2,8 @@ using System.Runtime.CompilerServices;
 using IKVM.Attributes;
 using java.lang;
 using java.util;
-using com.intuit.cg.fs.fps.xpath.context;
+using com.intuit.cg.fs.fps.ml.xpath;
+using com.intuit.cg.fs.fps.ml.xpath.context;
 
 namespace com.intuit.cg.fs.fps.xpath
 {
@@ -40,12 +41,12 @@ namespace com.intuit.cg.fs.fps.xpath
 			EvaluationContext context2 = left.evaluateOnContext(context);
 			EvaluationContext context3 = right.evaluate(context);
 			// The left result is passed to merge first and the right result second.
-			return EvaluationContext.merge(context2, context3);
+			return EvaluationContext.merge(com.intuit.cg.fs.fps.util.Containers.list(new object[] { context2, context3 }));
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[LineNumberTable(new byte[] {1, 110, 110})]
-		public override PathContext collectSubpaths(PathContext currentPathContext, SubpathCollector collectionRoot)
+		public override PathContext collectSubpaths(PathContext currentPathContext, XPathTrieRootNode collectionRoot)
 		{
 			left.collectSubpaths(currentPathContext, collectionRoot);
 			right.collectSubpaths(currentPathContext, collectionRoot);

@@ -1,5 +1,6 @@
 using System;
 using com.intuit.cg.fs.fps.util;
+using com.intuit.cg.fs.fps.ml.xpath;
 using java.lang;
 using java.util.function;
 

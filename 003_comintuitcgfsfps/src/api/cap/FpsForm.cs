@@ -231,12 +231,12 @@ namespace com.intuit.cg.fs.fps.api.cap
 			int flag = includeSelect ? 1 : 0;
 			// Builders copy the root and formset at depth ipy; the form found by id is then added
 			// back as a single child.
-			PlmlRoot.Builder builder = PlmlRoot.builder(plRoot, Depth.ipy);
+			PlmlRoot.Builder builder = PlmlRoot.builder(plRoot, Depth.SHALLOW);
 			Optional formset = plRoot.getFormset(formsetId);
 			if (formset.isPresent())
 			{
 				PlmlFormset plmlFormset = (PlmlFormset)formset.get();
-				PlmlFormset.Builder builder2 = PlmlFormset.builder(plmlFormset, Depth.ipy);
+				PlmlFormset.Builder builder2 = PlmlFormset.builder(plmlFormset, Depth.SHALLOW);
 				// The form is searched for only in the first formset container, not in the formset
 				// matched by formsetId; a form found there is still added under the matched
 				// formset.

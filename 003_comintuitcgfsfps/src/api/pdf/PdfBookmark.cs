@@ -24,6 +24,25 @@ namespace com.intuit.cg.fs.fps.api.pdf {
             this.region = region;
             this.fieldName = fieldName;
         }
+        public PdfBookmark(string itemId, string title, int pagNumber, bool open)
+            : this(itemId, title, pagNumber, open, null, null) {
+        }
+
+        /// <summary>
+        /// Drops the direct children with the given item id (an undone form event).
+        /// </summary>
+        public void removeSubBookmark(string itemId) {
+            global::com.intuit.cg.fs.fps.util.Container kept = global::com.intuit.cg.fs.fps.util.Containers.list();
+            java.util.Iterator i = this.subBookmarks.iterator();
+            while (i.hasNext()) {
+                PdfBookmark child = (PdfBookmark)i.next();
+                if (!java.util.Objects.equals(itemId, child.getItemId())) {
+                    kept = kept.@add(child);
+                }
+            }
+            this.subBookmarks = kept;
+        }
+
         /// <summary>
         /// Depth-first, parent first: for A with children B (child C) and D the order is A, B, C,
         /// D. A leaf gives a stream of itself alone.

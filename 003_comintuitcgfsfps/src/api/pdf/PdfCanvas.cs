@@ -20,10 +20,10 @@ namespace com.intuit.cg.fs.fps.api.pdf
 		/// The width argument lets the caller pass an already measured width, so it need not be
 		/// measured again.
 		/// </summary>
-		void drawText(com.intuit.cg.fs.fps.api.pdf.PdfRegion region, string text, com.intuit.cg.fs.fps.util.PdfJustification justification, float textWidth);
+		void drawText(com.intuit.cg.fs.fps.api.pdf.PdfRegion region, string text, com.intuit.cg.fs.fps.api.pdf.PdfJustification justification, float textWidth);
 		void drawText(float f1, float f2, string str);
 		void applyHorizontalScaling(float f);
-		void drawText(com.intuit.cg.fs.fps.api.pdf.PdfRegion region, string text, com.intuit.cg.fs.fps.util.PdfJustification justification);
+		void drawText(com.intuit.cg.fs.fps.api.pdf.PdfRegion region, string text, com.intuit.cg.fs.fps.api.pdf.PdfJustification justification);
 		/// <summary>
 		/// Saves state only when the region carries a transform; pair it with the matching restore
 		/// for the same region.
@@ -31,7 +31,7 @@ namespace com.intuit.cg.fs.fps.api.pdf
 		void saveStateIfTransformed(com.intuit.cg.fs.fps.api.pdf.PdfRegion region);
 		void restoreStateIfTransformed(com.intuit.cg.fs.fps.api.pdf.PdfRegion region);
 		void applyWatermarkState(float f);
-		void translateToPoint(com.intuit.cg.fs.fps.util.PdfPoint pp);
+		void translateToPoint(com.intuit.cg.fs.fps.api.pdf.PdfPoint pp);
 		void applyTransform(com.intuit.cg.fs.fps.api.pdf.PdfRegion pr);
 		void applyFont(com.intuit.cg.fs.fps.api.pdf.PdfFont pf, float f);
 		void applyFont(com.intuit.cg.fs.fps.api.pdf.PdfFont font, float size, string color);
@@ -55,7 +55,7 @@ namespace com.intuit.cg.fs.fps.api.pdf
 		void drawImage(com.intuit.cg.fs.fps.api.pdf.PdfRegion pr, byte[] barr);
 		void drawImage(com.intuit.cg.fs.fps.api.pdf.PdfRegion pr, java.awt.Image i);
 		void drawX(com.intuit.cg.fs.fps.api.pdf.PdfRegion pr, float f);
-		void drawScaledText(com.intuit.cg.fs.fps.api.pdf.PdfRegion region, string text, com.intuit.cg.fs.fps.util.PdfJustification justification, float scale);
+		void drawScaledText(com.intuit.cg.fs.fps.api.pdf.PdfRegion region, string text, com.intuit.cg.fs.fps.api.pdf.PdfJustification justification, float scale);
 		void drawScaledText(float xPosition, float yPosition, string text, float scale);
 		/// <summary>
 		/// Returns the scale needed for the text to fit the region's width, for use with
@@ -65,7 +65,7 @@ namespace com.intuit.cg.fs.fps.api.pdf
 		/// <summary>
 		/// Returns the text shortened to fit, with the justification deciding which end is dropped.
 		/// </summary>
-		string trimToFit(com.intuit.cg.fs.fps.api.pdf.PdfRegion pr, string str, com.intuit.cg.fs.fps.util.PdfJustification pj);
+		string trimToFit(com.intuit.cg.fs.fps.api.pdf.PdfRegion pr, string str, com.intuit.cg.fs.fps.api.pdf.PdfJustification pj);
 		void drawTemplate(com.intuit.cg.fs.fps.api.pdf.PdfTemplate pt, float f1, float f2);
 		/// <summary>
 		/// Redeclared so close hides the inherited AutoCloseable member.

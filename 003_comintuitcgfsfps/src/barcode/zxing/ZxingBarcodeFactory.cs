@@ -195,20 +195,20 @@ namespace com.intuit.cg.fs.fps.barcode.zxing
 		protected internal virtual java.awt.Image encodeMacro417(string code, com.intuit.cg.fs.fps.ml.FpsBarcode options) 
 		{
 			int num = ((global::java.lang.Integer)options.getMinErrorLevel().orElse((object)global::java.lang.Integer.valueOf(2))).intValue();
-			global::com.intuit.cg.fs.fps.pdf.itext.BarcodePDF417 barcodePDF = new global::com.intuit.cg.fs.fps.pdf.itext.BarcodePDF417();
+			global::com.belvolio.text.pdf.BarcodePDF417 barcodePDF = new global::com.belvolio.text.pdf.BarcodePDF417();
 			barcodePDF.setText(code);
 			// Option flags for the iText encoder are passed as a raw bit set.
 			barcodePDF.setOptions(306);
 			global::java.util.Optional optional = options.getSegmentCount();
-			global::com.intuit.cg.fs.fps.pdf.itext.BarcodePDF417 barcodePDF2 = barcodePDF;
+			global::com.belvolio.text.pdf.BarcodePDF417 barcodePDF2 = barcodePDF;
 			global::java.util.Objects.requireNonNull(barcodePDF2);
 			optional.ifPresent(new ZxingBarcodeFactory.MacroSegmentCountSetter(barcodePDF2));
 			global::java.util.Optional optional2 = options.getSegmentIndex();
-			global::com.intuit.cg.fs.fps.pdf.itext.BarcodePDF417 barcodePDF3 = barcodePDF;
+			global::com.belvolio.text.pdf.BarcodePDF417 barcodePDF3 = barcodePDF;
 			global::java.util.Objects.requireNonNull(barcodePDF3);
 			optional2.ifPresent(new ZxingBarcodeFactory.MacroSegmentIdSetter(barcodePDF3));
 			global::java.util.Optional optional3 = options.getFileId();
-			global::com.intuit.cg.fs.fps.pdf.itext.BarcodePDF417 barcodePDF4 = barcodePDF;
+			global::com.belvolio.text.pdf.BarcodePDF417 barcodePDF4 = barcodePDF;
 			global::java.util.Objects.requireNonNull(barcodePDF4);
 			optional3.ifPresent(new ZxingBarcodeFactory.MacroFileIdSetter(barcodePDF4));
 			barcodePDF.setErrorLevel(num);
@@ -597,9 +597,9 @@ namespace com.intuit.cg.fs.fps.barcode.zxing
 
 		private sealed class MacroSegmentCountSetter : global::java.util.function.Consumer
 		{
-			private readonly com.intuit.cg.fs.fps.pdf.itext.BarcodePDF417 barcode;
+			private readonly com.belvolio.text.pdf.BarcodePDF417 barcode;
 
-			internal MacroSegmentCountSetter(com.intuit.cg.fs.fps.pdf.itext.BarcodePDF417 barcode)
+			internal MacroSegmentCountSetter(com.belvolio.text.pdf.BarcodePDF417 barcode)
 			{
 				this.barcode = barcode;
 			}
@@ -617,9 +617,9 @@ namespace com.intuit.cg.fs.fps.barcode.zxing
 
 		private sealed class MacroSegmentIdSetter : global::java.util.function.Consumer
 		{
-			private readonly com.intuit.cg.fs.fps.pdf.itext.BarcodePDF417 barcode;
+			private readonly com.belvolio.text.pdf.BarcodePDF417 barcode;
 
-			internal MacroSegmentIdSetter(com.intuit.cg.fs.fps.pdf.itext.BarcodePDF417 barcode)
+			internal MacroSegmentIdSetter(com.belvolio.text.pdf.BarcodePDF417 barcode)
 			{
 				this.barcode = barcode;
 			}
@@ -637,9 +637,9 @@ namespace com.intuit.cg.fs.fps.barcode.zxing
 
 		private sealed class MacroFileIdSetter : global::java.util.function.Consumer
 		{
-			private readonly com.intuit.cg.fs.fps.pdf.itext.BarcodePDF417 barcode;
+			private readonly com.belvolio.text.pdf.BarcodePDF417 barcode;
 
-			internal MacroFileIdSetter(com.intuit.cg.fs.fps.pdf.itext.BarcodePDF417 barcode)
+			internal MacroFileIdSetter(com.belvolio.text.pdf.BarcodePDF417 barcode)
 			{
 				this.barcode = barcode;
 			}

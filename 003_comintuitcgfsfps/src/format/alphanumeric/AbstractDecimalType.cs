@@ -18,7 +18,7 @@ namespace com.intuit.cg.fs.fps.format.alphanumeric
 				{
 					string message = invalidInputMessage(field.getId(), new StringBuilder().append("expected ").append(whole).append(" digits of precision before the decimal point, got ").append(num2).append("; and ").append(decimals).append(" digits of precision after the decimal point, got ").append(num)
 						.toString());
-					DomainEvent domainEvent = new DomainEvent.Generator(Event.Severity.UNKNOWN, message).loggable(true).inResponse(true).generate();
+					DomainEvent domainEvent = new DomainEvent.Generator(Event.Severity.WARNING, message).loggable(true).inResponse(true).generate();
 					EventJournal.addEvent(domainEvent);
 				}
 				string s = new StringBuilder().append(generateZeroString(num2)).append(".").append(generateZeroString(num)).toString();
@@ -80,7 +80,7 @@ namespace com.intuit.cg.fs.fps.format.alphanumeric
 				{
 					string message = invalidInputMessage(field.getId(), new StringBuilder().append("expected ").append(whole).append(" digits of precision before the decimal point, got ").append(num2).append("; and ").append(decimals).append(" digits of precision after the decimal point, got ").append(num)
 						.toString());
-					DomainEvent domainEvent = new DomainEvent.Generator(Event.Severity.UNKNOWN, message).loggable(true).inResponse(true).generate();
+					DomainEvent domainEvent = new DomainEvent.Generator(Event.Severity.WARNING, message).loggable(true).inResponse(true).generate();
 					EventJournal.addEvent(domainEvent);
 				}
 			}
@@ -109,7 +109,7 @@ namespace com.intuit.cg.fs.fps.format.alphanumeric
 				{
 					string message = invalidInputMessage(field.getId(), new StringBuilder().append("expected ").append(decimals).append(" digits of precision after the decimal point, got ").append(num)
 						.toString());
-					DomainEvent domainEvent = new DomainEvent.Generator(Event.Severity.UNKNOWN, message).loggable(true).inResponse(true).generate();
+					DomainEvent domainEvent = new DomainEvent.Generator(Event.Severity.WARNING, message).loggable(true).inResponse(true).generate();
 					EventJournal.addEvent(domainEvent);
 				}
 				string s = new StringBuilder().append(generateZeroString(num2)).append(".").append(generateZeroString(num)).toString();
@@ -154,7 +154,7 @@ namespace com.intuit.cg.fs.fps.format.alphanumeric
 				{
 					string message = invalidInputMessage(field.getId(), new StringBuilder().append("expected ").append(whole).append(" digits of precision before the decimal point, got ").append(num2).append("; and ").append(decimals).append(" digits of precision after the decimal point, got ").append(num)
 						.toString());
-					DomainEvent domainEvent = new DomainEvent.Generator(Event.Severity.UNKNOWN, message).loggable(true).inResponse(true).generate();
+					DomainEvent domainEvent = new DomainEvent.Generator(Event.Severity.WARNING, message).loggable(true).inResponse(true).generate();
 					EventJournal.addEvent(domainEvent);
 				}
 				return stringBuilder.toString();

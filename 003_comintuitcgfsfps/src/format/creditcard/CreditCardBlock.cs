@@ -7,14 +7,14 @@ namespace com.intuit.cg.fs.fps.format.creditcard
 	/// @version $Revision$
 	/// @since  Ver 1.1 Feb 11 2010
 	/// </summary>
-	internal sealed class CreditCardBlock : AbstractBlock<int?>
+	internal sealed class CreditCardBlock : AbstractBlock
 	{
 
 		/// <summary>
 		/// The block is typed as int? with the given length, but its content is kept as the
 		/// original string, so leading zeros survive.
 		/// </summary>
-		internal CreditCardBlock(int length, string content) : base(typeof(int?), length)
+		internal CreditCardBlock(int length, string content) : base(ikvm.@internal.ClassLiteral<java.lang.Integer>.Value, length)
 		{
 			this.content = content;
 		}

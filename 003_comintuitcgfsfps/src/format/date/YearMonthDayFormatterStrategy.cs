@@ -20,10 +20,10 @@ namespace com.intuit.cg.fs.fps.format.date
 			// "2024", "-", "05", "-", "07" gives "2024-05-07".
 			stringBuilder.append(b.getDay().getContent());
 			global::System.String s = stringBuilder.toString();
-			global::System.String replacestring = global::com.intuit.cg.fs.fps.format.Delimiter.bnq.getValue();
+			global::System.String replacestring = global::com.intuit.cg.fs.fps.format.Delimiter.SPACE.getValue();
 			global::java.lang.CharSequence cf = global::java.lang.CharSequence.Cast(replacestring);
 			global::java.lang.CharSequence replacechar = global::java.lang.CharSequence.Cast(" ");
-			// Every occurrence of Delimiter.bnq's value in the joined text, in the parts as well
+			// Every occurrence of Delimiter.SPACE's value in the joined text, in the parts as well
 			// as the delimiter, is replaced by a single space.
 			global::System.String s7 = global::java.lang.String.instancehelper_replace(s, cf, replacechar);
 			return s7;

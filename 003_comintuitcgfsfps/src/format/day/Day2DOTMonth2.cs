@@ -22,7 +22,7 @@ namespace com.intuit.cg.fs.fps.format.day
 		/// a null delimiter. Registration runs only when this type's static constructor runs.
 		/// </summary>
 		static Day2DOTMonth2() {
-			global::com.intuit.cg.fs.fps.format.day.Day2DOTMonth2.DELIMITER = new global::com.intuit.cg.fs.fps.format.DelimiterBlock(global::com.intuit.cg.fs.fps.format.Delimiter.bnh.getValue());
+			global::com.intuit.cg.fs.fps.format.day.Day2DOTMonth2.DELIMITER = new global::com.intuit.cg.fs.fps.format.DelimiterBlock(global::com.intuit.cg.fs.fps.format.Delimiter.DOT.getValue());
 			global::com.intuit.cg.fs.fps.format.FormatterFactory.addFormatter(new global::com.intuit.cg.fs.fps.format.day.Day2DOTMonth2());
 		}
 	}

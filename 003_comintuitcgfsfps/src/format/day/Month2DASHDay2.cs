@@ -22,7 +22,7 @@ namespace com.intuit.cg.fs.fps.format.day
 		/// a null delimiter. Registration runs only when this type's static constructor runs.
 		/// </summary>
 		static Month2DASHDay2() {
-			global::com.intuit.cg.fs.fps.format.day.Month2DASHDay2.DELIMITER = new global::com.intuit.cg.fs.fps.format.DelimiterBlock(global::com.intuit.cg.fs.fps.format.Delimiter.bng.getValue());
+			global::com.intuit.cg.fs.fps.format.day.Month2DASHDay2.DELIMITER = new global::com.intuit.cg.fs.fps.format.DelimiterBlock(global::com.intuit.cg.fs.fps.format.Delimiter.DASH.getValue());
 			global::com.intuit.cg.fs.fps.format.FormatterFactory.addFormatter(new global::com.intuit.cg.fs.fps.format.day.Month2DASHDay2());
 		}
 	}

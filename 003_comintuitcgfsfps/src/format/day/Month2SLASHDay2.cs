@@ -22,7 +22,7 @@ namespace com.intuit.cg.fs.fps.format.day
 		/// a null delimiter. Registration runs only when this type's static constructor runs.
 		/// </summary>
 		static Month2SLASHDay2() {
-			global::com.intuit.cg.fs.fps.format.day.Month2SLASHDay2.DELIMITER = new global::com.intuit.cg.fs.fps.format.DelimiterBlock(global::com.intuit.cg.fs.fps.format.Delimiter.bni.getValue());
+			global::com.intuit.cg.fs.fps.format.day.Month2SLASHDay2.DELIMITER = new global::com.intuit.cg.fs.fps.format.DelimiterBlock(global::com.intuit.cg.fs.fps.format.Delimiter.SLASH.getValue());
 			global::com.intuit.cg.fs.fps.format.FormatterFactory.addFormatter(new global::com.intuit.cg.fs.fps.format.day.Month2SLASHDay2());
 		}
 	}

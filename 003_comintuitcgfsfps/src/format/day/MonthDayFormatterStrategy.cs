@@ -15,10 +15,10 @@ namespace com.intuit.cg.fs.fps.format.day
 			stringBuilder.append(c.toString());
 			stringBuilder.append(b.getDay().getContent());
 			global::System.String s = stringBuilder.toString();
-			global::System.String replacestring = global::com.intuit.cg.fs.fps.format.Delimiter.bnq.getValue();
+			global::System.String replacestring = global::com.intuit.cg.fs.fps.format.Delimiter.SPACE.getValue();
 			global::java.lang.CharSequence cf = global::java.lang.CharSequence.Cast(replacestring);
 			global::java.lang.CharSequence replacechar = global::java.lang.CharSequence.Cast(" ");
-			// Every occurrence of Delimiter.bnq's value in the joined text, including any inside
+			// Every occurrence of Delimiter.SPACE's value in the joined text, including any inside
 			// the parts, becomes a single space.
 			global::System.String s7 = global::java.lang.String.instancehelper_replace(s, cf, replacechar);
 			return s7;

@@ -54,9 +54,9 @@ namespace com.intuit.cg.fs.fps.format.ein
 			stringBuilder.append(delimiter);
 			stringBuilder.append(ein7Block.getContent());
 			string formatted = stringBuilder.toString();
-			// Every occurrence of the bnq delimiter's value in the result is replaced with a
+			// Every occurrence of the SPACE delimiter's value in the result is replaced with a
 			// single space, which also affects the digits if they happen to contain it.
-			global::java.lang.CharSequence oldString = global::java.lang.CharSequence.Cast(global::com.intuit.cg.fs.fps.format.Delimiter.bnq.getValue());
+			global::java.lang.CharSequence oldString = global::java.lang.CharSequence.Cast(global::com.intuit.cg.fs.fps.format.Delimiter.SPACE.getValue());
 			global::java.lang.CharSequence newString = global::java.lang.CharSequence.Cast(" ");
 			return global::java.lang.String.instancehelper_replace(formatted, oldString, newString);
 		}

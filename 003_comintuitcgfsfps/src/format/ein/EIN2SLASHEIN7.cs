@@ -3,7 +3,7 @@
 namespace com.intuit.cg.fs.fps.format.ein
 {
 	/// <summary>
-	/// Formats as the two-digit group, the bni delimiter, then the seven-digit group.
+	/// Formats as the two-digit group, the SLASH delimiter, then the seven-digit group.
 	/// </summary>
 	internal sealed class EIN2SLASHEIN7 : global::com.intuit.cg.fs.fps.format.ein.AbstractEINType
 	{
@@ -38,7 +38,7 @@ namespace com.intuit.cg.fs.fps.format.ein
 		{
 			// The delimiter must be assigned before the instance is registered, because
 			// registration hands out a usable formatter.
-			com.intuit.cg.fs.fps.format.ein.EIN2SLASHEIN7.DELIMITER = new global::com.intuit.cg.fs.fps.format.DelimiterBlock(global::com.intuit.cg.fs.fps.format.Delimiter.bni.getValue());
+			com.intuit.cg.fs.fps.format.ein.EIN2SLASHEIN7.DELIMITER = new global::com.intuit.cg.fs.fps.format.DelimiterBlock(global::com.intuit.cg.fs.fps.format.Delimiter.SLASH.getValue());
 			global::com.intuit.cg.fs.fps.format.FormatterFactory.addFormatter(new global::com.intuit.cg.fs.fps.format.ein.EIN2SLASHEIN7());
 		}
 	}

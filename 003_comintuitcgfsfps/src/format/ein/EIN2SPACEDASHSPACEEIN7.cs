@@ -3,7 +3,7 @@
 namespace com.intuit.cg.fs.fps.format.ein
 {
 	/// <summary>
-	/// Formats as the two-digit group, the bnt delimiter, then the seven-digit group, with the
+	/// Formats as the two-digit group, the SPACE_DASH_SPACE delimiter, then the seven-digit group, with the
 	/// surrounding spacing coming from that delimiter's value.
 	/// </summary>
 	internal sealed class EIN2SPACEDASHSPACEEIN7 : global::com.intuit.cg.fs.fps.format.ein.AbstractEINType
@@ -39,7 +39,7 @@ namespace com.intuit.cg.fs.fps.format.ein
 		{
 			// The delimiter must be assigned before the instance is registered, because
 			// registration hands out a usable formatter.
-			com.intuit.cg.fs.fps.format.ein.EIN2SPACEDASHSPACEEIN7.DELIMITER = new global::com.intuit.cg.fs.fps.format.DelimiterBlock(global::com.intuit.cg.fs.fps.format.Delimiter.bnt.getValue());
+			com.intuit.cg.fs.fps.format.ein.EIN2SPACEDASHSPACEEIN7.DELIMITER = new global::com.intuit.cg.fs.fps.format.DelimiterBlock(global::com.intuit.cg.fs.fps.format.Delimiter.SPACE_DASH_SPACE.getValue());
 			global::com.intuit.cg.fs.fps.format.FormatterFactory.addFormatter(new global::com.intuit.cg.fs.fps.format.ein.EIN2SPACEDASHSPACEEIN7());
 		}
 	}

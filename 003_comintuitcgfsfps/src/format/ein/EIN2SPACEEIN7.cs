@@ -3,7 +3,7 @@
 namespace com.intuit.cg.fs.fps.format.ein
 {
 	/// <summary>
-	/// Uses the bnq delimiter, the same value formatHelper later swaps for a single space, so the
+	/// Uses the SPACE delimiter, the same value formatHelper later swaps for a single space, so the
 	/// output always shows a space between groups.
 	/// </summary>
 	internal sealed class EIN2SPACEEIN7 : global::com.intuit.cg.fs.fps.format.ein.AbstractEINType
@@ -39,7 +39,7 @@ namespace com.intuit.cg.fs.fps.format.ein
 		{
 			// The delimiter must be assigned before the instance is registered, because
 			// registration hands out a usable formatter.
-			com.intuit.cg.fs.fps.format.ein.EIN2SPACEEIN7.DELIMITER = new global::com.intuit.cg.fs.fps.format.DelimiterBlock(global::com.intuit.cg.fs.fps.format.Delimiter.bnq.getValue());
+			com.intuit.cg.fs.fps.format.ein.EIN2SPACEEIN7.DELIMITER = new global::com.intuit.cg.fs.fps.format.DelimiterBlock(global::com.intuit.cg.fs.fps.format.Delimiter.SPACE.getValue());
 			global::com.intuit.cg.fs.fps.format.FormatterFactory.addFormatter(new global::com.intuit.cg.fs.fps.format.ein.EIN2SPACEEIN7());
 		}
 	}

@@ -79,7 +79,7 @@ namespace com.intuit.cg.fs.fps.format.ein
     [LineNumberTable(new byte[] {159, 164, 244, 107, 113})]
     static EINFormatter()
     {
-      EINFormatter.DELIMITER = new DelimiterBlock(Delimiter.bkt.getValue());
+      EINFormatter.DELIMITER = new DelimiterBlock(Delimiter.DASH.getValue());
       // Registration happens as a side effect of type initialization, so the "EIN" key exists only
       // after this class has been initialized.
       FormatterFactory.addFormatter("EIN", (Formatter) new EINFormatter());

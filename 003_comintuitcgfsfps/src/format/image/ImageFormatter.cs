@@ -1,5 +1,6 @@
 using IKVM.Attributes;
 using java.lang;
+using Justification = com.intuit.cg.fs.fps.api.pdf.PdfJustification;
 
 namespace com.intuit.cg.fs.fps.format.image
 {

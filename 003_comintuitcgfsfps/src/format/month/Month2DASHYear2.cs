@@ -5,7 +5,7 @@ namespace com.intuit.cg.fs.fps.format.month
         /// <summary>
         /// Shared hyphen delimiter placed between the month and year blocks.
         /// </summary>
-        private static DelimiterBlock DELIMITER = new DelimiterBlock(Delimiter.HYPHEN.getValue());
+        private static DelimiterBlock DELIMITER = new DelimiterBlock(Delimiter.DASH.getValue());
 
         static Month2DASHYear2()
         {

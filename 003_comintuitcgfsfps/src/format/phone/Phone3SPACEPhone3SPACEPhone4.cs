@@ -5,9 +5,9 @@ namespace com.intuit.cg.fs.fps.format.phone
 		/// <exception cref="InvalidInputException"> </exception>
 		public override Field format(Field field)
 		{
-			// The first delimiter is bnf and the other two are bnq; the order matches the block
+			// The first delimiter is NONE and the other two are SPACE; the order matches the block
 			// order.
-			return base.formatHelper(field, Delimiter.bnf, Delimiter.bnq, Delimiter.bnq);
+			return base.formatHelper(field, Delimiter.NONE, Delimiter.SPACE, Delimiter.SPACE);
 		}
 
 		static Phone3SPACEPhone3SPACEPhone4()

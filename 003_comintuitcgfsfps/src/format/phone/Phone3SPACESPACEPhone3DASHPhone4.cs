@@ -5,8 +5,8 @@ namespace com.intuit.cg.fs.fps.format.phone
 		/// <exception cref="InvalidInputException"> </exception>
 		public override Field format(Field field)
 		{
-			// Delimiters in block order: bnf, bnr, bng.
-			return base.formatHelper(field, Delimiter.bnf, Delimiter.bnr, Delimiter.bng);
+			// Delimiters in block order: NONE, SPACE_SPACE, DASH.
+			return base.formatHelper(field, Delimiter.NONE, Delimiter.SPACE_SPACE, Delimiter.DASH);
 		}
 
 		static Phone3SPACESPACEPhone3DASHPhone4()

@@ -50,8 +50,8 @@ namespace com.intuit.cg.fs.fps.format.ssn
 			stringBuilder.append(delimiter);
 			stringBuilder.append(ssnBlock3.getContent());
 			string result = stringBuilder.toString();
-			string spaceDelimiter = Delimiter.bnq.getValue();
-			// Any occurrence of the bnq delimiter's value in the joined text is turned into a
+			string spaceDelimiter = Delimiter.SPACE.getValue();
+			// Any occurrence of the SPACE delimiter's value in the joined text is turned into a
 			// plain space, whatever the caller passed as the delimiter.
 			return result.Replace(spaceDelimiter, " ");
 		}

@@ -17,7 +17,7 @@ namespace com.intuit.cg.fs.fps.format.ssn
 		static SSN3DASHSSN2DASHSSN4()
 		{
 			// DELIMITER must be set before the instance is registered, because format reads it.
-			DELIMITER = new DelimiterBlock(Delimiter.bng.getValue());
+			DELIMITER = new DelimiterBlock(Delimiter.DASH.getValue());
 			FormatterFactory.addFormatter(ClassLiteral<SSN3DASHSSN2DASHSSN4>.Value.getSimpleName(), new SSN3DASHSSN2DASHSSN4());
 		}
 

@@ -16,7 +16,7 @@ namespace com.intuit.cg.fs.fps.format.ssn
 		static SSN3SLASHSSN2SLASHSSN4()
 		{
 			// The delimiter is assigned first so the registered instance never sees it null.
-			DELIMITER = new DelimiterBlock(Delimiter.bni.getValue());
+			DELIMITER = new DelimiterBlock(Delimiter.SLASH.getValue());
 			FormatterFactory.addFormatter(ClassLiteral<SSN3SLASHSSN2SLASHSSN4>.Value.getSimpleName(), new SSN3SLASHSSN2SLASHSSN4());
 		}
 

@@ -15,9 +15,9 @@ namespace com.intuit.cg.fs.fps.format.ssn
 
 		static SSN3SPACEDASHSPACESSN2SPACEDASHSPACESSN4()
 		{
-			// Set before registration; the bnt value may itself contain text that formatHelper
+			// Set before registration; the SPACE_DASH_SPACE value may itself contain text that formatHelper
 			// maps to spaces.
-			DELIMITER = new DelimiterBlock(Delimiter.bnt.getValue());
+			DELIMITER = new DelimiterBlock(Delimiter.SPACE_DASH_SPACE.getValue());
 			FormatterFactory.addFormatter(ClassLiteral<SSN3SPACEDASHSPACESSN2SPACEDASHSPACESSN4>.Value.getSimpleName(), new SSN3SPACEDASHSPACESSN2SPACEDASHSPACESSN4());
 		}
 

@@ -40,8 +40,8 @@ namespace com.intuit.cg.fs.fps.format.zipcode
 				text = string.Concat(text, new StringBuilder().append(delimiter).append(blocks[1].getContent()).toString());
 			}
 			string value = text;
-			string spaceDelimiter = Delimiter.bnq.getValue();
-			// As with SSNs, the bnq delimiter's value becomes a plain space.
+			string spaceDelimiter = Delimiter.SPACE.getValue();
+			// As with SSNs, the SPACE delimiter's value becomes a plain space.
 			return value.Replace(spaceDelimiter, " ");
 		}
 

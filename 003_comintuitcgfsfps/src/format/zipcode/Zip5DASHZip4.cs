@@ -14,7 +14,7 @@ namespace com.intuit.cg.fs.fps.format.zipcode
 		static Zip5DASHZip4()
 		{
 			// Set before registration so format never reads a null delimiter.
-			DELIMITER = new DelimiterBlock(Delimiter.bng.getValue());
+			DELIMITER = new DelimiterBlock(Delimiter.DASH.getValue());
 			FormatterFactory.addFormatter(new Zip5DASHZip4());
 		}
 

@@ -37,6 +37,9 @@ namespace com.intuit.cg.fs.fps.ml.common {
         /// </summary>
         [Signature("<B::Lcom/intuit/cg/fs/fps/ml/common/Content;P:Lcom/intuit/cg/fs/fps/ml/common/CompositeContent<TB;>;>Lcom/intuit/cg/fs/fps/ml/common/DefaultContent$Builder<TP;>;")]
         public abstract class Builder : DefaultContent.Builder {
+            public new virtual CompositeContent access() {
+                return (CompositeContent) base.access();
+            }
 
             [MethodImpl(MethodImplOptions.NoInlining), Signature("(TB;)Lcom/intuit/cg/fs/fps/ml/common/CompositeContent$Builder<TB;TP;>;"), LineNumberTable(new byte[] { 159, 191, 131, 159, 7 })]
             public virtual Builder add(Content child) {

@@ -18,7 +18,7 @@ namespace com.intuit.cg.fs.fps.ml.common
         // emptyList always gives back this one instance and never allocates.
         [global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Private | global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Final)]
         [global::IKVM.Attributes.Signature("Lcom/intuit/cg/fs/fps/ml/common/Container<Ljava/lang/Object;>;")]
-        private static global::com.intuit.cg.fs.fps.ml.common.Container EMPTY;
+        private static global::com.intuit.cg.fs.fps.util.Container EMPTY;
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.Signature("()Ljava/util/stream/Stream<TB;>;")]
@@ -98,11 +98,11 @@ namespace com.intuit.cg.fs.fps.ml.common
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Public | global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Final)]
         [global::IKVM.Attributes.Signature("<T:Ljava/lang/Object;>()Lcom/intuit/cg/fs/fps/ml/common/Container<TT;>;")]
-        public static global::com.intuit.cg.fs.fps.ml.common.Container emptyList()
+        public static global::com.intuit.cg.fs.fps.util.Container emptyList()
         {
             // No null check is needed here; the static constructor has run before this static
             // method can be reached.
-            global::com.intuit.cg.fs.fps.ml.common.Container empty;
+            global::com.intuit.cg.fs.fps.util.Container empty;
             empty = global::com.intuit.cg.fs.fps.ml.common.Container.EMPTY;
             return empty;
         }
@@ -141,7 +141,7 @@ namespace com.intuit.cg.fs.fps.ml.common
         [global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Public | global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Final)]
         [global::IKVM.Attributes.Signature("<T:Ljava/lang/Object;>(TT;)Lcom/intuit/cg/fs/fps/ml/common/Container<TT;>;")]
         [global::IKVM.Attributes.LineNumberTable(54)]
-        public static global::com.intuit.cg.fs.fps.ml.common.Container singletonList(object element)
+        public static global::com.intuit.cg.fs.fps.util.Container singletonList(object element)
         {
             // Each call builds a new single-item list; unlike the empty list, no instance is
             // shared.
@@ -328,7 +328,7 @@ namespace com.intuit.cg.fs.fps.ml.common
         [global::IKVM.Attributes.Implements(new string[] {
             "java.util.Iterator"
         })]
-        internal class Empty : global::com.intuit.cg.fs.fps.ml.common.Container, global::java.util.Iterator
+        internal class Empty : global::com.intuit.cg.fs.fps.util.Container, global::java.util.Iterator
         {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining | global::System.Runtime.CompilerServices.MethodImplOptions.NoOptimization)]
             [global::System.Runtime.CompilerServices.SpecialName]
@@ -397,7 +397,7 @@ namespace com.intuit.cg.fs.fps.ml.common
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [global::IKVM.Attributes.Signature("(TB;)Lcom/intuit/cg/fs/fps/ml/common/Container<TB;>;")]
             [global::IKVM.Attributes.LineNumberTable(248)]
-            public override global::com.intuit.cg.fs.fps.ml.common.Container add(object element)
+            public override global::com.intuit.cg.fs.fps.util.Container add(object element)
             {
                 // Adding to the empty container never changes it; the result is a new single-item
                 // list.
@@ -407,7 +407,7 @@ namespace com.intuit.cg.fs.fps.ml.common
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [global::IKVM.Attributes.Signature("(TB;)Lcom/intuit/cg/fs/fps/ml/common/Container<TB;>;")]
             [global::IKVM.Attributes.LineNumberTable(254)]
-            public override global::com.intuit.cg.fs.fps.ml.common.Container replace(object element)
+            public override global::com.intuit.cg.fs.fps.util.Container replace(object element)
             {
                 // With nothing present to replace, replacing acts the same as adding.
                 return global::com.intuit.cg.fs.fps.ml.common.Container.singletonList(element);
@@ -415,7 +415,7 @@ namespace com.intuit.cg.fs.fps.ml.common
 
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [global::IKVM.Attributes.Signature("(TB;)Lcom/intuit/cg/fs/fps/ml/common/Container<TB;>;")]
-            public override global::com.intuit.cg.fs.fps.ml.common.Container remove(object element)
+            public override global::com.intuit.cg.fs.fps.util.Container remove(object element)
             {
                 return this;
             }
@@ -425,7 +425,7 @@ namespace com.intuit.cg.fs.fps.ml.common
             [global::IKVM.Attributes.LineNumberTable(new byte[] {
                 160, 152, 141, 206
             })]
-            public override global::com.intuit.cg.fs.fps.ml.common.Container addAll(global::java.lang.Iterable items)
+            public override global::com.intuit.cg.fs.fps.util.Container addAll(global::java.lang.Iterable items)
             {
                 // Asks for a fresh iterator only to test for a first item. When the iterable has
                 // no items, the shared empty instance is returned instead of a new list.
@@ -440,7 +440,7 @@ namespace com.intuit.cg.fs.fps.ml.common
 
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [global::IKVM.Attributes.Signature("(Ljava/util/Comparator<TB;>;)Lcom/intuit/cg/fs/fps/ml/common/Container<TB;>;")]
-            public override global::com.intuit.cg.fs.fps.ml.common.Container sort(global::java.util.Comparator comparator)
+            public override global::com.intuit.cg.fs.fps.util.Container sort(global::java.util.Comparator comparator)
             {
                 return this;
             }
@@ -454,7 +454,7 @@ namespace com.intuit.cg.fs.fps.ml.common
 
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [global::IKVM.Attributes.Signature("()Lcom/intuit/cg/fs/fps/ml/common/Container<TB;>;")]
-            public override global::com.intuit.cg.fs.fps.ml.common.Container immutable()
+            public override global::com.intuit.cg.fs.fps.util.Container immutable()
             {
                 return this;
             }
@@ -506,7 +506,7 @@ namespace com.intuit.cg.fs.fps.ml.common
         // Holds exactly one element. Any operation that would leave two or more elements hands
         // back a mutable list, and removing the element hands back the shared empty list.
         [global::IKVM.Attributes.Signature("<B:Ljava/lang/Object;>Lcom/intuit/cg/fs/fps/ml/common/Container<TB;>;")]
-        internal class Singleton : global::com.intuit.cg.fs.fps.ml.common.Container
+        internal class Singleton : global::com.intuit.cg.fs.fps.util.Container
         {
             [global::IKVM.Attributes.Signature("Ljava/util/List<TB;>;")]
             private global::java.util.List singleton;
@@ -532,7 +532,7 @@ namespace com.intuit.cg.fs.fps.ml.common
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [global::IKVM.Attributes.Signature("(TB;)Lcom/intuit/cg/fs/fps/ml/common/Container<TB;>;")]
             [global::IKVM.Attributes.LineNumberTable(370)]
-            public override global::com.intuit.cg.fs.fps.ml.common.Container add(object element)
+            public override global::com.intuit.cg.fs.fps.util.Container add(object element)
             {
                 // Called before MutableListContainer is constructed from the single element.
                 global::com.intuit.cg.fs.fps.ml.common.MutableListContainer.ss();
@@ -598,7 +598,7 @@ namespace com.intuit.cg.fs.fps.ml.common
             [global::IKVM.Attributes.LineNumberTable(new byte[] {
                 161, 6, 142, 201
             })]
-            public override global::com.intuit.cg.fs.fps.ml.common.Container replace(object element)
+            public override global::com.intuit.cg.fs.fps.util.Container replace(object element)
             {
                 // Uses equals, so an equal element replaces the stored one and the size stays 1.
                 // Any other element is appended, giving two items.
@@ -615,7 +615,7 @@ namespace com.intuit.cg.fs.fps.ml.common
             [global::IKVM.Attributes.LineNumberTable(new byte[] {
                 161, 19, 142, 200
             })]
-            public override global::com.intuit.cg.fs.fps.ml.common.Container remove(object element)
+            public override global::com.intuit.cg.fs.fps.util.Container remove(object element)
             {
                 // Uses equals, so removing an equal element leaves nothing and the shared empty
                 // list is returned.
@@ -632,7 +632,7 @@ namespace com.intuit.cg.fs.fps.ml.common
             [global::IKVM.Attributes.LineNumberTable(new byte[] {
                 161, 32, 141, 217
             })]
-            public override global::com.intuit.cg.fs.fps.ml.common.Container addAll(global::java.lang.Iterable items)
+            public override global::com.intuit.cg.fs.fps.util.Container addAll(global::java.lang.Iterable items)
             {
                 // When the iterable has no items, the receiver comes back unchanged and no list is
                 // allocated.
@@ -649,7 +649,7 @@ namespace com.intuit.cg.fs.fps.ml.common
 
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [global::IKVM.Attributes.Signature("(Ljava/util/Comparator<TB;>;)Lcom/intuit/cg/fs/fps/ml/common/Container<TB;>;")]
-            public override global::com.intuit.cg.fs.fps.ml.common.Container sort(global::java.util.Comparator comparator)
+            public override global::com.intuit.cg.fs.fps.util.Container sort(global::java.util.Comparator comparator)
             {
                 return this;
             }
@@ -663,7 +663,7 @@ namespace com.intuit.cg.fs.fps.ml.common
 
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [global::IKVM.Attributes.Signature("()Lcom/intuit/cg/fs/fps/ml/common/Container<TB;>;")]
-            public override global::com.intuit.cg.fs.fps.ml.common.Container immutable()
+            public override global::com.intuit.cg.fs.fps.util.Container immutable()
             {
                 return this;
             }
@@ -691,19 +691,19 @@ namespace com.intuit.cg.fs.fps.ml.common
         /// methods below send calls made through Container to them.
         /// </summary>
         [global::IKVM.Attributes.Signature("()Lcom/intuit/cg/fs/fps/ml/common/MapContainer<TB;>;")]
-        public abstract global::com.intuit.cg.fs.fps.ml.common.MapContainer immutable();
+        public abstract override global::com.intuit.cg.fs.fps.ml.common.MapContainer immutable();
 
         [global::IKVM.Attributes.Signature("(TB;)Lcom/intuit/cg/fs/fps/ml/common/MapContainer<TB;>;")]
-        public abstract global::com.intuit.cg.fs.fps.ml.common.MapContainer remove(object obj);
+        public abstract override global::com.intuit.cg.fs.fps.ml.common.MapContainer remove(object obj);
 
         [global::IKVM.Attributes.Signature("(TB;)Lcom/intuit/cg/fs/fps/ml/common/MapContainer<TB;>;")]
-        public abstract global::com.intuit.cg.fs.fps.ml.common.MapContainer replace(object obj);
+        public abstract override global::com.intuit.cg.fs.fps.ml.common.MapContainer replace(object obj);
 
         [global::IKVM.Attributes.Signature("(TB;)Lcom/intuit/cg/fs/fps/ml/common/MapContainer<TB;>;")]
-        public abstract global::com.intuit.cg.fs.fps.ml.common.MapContainer add(object obj);
+        public abstract override global::com.intuit.cg.fs.fps.ml.common.MapContainer add(object obj);
 
         [global::IKVM.Attributes.Signature("(Ljava/lang/Iterable<+TB;>;)Lcom/intuit/cg/fs/fps/ml/common/MapContainer<TB;>;")]
-        public abstract global::com.intuit.cg.fs.fps.ml.common.MapContainer addAll(global::java.lang.Iterable i);
+        public abstract override global::com.intuit.cg.fs.fps.ml.common.MapContainer addAll(global::java.lang.Iterable i);
 
         /// <summary>
         /// Lookup by key. Items in a map container are reached this way, because get by index
@@ -724,7 +724,7 @@ namespace com.intuit.cg.fs.fps.ml.common
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.Signature("(Ljava/util/Comparator<TB;>;)Lcom/intuit/cg/fs/fps/ml/common/MapContainer<TB;>;")]
         [global::IKVM.Attributes.LineNumberTable(54)]
-        public virtual global::com.intuit.cg.fs.fps.ml.common.MapContainer sort(global::java.util.Comparator comparator)
+        public override global::com.intuit.cg.fs.fps.ml.common.MapContainer sort(global::java.util.Comparator comparator)
         {
             string message = "Sort on map container, not supported.";
             global::java.lang.Throwable.__n350b49d78442d68bfb57f494();

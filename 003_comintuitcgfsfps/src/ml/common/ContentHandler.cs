@@ -48,5 +48,21 @@ namespace com.intuit.cg.fs.fps.ml.common
 		/// Called last, after all content and child elements have been added.
 		/// </summary>
 		com.intuit.cg.fs.fps.ml.common.Content build();
+
+		/// <summary>
+		/// Body of the default setIncludeDocument: a handler that reads no include documents
+		/// ignores the file.
+		/// </summary>
+		public static void ins(com.intuit.cg.fs.fps.ml.common.ContentHandler self, java.io.File document)
+		{
+		}
+
+		/// <summary>
+		/// Body of the default mode: the handler goes on as it is.
+		/// </summary>
+		public static com.intuit.cg.fs.fps.ml.common.ContentHandler iod(com.intuit.cg.fs.fps.ml.common.ContentHandler self, com.intuit.cg.fs.fps.ml.common.ContentBuilder source)
+		{
+			return self;
+		}
 	}
 }

@@ -9,6 +9,8 @@ namespace com.intuit.cg.fs.fps.ml.common {
         
         [global::IKVM.Attributes.SignatureAttribute("<B:Ljava/lang/Object;>Lcom/intuit/cg/fs/fps/ml/common/MapContainer<TB;>;")]
         internal partial class Basic : global::com.intuit.cg.fs.fps.ml.common.MapContainer {
+            internal global::java.util.Map elements;
+            internal global::com.intuit.cg.fs.fps.ml.common.Container.Mode mode;
 
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public static void ensureInitialized(){
@@ -24,7 +26,7 @@ namespace com.intuit.cg.fs.fps.ml.common {
                 java.util.Map output = new java.util.LinkedHashMap(elements);
                 // Only the _IM mode wraps the copy read-only; a _RW container keeps the plain copy
                 // so add, remove and addAll can change it in place.
-                if (mode == com.intuit.cg.fs.fps.ml.common.Container.Mode.@_IM) {
+                if (mode == com.intuit.cg.fs.fps.ml.common.Container.Mode.IMMUTABLE) {
                     output = java.util.Collections.unmodifiableMap(output);
                 }
                 this.elements = output;
@@ -33,11 +35,11 @@ namespace com.intuit.cg.fs.fps.ml.common {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [global::IKVM.Attributes.SignatureAttribute("(TB;)Lcom/intuit/cg/fs/fps/ml/common/MapContainer<TB;>;")]
             public override global::com.intuit.cg.fs.fps.ml.common.MapContainer add(object o){
-                if (mode == com.intuit.cg.fs.fps.ml.common.Container.Mode.@_IM) {
+                if (mode == com.intuit.cg.fs.fps.ml.common.Container.Mode.IMMUTABLE) {
                     // An _IM container is never changed. The change goes to a fresh _RW copy and
                     // that copy is returned, so the result is mutable and the original keeps its
                     // elements.
-                    return new com.intuit.cg.fs.fps.ml.common.MapContainer.Basic(com.intuit.cg.fs.fps.ml.common.Container.Mode.@_RW, elements).add(o);
+                    return new com.intuit.cg.fs.fps.ml.common.MapContainer.Basic(com.intuit.cg.fs.fps.ml.common.Container.Mode.MUTABLE, elements).add(o);
                 }
                 // Items are keyed by their text form, so two different objects with equal ToString
                 // count as one. Putting an existing key swaps in the new value but keeps the old
@@ -49,8 +51,8 @@ namespace com.intuit.cg.fs.fps.ml.common {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [global::IKVM.Attributes.SignatureAttribute("(TB;)Lcom/intuit/cg/fs/fps/ml/common/MapContainer<TB;>;")]
             public override global::com.intuit.cg.fs.fps.ml.common.MapContainer remove(object o){
-                if (mode == com.intuit.cg.fs.fps.ml.common.Container.Mode.@_IM) {
-                    return new com.intuit.cg.fs.fps.ml.common.MapContainer.Basic(com.intuit.cg.fs.fps.ml.common.Container.Mode.@_RW, elements).remove(o);
+                if (mode == com.intuit.cg.fs.fps.ml.common.Container.Mode.IMMUTABLE) {
+                    return new com.intuit.cg.fs.fps.ml.common.MapContainer.Basic(com.intuit.cg.fs.fps.ml.common.Container.Mode.MUTABLE, elements).remove(o);
                 }
                 // Removal matches on text form only; an item whose text is not present leaves the
                 // map as it was.
@@ -61,10 +63,10 @@ namespace com.intuit.cg.fs.fps.ml.common {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [global::IKVM.Attributes.SignatureAttribute("(Ljava/lang/Iterable<+TB;>;)Lcom/intuit/cg/fs/fps/ml/common/MapContainer<TB;>;")]
             public override global::com.intuit.cg.fs.fps.ml.common.MapContainer addAll(global::java.lang.Iterable iterable){
-                if (mode == com.intuit.cg.fs.fps.ml.common.Container.Mode.@_IM) {
+                if (mode == com.intuit.cg.fs.fps.ml.common.Container.Mode.IMMUTABLE) {
                     // Same copy-then-change rule as add: the _IM original is left as it was and a
                     // _RW copy is returned.
-                    return new com.intuit.cg.fs.fps.ml.common.MapContainer.Basic(com.intuit.cg.fs.fps.ml.common.Container.Mode.@_RW, elements).addAll(iterable);
+                    return new com.intuit.cg.fs.fps.ml.common.MapContainer.Basic(com.intuit.cg.fs.fps.ml.common.Container.Mode.MUTABLE, elements).addAll(iterable);
                 }
                 global::java.util.Iterator i = iterable.iterator();
                 while (i.hasNext()) {
@@ -80,12 +82,12 @@ namespace com.intuit.cg.fs.fps.ml.common {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [global::IKVM.Attributes.SignatureAttribute("()Lcom/intuit/cg/fs/fps/ml/common/MapContainer<TB;>;")]
             public override global::com.intuit.cg.fs.fps.ml.common.MapContainer immutable(){
-                if (mode == com.intuit.cg.fs.fps.ml.common.Container.Mode.@_IM) {
+                if (mode == com.intuit.cg.fs.fps.ml.common.Container.Mode.IMMUTABLE) {
                     return this;
                 }
                 // The _IM result is built from a copy of the map, so later changes to this _RW
                 // container do not show up in it.
-                return new com.intuit.cg.fs.fps.ml.common.MapContainer.Basic(com.intuit.cg.fs.fps.ml.common.Container.Mode.@_IM, elements);
+                return new com.intuit.cg.fs.fps.ml.common.MapContainer.Basic(com.intuit.cg.fs.fps.ml.common.Container.Mode.IMMUTABLE, elements);
             }
 
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -96,7 +98,7 @@ namespace com.intuit.cg.fs.fps.ml.common {
                 // branch always works on a _RW copy, even when this container is _RW, so this
                 // container itself is left unchanged.
                 if (elements.containsKey(o.ToString())) {
-                    return new com.intuit.cg.fs.fps.ml.common.MapContainer.Basic(com.intuit.cg.fs.fps.ml.common.Container.Mode.@_RW, elements).remove(o).add(o);
+                    return new com.intuit.cg.fs.fps.ml.common.MapContainer.Basic(com.intuit.cg.fs.fps.ml.common.Container.Mode.MUTABLE, elements).remove(o).add(o);
                 }
                 // If the text is absent, replace is the same as add: a _RW container is changed in
                 // place and returned, and an _IM one yields a _RW copy.
@@ -105,7 +107,7 @@ namespace com.intuit.cg.fs.fps.ml.common {
             
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal Basic(){
-                this.mode = com.intuit.cg.fs.fps.ml.common.Container.Mode.@_RW;
+                this.mode = com.intuit.cg.fs.fps.ml.common.Container.Mode.MUTABLE;
                 // Starts as an empty _RW map with a small initial capacity of 2.
                 this.elements = (global::java.util.Map) new java.util.LinkedHashMap(2);
             }
@@ -123,7 +125,7 @@ namespace com.intuit.cg.fs.fps.ml.common {
                     object e = i.next();
                     output.put(e.ToString(), e);
                 }
-                if (mode == com.intuit.cg.fs.fps.ml.common.Container.Mode.@_IM) {
+                if (mode == com.intuit.cg.fs.fps.ml.common.Container.Mode.IMMUTABLE) {
                     output = java.util.Collections.unmodifiableMap(output);
                 }
                 this.elements = output;
@@ -173,8 +175,8 @@ namespace com.intuit.cg.fs.fps.ml.common {
 
             [global::IKVM.Attributes.HideFromJavaAttribute]
             static Basic() {
-                // The static constructor calls rw() before any Basic is used.
-                global::com.intuit.cg.fs.fps.ml.common.MapContainer.rw();
+                // The static constructor runs MapContainer's static setup before any Basic is used.
+                global::com.intuit.cg.fs.fps.ml.common.MapContainer.TriggerStaticInit();
             }
 
         }
@@ -191,7 +193,7 @@ namespace com.intuit.cg.fs.fps.ml.common {
             // This constructor only forwards to the private no-argument one.
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Synthetic)]
-            internal Empty(global::com.intuit.cg.fs.fps.ml.common.MapContainer.u access) : this(){
+            internal Empty(global::com.intuit.cg.fs.fps.ml.common.MapContainer.AccessMarker access) : this(){
             }
             
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -299,7 +301,7 @@ namespace com.intuit.cg.fs.fps.ml.common {
             public override global::com.intuit.cg.fs.fps.ml.common.Container.Mode getMode() {
                 // The empty form reports _IM, matching the fact that every change returns a
                 // different container.
-                return com.intuit.cg.fs.fps.ml.common.Container.Mode.@_IM;
+                return com.intuit.cg.fs.fps.ml.common.Container.Mode.IMMUTABLE;
             }
 
             public virtual bool hasNext() {
@@ -328,13 +330,14 @@ namespace com.intuit.cg.fs.fps.ml.common {
 
             [global::IKVM.Attributes.HideFromJavaAttribute]
             static Empty() {
-                global::com.intuit.cg.fs.fps.ml.common.MapContainer.rw();
+                global::com.intuit.cg.fs.fps.ml.common.MapContainer.TriggerStaticInit();
             }
 
         }
 
         [global::IKVM.Attributes.SignatureAttribute("<B:Ljava/lang/Object;>Lcom/intuit/cg/fs/fps/ml/common/MapContainer<TB;>;")]
         internal partial class Singleton : global::com.intuit.cg.fs.fps.ml.common.MapContainer {
+            internal global::java.util.Map singleton;
 
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public static void ensureInitialized(){
@@ -357,7 +360,7 @@ namespace com.intuit.cg.fs.fps.ml.common {
                 // Copies the single entry, re-adds the same item through addAll(this), which
                 // changes nothing, and then adds o. If o prints like the held item, the result
                 // still has one entry with o as its value. The result is a _RW Basic.
-                return (global::com.intuit.cg.fs.fps.ml.common.MapContainer) new com.intuit.cg.fs.fps.ml.common.MapContainer.Basic(com.intuit.cg.fs.fps.ml.common.Container.Mode.@_RW, singleton).addAll(this).add(o);
+                return (global::com.intuit.cg.fs.fps.ml.common.MapContainer) new com.intuit.cg.fs.fps.ml.common.MapContainer.Basic(com.intuit.cg.fs.fps.ml.common.Container.Mode.MUTABLE, singleton).addAll(this).add(o);
             }
 
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -407,7 +410,7 @@ namespace com.intuit.cg.fs.fps.ml.common {
                     com.intuit.cg.fs.fps.ml.common.MapContainer.Basic.ensureInitialized();
                     // Items whose text equals the held item's text overwrite its value but keep it
                     // in first place.
-                    return (global::com.intuit.cg.fs.fps.ml.common.MapContainer) new com.intuit.cg.fs.fps.ml.common.MapContainer.Basic(com.intuit.cg.fs.fps.ml.common.Container.Mode.@_RW, singleton).addAll(iterable);
+                    return (global::com.intuit.cg.fs.fps.ml.common.MapContainer) new com.intuit.cg.fs.fps.ml.common.MapContainer.Basic(com.intuit.cg.fs.fps.ml.common.Container.Mode.MUTABLE, singleton).addAll(iterable);
                 }
                 return this;
             }
@@ -461,12 +464,12 @@ namespace com.intuit.cg.fs.fps.ml.common {
 
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public override global::com.intuit.cg.fs.fps.ml.common.Container.Mode getMode() {
-                return com.intuit.cg.fs.fps.ml.common.Container.Mode.@_IM;
+                return com.intuit.cg.fs.fps.ml.common.Container.Mode.IMMUTABLE;
             }
 
             [global::IKVM.Attributes.HideFromJavaAttribute]
             static Singleton() {
-                global::com.intuit.cg.fs.fps.ml.common.MapContainer.rw();
+                global::com.intuit.cg.fs.fps.ml.common.MapContainer.TriggerStaticInit();
             }
 
         }

@@ -9,10 +9,17 @@ namespace com.intuit.cg.fs.fps.ml.common {
     /// same instance.
     /// </summary>
     [Signature("<B:Ljava/lang/Object;>Lcom/intuit/cg/fs/fps/ml/common/Container<TB;>;")]
-    public sealed class MutableListContainer : Container {
+    public sealed class MutableListContainer : com.intuit.cg.fs.fps.util.Container {
 
         [Modifiers(Modifiers.Private | Modifiers.Final), Signature("Ljava/util/List<TB;>;")]
         private java.util.List elements;
+
+        /// <summary>
+        /// Makes sure the class is initialised before a container is made from a single element;
+        /// it has no static state of its own to set up.
+        /// </summary>
+        internal static void ss() {
+        }
 
         [MethodImpl(MethodImplOptions.NoInlining), LineNumberTable(new byte[] { 159, 167, 104, 108 })]
         public MutableListContainer() {
@@ -21,7 +28,7 @@ namespace com.intuit.cg.fs.fps.ml.common {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining), Signature("(Ljava/lang/Iterable<+TB;>;)Lcom/intuit/cg/fs/fps/ml/common/Container<TB;>;"), LineNumberTable(new byte[] { 52, 150, 109, 98 })]
-        public override Container addAll(java.lang.Iterable collection) {
+        public override com.intuit.cg.fs.fps.util.Container addAll(java.lang.Iterable collection) {
             java.util.Iterator el = collection.iterator();
             while (el.hasNext()) {
                 Object element = (Object) el.next();
@@ -37,7 +44,7 @@ namespace com.intuit.cg.fs.fps.ml.common {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining), Signature("(TB;)Lcom/intuit/cg/fs/fps/ml/common/Container<TB;>;"), LineNumberTable(new byte[] { 23, 109 })]
-        public override Container add(Object element) {
+        public override com.intuit.cg.fs.fps.util.Container add(Object element) {
             elements.add(element);
             return this;
         }
@@ -72,7 +79,7 @@ namespace com.intuit.cg.fs.fps.ml.common {
         }
         
         [MethodImpl(MethodImplOptions.NoInlining), Signature("(TB;)Lcom/intuit/cg/fs/fps/ml/common/Container<TB;>;"), LineNumberTable(new byte[] { 30, 109, 132, 207, 142 })]
-        public override Container replace(Object element) {
+        public override com.intuit.cg.fs.fps.util.Container replace(Object element) {
             // Matches by equals; the first equal element is overwritten in place, otherwise the
             // element is appended at the end.
             int index = elements.indexOf(element);
@@ -85,7 +92,7 @@ namespace com.intuit.cg.fs.fps.ml.common {
         }
         
         [MethodImpl(MethodImplOptions.NoInlining), Signature("(TB;)Lcom/intuit/cg/fs/fps/ml/common/Container<TB;>;"), LineNumberTable(new byte[] { 45, 109 })]
-        public override Container remove(Object element) {
+        public override com.intuit.cg.fs.fps.util.Container remove(Object element) {
             // Removes only the first equal element; removing an absent element leaves the list
             // unchanged.
             elements.remove(element);
@@ -93,7 +100,7 @@ namespace com.intuit.cg.fs.fps.ml.common {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining), Signature("(Ljava/util/Comparator<TB;>;)Lcom/intuit/cg/fs/fps/ml/common/Container<TB;>;"), LineNumberTable(new byte[] { 62, 108 })]
-        public override Container sort(java.util.Comparator comparator) {
+        public override com.intuit.cg.fs.fps.util.Container sort(java.util.Comparator comparator) {
             // Sorts in place; a null comparator uses the elements' natural ordering.
             java.util.Collections.sort(elements, comparator);
             return this;
@@ -105,10 +112,10 @@ namespace com.intuit.cg.fs.fps.ml.common {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining), Signature("()Lcom/intuit/cg/fs/fps/ml/common/Container<TB;>;"), LineNumberTable(125)]
-        public override Container immutable() {
+        public override com.intuit.cg.fs.fps.util.Container immutable() {
             // Hands the backing list to ListContainer without copying here, so whether the result
             // stays independent of later changes through this container depends on ListContainer.
-            return new ListContainer(elements);
+            return new com.intuit.cg.fs.fps.util.ListContainer(elements);
         }
 
     }

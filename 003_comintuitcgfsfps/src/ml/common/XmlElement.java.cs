@@ -7,30 +7,281 @@ using ikvm.@internal;
 
 using com.intuit.cg.fs.fps.ml.xml;
 
-namespace com.intuit.cg.fs.fps.ml.common
+namespace com.intuit.cg.fs.fps.ml.xml
 {
+	using com.intuit.cg.fs.fps.ml.common;
+
+	/// <summary>
+	/// An element of an XML document held in memory: tag, namespaces, attributes, text and child
+	/// elements. It can be walked with a visitor, searched by path and written back as XML. The
+	/// default methods derive everything from getChildElements, getTextContent and
+	/// collectAttributes; the static methods hold their bodies under each name the implementers
+	/// call them by.
+	/// </summary>
 	[Implements(new string[]{"com.intuit.cg.fs.fps.ml.common.Content"})]
 	public interface XmlElement : Content
 	{
-		string getDefaultNamespace();
+		global::java.util.Optional getDefaultNamespace() { return __DefaultMethods.getDefaultNamespace(this); }
 
 		[Signature("()Lcom/intuit/cg/fs/fps/ml/common/Container<Lcom/intuit/cg/fs/fps/ml/common/Namespace;>;")]
-		Container getNamespaces();
+		global::com.intuit.cg.fs.fps.util.Container getNamespaces() { return __DefaultMethods.getNamespaces(this); }
 
-		Attribute getAttribute(string str);
+		Attribute getAttribute(com.intuit.cg.fs.fps.ml.xpath.Path p) { return __DefaultMethods.getAttribute(this, p); }
 
-		Attribute getAttribute(com.intuit.cg.fs.fps.ml.xpath.Path p);
-
-		string getTextContent();
+		global::java.util.Optional getTextContent() { return __DefaultMethods.getTextContent(this); }
 
 		[Signature("()Lcom/intuit/cg/fs/fps/ml/common/Container<Lcom/intuit/cg/fs/fps/ml/common/XmlElement;>;")]
-		Container getChildren();
+		Container getChildren() { return getChildElements(); }
 
-		bool accept(com.intuit.cg.fs.fps.ml.xml.XmlVisitor xmlVisitor);
+		bool accept(com.intuit.cg.fs.fps.ml.xml.XmlVisitor xmlVisitor) { return __DefaultMethods.accept(this, xmlVisitor); }
 
-		XmlElement getElement(com.intuit.cg.fs.fps.ml.xpath.Path p);
+		XmlElement getElement(com.intuit.cg.fs.fps.ml.xpath.Path p) { return __DefaultMethods.getElement(this, p); }
 
-		XmlElement getChildElement(string str);
+		global::java.util.Optional getChildElement(string str) { return __DefaultMethods.getChildElement(this, str); }
+
+		global::java.util.Optional getPrefixNamespace() { return __DefaultMethods.getPrefixNamespace(this); }
+
+		global::com.intuit.cg.fs.fps.util.Container getProcessingInstructions() { return __DefaultMethods.getProcessingInstructions(this); }
+
+		global::com.intuit.cg.fs.fps.util.Container getChildElements() { return __DefaultMethods.getChildElements(this); }
+
+		global::com.intuit.cg.fs.fps.util.Container getElements(com.intuit.cg.fs.fps.ml.xpath.Path p) { return __DefaultMethods.getElements(this, p); }
+
+		bool hasChildElements() { return __DefaultMethods.hasChildElements(this); }
+
+		global::java.util.Optional getBase() { return __DefaultMethods.getBase(this); }
+
+		void serialize(XmlStreamHandler handler) { __DefaultMethods.serialize(this, handler); }
+
+		void serializeTextContent(XmlStreamHandler handler) { __DefaultMethods.serializeTextContent(this, handler); }
+
+		void serializeChildren(XmlStreamHandler handler) { __DefaultMethods.serializeChildren(this, handler); }
+
+		string toXml() { return __DefaultMethods.toXml(this); }
+
+		void writeXml(global::java.io.OutputStream output, bool indent) { __DefaultMethods.writeXml(this, output, indent); }
+
+		XmlStreamHandler createWriteHandler(global::java.io.OutputStream output, bool indent) { return __DefaultMethods.createWriteHandler(this, output, indent); }
+
+		/// <summary>
+		/// A builder of an element with the tag.
+		/// </summary>
+		public static Builder builder(string tagName)
+		{
+			return Builder.create().tagName(tagName);
+		}
+
+		public static class __DefaultMethods
+		{
+			public static global::java.util.Optional getDefaultNamespace(XmlElement self) { return global::java.util.Optional.empty(); }
+
+			public static global::com.intuit.cg.fs.fps.util.Container getNamespaces(XmlElement self) { return global::com.intuit.cg.fs.fps.util.Containers.list(); }
+
+			public static global::java.util.Optional getPrefixNamespace(XmlElement self) { return global::java.util.Optional.empty(); }
+
+			public static global::com.intuit.cg.fs.fps.util.Container getProcessingInstructions(XmlElement self) { return global::com.intuit.cg.fs.fps.util.Containers.list(); }
+
+			public static global::java.util.Optional getTextContent(XmlElement self) { return global::java.util.Optional.empty(); }
+
+			public static global::com.intuit.cg.fs.fps.util.Container getChildElements(XmlElement self) { return global::com.intuit.cg.fs.fps.util.Containers.list(); }
+
+			public static bool hasChildElements(XmlElement self) { return !self.getChildElements().isEmpty(); }
+
+			public static bool hasChildContent(XmlElement self) { return self.hasChildElements() || self.getTextContent().isPresent(); }
+
+			public static global::java.util.Optional getBase(XmlElement self) { return global::java.util.Optional.empty(); }
+
+			/// <summary>
+			/// The first child element with the tag.
+			/// </summary>
+			public static global::java.util.Optional getChildElement(XmlElement self, string tagName)
+			{
+				global::java.util.Iterator children = self.getChildElements().iterator();
+				while (children.hasNext())
+				{
+					XmlElement child = (XmlElement)children.next();
+					if (global::java.lang.String.instancehelper_equals(tagName, (object)child.getTagName()))
+						return global::java.util.Optional.of(child);
+				}
+				return global::java.util.Optional.empty();
+			}
+
+			/// <summary>
+			/// The elements the path selects, step by step from this element.
+			/// </summary>
+			public static global::com.intuit.cg.fs.fps.util.Container getElements(XmlElement self, com.intuit.cg.fs.fps.ml.xpath.Path path)
+			{
+				path.checkElement();
+				return select(self, path);
+			}
+
+			public static XmlElement getElement(XmlElement self, com.intuit.cg.fs.fps.ml.xpath.Path path)
+			{
+				global::com.intuit.cg.fs.fps.util.Container found = getElements(self, path);
+				return found.isEmpty() ? null : (XmlElement)found.get(0);
+			}
+
+			/// <summary>
+			/// The attribute the path's last step names, on the first element the rest selects.
+			/// </summary>
+			public static Attribute getAttribute(XmlElement self, com.intuit.cg.fs.fps.ml.xpath.Path path)
+			{
+				path.checkAttribute();
+				int depth = path.getDepth();
+				global::com.intuit.cg.fs.fps.util.Container owners = depth > 1 ? select(self, path.getPathToDepth(depth - 1)) : global::com.intuit.cg.fs.fps.util.Containers.singletonList(self);
+				if (owners.isEmpty())
+					return null;
+				string name = path.getLastStep().getName();
+				if (name.StartsWith("@", global::System.StringComparison.Ordinal))
+					name = name.Substring(1);
+				global::java.util.Optional value = ((XmlElement)owners.get(0)).getSuppliedAttribute(name);
+				return value.isPresent() ? new Attribute(name, (string)value.get()) : null;
+			}
+
+			private static global::com.intuit.cg.fs.fps.util.Container select(XmlElement self, com.intuit.cg.fs.fps.ml.xpath.Path path)
+			{
+				global::com.intuit.cg.fs.fps.util.Container current = global::com.intuit.cg.fs.fps.util.Containers.singletonList(self);
+				global::java.util.Iterator steps = ((global::java.lang.Iterable)path).iterator();
+				while (steps.hasNext() && !current.isEmpty())
+				{
+					com.intuit.cg.fs.fps.ml.xpath.Step step = (com.intuit.cg.fs.fps.ml.xpath.Step)steps.next();
+					global::com.intuit.cg.fs.fps.util.Container next = global::com.intuit.cg.fs.fps.util.Containers.list();
+					global::java.util.Iterator elements = current.iterator();
+					while (elements.hasNext())
+						next = next.addAll((global::java.lang.Iterable)step.evaluate((XmlElement)elements.next()));
+					current = next;
+				}
+				return current;
+			}
+
+			/// <summary>
+			/// Visits this element and then its children, depth first, while the visitor wants
+			/// to go on.
+			/// </summary>
+			public static bool accept(XmlElement self, XmlVisitor visitor)
+			{
+				if (visitor.enterElement(self))
+				{
+					global::java.util.Iterator children = self.getChildElements().iterator();
+					while (children.hasNext())
+					{
+						if (!((XmlElement)children.next()).accept(visitor))
+							break;
+					}
+				}
+				return visitor.exitElement(self);
+			}
+
+			public static void serialize(XmlElement self, XmlStreamHandler handler)
+			{
+				handler.startElement(self);
+				self.serializeTextContent(handler);
+				self.serializeChildren(handler);
+				handler.endElement(self);
+			}
+
+			public static void serializeTextContent(XmlElement self, XmlStreamHandler handler)
+			{
+				global::java.util.Optional text = self.getTextContent();
+				if (text != null && text.isPresent())
+					handler.characters((string)text.get());
+			}
+
+			public static void serializeChildren(XmlElement self, XmlStreamHandler handler)
+			{
+				global::java.util.Iterator children = self.getChildElements().iterator();
+				while (children.hasNext())
+					((XmlElement)children.next()).serialize(handler);
+			}
+
+			public static string toXml(XmlElement self)
+			{
+				global::java.io.ByteArrayOutputStream output = new global::java.io.ByteArrayOutputStream();
+				self.writeXml(output, false);
+				return global::System.Text.Encoding.UTF8.GetString(output.toByteArray());
+			}
+
+			public static void writeXml(XmlElement self, global::java.io.OutputStream output, bool indent)
+			{
+				XmlStreamHandler handler = self.createWriteHandler(output, indent);
+				handler.startDocument();
+				self.serialize(handler);
+				handler.endDocument();
+			}
+
+			public static XmlStreamHandler createWriteHandler(XmlElement self, global::java.io.OutputStream output, bool indent)
+			{
+				return new XmlStreamHandler(output, indent);
+			}
+		}
+
+		// The default bodies under the names of the other decompilations.
+		public static global::java.util.Optional defaultGetDefaultNamespace(XmlElement self) { return __DefaultMethods.getDefaultNamespace(self); }
+		public static global::java.util.Optional getDefaultNamespaceDefault(XmlElement self) { return __DefaultMethods.getDefaultNamespace(self); }
+		public static global::java.util.Optional imt(XmlElement self) { return __DefaultMethods.getDefaultNamespace(self); }
+		public static string akf(XmlElement self) { return (string)__DefaultMethods.getDefaultNamespace(self).orElse(null); }
+		public static global::com.intuit.cg.fs.fps.util.Container defaultGetNamespaces(XmlElement self) { return __DefaultMethods.getNamespaces(self); }
+		public static global::com.intuit.cg.fs.fps.util.Container getNamespacesDefault(XmlElement self) { return __DefaultMethods.getNamespaces(self); }
+		public static global::com.intuit.cg.fs.fps.util.Container imu(XmlElement self) { return __DefaultMethods.getNamespaces(self); }
+		public static global::com.intuit.cg.fs.fps.util.Container akg(XmlElement self) { return __DefaultMethods.getNamespaces(self); }
+		public static global::java.util.Optional defaultGetPrefixNamespace(XmlElement self) { return __DefaultMethods.getPrefixNamespace(self); }
+		public static global::java.util.Optional getPrefixNamespaceDefault(XmlElement self) { return __DefaultMethods.getPrefixNamespace(self); }
+		public static global::java.util.Optional ims(XmlElement self) { return __DefaultMethods.getPrefixNamespace(self); }
+		public static global::com.intuit.cg.fs.fps.util.Container defaultGetProcessingInstructions(XmlElement self) { return __DefaultMethods.getProcessingInstructions(self); }
+		public static global::com.intuit.cg.fs.fps.util.Container getProcessingInstructionsDefault(XmlElement self) { return __DefaultMethods.getProcessingInstructions(self); }
+		public static global::com.intuit.cg.fs.fps.util.Container imi(XmlElement self) { return __DefaultMethods.getProcessingInstructions(self); }
+		public static global::com.intuit.cg.fs.fps.util.Container akb(XmlElement self) { return __DefaultMethods.getProcessingInstructions(self); }
+		public static ProcessingInstruction akh(XmlElement self, string target) { return null; }
+		public static global::java.util.Optional defaultGetTextContent(XmlElement self) { return __DefaultMethods.getTextContent(self); }
+		public static global::java.util.Optional getTextContentDefault(XmlElement self) { return __DefaultMethods.getTextContent(self); }
+		public static global::java.util.Optional iml(XmlElement self) { return __DefaultMethods.getTextContent(self); }
+		public static global::com.intuit.cg.fs.fps.util.Container defaultGetChildElements(XmlElement self) { return __DefaultMethods.getChildElements(self); }
+		public static global::com.intuit.cg.fs.fps.util.Container getChildElementsDefault(XmlElement self) { return __DefaultMethods.getChildElements(self); }
+		public static global::com.intuit.cg.fs.fps.util.Container img(XmlElement self) { return __DefaultMethods.getChildElements(self); }
+		public static global::com.intuit.cg.fs.fps.util.Container ake(XmlElement self) { return __DefaultMethods.getChildElements(self); }
+		public static bool defaultHasChildElements(XmlElement self) { return __DefaultMethods.hasChildElements(self); }
+		public static bool hasChildElementsDefault(XmlElement self) { return __DefaultMethods.hasChildElements(self); }
+		public static bool defaultHasChildContent(XmlElement self) { return __DefaultMethods.hasChildContent(self); }
+		public static bool aki(XmlElement self) { return __DefaultMethods.hasChildContent(self); }
+		public static global::java.util.Optional defaultGetBase(XmlElement self) { return __DefaultMethods.getBase(self); }
+		public static global::java.util.Optional getBaseDefault(XmlElement self) { return __DefaultMethods.getBase(self); }
+		public static global::java.util.Optional defaultGetChildElement(XmlElement self, string tagName) { return __DefaultMethods.getChildElement(self, tagName); }
+		public static global::java.util.Optional getChildElementDefault(XmlElement self, string tagName) { return __DefaultMethods.getChildElement(self, tagName); }
+		public static global::java.util.Optional imp(XmlElement self, string tagName) { return __DefaultMethods.getChildElement(self, tagName); }
+		public static XmlElement akd(XmlElement self, string tagName) { return (XmlElement)__DefaultMethods.getChildElement(self, tagName).orElse(null); }
+		public static XmlElement ajy(XmlElement self, com.intuit.cg.fs.fps.ml.xpath.Path path) { return __DefaultMethods.getElement(self, path); }
+		public static global::com.intuit.cg.fs.fps.util.Container ajz(XmlElement self, com.intuit.cg.fs.fps.ml.xpath.Path path) { return __DefaultMethods.getElements(self, path); }
+		public static Attribute akc(XmlElement self, com.intuit.cg.fs.fps.ml.xpath.Path path) { return __DefaultMethods.getAttribute(self, path); }
+		public static Attribute akc(XmlElement self, string name) { global::java.util.Optional value = self.getSuppliedAttribute(name); return value.isPresent() ? new Attribute(name, (string)value.get()) : null; }
+		public static bool accept(XmlElement self, XmlVisitor visitor) { return __DefaultMethods.accept(self, visitor); }
+		public static bool acceptDefault(XmlElement self, XmlVisitor visitor) { return __DefaultMethods.accept(self, visitor); }
+		public static bool defaultAccept(XmlElement self, XmlVisitor visitor) { return __DefaultMethods.accept(self, visitor); }
+		public static bool imh(XmlElement self, XmlVisitor visitor) { return __DefaultMethods.accept(self, visitor); }
+		public static bool akj(XmlElement self, XmlVisitor visitor) { return __DefaultMethods.accept(self, visitor); }
+		public static void serialize(XmlElement self, XmlStreamHandler handler) { __DefaultMethods.serialize(self, handler); }
+		public static void serializeDefault(XmlElement self, XmlStreamHandler handler) { __DefaultMethods.serialize(self, handler); }
+		public static void defaultSerialize(XmlElement self, XmlStreamHandler handler) { __DefaultMethods.serialize(self, handler); }
+		public static void imo(XmlElement self, XmlStreamHandler handler) { __DefaultMethods.serialize(self, handler); }
+		public static void serializeTextContent(XmlElement self, XmlStreamHandler handler) { __DefaultMethods.serializeTextContent(self, handler); }
+		public static void serializeTextContentDefault(XmlElement self, XmlStreamHandler handler) { __DefaultMethods.serializeTextContent(self, handler); }
+		public static void defaultSerializeTextContent(XmlElement self, XmlStreamHandler handler) { __DefaultMethods.serializeTextContent(self, handler); }
+		public static void imj(XmlElement self, XmlStreamHandler handler) { __DefaultMethods.serializeTextContent(self, handler); }
+		public static void serializeChildren(XmlElement self, XmlStreamHandler handler) { __DefaultMethods.serializeChildren(self, handler); }
+		public static void serializeChildrenDefault(XmlElement self, XmlStreamHandler handler) { __DefaultMethods.serializeChildren(self, handler); }
+		public static void defaultSerializeChildren(XmlElement self, XmlStreamHandler handler) { __DefaultMethods.serializeChildren(self, handler); }
+		public static void imk(XmlElement self, XmlStreamHandler handler) { __DefaultMethods.serializeChildren(self, handler); }
+		public static string toXml(XmlElement self) { return __DefaultMethods.toXml(self); }
+		public static string toXmlDefault(XmlElement self) { return __DefaultMethods.toXml(self); }
+		public static string defaultToXml(XmlElement self) { return __DefaultMethods.toXml(self); }
+		public static string imv(XmlElement self) { return __DefaultMethods.toXml(self); }
+		public static void writeXml(XmlElement self, global::java.io.OutputStream output, bool indent) { __DefaultMethods.writeXml(self, output, indent); }
+		public static void writeXmlDefault(XmlElement self, global::java.io.OutputStream output, bool indent) { __DefaultMethods.writeXml(self, output, indent); }
+		public static void defaultWriteXml(XmlElement self, global::java.io.OutputStream output, bool indent) { __DefaultMethods.writeXml(self, output, indent); }
+		public static void imm(XmlElement self, global::java.io.OutputStream output, bool indent) { __DefaultMethods.writeXml(self, output, indent); }
+		public static XmlStreamHandler createWriteHandler(XmlElement self, global::java.io.OutputStream output, bool indent) { return __DefaultMethods.createWriteHandler(self, output, indent); }
+		public static XmlStreamHandler createWriteHandlerDefault(XmlElement self, global::java.io.OutputStream output, bool indent) { return __DefaultMethods.createWriteHandler(self, output, indent); }
+		public static XmlStreamHandler defaultCreateWriteHandler(XmlElement self, global::java.io.OutputStream output, bool indent) { return __DefaultMethods.createWriteHandler(self, output, indent); }
+		public static XmlStreamHandler imn(XmlElement self, global::java.io.OutputStream output, bool indent) { return __DefaultMethods.createWriteHandler(self, output, indent); }
 
 		[SourceFile("XmlElement.java")]
 		[Implements(new string[]{"com.intuit.cg.fs.fps.ml.common.Content$Handler"})]
@@ -71,9 +322,9 @@ namespace com.intuit.cg.fs.fps.ml.common
 			{
 				// All three lists start as the shared empty container and are replaced, not
 				// mutated, by each add, so the returned container must always be reassigned.
-				namespaces = EmptyContainer.instance();
-				attributeList = EmptyContainer.instance();
-				children = EmptyContainer.instance();
+				namespaces = com.intuit.cg.fs.fps.util.Containers.list();
+				attributeList = com.intuit.cg.fs.fps.util.Containers.list();
+				children = com.intuit.cg.fs.fps.util.Containers.list();
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]

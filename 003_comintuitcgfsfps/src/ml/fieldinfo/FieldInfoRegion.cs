@@ -117,7 +117,7 @@ namespace com.intuit.cg.fs.fps.ml.fieldinfo
 		
 		private int page;
 		
-		private global::com.intuit.cg.fs.fps.api.Region region;
+		private global::com.intuit.cg.fs.fps.render.Region region;
 		
 		private float rotation;
 		
@@ -241,7 +241,7 @@ namespace com.intuit.cg.fs.fps.ml.fieldinfo
 		}
 		
 		[Modifiers(global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Synthetic)]
-		internal static global::com.intuit.cg.fs.fps.api.Region accessSetRegion(global::com.intuit.cg.fs.fps.ml.fieldinfo.FieldInfoRegion target, global::com.intuit.cg.fs.fps.api.Region value)
+		internal static global::com.intuit.cg.fs.fps.render.Region accessSetRegion(global::com.intuit.cg.fs.fps.ml.fieldinfo.FieldInfoRegion target, global::com.intuit.cg.fs.fps.render.Region value)
 		{
 			target.region = value;
 			return value;
@@ -253,7 +253,7 @@ namespace com.intuit.cg.fs.fps.ml.fieldinfo
 		{
 			// Without attributes or x/y/width/height calls, build() keeps this preset region and
 			// the line count stays 1, so isMultiLine() is false until lineCount is set above 1.
-			this.region = global::com.intuit.cg.fs.fps.api.Region.aqf;
+			this.region = global::com.intuit.cg.fs.fps.render.Region.DEFAULT;
 			this.lineCount = 1;
 		}
 		
@@ -288,7 +288,7 @@ namespace com.intuit.cg.fs.fps.ml.fieldinfo
 		}
 		
 		[Modifiers(global::IKVM.Attributes.Modifiers.Public | global::IKVM.Attributes.Modifiers.Final)]
-		public global::com.intuit.cg.fs.fps.api.Region getRegion()
+		public global::com.intuit.cg.fs.fps.render.Region getRegion()
 		{
 			return this.region;
 		}
@@ -458,7 +458,7 @@ namespace com.intuit.cg.fs.fps.ml.fieldinfo
 					// The four coordinates are combined only here, so all four must be set. If
 					// only x is set on a fresh builder, the width and height stay 0 rather than 72
 					// and 12.
-					global::com.intuit.cg.fs.fps.ml.fieldinfo.FieldInfoRegion.accessSetRegion((global::com.intuit.cg.fs.fps.ml.fieldinfo.FieldInfoRegion)(object)this.access(), global::com.intuit.cg.fs.fps.api.Region.create(this.xPosition, this.yPosition, this.regionWidth, this.regionHeight, (global::java.awt.geom.AffineTransform)null));
+					global::com.intuit.cg.fs.fps.ml.fieldinfo.FieldInfoRegion.accessSetRegion((global::com.intuit.cg.fs.fps.ml.fieldinfo.FieldInfoRegion)(object)this.access(), global::com.intuit.cg.fs.fps.render.Region.create(this.xPosition, this.yPosition, this.regionWidth, this.regionHeight, (global::java.awt.geom.AffineTransform)null));
 				}
 				return (global::com.intuit.cg.fs.fps.ml.fieldinfo.FieldInfoRegion)(object)base.build();
 			}

@@ -21,9 +21,9 @@ namespace com.intuit.cg.fs.fps.ml.form
 	/// while its children come from the composite base. Most XML and form-type members simply
 	/// forward to the shared static helpers on XmlElement, Content and FmlElement.
 	/// </summary>
-	public abstract class FmlBase : CompositeElement<FmlElement>, FmlElement
+	public abstract class FmlBase : CompositeElement, FmlElement
 	{
-		public class BaseBuilder<P> : CompositeBuilder<FmlElement, P> where P : FmlBase
+		public class BaseBuilder<P> : CompositeElement.CompositeBuilder where P : FmlBase
 		{
 			/// <summary>
 			/// The product's parent can only be set here, through the builder, so a node built
@@ -38,6 +38,11 @@ namespace com.intuit.cg.fs.fps.ml.form
 			protected internal BaseBuilder(P item) : base(item)
 			{
 			}
+
+			public new virtual P getProduct()
+			{
+				return (P)base.getProduct();
+			}
 		}
 
 		public const string ATTR_ID = "id";
@@ -49,6 +54,23 @@ namespace com.intuit.cg.fs.fps.ml.form
 		public virtual FmlElement getParent()
 		{
 			return parent;
+		}
+
+		/// <summary>
+		/// The child with the given full id, or null when there is none.
+		/// </summary>
+		public virtual FmlElement get(Item.FullId fullId)
+		{
+			java.util.Iterator iterator = getChildren().iterator();
+			while (iterator.hasNext())
+			{
+				FmlElement child = (FmlElement)iterator.next();
+				if (fullId != null && fullId.equals(child.getFullId()))
+				{
+					return child;
+				}
+			}
+			return null;
 		}
 
 		/// <summary>
@@ -74,7 +96,7 @@ namespace com.intuit.cg.fs.fps.ml.form
 		/// The attributes are rebuilt on every call by running collectAttributes on this node, so
 		/// subclasses that add attributes must override collectAttributes rather than this method.
 		/// </summary>
-		public override com.intuit.cg.fs.fps.util.Container<Attribute> getSuppliedAttributes()
+		public virtual Container getSuppliedAttributes()
 		{
 			return AttributeCollection.create(this).getAttributes();
 		}
@@ -83,7 +105,7 @@ namespace com.intuit.cg.fs.fps.ml.form
 		/// Children are converted on every call, so the returned container reflects the child list
 		/// as it is at the moment of the call.
 		/// </summary>
-		public override com.intuit.cg.fs.fps.util.Container<XmlElement> getChildElements()
+		public virtual Container getChildElements()
 		{
 			return FmlElement.convertToXmlElements(getChildren());
 		}
@@ -106,32 +128,32 @@ namespace com.intuit.cg.fs.fps.ml.form
 		{
 		}
 
-		public override java.util.Optional<string> getPrefixNamespace()
+		public override java.util.Optional getPrefixNamespace()
 		{
 			return XmlElement.getPrefixNamespace(this);
 		}
 
-		public override java.util.Optional<string> getDefaultNamespace()
+		public override java.util.Optional getDefaultNamespace()
 		{
 			return XmlElement.getDefaultNamespace(this);
 		}
 
-		public override com.intuit.cg.fs.fps.util.Container<string> getNamespaces()
+		public override Container getNamespaces()
 		{
 			return XmlElement.getNamespaces(this);
 		}
 
-		public override com.intuit.cg.fs.fps.util.Container<string> getProcessingInstructions()
+		public override Container getProcessingInstructions()
 		{
 			return XmlElement.getProcessingInstructions(this);
 		}
 
-		public override java.util.Optional<string> getTextContent()
+		public override java.util.Optional getTextContent()
 		{
 			return XmlElement.getTextContent(this);
 		}
 
-		public override java.util.Optional<string> getSuppliedAttribute(string name)
+		public override java.util.Optional getSuppliedAttribute(string name)
 		{
 			return Content.getSuppliedAttribute(this, name);
 		}
@@ -146,7 +168,7 @@ namespace com.intuit.cg.fs.fps.ml.form
 			return Content.isImmutable(this);
 		}
 
-		public override java.util.Optional<XmlElement> getChildElement(string id)
+		public virtual java.util.Optional getChildElement(string id)
 		{
 			return XmlElement.getChildElement(this, id);
 		}
@@ -181,7 +203,7 @@ namespace com.intuit.cg.fs.fps.ml.form
 			return XmlElement.createWriteHandler(this, outputStream, @internal);
 		}
 
-		public virtual java.util.stream.Stream<FmlElement> getChildFields()
+		public virtual java.util.stream.Stream getChildFields()
 		{
 			return FmlElement.getChildFields(this);
 		}
@@ -206,7 +228,7 @@ namespace com.intuit.cg.fs.fps.ml.form
 			return FmlElement.asField(this);
 		}
 
-		public virtual java.util.stream.Stream<FmlElement> getChildTables()
+		public virtual java.util.stream.Stream getChildTables()
 		{
 			return FmlElement.getChildTables(this);
 		}

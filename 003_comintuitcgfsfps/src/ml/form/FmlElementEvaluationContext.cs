@@ -1,7 +1,7 @@
 using System.Runtime.CompilerServices;
 using com.intuit.cg.fs.fps.ml.common;
 using com.intuit.cg.fs.fps.util;
-using com.intuit.cg.fs.fps.xpath.context;
+using com.intuit.cg.fs.fps.ml.xpath.context;
 using IKVM.Attributes;
 using IKVM.Runtime;
 using java.lang;
@@ -52,11 +52,11 @@ namespace com.intuit.cg.fs.fps.ml.form {
 					// table or form with it.
 					result = findChildElementsWithId(current, "field", step);
 					// Identity comparison: erf is the shared "no result" context.
-					if (result == EvaluationContext.erf) {
+					if (result == EvaluationContext.NULL) {
 						result = findChildTableElementsWithId(current, step);
 					}
 
-					if (result != EvaluationContext.erf) {
+					if (result != EvaluationContext.NULL) {
 						return result;
 					}
 
@@ -68,7 +68,7 @@ namespace com.intuit.cg.fs.fps.ml.form {
 					// Rows use the same field-then-table order as forms but never fall back to
 					// nested forms.
 					result = findChildElementsWithId(current, "field", step);
-					if (result == EvaluationContext.erf) {
+					if (result == EvaluationContext.NULL) {
 						result = findChildTableElementsWithId(current, step);
 					}
 				}
@@ -112,7 +112,7 @@ namespace com.intuit.cg.fs.fps.ml.form {
 			[LineNumberTable(new byte[] { 111, 110, 136, 162, 102, 159, 1, 114, 130 })]
 			private EvaluationContext findChildTableElementsWithId(FmlElement parent, string id) {
 				EvaluationContext potentialTables = findChildElementsWithId(parent, "table", id);
-				if (potentialTables == EvaluationContext.erf) {
+				if (potentialTables == EvaluationContext.NULL) {
 					return potentialTables;
 				}
 
@@ -198,7 +198,7 @@ namespace com.intuit.cg.fs.fps.ml.form {
 			public override EvaluationContext getAttribute(string attributeName) {
 				Optional attributeValue = current.getAttribute(attributeName);
 				if (!attributeValue.isPresent()) {
-					return EvaluationContext.erf;
+					return EvaluationContext.NULL;
 				}
 
 				// Runs the literal class's static setup before its constructor is used.
@@ -309,7 +309,7 @@ namespace com.intuit.cg.fs.fps.ml.form {
 					return rootRelativeContext;
 				}
 
-				return EvaluationContext.erf;
+				return EvaluationContext.NULL;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]

@@ -96,7 +96,7 @@ namespace com.intuit.cg.fs.fps.ml.form
 		{
 		}
 
-		public class Builder : BaseBuilder
+		public class Builder : BaseBuilder<FmlExplanation>
 		{
 			public Builder(Item.FullId parentId) : base(new FmlExplanation(parentId))
 			{
@@ -130,7 +130,7 @@ namespace com.intuit.cg.fs.fps.ml.form
 				return new FmlAnyOther.Builder(TAG_EXPLANATION).parent((FmlElement)getProduct());
 			}
 
-			public override common.ContentHandler startChildElement(string prefixNamespace, string name, common.AttributeSupplier atts)
+			public override common.Content.Handler startChildElement(string prefixNamespace, string name, common.AttributeSupplier atts)
 			{
 				object tempObject;
 				if (name == "field")
@@ -143,7 +143,7 @@ namespace com.intuit.cg.fs.fps.ml.form
 					tempObject = explanation().supplyAttributes(atts);
 				else
 					tempObject = null;
-				common.ContentHandler tempBoxedExpr = tempObject as common.ContentHandler;
+				common.Content.Handler tempBoxedExpr = tempObject as common.Content.Handler;
 				if (tempObject != null && tempBoxedExpr == null)
 				{
 					// A non-null child that is not a ContentHandler throws here, while an unknown

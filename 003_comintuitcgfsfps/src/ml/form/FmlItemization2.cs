@@ -212,7 +212,7 @@ namespace com.intuit.cg.fs.fps.ml.form
 
 			private int rowCount;
 			public Builder(Item.FullId parentId, string idValue)
-				: base(new FmlItemization2(Item.Type.itemization.createId(parentId, idValue), new MutableListContainer<FmlElement>()))
+				: base(new FmlItemization2(Item.Type.ITEMIZATION.createId(parentId, idValue), new MutableListContainer<FmlElement>()))
 			{
 				rowCount = 1;
 			}
@@ -292,7 +292,7 @@ namespace com.intuit.cg.fs.fps.ml.form
 				// Copies status and description from the source. Children are added only when the
 				// depth is children.
 				attributes(source);
-				if (depth == Depth.children)
+				if (depth == Depth.JUST_CHILDREN)
 				{
 					addAll(source.getChildren());
 				}

@@ -143,19 +143,7 @@ namespace com.intuit.cg.fs.fps.ml.form
 
 		// Bridges the interface signature to the public method, which returns the narrower
 		// FmlElement type.
-		[EditorBrowsable(EditorBrowsableState.Never)]
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		Element Element.get(Item.FullId A_0)
-		{
-			return get(A_0);
-		}
 
-		[EditorBrowsable(EditorBrowsableState.Never)]
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		Identity Identifiable.getFullId()
-		{
-			return getFullId();
-		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		[MethodImpl(MethodImplOptions.NoInlining)]

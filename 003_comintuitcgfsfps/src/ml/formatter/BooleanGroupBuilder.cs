@@ -9,7 +9,7 @@ using com.intuit.cg.fs.fps.ml.common;
 namespace com.intuit.cg.fs.fps.ml.formatter
 {
 	[NonNestedOuterClass("com.intuit.cg.fs.fps.ml.formatter.FmtBooleanGroup")]
-	[InnerClass(Modifiers.Abstract | Modifiers.Public | Modifiers.Static, "com.intuit.cg.fs.fps.ml.formatter.FmtBooleanGroup$BooleanGroupBuilder")]
+	[InnerClass("com.intuit.cg.fs.fps.ml.formatter.FmtBooleanGroup$BooleanGroupBuilder", Modifiers.Abstract | Modifiers.Public | Modifiers.Static)]
 	[Signature("<P:Lcom/intuit/cg/fs/fps/ml/formatter/FmtBooleanGroup;B:Lcom/intuit/cg/fs/fps/ml/formatter/FmtBooleanGroup$BooleanGroupBuilder<TP;TB;>;>Lcom/intuit/cg/fs/fps/ml/formatter/FmtBase$BaseBuilder<TP;TB;>;")]
 	public abstract class BooleanGroupBuilder : FmtBase.BaseBuilder
 	{

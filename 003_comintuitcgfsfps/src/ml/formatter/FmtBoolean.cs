@@ -307,7 +307,7 @@ namespace com.intuit.cg.fs.fps.ml.formatter
         /// Numeric-aware equality. "1.0" equals "1", but "A" does not equal "a".
         /// </summary>
         public global::com.intuit.cg.fs.fps.ml.formatter.FmtResult performEquals(string input, global::com.intuit.cg.fs.fps.context.InputContext inCtx, global::com.intuit.cg.fs.fps.context.OutputContext outCtx) {
-            return compareToSelect(input, global::com.intuit.cg.fs.fps.util.PredicateUtil.EQUAL);
+            return compareToSelect(input, global::com.intuit.cg.fs.fps.util.PredicateUtil.EQUAL_ZERO);
         }
 
         /// <summary>
@@ -322,7 +322,7 @@ namespace com.intuit.cg.fs.fps.ml.formatter
         /// "1".
         /// </summary>
         public global::com.intuit.cg.fs.fps.ml.formatter.FmtResult performNotEquals(string input, global::com.intuit.cg.fs.fps.context.InputContext inCtx, global::com.intuit.cg.fs.fps.context.OutputContext outCtx) {
-            return compareToSelect(input, global::com.intuit.cg.fs.fps.util.PredicateUtil.NOT_EQUAL);
+            return compareToSelect(input, global::com.intuit.cg.fs.fps.util.PredicateUtil.NOT_EQUAL_ZERO);
         }
 
         /// <summary>
@@ -330,19 +330,19 @@ namespace com.intuit.cg.fs.fps.ml.formatter
         /// lexicographic, not by value.
         /// </summary>
         public global::com.intuit.cg.fs.fps.ml.formatter.FmtResult performGreaterThan(string input, global::com.intuit.cg.fs.fps.context.InputContext inCtx, global::com.intuit.cg.fs.fps.context.OutputContext outCtx) {
-            return compareToSelect(input, global::com.intuit.cg.fs.fps.util.PredicateUtil.GREATER_THAN);
+            return compareToSelect(input, global::com.intuit.cg.fs.fps.util.PredicateUtil.GREATER_THAN_ZERO);
         }
 
         public global::com.intuit.cg.fs.fps.ml.formatter.FmtResult performGreaterThanOrEqual(string input, global::com.intuit.cg.fs.fps.context.InputContext inCtx, global::com.intuit.cg.fs.fps.context.OutputContext outCtx) {
-            return compareToSelect(input, global::com.intuit.cg.fs.fps.util.PredicateUtil.GREATER_THAN_OR_EQUAL);
+            return compareToSelect(input, global::com.intuit.cg.fs.fps.util.PredicateUtil.GREATER_THAN_OR_EQUAL_ZERO);
         }
 
         public global::com.intuit.cg.fs.fps.ml.formatter.FmtResult performLessThan(string input, global::com.intuit.cg.fs.fps.context.InputContext inCtx, global::com.intuit.cg.fs.fps.context.OutputContext outCtx) {
-            return compareToSelect(input, global::com.intuit.cg.fs.fps.util.PredicateUtil.LESS_THAN);
+            return compareToSelect(input, global::com.intuit.cg.fs.fps.util.PredicateUtil.LESS_THAN_ZERO);
         }
 
         public global::com.intuit.cg.fs.fps.ml.formatter.FmtResult performLessThanOrEqual(string input, global::com.intuit.cg.fs.fps.context.InputContext inCtx, global::com.intuit.cg.fs.fps.context.OutputContext outCtx) {
-            return compareToSelect(input, global::com.intuit.cg.fs.fps.util.PredicateUtil.LESS_THAN_OR_EQUAL);
+            return compareToSelect(input, global::com.intuit.cg.fs.fps.util.PredicateUtil.LESS_THAN_OR_EQUAL_ZERO);
         }
 
         /// <summary>

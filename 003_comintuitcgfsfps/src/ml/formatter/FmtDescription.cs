@@ -9,13 +9,13 @@ using com.intuit.cg.fs.fps.util;
 
 namespace com.intuit.cg.fs.fps.ml.formatter
 {
-    public sealed class FmtDescription : FmtBase
+    public sealed partial class FmtDescription : FmtBase
     {
         [Serializable]
         [InnerClass(null, Modifiers.Public | Modifiers.Static | Modifiers.Final | Modifiers.Enum)]
         [Signature("Ljava/lang/Enum<Lcom/intuit/cg/fs/fps/ml/formatter/FmtDescription$Type;>;")]
         [Modifiers(Modifiers.Public | Modifiers.Final | Modifiers.Super | Modifiers.Enum)]
-        public sealed class Type : java.lang.Enum
+        public sealed partial class Type : java.lang.Enum
         {
             internal static Type currentType;
 

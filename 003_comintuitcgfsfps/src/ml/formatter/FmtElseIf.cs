@@ -1,6 +1,6 @@
 using System;
 using System.Text;
-using java = global::java;
+
 using cli = global::System;
 using System.Runtime.CompilerServices;
 using System.ComponentModel;
@@ -88,6 +88,7 @@ namespace com.intuit.cg.fs.fps.ml.formatter
             return base.evaluate(cs, ic, oc);
         }
 
+#if false // Java-typed forwarders of the XML element members (string, XmlElement, ml.common.Container); the base members serve instead.
         [HideFromJava]
         public string getPrefixNamespace()
         {
@@ -99,6 +100,7 @@ namespace com.intuit.cg.fs.fps.ml.formatter
         {
             return base.getTextContent();
         }
+#endif
 
         [LineNumberTable(12)]
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -115,6 +117,7 @@ namespace com.intuit.cg.fs.fps.ml.formatter
             return base.format(cs, ic, oc);
         }
 
+#if false // Java-typed forwarders of the XML element members (string, XmlElement, ml.common.Container); the base members serve instead.
         [HideFromJava]
         public java.util.Optional getAttribute(string key)
         {
@@ -192,6 +195,7 @@ namespace com.intuit.cg.fs.fps.ml.formatter
         {
             return base.accept(visitor);
         }
+#endif
 
         [LineNumberTable(new byte[]
 		{

@@ -2,7 +2,7 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 {
 	[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Public | global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Super | global::IKVM.Attributes.Modifiers.Enum)]
 	[global::System.Serializable, global::IKVM.Attributes.Signature("Ljava/lang/Enum<Lcom/intuit/cg/fs/fps/ml/formatter/FmtLeadingZeroPreference;>;")]
-	public sealed class FmtLeadingZeroPreference : global::java.lang.Enum
+	public sealed partial class FmtLeadingZeroPreference : global::java.lang.Enum
 	{
 		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Public | global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Enum)]
 		internal static com.intuit.cg.fs.fps.ml.formatter.FmtLeadingZeroPreference force;

@@ -14,7 +14,7 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 	/// Numeric formatter implementing <code>FmtExpression</code> and <code>FmtNumericOperation.Formatters</code>.
 	/// </summary>
 	/// <seealso cref= FmtExpression </seealso>
-	public sealed partial class FmtNumeric : FmtOperationBase<FmtNumeric>, FmtExpression, FmtNumericOperation.Formatters
+	public sealed partial class FmtNumeric : FmtOperationBase, FmtExpression, FmtNumericOperation.Formatters
 	{
 		public const string TAG = "number";
 		public const string ATTR_PRECISION = "precision";
@@ -38,13 +38,13 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 		/*
 		 * Protected Properties
 		 */
-		protected internal Optional<FmtNumericPrecision> precision = Optional.empty();
+		protected internal Optional precision = Optional.empty();
 		protected internal FmtNumericScale scale = null;
-		protected internal Optional<FmtNumericUnit> unit = Optional.empty();
+		protected internal Optional unit = Optional.empty();
 		protected internal string thousandsSeparator = "";
 		protected internal string decimalMark = ".";
-		protected internal Optional<FmtDecimalMarkPreference> decimalMarkPreference = Optional.empty();
-		protected internal Optional<FmtLeadingZeroPreference> leadingZeroPreference = Optional.empty();
+		protected internal Optional decimalMarkPreference = Optional.empty();
+		protected internal Optional leadingZeroPreference = Optional.empty();
 
 		/*
 		 * Static Definitions
@@ -57,7 +57,7 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 		/// <summary>
 		/// A formatter that will format result as an absolute value.
 		/// </summary>
-		public static readonly FmtNumeric ABSOLUTE = FmtNumeric.builder().operation(FmtNumericOperation.ABSOLUTE).build();
+		public static readonly FmtNumeric ABSOLUTE = (FmtNumeric)FmtNumeric.builder().operation(FmtNumericOperation.ABSOLUTE).build();
 
 		/// <summary>
 		/// Shared constant literals. These are built once and reused in expressions.
@@ -72,7 +72,7 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 
 		public static readonly FmtNumeric MINUS_ONE = literal("-1");
 
-		public static readonly FmtNumeric LENGTH = FmtNumeric.builder().operation(FmtNumericOperation.LENGTH).build();
+		public static readonly FmtNumeric LENGTH = (FmtNumeric)FmtNumeric.builder().operation(FmtNumericOperation.LENGTH).build();
 
 		/*
 		 * Static Methods
@@ -87,7 +87,7 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 			return new Builder(new FmtNumeric());
 		}
 
-		public Optional<FmtNumericPrecision> getPrecision()
+		public Optional getPrecision()
 		{
 			return precision;
 		}
@@ -101,7 +101,7 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 		{
 			// The literal value is kept in select, and performLiteral parses it, ignoring the
 			// input.
-			return builder().operation(FmtNumericOperation.LITERAL).select(value).build();
+			return (FmtNumeric)builder().operation(FmtNumericOperation.LITERAL).select(value).build();
 		}
 
 		/*
@@ -170,7 +170,7 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 			return !hasSign(b) ? "" : extractSign(b);
 		}
 
-		private Optional<FmtNumericUnit> resolveUnit(BigDecimal number)
+		private Optional resolveUnit(BigDecimal number)
 		{
 			return unit.map((FmtNumericUnit value) => value.resolveUnit(number));
 		}
@@ -185,7 +185,7 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 			string integerPart = normalizeInteger(b);
 			// A zero integer part such as "0" or "000" is dropped unless the leading-zero
 			// preference asks for it. This is how "0.5" can render as ".5".
-			if (isNotZeroInteger(integerPart) || leadingZeroPreference.orElse(FmtLeadingZeroPreference.DEFAULT).shouldOutputFor(b))
+			if (isNotZeroInteger(integerPart) || ((FmtLeadingZeroPreference)leadingZeroPreference.orElse(FmtLeadingZeroPreference.DEFAULT)).shouldOutputFor(b))
 			{
 				// Grouping is applied only to the integer part. The fraction part is never
 				// grouped.
@@ -198,7 +198,7 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 		{
 			// The decimal mark is omitted when the preference says it should not be output for
 			// this value. The configured mark replaces '.' in the output.
-			return !decimalMarkPreference.orElse(FmtDecimalMarkPreference.DEFAULT).shouldOutputFor(b) ? "" : decimalMark;
+			return !((FmtDecimalMarkPreference)decimalMarkPreference.orElse(FmtDecimalMarkPreference.DEFAULT)).shouldOutputFor(b) ? "" : decimalMark;
 		}
 
 		private string getFractionPart(string b)
@@ -271,7 +271,7 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 			return builder.ToString();
 		}
 
-		public Optional<FmtNumericScale> getScale()
+		public Optional getScale()
 		{
 			return Optional.ofNullable(this.scale);
 		}
@@ -286,15 +286,15 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 			return 0 == b.remainder(BigDecimal.ONE).compareTo(BigDecimal.ZERO);
 		}
 
-		private FmtResult wrapArithmeticOperation(Function<BigDecimal, FmtResult> operation, BigDecimal value, Function<java.lang.ArithmeticException, string> errorHandler)
+		private FmtResult wrapArithmeticOperation(global::System.Func<BigDecimal, FmtResult> operation, BigDecimal value, global::System.Func<java.lang.ArithmeticException, string> errorHandler)
 		{
 			try
 			{
-				return operation.apply(value);
+				return operation(value);
 			}
 			catch (ArithmeticException @ae)
 			{
-				return FmtResult.failure(errorHandler.apply(@ae));
+				return FmtResult.failure(errorHandler(@ae));
 			}
 		}
 
@@ -313,8 +313,8 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 			}
 			// Remainder keeps the sign of the left operand, as BigDecimal.remainder does, so -7
 			// rem 3 is -1. A zero right operand is reported as a failure.
-			Function<BigDecimal, FmtResult> operation = lhsValue => rhsResult.mapAsNumber(rhsValue => lhsValue.remainder(rhsValue));
-			Function<ArithmeticException, string> errorHandler = @ex => "The division operation could not be performed: " + @ex.getMessage();
+			global::System.Func<BigDecimal, FmtResult> operation = lhsValue => rhsResult.mapAsNumber(rhsValue => lhsValue.remainder(rhsValue));
+			global::System.Func<ArithmeticException, string> errorHandler = @ex => "The division operation could not be performed: " + @ex.getMessage();
 			return lhsResult.flatMapAsNumber((BigDecimal value) => wrapArithmeticOperation(operation, value, errorHandler));
 		}
 
@@ -468,8 +468,8 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 			// BigDecimal.divide without a MathContext throws ArithmeticException for a zero
 			// divisor or a non-terminating quotient, for example 1 divided by 3. Such cases become
 			// a failure result rather than an exception.
-			Function<BigDecimal, FmtResult> operation = lhsValue => rhsResult.mapAsNumber(rhsValue => lhsValue.divide(rhsValue));
-			Function<ArithmeticException, string> errorHandler = @ex => "The division operation could not be performed: " + @ex.getMessage();
+			global::System.Func<BigDecimal, FmtResult> operation = lhsValue => rhsResult.mapAsNumber(rhsValue => lhsValue.divide(rhsValue));
+			global::System.Func<ArithmeticException, string> errorHandler = @ex => "The division operation could not be performed: " + @ex.getMessage();
 			return lhsResult.flatMapAsNumber((BigDecimal value) => wrapArithmeticOperation(operation, value, errorHandler));
 		}
 
@@ -484,8 +484,8 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 			{
 				return FmtNumericResult.BLANK;
 			}
-			Function<BigDecimal, FmtResult> operation = lhsValue => rhsResult.mapAsNumber(rhsValue => lhsValue.divide(rhsValue));
-			Function<ArithmeticException, string> errorHandler = @ex => "The reciprical operation could not be performed: " + @ex.getMessage();
+			global::System.Func<BigDecimal, FmtResult> operation = lhsValue => rhsResult.mapAsNumber(rhsValue => lhsValue.divide(rhsValue));
+			global::System.Func<ArithmeticException, string> errorHandler = @ex => "The reciprical operation could not be performed: " + @ex.getMessage();
 			return lhsResult.flatMapAsNumber((BigDecimal value) => wrapArithmeticOperation(operation, value, errorHandler));
 		}
 
@@ -506,7 +506,7 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 			// This local variable shadows the scale field. The number of decimal places comes from
 			// the configured scale, or from the default when none is set. The rounding mode is
 			// taken from select, so 2.345 with scale 2 and half-up rounding gives 2.35.
-			int scale = this.getScale().orElse(FmtNumericScale.DEFAULT).getScale();
+			int scale = ((FmtNumericScale)this.getScale().orElse(FmtNumericScale.DEFAULT)).getScale();
 			RoundingMode roundingMode = FmtNumericRoundingMode.create(select).getRoundingMode();
 			return numberResult.mapAsNumber(numberValue => numberValue.setScale(scale, roundingMode));
 		}

@@ -3,7 +3,7 @@ using System;
 using System.Text;
 using System.Runtime.CompilerServices;
 using com.intuit.cg.fs.fps.util;
-public sealed class FmtNumericResult : com.intuit.cg.fs.fps.ml.formatter.FmtTextResult {
+public sealed partial class FmtNumericResult : com.intuit.cg.fs.fps.ml.formatter.FmtTextResult {
     internal static com.intuit.cg.fs.fps.ml.formatter.FmtNumericResult blankResult;
     internal static com.intuit.cg.fs.fps.ml.formatter.FmtNumericResult zeroResult;
     internal static com.intuit.cg.fs.fps.ml.formatter.FmtNumericResult oneResult;

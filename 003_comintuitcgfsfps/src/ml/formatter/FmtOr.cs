@@ -4,7 +4,6 @@ using java.lang;
 using StringBuilder = System.Text.StringBuilder;
 using Boolean = java.lang.Boolean;
 using com.intuit.cg.fs.fps.context;
-using com.intuit.cg.fs.fps.context.view;
 using com.intuit.cg.fs.fps.ml.common;
 using com.intuit.cg.fs.fps.ml.xml;
 using com.intuit.cg.fs.fps.util;

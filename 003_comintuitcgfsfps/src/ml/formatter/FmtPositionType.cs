@@ -86,7 +86,7 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 			{
 				// The str and oc arguments are not used. The position is printed as a plain
 				// decimal, so position 3 becomes "3".
-				return global::com.intuit.cg.fs.fps.ml.formatter.FmtResult.success(global::java.lang.String.format("%d", new object[] { global::java.lang.Integer.valueOf(ic.getPositionInContext()) }));
+				return global::com.intuit.cg.fs.fps.ml.formatter.FmtResult.of(global::java.lang.String.format("%d", new object[] { global::java.lang.Integer.valueOf(ic.getPositionInContext()) }));
 			}
 		}
 
@@ -102,7 +102,7 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 			{
 				// The count is read from the input context, and the str and oc arguments are
 				// ignored. A count of 12 becomes "12".
-				return global::com.intuit.cg.fs.fps.ml.formatter.FmtResult.success(global::java.lang.String.format("%d", new object[] { global::java.lang.Integer.valueOf(ic.getCountInContext()) }));
+				return global::com.intuit.cg.fs.fps.ml.formatter.FmtResult.of(global::java.lang.String.format("%d", new object[] { global::java.lang.Integer.valueOf(ic.getCountInContext()) }));
 			}
 		}
 	}

@@ -189,10 +189,10 @@ namespace com.intuit.cg.fs.fps.ml.formatter {
                 base.supplyAttributes(atts);
                 // A missing start attribute falls back to 1, the first character; an explicit 0
                 // still throws from start(int).
-                start(global::com.intuit.cg.fs.fps.ml.common.Content.Builder.parseInt(atts.getValue(global::com.intuit.cg.fs.fps.ml.formatter.FmtText.ATTR_START), 1));
+                start(global::com.intuit.cg.fs.fps.ml.common.ContentBuilder.parseInt(atts.getValue(global::com.intuit.cg.fs.fps.ml.formatter.FmtText.ATTR_START), 1));
                 // A missing end attribute falls back to -1, the end of the content, so the default
                 // range covers all the text.
-                end(global::com.intuit.cg.fs.fps.ml.common.Content.Builder.parseInt(atts.getValue(global::com.intuit.cg.fs.fps.ml.formatter.FmtText.ATTR_END), -1));
+                end(global::com.intuit.cg.fs.fps.ml.common.ContentBuilder.parseInt(atts.getValue(global::com.intuit.cg.fs.fps.ml.formatter.FmtText.ATTR_END), -1));
                 // No default is given for substitute, so a missing attribute stores whatever
                 // getValue returns for it.
                 substitute(atts.getValue(global::com.intuit.cg.fs.fps.ml.formatter.FmtText.ATTR_SUBSTITUTE));

@@ -103,6 +103,7 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 		/// These overloads differ only in return type and all delegate to build, so the selection
 		/// check runs whichever type the caller sees.
 		/// </summary>
+#if false // Java bridges that differ only by return type; the builder base's bridge calls the most specific build.
 		[ModifiersAttribute(Modifiers.Public | Modifiers.Synthetic | Modifiers.BridgeMethod)]
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[LineNumberTable(85)]
@@ -129,6 +130,7 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 		{
 			return this.build();
 		}
+#endif
 		
 		[HideFromJava]
 		static cp()

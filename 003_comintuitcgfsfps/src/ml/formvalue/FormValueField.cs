@@ -14,7 +14,7 @@ namespace com.intuit.cg.fs.fps.ml.formvalue
 		
 		private global::com.intuit.cg.fs.fps.security.FieldSecurity security;
 		
-		private global::com.intuit.cg.fs.fps.ml.common.FieldType type;
+		private global::com.intuit.cg.fs.fps.ml.form.FmlFieldType type;
 		
 		public const global::System.String TAG = "field";
 		
@@ -29,14 +29,14 @@ namespace com.intuit.cg.fs.fps.ml.formvalue
 		private FormValueField(global::com.intuit.cg.fs.fps.identity.Item.FullId id, global::com.intuit.cg.fs.fps.ml.common.Container children) : base(((global::System.String)(object)("field")), id, children)
 		{
 			// Defaults used when the XML carries no xsi:type, security or status attributes.
-			type = global::com.intuit.cg.fs.fps.ml.common.FieldType.Text;
+			type = global::com.intuit.cg.fs.fps.ml.form.FmlFieldType.Text;
 			this.security = global::com.intuit.cg.fs.fps.security.FieldSecurity.PUBLIC;
 			// Starts mutable so the builder can append status values; build() replaces it with a
 			// read-only view.
 			this.status = new global::java.util.ArrayList(0);
 		}
 		
-		public global::com.intuit.cg.fs.fps.ml.common.FieldType getType()
+		public global::com.intuit.cg.fs.fps.ml.form.FmlFieldType getType()
 		{
 			return type;
 		}
@@ -70,7 +70,7 @@ namespace com.intuit.cg.fs.fps.ml.formvalue
 			// security which is never null.
 			if (type != null)
 			{
-				type.getAttributes(attributes);
+				type.collectAttributes(attributes);
 			}
 			security.getAttributes(attributes);
 			if (status.size() > 0)
@@ -112,17 +112,7 @@ namespace com.intuit.cg.fs.fps.ml.formvalue
 			return ((FormValueVisitor)visitor).exitField(this);
 		}
 		
-		[global::IKVM.Attributes.HideFromJava]
-		global::java.lang.Iterable global::com.intuit.cg.fs.fps.ml.common.Element.getChildren()
-		{
-			return ((global::com.intuit.cg.fs.fps.ml.common.CompositeElement)this).getChildren();
-		}
 		
-		[global::IKVM.Attributes.HideFromJava]
-		global::com.intuit.cg.fs.fps.identity.Identity global::com.intuit.cg.fs.fps.identity.Identifiable.getFullId()
-		{
-			return base.getFullId();
-		}
 
 		[global::IKVM.Attributes.SourceFile("FormValueField.java")]
 		[global::IKVM.Attributes.InnerClass(null, global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Public)]
@@ -137,7 +127,7 @@ namespace com.intuit.cg.fs.fps.ml.formvalue
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTable(new byte[] { 160, 67, 114 })]
-			public virtual FormValueField.Builder type(global::com.intuit.cg.fs.fps.ml.common.FieldType value)
+			public virtual FormValueField.Builder type(global::com.intuit.cg.fs.fps.ml.form.FmlFieldType value)
 			{
 				((global::com.intuit.cg.fs.fps.ml.formvalue.FormValueField)(object)((global::com.intuit.cg.fs.fps.ml.common.CompositeElement.Builder)this).access()).type = value;
 				return (FormValueField.Builder)this;
@@ -170,11 +160,11 @@ namespace com.intuit.cg.fs.fps.ml.formvalue
 				{
 					try
 					{
-						type(global::com.intuit.cg.fs.fps.ml.common.FieldType.valueOf(atts.getValue("xsi:type")));
+						type(global::com.intuit.cg.fs.fps.ml.form.FmlFieldType.valueOf(atts.getValue("xsi:type")));
 					}
 					catch (global::java.lang.IllegalArgumentException)
 					{
-						type(global::com.intuit.cg.fs.fps.ml.common.FieldType.Text);
+						type(global::com.intuit.cg.fs.fps.ml.form.FmlFieldType.Text);
 					}
 				}
 				// security and status are read without a namespace, while the type comes from the

@@ -71,7 +71,7 @@ namespace com.intuit.cg.fs.fps.ml.formvalue {
     })]
     [MethodImpl(MethodImplOptions.NoInlining)]
     [Signature("(Lcom/intuit/cg/fs/fps/ml/common/Container<Lcom/intuit/cg/fs/fps/ml/formvalue/FormValueElement;>;)V")]
-    private FormValueRoot(Container container) : base("FormValueML", (Item.FullId)null, container) {
+    private FormValueRoot(com.intuit.cg.fs.fps.ml.common.Container container) : base("FormValueML", (Item.FullId)null, container) {
 
     }
 
@@ -109,15 +109,7 @@ namespace com.intuit.cg.fs.fps.ml.formvalue {
       return primarySSN;
     }
 
-    [HideFromJava]
-    global::java.lang.Iterable Element.getChildren() {
-      return getChildren();
-    }
 
-    [HideFromJava]
-    global::com.intuit.cg.fs.fps.identity.Identity Identifiable.getFullId() {
-      return getFullId();
-    }
 
     // Returns null when no child has this id. If a child with this id exists but is not a
     // FormValueFormset, the cast throws.
@@ -147,7 +139,7 @@ namespace com.intuit.cg.fs.fps.ml.formvalue {
     [Modifiers(Modifiers.Synthetic)]
     [LineNumberTable(28)]
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal FormValueRoot(Container container, SyntheticAccess marker) : this(container) {
+    internal FormValueRoot(com.intuit.cg.fs.fps.ml.common.Container container, SyntheticAccess marker) : this(container) {
 
     }
 

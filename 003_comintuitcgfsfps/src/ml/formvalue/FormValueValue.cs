@@ -34,7 +34,7 @@ namespace com.intuit.cg.fs.fps.ml.formvalue
 		{
 			// A value never holds child elements, so every call returns the shared empty
 			// container.
-			return com.intuit.cg.fs.fps.ml.common.EmptyContainer.instance();
+			return com.intuit.cg.fs.fps.util.Containers.list();
 		}
 
 		[Modifiers(Modifiers.Synthetic)]
@@ -90,17 +90,7 @@ namespace com.intuit.cg.fs.fps.ml.formvalue
 			return target.actualValue = (target.actualValue + global::java.lang.String.valueOf(value));
 		}
 
-		[HideFromJava]
-		global::java.lang.Iterable com.intuit.cg.fs.fps.ml.common.Element.getChildren()
-		{
-			return this.__n0ebd1e50be9ff5fbd16c8de4();
-		}
 
-		[HideFromJava]
-		global::com.intuit.cg.fs.fps.identity.Identity com.intuit.cg.fs.fps.identity.Identifiable.getFullId()
-		{
-			return this.__n0bde63a9f3e58ca673849758();
-		}
 
 		private string source;
 

@@ -74,7 +74,7 @@ namespace com.intuit.cg.fs.fps.ml.fpsinfo
 			string eventDescription = (new StringBuilder()).append("Could not determine filename: ").append(ex.getMessage()).toString();
 			// Logged as EV_BAD and marked loggable, so a missing filename is reported as an error
 			// event, not just a debug trace.
-			DomainEvent debugEvent = (new DomainEvent.Generator(Event.Severity.EV_BAD, eventDescription)).inResponse(true).loggable(true).generate();
+			DomainEvent debugEvent = (new DomainEvent.Generator(Event.Severity.ERROR, eventDescription)).inResponse(true).loggable(true).generate();
 			EventJournal.addEvent(debugEvent);
 		}
 

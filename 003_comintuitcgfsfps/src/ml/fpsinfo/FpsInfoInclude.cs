@@ -5,7 +5,7 @@ namespace com.intuit.cg.fs.fps.ml.fpsinfo
 	using Content = com.intuit.cg.fs.fps.ml.common.Content;
 	using DefaultContent = com.intuit.cg.fs.fps.ml.common.DefaultContent;
 	using Signature = global::IKVM.Attributes.SignatureAttribute;
-    using Proxy = com.intuit.cg.fs.fps.ml.common.Content.Proxy;
+    using Proxy = com.intuit.cg.fs.fps.ml.common.ContentProxy;
     using StringBuilder = java.lang.StringBuilder;
     using MethodImpl = global::System.Runtime.CompilerServices.MethodImplAttribute;
     using MethodImplOptions = global::System.Runtime.CompilerServices.MethodImplOptions;

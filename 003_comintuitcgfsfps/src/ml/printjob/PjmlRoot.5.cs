@@ -57,12 +57,12 @@ namespace com.intuit.cg.fs.fps.ml.printjob {
 			/// Children the base builder does not recognise get a generic element builder carrying
 			/// their attributes, so unknown markup is still parsed instead of failing.
 			/// </summary>
-			public override ContentHandler startChildElement(String prefixNamespace, String name, AttributeSupplier atts) {
+			public override Content.Handler startChildElement(String prefixNamespace, String name, AttributeSupplier atts) {
 				object childHandler = base.startChildElement(prefixNamespace, name, atts);
 				if (childHandler == null) {
 					childHandler = XmlElement.builder(name).supplyAttributes(atts);
 				}
-				return (ContentHandler)childHandler;
+				return (Content.Handler)childHandler;
 			}
 
 
@@ -70,7 +70,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob {
 			/// Only PrintListML, FormML and the font override go through the base handling; every
 			/// other finished child, including the generic ones, is stored as data.
 			/// </summary>
-			public override void endChildElement(ContentHandler childHandler) {
+			public override void endChildElement(Content.Handler childHandler) {
 				String name = childHandler.getTagName();
 				if ("PrintListML".Equals(name) || "FormML".Equals(name) ||
 						TAG_FONT_OVERRIDE.Equals(name)) {

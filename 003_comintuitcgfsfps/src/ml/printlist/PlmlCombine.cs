@@ -182,8 +182,8 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 				: base(new PlmlCombine(source.getFullId()))
 			{
 				attributes(source);
-				// Children are copied only for Depth.sd; any other depth copies attributes alone.
-				if (depth == Depth.sd)
+				// Children are copied only for Depth.DEEP; any other depth copies attributes alone.
+				if (depth == Depth.DEEP)
 				{
 					addAll(source.getChildren());
 				}
@@ -200,7 +200,7 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 			{
 				// Unlike the id overload, this copies the source form in full and keeps the
 				// source's own base reference.
-				var builder = new PlmlForm.Builder(source, Depth.sd);
+				var builder = new PlmlForm.Builder(source, Depth.DEEP);
 				builder.baseRef(source.getBaseAccess(), source.getBaseRef());
 				return builder;
 			}

@@ -2,11 +2,13 @@ using System.Runtime.CompilerServices;
 using com.intuit.cg.fs.fps.ml.common;
 using com.intuit.cg.fs.fps.util;
 using com.intuit.cg.fs.fps.xpath;
+using XPathExpression = com.intuit.cg.fs.fps.ml.xpath.XPathExpression;
 using IKVM.Attributes;
 using java.lang;
 using java.util;
 using java.util.function;
 using java.util.stream;
+using Container = com.intuit.cg.fs.fps.util.Container;
 
 namespace com.intuit.cg.fs.fps.ml.printlist
 {

@@ -65,7 +65,7 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 			return com.intuit.cg.fs.fps.ml.common.Content.defaultHasChildContent(this);
 		}
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]public virtual com.intuit.cg.fs.fps.identity.Identity getFullId()
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]public virtual com.intuit.cg.fs.fps.identity.Item.FullId getFullId()
 		{
 			return com.intuit.cg.fs.fps.ml.common.Element.defaultGetFullId(this);
 		}

@@ -398,12 +398,12 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 			return PfmlVisitor.defaultExit(this, b);
 		}
 
-		public virtual bool enter(PfmlMask b)
+		public virtual bool enter(com.intuit.cg.fs.fps.ml.FpsMask b)
 		{
 			return PfmlVisitor.defaultEnter(this, b);
 		}
 
-		public virtual bool exit(PfmlMask b)
+		public virtual bool exit(com.intuit.cg.fs.fps.ml.FpsMask b)
 		{
 			return PfmlVisitor.defaultExit(this, b);
 		}

@@ -5,6 +5,7 @@ using IKVM.Attributes;
 using java.io;
 using java.util;
 using java.util.function;
+using Container = com.intuit.cg.fs.fps.util.Container;
 
 namespace com.intuit.cg.fs.fps.ml.templateform
 {

@@ -1,3 +1,4 @@
+using FieldType = com.intuit.cg.fs.fps.ml.form.FmlFieldType;
 namespace com.intuit.cg.fs.fps.ml.templateform {
 	
 	
@@ -42,7 +43,7 @@ namespace com.intuit.cg.fs.fps.ml.templateform {
 			: base("item", fullId) {
 			// Every new item starts with this default type and copy 0 until the builder changes
 			// them.
-			this.type = com.intuit.cg.fs.fps.ml.templateform.FieldType.bjw;
+			this.type = FieldType.Text;
 			this.copy = 0;
 		}
 		
@@ -186,12 +187,6 @@ namespace com.intuit.cg.fs.fps.ml.templateform {
 			return com.intuit.cg.fs.fps.ml.common.Content.buc(this);
 		}
 		
-		// Explicit interface form of getFullId for Identifiable, forwarded to the inherited
-		// implementation.
-		global::com.intuit.cg.fs.fps.identity.Identity com.intuit.cg.fs.fps.identity.Identifiable.getFullId() {
-			return this.__n0bde63a9f3e58ca673849758();
-		}
-		
 		[global::System.Runtime.CompilerServices.SpecialName]
 		[global::IKVM.Attributes.InnerClassAttribute(null, global::IKVM.Attributes.Modifiers.Synthetic | global::IKVM.Attributes.Modifiers.Static)]
 		[global::IKVM.Attributes.EnclosingMethodAttribute(null, null, null)]
@@ -219,7 +214,7 @@ namespace com.intuit.cg.fs.fps.ml.templateform {
 				// A null type falls back to the same default the constructor sets, so the field is
 				// never null after the builder runs and the xsi:type attribute always has a value
 				// to write.
-				TfmlItem.assignType((TfmlItem)(object)this.access(), (object)value != null ? value : com.intuit.cg.fs.fps.ml.templateform.FieldType.bjw);
+				TfmlItem.assignType((TfmlItem)(object)this.access(), (object)value != null ? value : FieldType.Text);
 				return this;
 			}
 			
@@ -249,7 +244,7 @@ namespace com.intuit.cg.fs.fps.ml.templateform {
 				// When xsi:type is absent the current type stays as it is, either the constructor
 				// default or whatever type() set earlier.
 				if (xsiType != null)
-					this.type(com.intuit.cg.fs.fps.ml.templateform.FieldType.fromString(xsiType));
+					this.type(FieldType.fromString(xsiType));
 				if (atts.getValue(TfmlItem.ATTR_COPY) != null)
 					this.copy(global::java.lang.Integer.parseInt(atts.getValue(TfmlItem.ATTR_COPY)));
 				return this;
@@ -260,7 +255,7 @@ namespace com.intuit.cg.fs.fps.ml.templateform {
 					34,
 					122})]
 			public Builder(global::com.intuit.cg.fs.fps.identity.Item.FullId parentId, string idValue)
-				: base(new TfmlItem(com.intuit.cg.fs.fps.identity.Item.Type.bri.createId(parentId, idValue), (TfmlItem.AccessMarker)null)) {
+				: base(new TfmlItem(com.intuit.cg.fs.fps.identity.Item.Type.ITEM.createId(parentId, idValue), (TfmlItem.AccessMarker)null)) {
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -54,7 +54,7 @@ namespace com.intuit.cg.fs.fps.ml.xml
 		[LineNumberTable(55)]
 		public Container getNamespaces()
 		{
-			return EmptyContainer.instance();
+			return com.intuit.cg.fs.fps.util.Containers.list();
 		}
 
 		public com.intuit.cg.fs.fps.ml.common.Attribute getAttribute(string name)
@@ -86,7 +86,7 @@ namespace com.intuit.cg.fs.fps.ml.xml
 		[LineNumberTable(80)]
 		public Container getChildren()
 		{
-			return EmptyContainer.instance();
+			return com.intuit.cg.fs.fps.util.Containers.list();
 		}
 
 		public void collectAttributes(AttributeCollector attributes)

@@ -164,7 +164,7 @@ namespace com.intuit.cg.fs.fps.ml.xpath
 				{
 					XmlElement x = context.getElement(expressionPath);
 					if (x != null)
-						actual = x.getTextContent();
+						actual = (string)x.getTextContent().orElse(null);
 				}
 				
 				// A missing attribute or element yields false rather than an error; contains()
@@ -312,7 +312,7 @@ namespace com.intuit.cg.fs.fps.ml.xpath
 					XmlElement x = context.getElement(elementOrAttributePath);
 					if (x != null)
 					{
-						System.String v = x.getTextContent();
+						System.String v = (string)x.getTextContent().orElse(null);
 						return java.lang.Boolean.valueOf(java.lang.String.instancehelper_equals(v, value));
 					}
 				}

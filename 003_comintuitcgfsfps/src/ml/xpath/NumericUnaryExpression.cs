@@ -6,6 +6,13 @@ using com.intuit.cg.fs.fps.ml.xpath.context;
 namespace com.intuit.cg.fs.fps.ml.xpath{
 	public abstract class NumericUnaryExpression : UnaryExpression
 	{
+		/// <summary>
+		/// Called before the class is used so that its static setup has run; it has nothing else to do.
+		/// </summary>
+		internal static void aqa()
+		{
+		}
+
 		public abstract java.lang.Number applyUnaryOperator(java.lang.Number n);
 
 		[LineNumberTable(new byte[]
@@ -37,7 +44,7 @@ namespace com.intuit.cg.fs.fps.ml.xpath{
 			// than a number or an exception.
 			if (number == null)
 			{
-				return EvaluationContext.EMPTY_SINGLETON_LIST;
+				return EvaluationContext.NULL;
 			}
 			java.lang.Number value;
 			// The value is copied into a fresh Integer or Double, so applyUnaryOperator only ever

@@ -6,7 +6,7 @@ namespace com.intuit.cg.fs.fps.ml.xpath
 {
 /// <summary>
 /// Brackets around an optional inner expression; with no inner expression, evaluation yields
-/// EvaluationContext.aov and the type checks fall back to the base class.
+/// EvaluationContext.NULL and the type checks fall back to the base class.
 /// </summary>
 public class ParenthesizedExpression : XPathExpression
 {
@@ -32,7 +32,7 @@ if (((java.util.Optional/*<XPathExpression>*/)inner).isPresent())
 {
 return ((XPathExpression)((XPathExpression)((java.util.Optional/*<XPathExpression>*/)inner).get())).evaluateOnContext(context);
 }
-return EvaluationContext.aov;
+return EvaluationContext.NULL;
 
 }
 

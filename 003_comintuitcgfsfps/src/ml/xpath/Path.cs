@@ -18,6 +18,13 @@ namespace com.intuit.cg.fs.fps.ml.xpath
 	[Signature("Ljava/lang/Object;Ljava/lang/Iterable<Lcom/intuit/cg/fs/fps/ml/xpath/Step;>;")]
 	public sealed class Path : java.lang.Object, Iterable, System.Collections.IEnumerable
 	{
+		/// <summary>
+		/// Called before the class is used so that its static setup has run; it has nothing else to do.
+		/// </summary>
+		internal static void aof()
+		{
+		}
+
 		internal static Path position = new Path("position()");
 		internal static Path self = new Path(Step.SELF);
 		[Modifiers(Modifiers.Final | Modifiers.Private)]

@@ -40,9 +40,9 @@ namespace com.intuit.cg.fs.fps.ml.xpath
                 for (var it = predicates.iterator(); it.hasNext(); )
                 {
                     com.intuit.cg.fs.fps.ml.xpath.XPathExpression predicate = (com.intuit.cg.fs.fps.ml.xpath.XPathExpression)it.next();
-                    // Once a predicate leaves the context identical to EvaluationContext.aov, the
+                    // Once a predicate leaves the context identical to EvaluationContext.NULL, the
                     // remaining predicates are skipped and that context is returned.
-                    if ((object)newEvaluationContext == (object)com.intuit.cg.fs.fps.ml.xpath.context.EvaluationContext.aov)
+                    if ((object)newEvaluationContext == (object)com.intuit.cg.fs.fps.ml.xpath.context.EvaluationContext.NULL)
                     {
                         break;
                     }

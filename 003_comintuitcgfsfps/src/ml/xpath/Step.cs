@@ -16,6 +16,13 @@ namespace com.intuit.cg.fs.fps.ml.xpath
 	/// </summary>
 	public abstract class Step : Object
 	{
+		/// <summary>
+		/// Called before the class is used so that its static setup has run; it has nothing else to do.
+		/// </summary>
+		internal static void aog()
+		{
+		}
+
 		[LineNumberTable(16)]
 		static Step()
 		{

@@ -9,8 +9,23 @@ namespace com.intuit.cg.fs.fps.ml.xpath
 {
 	public abstract class XPathExpression : Object
 	{
+		/// <summary>
+		/// Called before the class is used so that its static setup has run; it has nothing else to do.
+		/// </summary>
+		internal static void aot()
+		{
+		}
+
 
 		public static XPathExpression NULL = new NullXPathExpression();
+
+		/// <summary>
+		/// The expression that selects nothing (NULL).
+		/// </summary>
+		public static XPathExpression none()
+		{
+			return NULL;
+		}
 		protected internal const int HASH_SEED = 17;
 		protected internal const int HASH_MULTIPLIER = 37;
 		public const string AND_TOKEN = "and";

@@ -11,10 +11,10 @@ namespace com.intuit.cg.fs.fps.ml.xpath
 
         private string name;
 
-        private Container <XPathExpression> arguments;
+        private Container arguments;
 
         /* constructors */
-        public XPathFunction(string name, Container <XPathExpression> arguments) : base()
+        public XPathFunction(string name, Container arguments) : base()
         {
             this.name = name;
             // The stored list is made immutable, so later changes to the caller's container do not
@@ -34,7 +34,7 @@ namespace com.intuit.cg.fs.fps.ml.xpath
         /// while not, exists and contains build a new node that checks its argument count at
         /// construction.
         /// </summary>
-        public static XPathExpression create(string name, Container <XPathExpression> arguments)
+        public static XPathExpression create(string name, Container arguments)
         {
             if (TRUE_TOKEN.Equals(name))
             {
@@ -72,7 +72,7 @@ namespace com.intuit.cg.fs.fps.ml.xpath
         }
 
         /// <returns> the arguments </returns>
-        public virtual Container <XPathExpression> getArguments()
+        public virtual Container getArguments()
         {
             return arguments;
         }
@@ -81,7 +81,7 @@ namespace com.intuit.cg.fs.fps.ml.xpath
         public virtual XPathExpression getArgument()
         {
             // Fails for true() and false(), which are built with an empty argument list.
-            return arguments.get(0);
+            return (XPathExpression)arguments.get(0);
         }
 
         protected internal virtual void expectSingleArgument()
@@ -140,9 +140,9 @@ namespace com.intuit.cg.fs.fps.ml.xpath
                     {
                         for (int i = 0; i < arguments.size(); i++)
                         {
-                            XPathExpression arg = arguments.get(i);
+                            XPathExpression arg = (XPathExpression)arguments.get(i);
 
-                            XPathExpression otherArg = otherFunction.arguments.get(i);
+                            XPathExpression otherArg = (XPathExpression)otherFunction.arguments.get(i);
 
                             if (!java.util.Objects.equals(arg, otherArg))
                             {
@@ -232,7 +232,7 @@ namespace com.intuit.cg.fs.fps.ml.xpath
         internal class Not : XPathFunction
         {
 
-            internal Not(Container <XPathExpression> arguments) : base("not", arguments)
+            internal Not(Container arguments) : base("not", arguments)
             {
                 expectSingleArgument();
             }
@@ -241,7 +241,7 @@ namespace com.intuit.cg.fs.fps.ml.xpath
             {
                 // A path argument counts as true when it selects at least one item, so not(a) is
                 // true exactly when the step a yields nothing.
-                XPathExpression arg = getArguments().get(0);
+                XPathExpression arg = (XPathExpression)getArguments().get(0);
                 bool result;
                 if (arg.isPath())
                 {
@@ -265,18 +265,18 @@ namespace com.intuit.cg.fs.fps.ml.xpath
         internal class Exists : XPathFunction
         {
 
-            internal Exists(Container <XPathExpression> arguments) : base("exists", arguments)
+            internal Exists(Container arguments) : base("exists", arguments)
             {
                 expectSingleArgument();
             }
 
             protected internal override EvaluationContext evaluateOnContext(EvaluationContext context)
             {
-                XPathExpression arg = getArguments().get(0);
+                XPathExpression arg = (XPathExpression)getArguments().get(0);
 
                 // This is a reference comparison against the shared empty context; an empty result
                 // that is a different object still counts as existing.
-                bool result = arg.evaluateOnContext(context) != EMPTY_CONTEXT;
+                bool result = arg.evaluateOnContext(context) != EvaluationContext.NULL;
 
                 return new BooleanLiteralEvaluationContext(result);
             }
@@ -292,7 +292,7 @@ namespace com.intuit.cg.fs.fps.ml.xpath
         internal class Contains : XPathFunction
         {
 
-            internal Contains(Container <XPathExpression> arguments) : base("contains", arguments)
+            internal Contains(Container arguments) : base("contains", arguments)
             {
                 // Exactly two arguments are required; one argument is rejected too, despite the
                 // message.
@@ -306,9 +306,9 @@ namespace com.intuit.cg.fs.fps.ml.xpath
 
             protected internal override EvaluationContext evaluateOnContext(EvaluationContext context)
             {
-                string first = getArguments().get(0).evaluateAsString(context);
+                string first = ((XPathExpression)getArguments().get(0)).evaluateAsString(context);
 
-                string second = getArguments().get(1).evaluateAsString(context);
+                string second = ((XPathExpression)getArguments().get(1)).evaluateAsString(context);
 
                 // Ordinal, case-sensitive substring test; an empty second string always matches.
                 bool result = first.Contains(second);

@@ -3,7 +3,6 @@ using System;
 namespace com.intuit.cg.fs.fps.ml.xpath
 {
 	using Container = com.intuit.cg.fs.fps.ml.common.Container;
-	using Path = com.intuit.cg.fs.fps.ml.common.Path;
 	using com.intuit.cg.fs.fps.journal;
 	using NumberFormatException = java.lang.NumberFormatException;
 	using StringBuilder = java.lang.StringBuilder;
@@ -34,11 +33,11 @@ namespace com.intuit.cg.fs.fps.ml.xpath
 			catch (XPathSyntaxException)
 			{
 				string message = (new StringBuilder()).append("Failed to parse xpath expression: ").append(expression).toString();
-				DomainEvent cerulityEvent = (new DomainEvent.Generator(Event.Severity.Critical, message)).inResponse(true).loggable(true).generate();
+				DomainEvent cerulityEvent = (new DomainEvent.Generator(Event.Severity.ERROR, message)).inResponse(true).loggable(true).generate();
 				EventJournal.addEvent(cerulityEvent);
 				// Unreadable text is logged as a critical event and degrades to a predicate that
 				// never matches instead of failing the caller.
-				result = XPathExpression.ALWAYS_FALSE;
+				result = XPathFunction.FALSE;
 			}
 			return result;
 		}

@@ -10,7 +10,7 @@ namespace com.intuit.cg.fs.fps.ml.xpath
     /// Thrown when a path expression cannot be parsed. It is a checked exception on the Java side.
     /// </summary>
     [Implements(new string[] {  })]
-    [System.Serializable()]
+    [global::System.Serializable()]
     public class XPathSyntaxException : global::java.lang.Exception
     {
         private const long serialVersionUID = 8207272030568944184L;
@@ -29,7 +29,7 @@ namespace com.intuit.cg.fs.fps.ml.xpath
             159, 174, 105
         })]
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public XPathSyntaxException(System.Exception cause) : base(cause)
+        public XPathSyntaxException(global::System.Exception cause) : base(cause)
         {
         }
 
@@ -38,7 +38,7 @@ namespace com.intuit.cg.fs.fps.ml.xpath
             159, 185, 106
         })]
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public XPathSyntaxException(string message, System.Exception cause) : base(message, cause)
+        public XPathSyntaxException(string message, global::System.Exception cause) : base(message, cause)
         {
         }
 

@@ -1,6 +1,7 @@
 using System.Runtime.CompilerServices;
 using IKVM.Attributes;
 using com.intuit.cg.fs.fps.api;
+using Region = com.intuit.cg.fs.fps.render.Region;
 using com.intuit.cg.fs.fps.api.pdf;
 using com.intuit.cg.fs.fps.util;
 using com.belvolio.text.pdf;

@@ -6,6 +6,7 @@ using com.intuit.cg.fs.fps.json;
 using com.intuit.cg.fs.fps.model;
 using com.intuit.cg.fs.fps.statement;
 using com.intuit.cg.fs.fps.util;
+using Checksum = com.intuit.cg.fs.common.Checksum;
 using com.intuit.services.fs.common.exception;
 using com.belvolio.text;
 using com.belvolio.text.pdf;

@@ -2,6 +2,7 @@ using com.intuit.cg.fs.fps.ml.report;
 using com.intuit.cg.fs.fps.report;
 using com.intuit.cg.fs.fps.util;
 using com.intuit.cg.fs.fps.api;
+using Region = com.intuit.cg.fs.fps.render.Region;
 using java.util;
 using java.util.stream;
 

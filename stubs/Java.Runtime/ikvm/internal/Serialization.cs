@@ -1,5 +1,6 @@
 // Replacement for IKVM's serialization bridge (Java runtime stand-in): hands a Java-serializable
 // object's fields to and from a .NET SerializationInfo.
+#pragma warning disable SYSLIB0050 // Java serialization is bridged to the .NET serialization markers
 using System.Reflection;
 using System.Runtime.Serialization;
 
@@ -15,7 +16,7 @@ namespace ikvm.@internal
             {
                 foreach (FieldInfo f in t.GetFields(Fields))
                 {
-                    if (f.IsNotSerialized || f.IsInitOnly && f.IsStatic) continue;
+                    if ((f.Attributes & FieldAttributes.NotSerialized) != 0 || f.IsInitOnly && f.IsStatic) continue;
                     info.AddValue(t.FullName + "::" + f.Name, f.GetValue(obj), f.FieldType);
                 }
             }
@@ -27,7 +28,7 @@ namespace ikvm.@internal
             {
                 foreach (FieldInfo f in t.GetFields(Fields))
                 {
-                    if (f.IsNotSerialized) continue;
+                    if ((f.Attributes & FieldAttributes.NotSerialized) != 0) continue;
                     try
                     {
                         f.SetValue(obj, info.GetValue(t.FullName + "::" + f.Name, f.FieldType));

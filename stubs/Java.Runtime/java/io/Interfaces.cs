@@ -1,5 +1,6 @@
 // Replacement for java.io.Serializable (an IKVM ghost interface), Closeable, Flushable and
 // FileFilter (Java runtime stand-in).
+#pragma warning disable SYSLIB0050 // Java serialization is bridged to the .NET serialization markers
 namespace java.io
 {
     public struct Serializable
@@ -21,7 +22,7 @@ namespace java.io
 
         // Strings, arrays, boxed values and [Serializable] classes count as serializable, as in IKVM.
         public static bool IsInstance(object obj) =>
-            obj is __Interface || obj is string || obj is System.Array || obj is System.Exception || obj.GetType().IsPrimitive || obj.GetType().IsSerializable;
+            obj is __Interface || obj is string || obj is System.Array || obj is System.Exception || obj.GetType().IsPrimitive || (obj.GetType().Attributes & System.Reflection.TypeAttributes.Serializable) != 0;
 
         public object ToObject() => value;
 

@@ -13,6 +13,13 @@ namespace com.intuit.cg.fs.fps.ml.xpath.context
     [Implements(new string[] {  })]
     public class BooleanLiteralEvaluationContext : com.intuit.cg.fs.fps.ml.xpath.context.LiteralEvaluationContext
     {
+		/// <summary>
+		/// Called before the class is used so that its static setup has run; it has nothing else to do.
+		/// </summary>
+		internal static void apm()
+		{
+		}
+
         private bool value;
 
         [LineNumberTable(new byte[] { 159, 140, 66, 104, 103 })]

@@ -22,10 +22,44 @@ namespace com.intuit.cg.fs.fps.ml.xpath.context
 		{
 			if (root == null)
 			{
-				return EvaluationContext.EMPTY;
+				return EvaluationContext.NULL;
 			}
 			com.intuit.cg.fs.fps.ml.xpath.context.FmlElementEvaluationContext.RootFmlElementEvaluationContext rootFmlElementEvaluationContext = new com.intuit.cg.fs.fps.ml.xpath.context.FmlElementEvaluationContext.RootFmlElementEvaluationContext(root);
 			return rootFmlElementEvaluationContext.getRelative();
+		}
+
+		/// <summary>
+		/// The absolute FormML path of an item: "/FormML" followed by one step per id, e.g.
+		/// /FormML/formset[@id='A']/form[@id='B'].
+		/// </summary>
+		public static string createFmlXpath(com.intuit.cg.fs.fps.identity.Item.FullId fullId)
+		{
+			if (fullId == null)
+			{
+				return null;
+			}
+			java.lang.StringBuilder builder = new java.lang.StringBuilder().append("/FormML");
+			java.util.Iterator ids = fullId.getIds().iterator();
+			while (ids.hasNext())
+			{
+				com.intuit.cg.fs.fps.identity.Item.Id id = (com.intuit.cg.fs.fps.identity.Item.Id)ids.next();
+				builder.append("/").append(createFmlXpathStep(id.getType().getContainerName(), id.getValue()));
+			}
+			return builder.toString();
+		}
+
+		public static string createFmlXpath(string formsetId, string formId)
+		{
+			return new java.lang.StringBuilder().append("/FormML/").append(createFmlXpathStep("formset", formsetId)).append("/").append(createFmlXpathStep("form", formId)).toString();
+		}
+
+		/// <summary>
+		/// One step selecting the element with the id, e.g. form[@id='B']. The id is inserted as
+		/// is.
+		/// </summary>
+		public static string createFmlXpathStep(string tag, string id)
+		{
+			return java.lang.String.format("%s[@id='%s']", new object[] { tag, id });
 		}
 
 		protected internal FmlElementEvaluationContext(SingleEvaluationContext root, SingleEvaluationContext parent, OptionalInt position)
@@ -86,7 +120,7 @@ namespace com.intuit.cg.fs.fps.ml.xpath.context
 				EvaluationContext tables = findChildElementsWithId(element, "table", id);
 				// Identity check against the shared empty instance; this relies on the step
 				// results handing back that same object when nothing matched.
-				if (tables == EvaluationContext.EMPTY)
+				if (tables == EvaluationContext.NULL)
 				{
 					return tables;
 				}
@@ -151,7 +185,7 @@ namespace com.intuit.cg.fs.fps.ml.xpath.context
 
 			public override string getAsString()
 			{
-				return current.getTextContent();
+				return (string)current.getTextContent().orElse(null);
 			}
 
 			public override FmlElement getNode()
@@ -182,11 +216,11 @@ namespace com.intuit.cg.fs.fps.ml.xpath.context
 					result = findChildElementsWithId(current, "field", step);
 					// Fallback order matters: a field id wins over a table id with the same value,
 					// and a table id wins over a nested form id.
-					if (result == EvaluationContext.EMPTY)
+					if (result == EvaluationContext.NULL)
 					{
 						result = findChildTableElementsWithId(current, step);
 					}
-					if (result == EvaluationContext.EMPTY)
+					if (result == EvaluationContext.NULL)
 					{
 						result = findChildElementsWithId(current, "form", step);
 					}
@@ -194,7 +228,7 @@ namespace com.intuit.cg.fs.fps.ml.xpath.context
 				else if ("row".Equals(tagName) && !"field".Equals(step))
 				{
 					result = findChildElementsWithId(current, "field", step);
-					if (result == EvaluationContext.EMPTY)
+					if (result == EvaluationContext.NULL)
 					{
 						result = findChildTableElementsWithId(current, step);
 					}
@@ -215,7 +249,7 @@ namespace com.intuit.cg.fs.fps.ml.xpath.context
 				Optional attribute = current.getAttribute(name);
 				if (!attribute.isPresent())
 				{
-					return EvaluationContext.EMPTY;
+					return EvaluationContext.NULL;
 				}
 				return new StringLiteralEvaluationContext(((Attribute)attribute.get()).getValue());
 			}
@@ -312,7 +346,7 @@ namespace com.intuit.cg.fs.fps.ml.xpath.context
 				{
 					return rootRelativeContext;
 				}
-				return EvaluationContext.EMPTY;
+				return EvaluationContext.NULL;
 			}
 
 			public override EvaluationContext getAttribute(string name)

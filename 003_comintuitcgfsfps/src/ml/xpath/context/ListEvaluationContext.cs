@@ -165,7 +165,7 @@ namespace com.intuit.cg.fs.fps.ml.xpath.context
 		{
 			StringBuilder stringBuilder = new StringBuilder().append("[");
 			Stream stream = getSingleContexts().stream().map(new ContextToStringFunction());
-			CharSequence delimiter = ", ";
+			string delimiter = ", ";
 			return stringBuilder.append((string)stream.collect(Collectors.joining(delimiter))).append("]").toString();
 		}
 

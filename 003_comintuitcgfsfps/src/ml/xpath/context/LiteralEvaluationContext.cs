@@ -15,11 +15,11 @@ namespace com.intuit.cg.fs.fps.ml.xpath.context {
         }
 
         public override EvaluationContext applyStep(string str) {
-            return EvaluationContext.NULL_CONTEXT;
+            return EvaluationContext.NULL;
         }
 
         public override EvaluationContext getAttribute(string name) {
-            return EvaluationContext.NULL_CONTEXT;
+            return EvaluationContext.NULL;
         }
     }
 }

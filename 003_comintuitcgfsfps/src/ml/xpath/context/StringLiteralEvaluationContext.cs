@@ -6,6 +6,13 @@ namespace com.intuit.cg.fs.fps.ml.xpath.context {
      
     public class StringLiteralEvaluationContext : LiteralEvaluationContext
     {
+		/// <summary>
+		/// Called before the class is used so that its static setup has run; it has nothing else to do.
+		/// </summary>
+		internal static void ape()
+		{
+		}
+
         public StringLiteralEvaluationContext(string value) {
             this.value = value;
         }

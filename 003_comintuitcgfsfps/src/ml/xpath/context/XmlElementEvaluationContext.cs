@@ -18,7 +18,7 @@ namespace com.intuit.cg.fs.fps.ml.xpath.context {
         /// </summary>
         public static SingleEvaluationContext createRoot(XmlElement root) {
             if (root == null) {
-                return EvaluationContext.NULL_CONTEXT;
+                return EvaluationContext.NULL;
             }
             XmlElementEvaluationContext.RootXmlElementEvaluationContext rootXmlElementEvaluationContext = new XmlElementEvaluationContext.RootXmlElementEvaluationContext(root);
             // The caller gets the relative context, whose getRoot() is the wrapper built here. A
@@ -74,7 +74,7 @@ namespace com.intuit.cg.fs.fps.ml.xpath.context {
             }
 
             public override string getAsString() {
-                return this.current.getTextContent();
+                return (string)this.current.getTextContent().orElse(null);
             }
 
             public override XmlElement getNode() {
@@ -107,7 +107,7 @@ namespace com.intuit.cg.fs.fps.ml.xpath.context {
                 Optional attribute = ((Content)this.current).getAttribute(name);
                 EvaluationContext result;
                 if (!attribute.isPresent()) {
-                    result = EvaluationContext.NULL_CONTEXT;
+                    result = EvaluationContext.NULL;
                 }
                 else {
                     result = new StringLiteralEvaluationContext(((Attribute)attribute.get()).getValue());
@@ -189,7 +189,7 @@ namespace com.intuit.cg.fs.fps.ml.xpath.context {
                     result = this.rootRelativeContext;
                 }
                 else {
-                    result = EvaluationContext.NULL_CONTEXT;
+                    result = EvaluationContext.NULL;
                 }
                 return result;
             }

@@ -4,7 +4,7 @@ using com.intuit.cg.fs.fps;
 using com.intuit.cg.fs.fps.repository;
 using com.intuit.cg.fs.fps.ml.printlist;
 using com.intuit.cg.fs.fps.template;
-using com.intuit.cg.fs.common.journal;
+using com.intuit.cg.fs.fps.journal;
 using com.intuit.services.fs.common.logging;
 using IKVM.Attributes;
 using ikvm.@internal;
@@ -15,6 +15,7 @@ using Console = System.Console;
 using Math = System.Math;
 using Byte = System.Byte;
 
+using PrintOptions = com.intuit.cg.fs.fps.api.PrintOptions;
 namespace com.intuit.service.fps.api
 {
 	[SourceFile("Application.java")]
@@ -283,6 +284,11 @@ namespace com.intuit.service.fps.api
 					throw new IllegalArgumentException(text3);
 				}
 			}
+		}
+
+		internal virtual FormsetRepository getFormsetRepository()
+		{
+			return this.formsetRepo;
 		}
 
 		public virtual string getAppId()

@@ -1,6 +1,6 @@
 using System.Runtime.CompilerServices;
 using IKVM.Attributes;
-using com.intuit.cg.fs.common.journal;
+using com.intuit.cg.fs.fps.journal;
 using com.intuit.cg.fs.fps;
 using com.intuit.cg.fs.fps.exception;
 using com.intuit.cg.fs.fps.ml.form;
@@ -13,6 +13,7 @@ using java.io;
 using java.lang;
 using org.xml.sax;
 
+using PrintOptions = com.intuit.cg.fs.fps.api.PrintOptions;
 namespace com.intuit.service.fps.api
 {
 	public class FormML : java.lang.Object
@@ -171,31 +172,21 @@ namespace com.intuit.service.fps.api
 				PrintListML printListML = (inPrintListML != null) ? inPrintListML : this.generatePrintListML();
 				// Log messages from this point on carry this application's id.
 				FSLogger.resetDefaultMessage().appId(this.appId);
-				PrintJob printJob = new PrintJob(this.appId, printListML.getPlml(), this.formMl, options);
+				PrintJob printJob = (PrintJob)((PrintJob.Builder)((PrintJob.Builder)((PrintJob.Builder)((PrintJob.Builder)PrintJob.builder(this.appId).repository(this.formRepo)).printList(printListML.getPlml())).printOptions(options)).data((com.intuit.cg.fs.fps.ml.xml.XmlElement)(object)this.formMl)).build();
 				// Output format precedence: values only wins over values plus PDF; a null options
 				// object or neither flag gives plain PDF.
 				if (options != null && options.isValuesOnly())
 				{
-					// The smart worksheet flag applies only to values-only output.
-					if (options.isSmartWorksheets())
-					{
-						FormValueAndPdfDocWriter.processSmartWorksheetFormValueML(this.formRepo, printJob, @out);
-					}
-					else
-					{
-						com.intuit.cg.fs.fps.preview.FormValueDocWriter target = new com.intuit.cg.fs.fps.preview.FormValueDocWriter(@out);
-						printJob.writeDocument(target, this.formRepo);
-					}
+					// FormValueML output is written by the DocWriter generation, which is out of the build.
+					throw new UnsupportedOperationException("FormValueML output is not available");
 				}
 				else if (options != null && options.isValuesAndPdf())
 				{
-					FormValueAndPdfDocWriter target2 = new FormValueAndPdfDocWriter(@out);
-					printJob.writeDocument(target2, this.formRepo);
+					throw new UnsupportedOperationException("FormValueML output is not available");
 				}
                 else
                 {
-                    com.intuit.cg.fs.fps.pdf.PdfDocWriter target3 = new com.intuit.cg.fs.fps.pdf.PdfDocWriter(@out);
-                    printJob.writeDocument(target3, this.formRepo);
+                    printJob.generateDocument(@out, this.formRepo);
                 }
 			}
 			catch (InvalidCompatibilityVersionException ex)

@@ -3,7 +3,8 @@ using System.Runtime.CompilerServices;
 using com.intuit.cg.fs.fps;
 using com.intuit.cg.fs.fps.generated;
 using com.intuit.cg.fs.fps.ml.printlist;
-using com.intuit.cg.fs.common.journal;
+using com.intuit.cg.fs.fps.repository;
+using com.intuit.cg.fs.fps.journal;
 using IKVM.Attributes;
 using ikvm.@internal;
 using java.io;
@@ -12,6 +13,7 @@ using Console = System.Console;
 using Math = System.Math;
 using Byte = System.Byte;
 
+using PrintOptions = com.intuit.cg.fs.fps.api.PrintOptions;
 namespace com.intuit.service.fps.api
 {
 	[SourceFile("FpsService.java")]
@@ -150,6 +152,32 @@ namespace com.intuit.service.fps.api
 			PrintListML printListML2 = formML.generatePrintListML(printListML, printListOptions);
 			ByteArrayOutputStream outputStream = new ByteArrayOutputStream();
 			formML.writeDocument(outputStream, printListML2, printOptions);
+			return outputStream.toByteArray();
+		}
+	
+		/// <summary>
+		/// Prints any XML document (or a PrintJobML holding it) with the formsets that select it;
+		/// the print job and print list are optional.
+		/// </summary>
+		public static byte[] generatePDF(string printJobMLstr, string printListMLstr, string dataStr, PrintOptions printOptions)
+		{
+			FpsService.checkInitialized();
+			FormsetRepository repository = FpsService.singleton.getFormsetRepository();
+			PrintJob.Builder builder = (PrintJob.Builder)((PrintJob.Builder)PrintJob.builder(FpsService.singleton.getAppId()).repository(repository)).printOptions(printOptions);
+			if (printJobMLstr != null)
+			{
+				builder = (PrintJob.Builder)builder.printJobString(printJobMLstr);
+			}
+			if (printListMLstr != null)
+			{
+				builder = (PrintJob.Builder)builder.printListString(printListMLstr);
+			}
+			if (dataStr != null)
+			{
+				builder = (PrintJob.Builder)builder.dataString(dataStr);
+			}
+			ByteArrayOutputStream outputStream = new ByteArrayOutputStream();
+			((PrintJob)builder.build()).generateDocument(outputStream, repository);
 			return outputStream.toByteArray();
 		}
 	}

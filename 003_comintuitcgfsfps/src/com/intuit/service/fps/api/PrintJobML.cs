@@ -10,6 +10,7 @@ using java.io;
 using java.lang;
 using java.util;
 using System.Runtime.CompilerServices;
+using PrintOptions = com.intuit.cg.fs.fps.api.PrintOptions;
 namespace com.intuit.service.fps.api
 {
     public class PrintJobML : Object

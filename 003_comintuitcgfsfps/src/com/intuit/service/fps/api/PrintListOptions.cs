@@ -38,6 +38,10 @@ namespace com.intuit.service.fps.api
 			// The formset ID array is shared with the source rather than copied, so changing its
 			// elements affects both option objects.
 			this.formsetIds = source.formsetIds;
+			this.calculateApplicationPrintList = source.calculateApplicationPrintList;
+			this.special = source.special;
+			this.requireFilterForms = source.requireFilterForms;
+			this.requireFormMLParentStatusActive = source.requireFormMLParentStatusActive;
 		}
 
 		[LineNumberTable(new byte[]
@@ -220,5 +224,67 @@ namespace com.intuit.service.fps.api
 		private bool calculateAttachments;
 
 		private string[] formsetIds;
+		private bool calculateApplicationPrintList;
+		private string special;
+		private string requireFilterForms;
+
+		/// <summary>
+		/// Comma or space separated formset ids, as a print job gives them.
+		/// </summary>
+		public PrintListOptions setFormsetIds(string value)
+		{
+			this.formsetIds = value != null ? String.instancehelper_split(value.Trim(), "[,\\s]+") : null;
+			return this;
+		}
+
+		public PrintListOptions setCalculateApplicationPrintList(bool value)
+		{
+			this.calculateApplicationPrintList = value;
+			return this;
+		}
+
+		public bool isCalculateApplicationPrintList()
+		{
+			return this.calculateApplicationPrintList;
+		}
+
+		public PrintListOptions setSpecial(string value)
+		{
+			this.special = value;
+			return this;
+		}
+
+		public string getSpecial()
+		{
+			return this.special;
+		}
+
+		public PrintListOptions setRequireFilterForms(string value)
+		{
+			this.requireFilterForms = value;
+			return this;
+		}
+
+		public string getRequireFilterForms()
+		{
+			return this.requireFilterForms;
+		}
+
+		private bool requireFormMLParentStatusActive;
+
+		/// <summary>
+		/// Whether a form that has child forms must itself have the active status (off by
+		/// default, so such parents are kept).
+		/// </summary>
+		public PrintListOptions setRequireFormMLParentStatusActive(bool value)
+		{
+			this.requireFormMLParentStatusActive = value;
+			return this;
+		}
+
+		public bool isRequireFormMLParentStatusActive()
+		{
+			return this.requireFormMLParentStatusActive;
+		}
 	}
 }

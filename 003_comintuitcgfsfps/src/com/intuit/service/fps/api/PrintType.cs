@@ -3,8 +3,8 @@ using System;
 namespace com.intuit.service.fps.api
 {
     /// <summary>
-    /// Enum-style class with ordinals 0 to 4 in declaration order; allValues must keep the same
-    /// order.
+    /// Enum-style class with ordinals 0 to 6 in declaration order; allValues must keep the same
+    /// order. All, DataOnly, bst and hcc are the names other callers use for the same constants.
     /// </summary>
     [Serializable]
     public sealed class PrintType : java.lang.Enum
@@ -15,7 +15,13 @@ namespace com.intuit.service.fps.api
         public static readonly PrintType VALUES_ONLY = new PrintType("VALUES_ONLY", 3);
         public static readonly PrintType VALUES_AND_PDF = new PrintType("VALUES_AND_PDF", 4);
 
-        private static readonly PrintType[] allValues = new PrintType[] { NORMAL, BLANK, ACTIVE, VALUES_ONLY, VALUES_AND_PDF };
+        public static readonly PrintType DATA_ONLY = new PrintType("DATA_ONLY", 5);
+        public static readonly PrintType APPROVAL_BLANK = new PrintType("APPROVAL_BLANK", 6);
+        public static readonly PrintType All = NORMAL;
+        public static readonly PrintType DataOnly = DATA_ONLY;
+        public static readonly PrintType bst = DATA_ONLY;
+        public static readonly PrintType hcc = BLANK;
+        private static readonly PrintType[] allValues = new PrintType[] { NORMAL, BLANK, ACTIVE, VALUES_ONLY, VALUES_AND_PDF, DATA_ONLY, APPROVAL_BLANK };
 
         private PrintType(string name, int ordinal)
             : base(name, ordinal)

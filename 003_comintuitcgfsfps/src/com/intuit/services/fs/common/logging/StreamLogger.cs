@@ -9,6 +9,11 @@ namespace com.intuit.services.fs.common.logging
 	{
 		internal partial class TimestampPrintStream : PrintStream
 		{
+			internal TimestampPrintStream(OutputStream output, bool autoFlush)
+				: base(output, autoFlush)
+			{
+			}
+
 			/// <summary>
 			/// Each line written through this overload starts with the timestamp, then the tag,
 			/// e.g. "&lt;date&gt; &lt;time&gt;,&lt;millis&gt; &lt;zone&gt; #INFO: msg".

@@ -1,0 +1,49 @@
+namespace com.intuit.cg.fs.fps.ml.form
+{
+	/// <summary>
+	/// Walks a FormML document. Each enter step returns whether the node's children are visited;
+	/// each exit step returns whether the walk goes on.
+	/// </summary>
+	public interface FmlVisitor
+	{
+		bool enterRoot(FmlRoot root);
+
+		bool exitRoot(FmlRoot root);
+
+		bool enterFormset(FmlFormset formset);
+
+		bool exitFormset(FmlFormset formset);
+
+		bool enterForm(FmlForm form);
+
+		bool exitForm(FmlForm form);
+
+		bool enterExplanation(FmlExplanation explanation);
+
+		bool exitExplanation(FmlExplanation explanation);
+
+		bool enterAnyOther(FmlAnyOther anyOther);
+
+		bool exitAnyOther(FmlAnyOther anyOther);
+
+		bool enterItemization(FmlItemization itemization);
+
+		bool exitItemization(FmlItemization itemization);
+
+		bool enterItem(FmlItemization.Item item);
+
+		bool exitItem(FmlItemization.Item item);
+
+		bool enterTable(FmlTable table);
+
+		bool exitTable(FmlTable table);
+
+		bool enterRow(FmlTable.Row row);
+
+		bool exitRow(FmlTable.Row row);
+
+		bool enterField(FmlField field);
+
+		bool exitField(FmlField field);
+	}
+}

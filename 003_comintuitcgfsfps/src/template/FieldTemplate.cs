@@ -1,0 +1,319 @@
+using FieldType = com.intuit.cg.fs.fps.ml.form.FmlFieldType;
+namespace com.intuit.cg.fs.fps.template
+{
+	using System.Runtime.CompilerServices;
+	using com.intuit.cg.fs.fps.api.pdf;
+	using com.intuit.cg.fs.fps.context;
+	using com.intuit.cg.fs.fps.ml;
+	using com.intuit.cg.fs.fps.ml.form;
+	using com.intuit.cg.fs.fps.ml.formatter;
+	using com.intuit.cg.fs.fps.ml.printformat;
+	using com.intuit.cg.fs.fps.model;
+	using com.intuit.cg.fs.fps.pdf;
+	using com.intuit.cg.fs.fps.statement;
+	using com.intuit.cg.fs.fps.util;
+	using Field = com.intuit.cg.fs.fps.format.Field;
+
+	/// <summary>
+	/// Template of one field of a form: where and how it is printed and how its value is taken
+	/// from the input. The static methods with short names hold the bodies of the default
+	/// methods, so implementers that do not inherit them can call them directly.
+	/// </summary>
+	public interface FieldTemplate : Template
+	{
+		string getId();
+
+		string getType();
+
+		string getDescription();
+
+		string getInputBinding();
+
+		string getDefaultValue();
+
+		string getFillAllPattern();
+
+		PfmlFormat getFormatForType(string type);
+
+		PfmlBaseField getPrintFormat();
+
+		Container getAddendFields();
+
+		PdfJustification getJustification();
+
+		java.util.Optional getMaxLength();
+
+		float getWidth();
+
+		PdfRegion getPhysicalRegion();
+
+		PdfRegion getRegion();
+
+		string getFontName();
+
+		float getFontSize();
+
+		bool valuesMayScale();
+
+		bool isRequired();
+
+		bool isOnPage(int page);
+
+		int getPageNumber();
+
+		Container getAllPhysicalPageNumbers();
+
+		bool shouldFormatDefaultValue();
+
+		Concatenater getConcatenater();
+
+		StatementLocation getOverflowLocation();
+
+		java.util.Optional getStyle();
+
+		void addStyle(FormFieldAccess access, PfmlStyle style);
+
+		bool isValueSignificant(string value);
+
+		bool renderField(PageWriter writer, Field field, InputContext inCtx, OutputContext outCtx, FpsAlignmentHorizontal alignment);
+
+		bool renderValue(PageWriter writer, string value);
+
+		java.util.Map getPdfInfoRegions();
+
+		bool addValue(FormFieldAccess access, string value);
+
+		void checkAnnotations(FormFieldAccess access, InputContext inCtx, Container annotations);
+
+		bool Template.accept(TemplateVisitor visitor)
+		{
+			return visitor.visitField(this);
+		}
+
+		FieldTemplate getAnchor()
+		{
+			return hmr(this);
+		}
+
+		bool isAutoFillable()
+		{
+			return hmf(this);
+		}
+
+		FmtResult getFormattedAutoFill(OutputContext outCtx)
+		{
+			return hml(this, outCtx);
+		}
+
+		ExplanationTemplate getExplanationTemplate()
+		{
+			return hmu(this);
+		}
+
+		PdfRegion getOffsetRegion()
+		{
+			return hmw(this);
+		}
+
+		void process(FormFieldAccess access, TableModel table, InputContext inCtx, FieldContainerOutputContext outCtx)
+		{
+			hmk(this, access, table, inCtx, outCtx);
+		}
+
+		Field processElement(FmlElement element, InputContext inCtx, FieldContainerOutputContext outCtx, LegacyFormModel model)
+		{
+			return hms(this, element, inCtx, outCtx, model);
+		}
+
+		Field createLegacyField(FmlField field)
+		{
+			return hmg(this, field);
+		}
+
+		string getValueOrDefault(InputContext inCtx)
+		{
+			return hmh(this, inCtx);
+		}
+
+		PfmlFormat getFormat()
+		{
+			return hmt(this);
+		}
+
+		FmtResult format(string value, InputContext inCtx, OutputContext outCtx)
+		{
+			return hmi(this, value, inCtx, outCtx);
+		}
+
+		void saveValue(string value, InputContext inCtx, OutputContext outCtx, FormFieldAccess access)
+		{
+			hmo(this, value, inCtx, outCtx, access);
+		}
+
+		bool isSignature()
+		{
+			return hmp(this);
+		}
+
+		java.util.stream.Stream asSignature()
+		{
+			return hmq(this);
+		}
+
+		/// <summary>The field's type as a FieldType, for the formatter lookups of the form detail.</summary>
+		com.intuit.cg.fs.fps.ml.form.FmlFieldType getPreferredType()
+		{
+			return com.intuit.cg.fs.fps.ml.form.FmlFieldType.fromString(getType());
+		}
+
+		/// <summary>A field holding a value given for this template, e.g. its default.</summary>
+		Field createField(FormTemplate form, string value)
+		{
+			return new Field(getId(), getFormatForType(getType()), value, InputContext.none(), OutputContext.none());
+		}
+
+		/// <summary>Writes a value onto the given page of a form when the field is on that page.</summary>
+		bool writeValueOnFormPage(string value, LegacyFormModel form, int pageNumber)
+		{
+			return isOnPage(pageNumber) && form.getPage(pageNumber).addValue(this, value);
+		}
+
+		/// <summary>Box and underline styles of the field's formatter, drawn by the renderer.</summary>
+		void applyStyle(com.intuit.cg.fs.fps.render.RenderStrategy renderer, com.intuit.cg.fs.fps.format.BoxStyle boxStyle, com.intuit.cg.fs.fps.format.UnderlineStyle underlineStyle)
+		{
+			renderer.applyStyle(this, boxStyle, underlineStyle);
+		}
+
+		/// <summary>The field itself anchors statements about it.</summary>
+		public static FieldTemplate hmr(FieldTemplate self)
+		{
+			return self;
+		}
+
+		/// <summary>A field with a default value is filled with it when the input has none.</summary>
+		public static bool hmf(FieldTemplate self)
+		{
+			return self.getDefaultValue() != null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static FmtResult hml(FieldTemplate self, OutputContext outCtx)
+		{
+			if (!self.isAutoFillable())
+			{
+				return FmtResult.blank();
+			}
+			string defaultValue = self.getDefaultValue();
+			return self.shouldFormatDefaultValue() ? self.format(defaultValue, InputContext.none(), outCtx) : FmtResult.of(defaultValue);
+		}
+
+		public static ExplanationTemplate hmu(FieldTemplate self)
+		{
+			return null;
+		}
+
+		/// <summary>The region the value is drawn in; templates that shift their values override it.</summary>
+		public static PdfRegion hmw(FieldTemplate self)
+		{
+			return self.getRegion();
+		}
+
+		/// <summary>
+		/// Reads the field's value from the input, formats it for a field output context below
+		/// the container's and saves it on the form.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static void hmk(FieldTemplate self, FormFieldAccess access, TableModel table, InputContext inCtx, FieldContainerOutputContext outCtx)
+		{
+			string value = self.getValueOrDefault(inCtx);
+			if (value == null)
+			{
+				return;
+			}
+			outCtx.setActiveField(self);
+			try
+			{
+				FieldOutputContext fieldOutCtx = new FieldOutputContext(self, outCtx);
+				string formatted = self.format(value, inCtx, fieldOutCtx).getOrElse((string)null);
+				self.saveValue(formatted, inCtx, fieldOutCtx, access);
+			}
+			finally
+			{
+				outCtx.setActiveField(null);
+			}
+		}
+
+		/// <summary>
+		/// Legacy FormML path: the field element's value is written on the form and returned.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static Field hms(FieldTemplate self, FmlElement element, InputContext inCtx, FieldContainerOutputContext outCtx, LegacyFormModel model)
+		{
+			if (!FmlElement.isField(element))
+			{
+				return null;
+			}
+			Field field = self.createLegacyField(FmlElement.asField(element));
+			outCtx.setActiveField(self);
+			try
+			{
+				model.writeField(self, field, inCtx, outCtx);
+			}
+			finally
+			{
+				outCtx.setActiveField(null);
+			}
+			return field;
+		}
+
+		public static Field hmg(FieldTemplate self, FmlField field)
+		{
+			return new Field(field.getId(), self.getFormatForType(self.getType()), field.getValue(), InputContext.none(), OutputContext.none());
+		}
+
+		/// <summary>The bound input value, or the default when the input has none.</summary>
+		public static string hmh(FieldTemplate self, InputContext inCtx)
+		{
+			string binding = self.getInputBinding();
+			string value = binding == null ? null : inCtx.getInputValue(binding);
+			return value != null ? value : self.getDefaultValue();
+		}
+
+		public static PfmlFormat hmt(FieldTemplate self)
+		{
+			return self.getFormatForType(self.getType());
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static FmtResult hmi(FieldTemplate self, string value, InputContext inCtx, OutputContext outCtx)
+		{
+			return FmtResult.of(self.getFormat().formatOrWarnOnInputException(value, inCtx, outCtx));
+		}
+
+		/// <summary>
+		/// Empty values are not saved; any other value registers the field, is added to its page
+		/// and has its metadata processed.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static void hmo(FieldTemplate self, string value, InputContext inCtx, OutputContext outCtx, FormFieldAccess access)
+		{
+			if (StringUtil.isEmpty(value))
+			{
+				return;
+			}
+			access.addField(self);
+			self.addValue(access, value);
+			access.processMetadata(self, inCtx, value);
+		}
+
+		public static bool hmp(FieldTemplate self)
+		{
+			return false;
+		}
+
+		public static java.util.stream.Stream hmq(FieldTemplate self)
+		{
+			return java.util.stream.Stream.empty();
+		}
+	}
+}

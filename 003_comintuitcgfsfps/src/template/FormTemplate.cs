@@ -1,0 +1,280 @@
+namespace com.intuit.cg.fs.fps.template
+{
+	using System.Runtime.CompilerServices;
+	using com.intuit.cg.fs.fps.api;
+	using com.intuit.cg.fs.fps.context;
+	using com.intuit.cg.fs.fps.identity;
+	using com.intuit.cg.fs.fps.ml.fieldinfo;
+	using com.intuit.cg.fs.fps.ml.form;
+	using com.intuit.cg.fs.fps.ml.forminfo;
+	using com.intuit.cg.fs.fps.ml.printformat;
+	using com.intuit.cg.fs.fps.ml.printlist;
+	using com.intuit.cg.fs.fps.ml.templateform;
+	using com.intuit.cg.fs.fps.ml.xml;
+	using com.intuit.cg.fs.fps.ml.xpath.context;
+	using com.intuit.cg.fs.fps.model;
+	using java.util;
+	using java.util.function;
+
+	/// <summary>
+	/// Template of one form of a formset: its pages, fields and tables, its print settings and
+	/// how its models are made. The page and field walks have default bodies built on the PDF
+	/// reader and the template visitor.
+	/// </summary>
+	public interface FormTemplate : Template
+	{
+		string getId();
+
+		Item.FullId getFullId();
+
+		/// <summary>Id of the form element in the input that this form is printed from.</summary>
+		Item.FullId getFullSourceId();
+
+		string getFormsetId();
+
+		string getDescription();
+
+		Concatenater getDescriptionConcatenater();
+
+		FormInfoForm getInformation();
+
+		FieldInfoRoot getFieldInfo();
+
+		FieldInfoForm getFieldInfoForm();
+
+		com.intuit.cg.fs.fps.ml.pdfinfo.PdfInfoRoot getPdfInfo();
+
+		TfmlForm getEfOnly();
+
+		PfmlRoot getPrintFormat();
+
+		PfmlHeader getPrintFormatHeader();
+
+		com.belvolio.text.pdf.PdfReader getPdfReader();
+
+		/// <summary>The form's PDF, for drawing it through the PDF factory.</summary>
+		com.intuit.cg.fs.fps.api.pdf.PdfReader getReader();
+
+		/// <summary>The form's PDF as a report element, when the form has one.</summary>
+		Optional getPdf();
+
+		/// <summary>The page regions of the form, first page first.</summary>
+		java.util.stream.Stream getPages();
+
+		float getPageOriginX(int page);
+
+		float getPageOriginY(int page);
+
+		/// <summary>XPath of the form in custom input, when the form is printed from custom XML.</summary>
+		Optional getSelect();
+
+		Optional getLocationPredicatePath();
+
+		EvaluationContext createContext(EvaluationContext parent);
+
+		bool isSelectedBy(XmlElement customXml);
+
+		bool isRenderable();
+
+		bool isSharePage();
+
+		bool isOverflowSamePage();
+
+		bool isForFiling();
+
+		bool isAppSpecific();
+
+		bool isFinal();
+
+		bool shouldBookmarkOverflowCopies();
+
+		int getSharePageInstanceCount();
+
+		FormTemplate getSharePageInstance(int index);
+
+		FieldTemplate getFieldTemplate(string fieldId);
+
+		TableTemplate getTableTemplate(Item.FullId tableId);
+
+		/// <summary>True for a field bound to the input outside the tables, although a table column has its id.</summary>
+		bool isTableExternalField(string fieldId);
+
+		Map getNormalizedTableTemplates();
+
+		com.intuit.cg.fs.fps.ml.common.Container getSumFields();
+
+		Map getOverflowForms();
+
+		/// <summary>Forms printed as children of this form's overflow statements.</summary>
+		com.intuit.cg.fs.fps.util.Container getOverflowStatementChildForms();
+
+		com.intuit.cg.fs.fps.util.Container getAnnotations();
+
+		com.intuit.cg.fs.fps.format.Formatter getFormatter(string fieldId, com.intuit.cg.fs.fps.ml.form.FmlFieldType fieldType);
+
+		com.intuit.cg.fs.fps.format.Formatter getFormatter(string fieldId, string type);
+
+		string getFillAllPattern(string fieldId, com.intuit.cg.fs.fps.ml.form.FmlFieldType fieldType);
+
+		string getRevDateFieldId();
+
+		List getSmartWorksheets();
+
+		List createSmartWorksheets(PrintOptions printOptions, FormModel parentForm, int formCopyNumber);
+
+		FormModel createForm(PrintOptions printOptions, FormsetModel formset, int formCopyNumber, PlmlForm plForm, FmlForm fmlForm, FormModel parentForm);
+
+		void applyStyle(com.intuit.cg.fs.fps.render.RenderStrategy renderer);
+
+		DocumentGenerator createFieldIdAnnotator(bool idOnly);
+
+		void generateDomainEvent(com.intuit.services.fs.common.exception.DomainException domainException, string fieldId, com.intuit.cg.fs.fps.ml.form.FmlFieldType type);
+
+		void generateDomainEvent(com.intuit.services.fs.common.exception.DomainException domainException, Identifiable identifiable);
+
+		bool writePageNumberFields(LegacyFormModel form, com.intuit.cg.fs.fps.pdf.Page page, int currentPageNumber, int totalPageCount);
+
+		/// <summary>A form printed as a report instead of onto its PDF; see ReportFormTemplate.</summary>
+		bool isReport()
+		{
+			return false;
+		}
+
+		/// <summary>A form whose rows are stamped onto continuation pages.</summary>
+		bool isStamp()
+		{
+			return false;
+		}
+
+		/// <summary>Report forms make their model here; PDF forms are made through createForm.</summary>
+		FormModel createModel(InputContext inCtx, FormsetModel formset, FormModel parentForm, PlmlForm plForm, PrintOptions printOptions)
+		{
+			return createForm(printOptions, formset, 0, plForm, null, parentForm);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		int getPageCount()
+		{
+			return getPdfReader().getNumberOfPages();
+		}
+
+		/// <summary>Height of the first page.</summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		float getPageHeight()
+		{
+			return getPdfReader().getPageSize(1).getHeight();
+		}
+
+		/// <summary>Hands every field outside the tables to the consumer.</summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		void processFields(Consumer consumer)
+		{
+			accept(new FieldCollector(consumer));
+		}
+
+		/// <summary>Hands every top-level table to the consumer.</summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		void processTables(Consumer consumer)
+		{
+			accept(new TableCollector(consumer));
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		java.util.stream.Stream streamFields()
+		{
+			java.util.stream.Stream.Builder builder = java.util.stream.Stream.builder();
+			processFields(new StreamAdder(builder));
+			return builder.build();
+		}
+
+		/// <summary>
+		/// A form is final when its content is approved and the form element is not marked
+		/// "doNotFile"; without a template it is not final.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static bool isFinal(FormTemplate template, FmlForm fmlForm)
+		{
+			if (template == null)
+			{
+				return false;
+			}
+			if (fmlForm != null && fmlForm.getStatusValues().contains("doNotFile"))
+			{
+				return false;
+			}
+			return template.isFinal();
+		}
+
+		private sealed class FieldCollector : AbstractTemplateVisitor
+		{
+			private readonly Consumer consumer;
+
+			internal FieldCollector(Consumer consumer)
+			{
+				this.consumer = consumer;
+			}
+
+			public override bool enterTable(TableTemplate table)
+			{
+				return false;
+			}
+
+			public override bool exitTable(TableTemplate table)
+			{
+				return true;
+			}
+
+			public override bool visitField(FieldTemplate field)
+			{
+				consumer.accept(field);
+				return true;
+			}
+		}
+
+		private sealed class TableCollector : AbstractTemplateVisitor
+		{
+			private readonly Consumer consumer;
+
+			internal TableCollector(Consumer consumer)
+			{
+				this.consumer = consumer;
+			}
+
+			public override bool enterTable(TableTemplate table)
+			{
+				consumer.accept(table);
+				return false;
+			}
+
+			public override bool exitTable(TableTemplate table)
+			{
+				return true;
+			}
+
+			public override bool visitField(FieldTemplate field)
+			{
+				return true;
+			}
+		}
+
+		private sealed class StreamAdder : Consumer
+		{
+			private readonly java.util.stream.Stream.Builder builder;
+
+			internal StreamAdder(java.util.stream.Stream.Builder builder)
+			{
+				this.builder = builder;
+			}
+
+			public void accept(object field)
+			{
+				builder.add(field);
+			}
+
+			public Consumer andThen(Consumer after)
+			{
+				return Consumer.__DefaultMethods.andThen(this, after);
+			}
+		}
+	}
+}
