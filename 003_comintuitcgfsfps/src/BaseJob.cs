@@ -194,8 +194,10 @@ namespace com.intuit.cg.fs.fps
 		public virtual void writeDocument(LegacyDocumentWriter writer, FormsetRepository formsetRepository)
 		{
 			PlmlRoot printListMl = getPrintListMLOrDefault(formsetRepository);
-			LegacyPdfDocWriter pdfDocWriter = (LegacyPdfDocWriter)writer;
-			pdfDocWriter.openDocument();
+			// A writer that is not a PDF writer (the zip writer) gets no document or formset events;
+			// each form then writes its own document through startDocument and endDocument.
+			LegacyPdfDocWriter pdfDocWriter = writer as LegacyPdfDocWriter;
+			pdfDocWriter?.openDocument();
 
 			try
 			{
@@ -213,7 +215,7 @@ namespace com.intuit.cg.fs.fps
 				logExceptionAndStackTrace(e);
 			}
 
-			pdfDocWriter.closeDocument();
+			pdfDocWriter?.closeDocument();
 		}
 
 		public virtual void generateDocument(FormsetRepository formsetRepository, DocumentWriter writer)
@@ -280,7 +282,7 @@ namespace com.intuit.cg.fs.fps
 				{
 					formsetModel.context(this.legacyFormsetContext(plFormset));
 					formsetModel.options(this.getPrintOptions());
-					writer.formsetOpened(formsetModel);
+					writer?.formsetOpened(formsetModel);
 
 					try
 					{
@@ -293,7 +295,7 @@ namespace com.intuit.cg.fs.fps
 					{
 						// The formset is closed even when a form throws, so the writer's open and
 						// close calls stay paired.
-						writer.formsetClosed(formsetModel);
+						writer?.formsetClosed(formsetModel);
 					}
 				}
 			}
@@ -319,7 +321,7 @@ namespace com.intuit.cg.fs.fps
 						this.currentFormset.options(this.getPrintOptions());
 						this.currentFormset.leafFormsOnly(leafFormsOnly);
 						this.currentFormset.processWatermarks();
-						pdfDocWriter.formsetOpened(this.currentFormset);
+						pdfDocWriter?.formsetOpened(this.currentFormset);
 
 						try
 						{
@@ -335,7 +337,7 @@ namespace com.intuit.cg.fs.fps
 						}
 						finally
 						{
-							pdfDocWriter.formsetClosed(this.currentFormset);
+							pdfDocWriter?.formsetClosed(this.currentFormset);
 						}
 
 						// A signature formset, if present, is added to the shared container, and

@@ -21,6 +21,14 @@ namespace com.intuit.cg.fs.fps
 			return new FPSLogger(clazz.getName());
 		}
 
+		/// <summary>
+		/// The same for a .NET type, named like its Java class.
+		/// </summary>
+		public static FPSLogger getLogger(Type type)
+		{
+			return getLogger(ikvm.runtime.Util.getClassFromTypeHandle(type.TypeHandle));
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[LineNumberTable(new byte[] { 159, 165, 105 })]
 		private FPSLogger(string name)

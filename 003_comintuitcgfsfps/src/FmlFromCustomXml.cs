@@ -12,6 +12,7 @@ using java.util;
 using java.util.function;
 using System;
 using Attribute = com.intuit.cg.fs.fps.ml.common.Attribute;
+using Container = com.intuit.cg.fs.fps.util.Container;
 using StringBuilder = System.Text.StringBuilder;
 
 

@@ -13,6 +13,7 @@ using com.intuit.cg.fs.fps.printlist;
 using com.intuit.cg.fs.fps.repository;
 using com.intuit.cg.fs.fps.template;
 using IKVM.Attributes;
+using PrintListOptions = com.intuit.service.fps.api.PrintListOptions;
 
 namespace com.intuit.cg.fs.fps
 {

@@ -185,7 +185,17 @@ namespace com.intuit.cg.fs.fps
 			return keepVisiting();
 		}
 
-		protected internal abstract bool keepVisiting();
+		public abstract bool keepVisiting();
+
+		public virtual bool enterCombine(ml.printlist.PlmlCombine combine)
+		{
+			return keepVisiting();
+		}
+
+		public virtual bool exitCombine(ml.printlist.PlmlCombine combine)
+		{
+			return keepVisiting();
+		}
 
 		protected internal abstract bool visitForm(ml.form.FmlForm ff);
 

@@ -30,7 +30,6 @@ namespace com.intuit.cg.fs.fps
     using FormsetRepository = com.intuit.cg.fs.fps.repository.FormsetRepository;
     using FormsetVersion = com.intuit.cg.fs.fps.repository.FormsetVersion;
     using ServiceFormsetRepository = com.intuit.cg.fs.fps.repository.ServiceFormsetRepository;
-    using FieldInfoValueFillRequirementsVisitor = com.intuit.cg.fs.fps.testclient.FieldInfoValueFillRequirementsVisitor;
     using ValueFillRequirements = com.intuit.cg.fs.fps.testclient.ValueFillRequirements;
     using FormsetTemplate = com.intuit.cg.fs.fps.template.FormsetTemplate;
     using FormTemplate = com.intuit.cg.fs.fps.template.FormTemplate;

@@ -144,6 +144,23 @@ namespace com.intuit.cg.fs.fps
 			}
 		}
 
+		/// <summary>
+		/// Stores a finished PDF as the next entry, under the name of the most recent formOpened
+		/// or formsetOpened.
+		/// </summary>
+		public void writeEntry(byte[] pdf)
+		{
+			try
+			{
+				zip.putNextEntry(new ZipEntry(currentDocumentFilename));
+				zip.write(pdf);
+			}
+			catch (IOException ex)
+			{
+				throw new SystemException(ex.getMessage());
+			}
+		}
+
 		public void processStatements(Container statements, string description)
 		{
 			currentPdfDocWriter.processStatements(statements, description);

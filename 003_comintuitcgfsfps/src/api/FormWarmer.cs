@@ -170,7 +170,7 @@ namespace com.intuit.cg.fs.fps.api
 			}
 
 			[LineNumberTable(105)]
-			protected internal override bool keepVisiting()
+			public override bool keepVisiting()
 			{
 				// Warming continues only while the form detail cache has a positive size; with a
 				// size of zero every walk stops after its first form.

@@ -7,6 +7,7 @@ using com.intuit.cg.fs.fps.util;
 using com.intuit.cg.fs.fps.ml.xml;
 using com.intuit.cg.fs.fps.ml.printlist;
 using com.intuit.cg.fs.fps.ml.printjob;
+using PrintListOptions = com.intuit.service.fps.api.PrintListOptions;
 
 
 namespace com
@@ -135,7 +136,7 @@ namespace com
 						/// </summary>
 						public static string stripBadXmlCharacters(java.io.InputStream @in)
 						{
-							string text = com.intuit.cg.fs.fps.util.StringUtil.fromUtf8(com.intuit.cg.fs.fps.util.StringUtil.readFully(@in));
+							string text = com.intuit.cg.fs.fps.util.StringUtil.fromUtf8(@in.readAllBytes());
 							System.Text.StringBuilder result = new System.Text.StringBuilder(text.Length);
 							for (int i = 0; i < text.Length; i++)
 							{

@@ -39,7 +39,7 @@ namespace com.intuit.cg.fs.fps.exception
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override int getErrorCode()
 		{
-			return com.intuit.services.fs.common.exception.ServiceException.ErrorCode.UNSUPPORTED_CONTENT_VERSION.getCode();
+			return com.intuit.services.fs.common.exception.ServiceException.ErrorCode.UNSUPPORTED_CONTENT_VERSION_ERROR_CODE.getCode();
 		}
 
 		/// <summary>

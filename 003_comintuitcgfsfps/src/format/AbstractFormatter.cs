@@ -40,6 +40,14 @@ namespace com.intuit.cg.fs.fps.format
         }
 
         /// <summary>
+        /// Rejects the field's value: throws InvalidInputException with the reason.
+        /// </summary>
+        public virtual void invalidInput(Field field, string reason)
+        {
+            throw new InvalidInputException(invalidInputMessage(field.getId(), reason));
+        }
+
+        /// <summary>
         /// The message of an InvalidInputException: which field, which formatter, and why.
         /// </summary>
         public virtual string invalidInputMessage(string fieldId, string reason)

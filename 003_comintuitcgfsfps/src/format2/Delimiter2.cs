@@ -18,6 +18,13 @@ namespace com.intuit.cg.fs.fps.format2
         {
             return delimiter;
         }
+        /// <summary>
+        /// A delimiter that stands for itself in format names.
+        /// </summary>
+        public Delimiter2(CharSequence delimiter) : this(delimiter, delimiter)
+        {
+        }
+
 
         [LineNumberTable(new byte[]
 		{

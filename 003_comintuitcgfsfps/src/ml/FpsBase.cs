@@ -6,6 +6,7 @@ using com.intuit.cg.fs.fps.ml.xml;
 using com.intuit.cg.fs.fps.util;
 
 namespace com.intuit.cg.fs.fps.ml{
+    using Container = com.intuit.cg.fs.fps.util.Container;
     public abstract class FpsBase : DefaultContent, XmlElement, Content
     {
         public const string DEFAULT_NAMESPACE = "http://schemas.intuit.com/cg/services/filing";

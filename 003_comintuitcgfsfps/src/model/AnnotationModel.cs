@@ -14,7 +14,7 @@ namespace com.intuit.cg.fs.fps.model
 	/// region it is placed against.
 	/// </summary>
 	[SourceFile("AnnotationModel.java")]
-	public class AnnotationModel : Object
+	public class AnnotationModel : java.lang.Object
 	{
 		[LineNumberTable(new byte[]
 		{

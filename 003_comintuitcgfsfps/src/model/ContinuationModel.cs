@@ -176,7 +176,7 @@ namespace com.intuit.cg.fs.fps.model
 				ColumnModel column = (ColumnModel)iterator.next();
 				if (column != null)
 				{
-					builder.element(columnData((string)valueOfColumn.apply(column), getDataFont(), RptAlignmentHorizontal.DEFAULT, RptTextFitPreference.DEFAULT, share));
+					builder.element(columnData((string)valueOfColumn.apply(column), getDataFont(), RptAlignmentHorizontal.DEFAULT, RptTextFitPreference.jnj, share));
 				}
 			}
 			return (RptFrame)builder.build();

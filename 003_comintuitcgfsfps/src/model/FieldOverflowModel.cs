@@ -77,8 +77,8 @@ namespace com.intuit.cg.fs.fps.model
 			RptFrame.Builder builder = (RptFrame.Builder)RptFrame.builder().padding(hgq);
 			builder.element(generateTitleReport("Overflow Statement", com.intuit.cg.fs.fps.ml.formatter.FmtText.literal(description == null ? "" : description), null, null));
 			RptFrame.Builder row = (RptFrame.Builder)RptFrame.builder().orientation(RptOrientation.jpc);
-			row.element(columnData(getFieldDescription(), "Helvetica", RptAlignmentHorizontal.DEFAULT, RptTextFitPreference.DEFAULT, 30f));
-			row.element(columnData(value, getDataFont(), RptAlignmentHorizontal.DEFAULT, RptTextFitPreference.DEFAULT, 70f));
+			row.element(columnData(getFieldDescription(), "Helvetica", RptAlignmentHorizontal.jmz, RptTextFitPreference.jnk, 30f));
+			row.element(columnData(value, getDataFont(), RptAlignmentHorizontal.jmz, RptTextFitPreference.jnj, 70f));
 			builder.element((RptShapeBase)row.build());
 			return modelReport((RptFrame)builder.build(), InputContext.none(), InputContext.first());
 		}

@@ -6,6 +6,7 @@ namespace com.intuit.cg.fs.fps.model
 	using com.intuit.cg.fs.fps.template;
 	using com.intuit.cg.fs.fps.util;
 	using java.util;
+	using Integer = java.lang.Integer;
 	using Field = com.intuit.cg.fs.fps.format.Field;
 	using TableTotalField = com.intuit.cg.fs.fps.TableTotalField;
 

@@ -47,6 +47,13 @@ namespace com.intuit.cg.fs.fps.model
 			return data.containsKey(field);
 		}
 
+		/// <summary>Drops the values and styles once they are drawn, so a page shared by several form instances draws each once.</summary>
+		public virtual void clearContent()
+		{
+			data.clear();
+			styles.clear();
+		}
+
 		/// <summary>The field and value entries, in the order the values were put.</summary>
 		public virtual Set getData()
 		{

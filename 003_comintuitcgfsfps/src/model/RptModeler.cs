@@ -17,7 +17,7 @@ namespace com.intuit.cg.fs.fps.model
 		private readonly InputContext inCtx;
 		private readonly OutputContext outCtx;
 		private readonly Optional pageHeader;
-		private readonly Map deferredFormattingCells = new IdentityHashMap();
+		private readonly Map deferredFormattingCells = new HashMap();
 
 		/// <summary>Hook run before a modeler is used; nothing to set up here.</summary>
 		[SpecialName]

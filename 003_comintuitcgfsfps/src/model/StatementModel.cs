@@ -102,15 +102,15 @@ namespace com.intuit.cg.fs.fps.model
 			return (RptCell)((RptCell.Builder)RptCell.builder().formatter(FmtText.literal(text == null ? "" : text))).fontName(fontName).textAlignmentHorizontal(alignment).textFitPreference(fit).width(java.lang.Float.valueOf(widthPercent)).build();
 		}
 
-		/// <summary>The report alignment for a PDF justification; left when none is given.</summary>
+		/// <summary>The report alignment for a PDF justification (jmz left, jna center, jnb right); left when none is given.</summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static RptAlignmentHorizontal alignment(PdfJustification justification)
 		{
 			if (PdfJustification.RIGHT.equals(justification))
 			{
-				return RptAlignmentHorizontal.RIGHT;
+				return RptAlignmentHorizontal.jnb;
 			}
-			return PdfJustification.CENTER.equals(justification) ? RptAlignmentHorizontal.CENTER : RptAlignmentHorizontal.LEFT;
+			return PdfJustification.CENTER.equals(justification) ? RptAlignmentHorizontal.jna : RptAlignmentHorizontal.jmz;
 		}
 
 		/// <summary>The heading cell of a column, a percentage of the row wide.</summary>
@@ -127,13 +127,13 @@ namespace com.intuit.cg.fs.fps.model
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static RptFrame generateTitleReport(string title, FmtBase line1, FmtBase line2, FmtBase line3)
 		{
-			RptFrame.Builder builder = (RptFrame.Builder)RptFrame.builder().fontSize(java.lang.Float.valueOf(TITLE_FONT_SIZE)).fontStyle(RptFontStyle.BOLD);
-			builder.element((RptShapeBase)((RptCell.Builder)RptCell.builder().formatter(FmtText.literal(title == null ? "" : title))).textAlignmentHorizontal(RptAlignmentHorizontal.CENTER).build());
+			RptFrame.Builder builder = (RptFrame.Builder)((RptFrame.Builder)RptFrame.builder().fontSize(java.lang.Float.valueOf(TITLE_FONT_SIZE))).fontStyle("bold");
+			builder.element((RptShapeBase)((RptCell.Builder)RptCell.builder().formatter(FmtText.literal(title == null ? "" : title))).textAlignmentHorizontal(RptAlignmentHorizontal.jna).build());
 			foreach (FmtBase line in new FmtBase[] { line1, line2, line3 })
 			{
 				if (line != null)
 				{
-					builder.element((RptShapeBase)((RptCell.Builder)RptCell.builder().formatter(line)).textAlignmentHorizontal(RptAlignmentHorizontal.CENTER).build());
+					builder.element((RptShapeBase)((RptCell.Builder)RptCell.builder().formatter(line)).textAlignmentHorizontal(RptAlignmentHorizontal.jna).build());
 				}
 			}
 			return (RptFrame)builder.build();

@@ -2,7 +2,6 @@ using System;
 using com.intuit.cg.fs.fps.api.pdf;
 using com.belvolio.text.pdf;
 using com.belvolio.text;
-using com.belvolio.text.pdf.draw;
 using java.io;
 using com.intuit.services.fs.common.exception;
 using java.lang;

@@ -13,7 +13,7 @@ namespace com.intuit.cg.fs.fps.pdf
 	/// calls they change.
 	/// </summary>
 	[Implements(new string[] { "com.intuit.cg.fs.fps.api.pdf.PdfDocument" })]
-	public abstract class PdfDocumentProxy : java.lang.Object, PdfDocument, java.lang.AutoCloseable
+	public abstract class PdfDocumentProxy : java.lang.Object, PdfDocument, java.lang.AutoCloseable, global::System.IDisposable
 	{
 		private PdfDocument actual;
 

@@ -32,7 +32,7 @@ namespace com.intuit.cg.fs.fps.printlist
             this.allActive = true;
         }
 
-        protected internal override bool keepVisiting()
+        public override bool keepVisiting()
         {
             return allActive;
         }

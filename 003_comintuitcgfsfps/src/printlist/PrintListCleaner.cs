@@ -4,6 +4,7 @@ using com.intuit.cg.fs.fps.api;
 using com.intuit.cg.fs.fps.ml.form;
 using com.intuit.cg.fs.fps.ml.printlist;
 using com.intuit.cg.fs.fps.ml.common;
+using PrintListOptions = com.intuit.service.fps.api.PrintListOptions;
 
 namespace com.intuit.cg.fs.fps.printlist
 {

@@ -14,7 +14,7 @@ namespace com.intuit.cg.fs.fps.render
     /// upward, so top = y + height.
     /// </summary>
     [Signature("Ljava/lang/Object;Ljava/lang/Comparable<Lcom/intuit/cg/fs/fps/render/Region;>;"), Implements(new string[] { "java.lang.Comparable" })]
-	public class Region : java.lang.Object, java.lang.Comparable
+	public class Region : java.lang.Object, java.lang.Comparable, global::System.IComparable
 	{
         [Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static Region DEFAULT;

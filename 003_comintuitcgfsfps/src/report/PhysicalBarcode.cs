@@ -28,15 +28,14 @@ namespace com.intuit.cg.fs.fps.report
 		private readonly Optional barcode;
 		private readonly FpsBarcode options;
 
-		/// <summary>The PDF justification for a report alignment; anything but left or right is centered.</summary>
+		/// <summary>The PDF justification for a report alignment (jmz left, jnb right); anything else is centered.</summary>
 		private static PdfJustification translateJustification(RptAlignmentHorizontal alignment)
 		{
-			string name = alignment == null ? null : alignment.name();
-			if ("LEFT".Equals(name))
+			if (alignment == RptAlignmentHorizontal.jmz)
 			{
 				return PdfJustification.LEFT;
 			}
-			return "RIGHT".Equals(name) ? PdfJustification.RIGHT : PdfJustification.CENTER;
+			return alignment == RptAlignmentHorizontal.jnb ? PdfJustification.RIGHT : PdfJustification.CENTER;
 		}
 
 		public PhysicalBarcode(RptBarcode node, float width, PhysicalFrame parentFrame)

@@ -271,7 +271,7 @@ namespace com.intuit.cg.fs.fps.report
 				case 6:
 					return parentFrame != null ? (object)parentFrame.getTextAlignmentVertical() : DEFAULT_ALIGN_V;
 				default:
-					return parentFrame != null ? (object)parentFrame.getTextFitPreference() : RptTextFitPreference.DEFAULT;
+					return parentFrame != null ? (object)parentFrame.getTextFitPreference() : RptTextFitPreference.jnk;
 			}
 		}
 

@@ -227,17 +227,16 @@ namespace com.intuit.cg.fs.fps.report
 			return visitor.exit(this);
 		}
 
-		/// <summary>A region of the given width placed in the region as the alignment says.</summary>
+		/// <summary>A region of the given width placed in the region as the alignment says (jnb right, jna centered, otherwise left).</summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static PdfRegion alignRegionHorizontally(PdfRegion region, RptAlignmentHorizontal alignment, float width)
 		{
-			string name = alignment == null ? null : alignment.name();
 			float shift = 0f;
-			if ("RIGHT".Equals(name))
+			if (alignment == RptAlignmentHorizontal.jnb)
 			{
 				shift = region.getWidth() - width;
 			}
-			else if ("CENTER".Equals(name))
+			else if (alignment == RptAlignmentHorizontal.jna)
 			{
 				shift = (region.getWidth() - width) / 2f;
 			}

@@ -85,7 +85,11 @@ namespace com.intuit.cg.fs.fps.statement
 			return table.getTemplate();
 		}
 
-		public abstract bool hasSignificantData();
+		/// <summary>Whether the table has rows the form had no room for.</summary>
+		public virtual bool hasSignificantData()
+		{
+			return fmlRows.size() > table.getProcessRowCount();
+		}
 
 		/// <summary>
 		/// The formset element that holds a form, walking up from the form element.

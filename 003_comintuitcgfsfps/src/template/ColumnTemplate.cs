@@ -2,6 +2,7 @@ namespace com.intuit.cg.fs.fps.template
 {
 	using System.Runtime.CompilerServices;
 	using java.util;
+	using Integer = java.lang.Integer;
 
 	/// <summary>
 	/// One column of a table template: the field template printed in each row, keyed by the
@@ -11,7 +12,8 @@ namespace com.intuit.cg.fs.fps.template
 	{
 		private readonly string id;
 		private readonly string description;
-		private readonly SortedMap rowFields;
+		private readonly Map rowFields;
+		private readonly int[] rows;
 		private readonly int overflowIndex;
 		private readonly bool significant;
 		private readonly string autoFill;
@@ -25,7 +27,15 @@ namespace com.intuit.cg.fs.fps.template
 		{
 			this.id = id;
 			this.description = description;
-			this.rowFields = new TreeMap(rowFields);
+			this.rowFields = new HashMap(rowFields);
+			this.rows = new int[rowFields.size()];
+			int next = 0;
+			Iterator iterator = rowFields.keySet().iterator();
+			while (iterator.hasNext())
+			{
+				this.rows[next++] = ((Integer)iterator.next()).intValue();
+			}
+			System.Array.Sort(this.rows);
 			this.overflowIndex = overflowIndex;
 			this.significant = significant;
 			this.autoFill = autoFill;
@@ -51,12 +61,18 @@ namespace com.intuit.cg.fs.fps.template
 		/// <summary>The lowest row that has a field, or 1 for an empty column.</summary>
 		public virtual int getFirstFieldTemplateRow()
 		{
-			return rowFields.isEmpty() ? 1 : ((Integer)rowFields.firstKey()).intValue();
+			return rows.Length == 0 ? 1 : rows[0];
 		}
 
-		public virtual Collection getFieldTemplates()
+		/// <summary>The column's field templates, first row first.</summary>
+		public virtual List getFieldTemplates()
 		{
-			return rowFields.values();
+			List result = new ArrayList();
+			foreach (int row in rows)
+			{
+				result.add(getFieldTemplate(row));
+			}
+			return result;
 		}
 
 		public virtual int getOverflowIndex()
@@ -86,7 +102,7 @@ namespace com.intuit.cg.fs.fps.template
 		{
 			if (visitor.enterColumn(this))
 			{
-				Iterator iterator = rowFields.values().iterator();
+				Iterator iterator = getFieldTemplates().iterator();
 				while (iterator.hasNext())
 				{
 					if (!((Template)iterator.next()).accept(visitor))

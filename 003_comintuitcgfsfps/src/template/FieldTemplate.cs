@@ -178,10 +178,11 @@ namespace com.intuit.cg.fs.fps.template
 			return isOnPage(pageNumber) && form.getPage(pageNumber).addValue(this, value);
 		}
 
-		/// <summary>Box and underline styles of the field's formatter, drawn by the renderer.</summary>
+		/// <summary>Draws the box and underline styles of the field's formatter through the renderer.</summary>
 		void applyStyle(com.intuit.cg.fs.fps.render.RenderStrategy renderer, com.intuit.cg.fs.fps.format.BoxStyle boxStyle, com.intuit.cg.fs.fps.format.UnderlineStyle underlineStyle)
 		{
-			renderer.applyStyle(this, boxStyle, underlineStyle);
+			boxStyle.render(renderer, this);
+			underlineStyle.render(renderer, this);
 		}
 
 		/// <summary>The field itself anchors statements about it.</summary>

@@ -95,15 +95,15 @@ namespace com.intuit.cg.fs.fps.template
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual Optional generateDescription(InputContext inputCtx)
 		{
-			return Optional.ofNullable(plFormset.getDescription()).map(new DescriptionFunction(inputCtx));
+			return plFormset.getDescription().map(new DescriptionFunction(inputCtx));
 		}
 
 		/// <summary>The formset's information entry of the print list as XML, or null.</summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual string getInformation()
 		{
-			object information = plFormset.getInformation();
-			return information == null ? null : ((XmlElement)information).toXml();
+			Optional information = plFormset.getInformation();
+			return information.isPresent() ? ((com.intuit.cg.fs.fps.ml.FpsInformation)information.get()).toXml() : null;
 		}
 
 		/// <summary>Forms of the formset by id, in print-list order.</summary>
@@ -173,21 +173,35 @@ namespace com.intuit.cg.fs.fps.template
 			return form != null && form.isFinal();
 		}
 
-		/// <summary>Annotations printed on every form of the formset: the formset print format's watermarks.</summary>
+		/// <summary>Annotations the print list gives the formset, for every form of it.</summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual Container getAnnotations()
 		{
 			Container annotations = Containers.list();
-			PfmlFormset formset = getDefaultMaskingContext();
-			if (formset != null)
+			Iterator iterator = plFormset.getAnnotations().iterator();
+			while (iterator.hasNext())
 			{
-				Iterator iterator = formset.getWatermarks().iterator();
-				while (iterator.hasNext())
-				{
-					annotations = annotations.add(new AnnotationTemplate((com.intuit.cg.fs.fps.ml.FpsWatermark)iterator.next()));
-				}
+				annotations = annotations.add(new AnnotationTemplate((com.intuit.cg.fs.fps.ml.FpsWatermark)iterator.next()));
 			}
 			return annotations;
+		}
+
+		/// <summary>Watermarks the print list gives the formset, for every form of it.</summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public virtual Container getWatermarks()
+		{
+			Container watermarks = Containers.list();
+			Iterator iterator = plFormset.getWatermarks().iterator();
+			while (iterator.hasNext())
+			{
+				watermarks = watermarks.add(new WatermarkTemplate((com.intuit.cg.fs.fps.ml.FpsWatermark)iterator.next()));
+			}
+			return watermarks;
+		}
+
+		public virtual PlmlFormset getPrintListFormset()
+		{
+			return plFormset;
 		}
 
 		/// <summary>The formset's print format, whose masks apply where a form sets none; null when there is none.</summary>
@@ -289,7 +303,7 @@ namespace com.intuit.cg.fs.fps.template
 
 			public object apply(object description)
 			{
-				return ((PlmlDescription)description).getFormatter().format(inputCtx, OutputContext.none()).getOrElse((string)null);
+				return ((com.intuit.cg.fs.fps.ml.FpsDescription)description).getFormatter().format(inputCtx, OutputContext.none()).getOrElse((string)null);
 			}
 
 			public java.util.function.Function compose(java.util.function.Function before)

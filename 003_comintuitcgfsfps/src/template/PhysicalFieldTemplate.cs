@@ -390,7 +390,8 @@ namespace com.intuit.cg.fs.fps.template
 
 		public virtual void applyStyle(com.intuit.cg.fs.fps.render.RenderStrategy renderer, com.intuit.cg.fs.fps.format.BoxStyle boxStyle, com.intuit.cg.fs.fps.format.UnderlineStyle underlineStyle)
 		{
-			renderer.applyStyle(this, boxStyle, underlineStyle);
+			boxStyle.render(renderer, this);
+			underlineStyle.render(renderer, this);
 		}
 	}
 }

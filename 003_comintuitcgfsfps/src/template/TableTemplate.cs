@@ -8,6 +8,7 @@ namespace com.intuit.cg.fs.fps.template
 	using com.intuit.cg.fs.fps.statement;
 	using com.intuit.cg.fs.fps.util;
 	using java.util;
+	using Integer = java.lang.Integer;
 	using Field = com.intuit.cg.fs.fps.format.Field;
 	using TableTotalField = com.intuit.cg.fs.fps.TableTotalField;
 
@@ -257,16 +258,24 @@ namespace com.intuit.cg.fs.fps.template
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual Container getLastRowAllPages()
 		{
-			TreeMap lastRowByPage = new TreeMap();
+			Container lastRows = Containers.list();
+			int currentPage = -1;
+			int lastRow = 0;
 			for (int row = 1; row <= rowCount; row++)
 			{
 				FieldTemplate field = firstFieldOfRow(row);
-				if (field != null)
+				if (field == null)
 				{
-					lastRowByPage.put(Integer.valueOf(field.getPageNumber()), Integer.valueOf(row));
+					continue;
 				}
+				if (field.getPageNumber() != currentPage && lastRow > 0)
+				{
+					lastRows = lastRows.add(Integer.valueOf(lastRow));
+				}
+				currentPage = field.getPageNumber();
+				lastRow = row;
 			}
-			return (Container)lastRowByPage.values().stream().collect(Containers.toList());
+			return lastRow > 0 ? lastRows.add(Integer.valueOf(lastRow)) : lastRows;
 		}
 
 		/// <summary>

@@ -43,6 +43,7 @@ namespace com.belvolio.text
 		internal readonly itx.Rectangle r;
 
 		internal Rectangle(itx.Rectangle r) { this.r = r; }
+		public Rectangle(float llx, float lly, float urx, float ury) : this(new itx.Rectangle(llx, lly, urx, ury)) { }
 
 		public virtual float getLeft() => r.Left;
 		public virtual float getBottom() => r.Bottom;

@@ -44,12 +44,12 @@ namespace com.intuit.cg.fs.fps.api.cap
         {
             // Each builder step returns the base builder type, so the result is cast back to
             // PrintJob.Builder to keep the chain typed.
-            var builder = (com.intuit.cg.fs.fps.api.cap.PrintJob.Builder)PrintJob.builder(formType).printOptions(printOptions);
-            builder = (com.intuit.cg.fs.fps.api.cap.PrintJob.Builder)builder.repository(this.repository);
-            builder = (com.intuit.cg.fs.fps.api.cap.PrintJob.Builder)builder.printJobString(printJobString);
-            builder = (com.intuit.cg.fs.fps.api.cap.PrintJob.Builder)builder.printListString(printListString);
-            builder = (com.intuit.cg.fs.fps.api.cap.PrintJob.Builder)builder.dataString(dataString);
-            com.intuit.cg.fs.fps.api.cap.PrintJob printJob = (com.intuit.cg.fs.fps.api.cap.PrintJob)builder.build();
+            var builder = (com.intuit.cg.fs.fps.PrintJob.Builder)PrintJob.builder(formType).printOptions(printOptions);
+            builder = (com.intuit.cg.fs.fps.PrintJob.Builder)builder.repository(this.repository);
+            builder = (com.intuit.cg.fs.fps.PrintJob.Builder)builder.printJobString(printJobString);
+            builder = (com.intuit.cg.fs.fps.PrintJob.Builder)builder.printListString(printListString);
+            builder = (com.intuit.cg.fs.fps.PrintJob.Builder)builder.dataString(dataString);
+            com.intuit.cg.fs.fps.PrintJob printJob = (com.intuit.cg.fs.fps.PrintJob)builder.build();
             // The repository is passed again at generation time, not only at build time.
             printJob.generateDocument((java.io.OutputStream)printOut, this.repository);
         }
@@ -60,11 +60,11 @@ namespace com.intuit.cg.fs.fps.api.cap
         private void buildZip(string formType, string printJobString, string printListString, string dataString, java.io.ByteArrayOutputStream zipOut)
         {
             // ZipJob takes no print options, unlike the PDF path.
-            var builder = (com.intuit.cg.fs.fps.api.cap.ZipJob.Builder)ZipJob.builder(formType).repository(this.repository);
-            builder = (com.intuit.cg.fs.fps.api.cap.ZipJob.Builder)builder.printJobString(printJobString);
-            builder = (com.intuit.cg.fs.fps.api.cap.ZipJob.Builder)builder.printListString(printListString);
-            builder = (com.intuit.cg.fs.fps.api.cap.ZipJob.Builder)builder.dataString(dataString);
-            com.intuit.cg.fs.fps.api.cap.ZipJob zipJob = (com.intuit.cg.fs.fps.api.cap.ZipJob)builder.build();
+            var builder = (com.intuit.cg.fs.fps.ZipJob.Builder)ZipJob.builder(formType).repository(this.repository);
+            builder = (com.intuit.cg.fs.fps.ZipJob.Builder)builder.printJobString(printJobString);
+            builder = (com.intuit.cg.fs.fps.ZipJob.Builder)builder.printListString(printListString);
+            builder = (com.intuit.cg.fs.fps.ZipJob.Builder)builder.dataString(dataString);
+            com.intuit.cg.fs.fps.ZipJob zipJob = (com.intuit.cg.fs.fps.ZipJob)builder.build();
             zipJob.generateDocument((java.io.OutputStream)zipOut, this.repository);
         }
 
@@ -76,8 +76,8 @@ namespace com.intuit.cg.fs.fps.api.cap
             // The print list is derived from the print job alone, so the form type is fixed to
             // "FpsC" and no repository is set on the builder; the repository is passed to
             // getPrintListMLOrDefault instead.
-            var builder = (com.intuit.cg.fs.fps.api.cap.PrintJob.Builder)PrintJob.builder("FpsC").printJobString(printJobString);
-            com.intuit.cg.fs.fps.api.cap.PrintJob printJob = (com.intuit.cg.fs.fps.api.cap.PrintJob)builder.build();
+            var builder = (com.intuit.cg.fs.fps.PrintJob.Builder)PrintJob.builder("FpsC").printJobString(printJobString);
+            com.intuit.cg.fs.fps.PrintJob printJob = (com.intuit.cg.fs.fps.PrintJob)builder.build();
             // The "OrDefault" call returns a fallback print list when the job has none, rather
             // than failing.
             return printJob.getPrintListMLOrDefault(this.repository).toXml();
@@ -114,7 +114,7 @@ namespace com.intuit.cg.fs.fps.api.cap
         }
 
         [LineNumberTable(new byte[] {52, 134, 255, 3, 70, 133})]
-        public virtual byte[] generatePdf(string application, string printJob, string printList, string data, com.intuit.cg.fs.fps.api.cap.PrintOptions defaultPrintOptions)
+        public virtual byte[] generatePdf(string application, string printJob, string printList, string data, com.intuit.cg.fs.fps.api.PrintOptions defaultPrintOptions)
         {
             java.io.ByteArrayOutputStream bos = new java.io.ByteArrayOutputStream();
             // Checked failures from buildPdf are rethrown as FpsDocumentException through
@@ -153,8 +153,8 @@ namespace com.intuit.cg.fs.fps.api.cap
             {
                 // The form type is fixed to "FpsC" as in buildPrintList, but here the repository
                 // is set on the builder because getFormML takes no argument.
-                var builder = (com.intuit.cg.fs.fps.api.cap.PrintJob.Builder)PrintJob.builder("FpsC").repository(this.repository);
-                com.intuit.cg.fs.fps.api.cap.PrintJob printJob = (com.intuit.cg.fs.fps.api.cap.PrintJob)((com.intuit.cg.fs.fps.api.cap.PrintJob.Builder)builder.printJobString(inputDocument)).build();
+                var builder = (com.intuit.cg.fs.fps.PrintJob.Builder)PrintJob.builder("FpsC").repository(this.repository);
+                com.intuit.cg.fs.fps.PrintJob printJob = (com.intuit.cg.fs.fps.PrintJob)((com.intuit.cg.fs.fps.PrintJob.Builder)builder.printJobString(inputDocument)).build();
                 return printJob.getFormML().toXml();
             }
             catch (com.intuit.cg.fs.fps.ml.common.DocumentException e)
@@ -253,13 +253,13 @@ namespace com.intuit.cg.fs.fps.api.cap
         {
             private readonly FpsRepository owner;
             private readonly string formType;
-            private readonly com.intuit.cg.fs.fps.api.cap.PrintOptions defaultPrintOptions;
+            private readonly com.intuit.cg.fs.fps.api.PrintOptions defaultPrintOptions;
             private readonly string printJobString;
             private readonly string printListString;
             private readonly string dataString;
             private readonly java.io.ByteArrayOutputStream bos;
 
-            internal PdfTask(FpsRepository owner, string formType, com.intuit.cg.fs.fps.api.cap.PrintOptions defaultPrintOptions, string printJobString, string printListString, string dataString, java.io.ByteArrayOutputStream bos)
+            internal PdfTask(FpsRepository owner, string formType, com.intuit.cg.fs.fps.api.PrintOptions defaultPrintOptions, string printJobString, string printListString, string dataString, java.io.ByteArrayOutputStream bos)
             {
                 this.owner = owner;
                 this.formType = formType;

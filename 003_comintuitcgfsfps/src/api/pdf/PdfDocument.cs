@@ -76,6 +76,51 @@ namespace com.intuit.cg.fs.fps.api.pdf
 		// importTemplate can be freed without closing this one.
 		void freeReader(global::com.intuit.cg.fs.fps.api.pdf.PdfDocument pd);
 		
+		// The shared bodies of the members most documents answer the same way; gyo..gys are the
+		// names the iText document calls them by.
+		public static class __DefaultMethods
+		{
+			public static int getNumberOfPages(PdfDocument self)
+			{
+				return self.getPages().size();
+			}
+
+			public static bool isEmpty(PdfDocument self)
+			{
+				return self.getNumberOfPages() == 0;
+			}
+
+			/// <summary>
+			/// Pages are numbered from 1.
+			/// </summary>
+			public static PdfPage getPage(PdfDocument self, int pageNumber)
+			{
+				return (PdfPage)self.getPages().get(pageNumber - 1);
+			}
+
+			/// <summary>
+			/// Nothing is buffered by default.
+			/// </summary>
+			public static void flush(PdfDocument self)
+			{
+			}
+
+			/// <summary>
+			/// A document is fillable when its keywords name it "Fillable".
+			/// </summary>
+			public static bool isFillable(PdfDocument self)
+			{
+				PdfDocumentInformation info = self.getInfo();
+				return info != null && ((global::java.lang.Boolean)global::java.util.Optional.ofNullable(info.getKeywords()).map(new ContainsFillableFunction()).orElse(global::java.lang.Boolean.valueOf(false))).booleanValue();
+			}
+		}
+
+		public static int gyo(PdfDocument self) { return __DefaultMethods.getNumberOfPages(self); }
+		public static bool gyp(PdfDocument self) { return __DefaultMethods.isEmpty(self); }
+		public static PdfPage gyq(PdfDocument self, int pageNumber) { return __DefaultMethods.getPage(self, pageNumber); }
+		public static void gyr(PdfDocument self) { __DefaultMethods.flush(self); }
+		public static bool gys(PdfDocument self) { return __DefaultMethods.isFillable(self); }
+
 		// Holds the body of the function that tests a string for the word "Fillable".
 		private static class FillableCheck
 		{

@@ -1,6 +1,7 @@
 #region
 
 using System;
+using Application = com.intuit.service.fps.api.Application;
 
 #endregion
 

@@ -8,7 +8,7 @@ using java.util.function;
 
 namespace com.intuit.cg.fs.fps.api.pdf
 {
-  public class PdfFontName : global::java.lang.Object
+  public partial class PdfFontName : global::java.lang.Object
   {
     public const string COURIER = "Courier";
     public const string COURIER_BOLD = "Courier-Bold";

@@ -1,11 +1,10 @@
 using System;
 namespace com.intuit.cg.fs.fps.api.pdf
 {
-	using Ikvm.Extensions;
 
 	[global::IKVM.Attributes.SignatureAttribute("Ljava/lang/Object;Ljava/lang/Comparable<Lcom/intuit/cg/fs/fps/api/pdf/PdfPoint;>;")]
 	[global::IKVM.Attributes.ImplementsAttribute(new string[]{"java.lang.Comparable"})]
-	public class PdfPoint : java.lang.Object, java.lang.Comparable
+	public class PdfPoint : java.lang.Object, java.lang.Comparable, global::System.IComparable
 	{
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[]{159, 164, 116})]
 		static PdfPoint()

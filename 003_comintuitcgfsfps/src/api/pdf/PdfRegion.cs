@@ -1,11 +1,10 @@
 using System;
 namespace com.intuit.cg.fs.fps.api.pdf
 {
-	using Ikvm.Extensions;
 
 	[global::IKVM.Attributes.SignatureAttribute("Ljava/lang/Object;Ljava/lang/Comparable<Lcom/intuit/cg/fs/fps/api/pdf/PdfRegion;>;")]
 	[global::IKVM.Attributes.ImplementsAttribute(new string[]{"java.lang.Comparable"})]
-	public class PdfRegion : java.lang.Object, java.lang.Comparable
+	public class PdfRegion : java.lang.Object, java.lang.Comparable, global::System.IComparable
 	{
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[]{159, 166, 126, 126, 121, 126})]
 		static PdfRegion()
@@ -88,6 +87,13 @@ namespace com.intuit.cg.fs.fps.api.pdf
 				return landscapeArtRegion;
 			}
 		}
+
+		/// <summary>
+		/// Other names of the letter page, and legal paper turned on its side (1008 by 612).
+		/// </summary>
+		public static PdfRegion gxx => LETTER;
+		public static PdfRegion PORTRAIT_LETTER => LETTER;
+		public static readonly PdfRegion LANDSCAPE_LEGAL = new PdfRegion(0.0f, 0.0f, 1008.0f, 612.0f);
 
 		public const float H_OFFSET = 2.0f;
 

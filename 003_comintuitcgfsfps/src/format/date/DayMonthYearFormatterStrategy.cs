@@ -25,11 +25,11 @@ namespace com.intuit.cg.fs.fps.format.date
             // Both separators are the same delimiter; null means none, so 5, 3 and 24 with a dash
             // give "5-3-24".
             return string.Format("{0}{1}{2}{3}{4}",
-                                blockStrategy.Day.Content,
+                                blockStrategy.getDay().getContent(),
                                 (delimiter != null) ? delimiter.toString() : "",
-                                blockStrategy.Month.Content,
+                                blockStrategy.getMonth().getContent(),
                                 (delimiter != null) ? delimiter.toString() : "",
-                                blockStrategy.Year.Content);
+                                blockStrategy.getYear().getContent());
         }
 }
 

@@ -50,7 +50,7 @@ namespace com.intuit.cg.fs.fps.format.ein
         left1 = new EINBlock(2, java.lang.String.instancehelper_substring(field.getValue(), 0, 2));
         right = new EINBlock(7, java.lang.String.instancehelper_substring(field.getValue(), 2, 9));
       }
-      catch (System.Exception ex1)
+      catch (global::System.Exception ex1)
       {
         java.lang.Exception ex2 = ByteCodeHelper.MapException<java.lang.Exception>(ex1, ByteCodeHelper.MapFlags.None);
         if (ex2 != null)

@@ -21,7 +21,7 @@ namespace com.intuit.cg.fs.fps.ml.form
 	/// while its children come from the composite base. Most XML and form-type members simply
 	/// forward to the shared static helpers on XmlElement, Content and FmlElement.
 	/// </summary>
-	public abstract class FmlBase : CompositeElement, FmlElement
+	public abstract class FmlBase : CompositeElement, FmlElement, XmlElement
 	{
 		public class BaseBuilder<P> : CompositeElement.CompositeBuilder where P : FmlBase
 		{

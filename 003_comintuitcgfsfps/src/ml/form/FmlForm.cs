@@ -182,6 +182,14 @@ namespace com.intuit.cg.fs.fps.ml.form
 				return this;
 			}
 
+			/// <summary>
+			/// The parse reaches the attributes through the handler interface.
+			/// </summary>
+			public override com.intuit.cg.fs.fps.ml.common.Content.Handler __n2662c1e7c048a17f51898627(AttributeSupplier atts)
+			{
+				return supplyAttributes(atts);
+			}
+
 			public virtual Builder supplyAttributes(AttributeSupplier atts)
 			{
 				copy(com.intuit.cg.fs.fps.ml.common.ContentBuilder.parseInt(atts.getValue(ATTR_COPY), 0));

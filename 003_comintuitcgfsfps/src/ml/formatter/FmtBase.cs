@@ -167,14 +167,6 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 		protected internal string comment;
 
 		/// <summary>
-		/// A note on what the formatter is for; it has no effect on the output.
-		/// </summary>
-		public virtual string getComment()
-		{
-			return comment;
-		}
-
-		/// <summary>
 		/// Sets a field of the product when the builder's queued steps run.
 		/// </summary>
 		protected internal sealed class Assign : java.util.function.Consumer
@@ -221,6 +213,14 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 
 			protected BaseBuilder(FmtBase product) : base(product)
 			{
+			}
+
+			/// <summary>
+			/// The built formatter, typed as a formatter.
+			/// </summary>
+			public new virtual FmtBase build()
+			{
+				return (FmtBase)base.build();
 			}
 
 			public virtual BaseBuilder comment(string value)

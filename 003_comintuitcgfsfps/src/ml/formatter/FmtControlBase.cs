@@ -19,11 +19,6 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 		{
 		}
 
-		public virtual FmtExpression getBooleanExpression()
-		{
-			return booleanExpression;
-		}
-
 		public virtual FmtThenSequence getThen()
 		{
 			return then;
@@ -113,7 +108,23 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 				}
 			}
 
+			/// <summary>
+			/// Finished children go through the typed overload, which FmtIf extends for its
+			/// elseif and else children.
+			/// </summary>
 			public override void endChildElement(ContentHandler childHandler)
+			{
+				if (childHandler is Content.Handler)
+				{
+					endChildElement((Content.Handler)childHandler);
+				}
+				else
+				{
+					base.endChildElement(childHandler);
+				}
+			}
+
+			public override void endChildElement(Content.Handler childHandler)
 			{
 				object child = childHandler.build();
 				if (child is FmtThenSequence)
@@ -126,7 +137,7 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 				}
 				else
 				{
-					base.endChildElement(childHandler);
+					base.endChildElement((ContentHandler)childHandler);
 				}
 			}
 		}

@@ -29,11 +29,6 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 			return new Builder(new FmtDate());
 		}
 
-		public string getPattern()
-		{
-			return pattern;
-		}
-
 		public override FmtResult format(string input, InputContext inCtx, OutputContext outCtx)
 		{
 			return FmtResult.of(formatDateTime(inCtx.getUtcDateTime(), pattern));

@@ -23,11 +23,6 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 			return evaluate(input, inCtx, outCtx);
 		}
 
-		public virtual Container getExpressions()
-		{
-			return expressions;
-		}
-
 		public override Container getChildElements()
 		{
 			return expressions.immutable();
@@ -80,11 +75,6 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 		public override FmtResult format(string input, InputContext inCtx, OutputContext outCtx)
 		{
 			return evaluate(input, inCtx, outCtx);
-		}
-
-		public virtual Container getExpressions()
-		{
-			return expressions;
 		}
 
 		public override Container getChildElements()

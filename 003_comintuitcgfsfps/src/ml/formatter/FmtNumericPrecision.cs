@@ -41,6 +41,14 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 			return integerPart == null && fractionPart == null ? age : new FmtNumericPrecision(integerPart, fractionPart);
 		}
 
+		/// <summary>
+		/// The precision written in value, as an Optional like the other attribute types.
+		/// </summary>
+		public static java.util.Optional fromString(string value)
+		{
+			return value == null ? java.util.Optional.empty() : java.util.Optional.of(create(value));
+		}
+
 		private static java.lang.Integer parse(string count)
 		{
 			return ANY.Equals(count) || count.Length == 0 ? null : java.lang.Integer.valueOf(java.lang.Integer.parseInt(count));
@@ -52,14 +60,6 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 		public int getIntegerPrecision()
 		{
 			return integerPrecision == null ? -1 : integerPrecision.intValue();
-		}
-
-		/// <summary>
-		/// The count of fraction digits, or null for any.
-		/// </summary>
-		public java.lang.Integer getFractionPrecision()
-		{
-			return fractionPrecision;
 		}
 
 		/// <summary>

@@ -39,11 +39,6 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 			return new Builder(new FmtPage());
 		}
 
-		public string getType()
-		{
-			return type;
-		}
-
 		public override FmtResult format(string input, InputContext inCtx, OutputContext outCtx)
 		{
 			int page;

@@ -27,11 +27,6 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 			return new Builder(new FmtPosition());
 		}
 
-		public FmtPositionType getType()
-		{
-			return type;
-		}
-
 		public override FmtResult format(string input, InputContext inCtx, OutputContext outCtx)
 		{
 			return type.perform(input, inCtx, outCtx);

@@ -4,8 +4,10 @@ using com.intuit.cg.fs.fps.ml.common;
 namespace com.intuit.cg.fs.fps.ml.formatter
 {
 	/// <summary>
-	/// The &lt;reference ref="name"/&gt; element: formats with the named formatter (FmtNamed) of
-	/// that name, once it has been resolved; an unresolved reference is a failure.
+	/// The &lt;reference ref="name"/&gt; element: stands for the named formatter (FmtNamed) of
+	/// that name, which the print format's formatter context looks up (see CustomFormatter). The
+	/// input and output contexts name no formatters, so formatting a reference on its own is a
+	/// failure.
 	/// </summary>
 	public sealed class FmtReference : FmtBase
 	{
@@ -14,8 +16,6 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 		public const string ATTR_REF = "ref";
 
 		private string @ref;
-
-		private FmtNamed resolved;
 
 		private FmtReference() : base(TAG)
 		{
@@ -31,21 +31,9 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 			return @ref;
 		}
 
-		/// <summary>
-		/// Binds the reference to the named formatter it refers to.
-		/// </summary>
-		public void resolve(FmtNamed named)
-		{
-			resolved = named;
-		}
-
 		public override FmtResult format(string input, InputContext inCtx, OutputContext outCtx)
 		{
-			if (resolved == null)
-			{
-				return FmtResult.failure(new java.lang.StringBuilder().append("No formatter is named \"").append(@ref).append("\".").toString());
-			}
-			return resolved.format(input, inCtx, outCtx);
+			return FmtResult.failure(new java.lang.StringBuilder().append("The formatter \"").append(@ref).append("\" is not known here.").toString());
 		}
 
 		public override bool accept(FmtVisitor visitor)

@@ -70,11 +70,6 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 			return java.util.Optional.ofNullable(text);
 		}
 
-		public virtual string getContext()
-		{
-			return context;
-		}
-
 		/// <summary>
 		/// The input context the children run in: the given one, moved by this element's context
 		/// path when it has one.
@@ -363,21 +358,6 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 				{
 					builder.context((string)value);
 				}
-			}
-		}
-
-		/// <summary>
-		/// A sequence builder that sets the product's fields directly through access().
-		/// </summary>
-		public abstract class Builder : SequenceBuilder
-		{
-			protected Builder(FmtSequenceBase product) : base(product)
-			{
-			}
-
-			protected internal virtual FmtSequenceBase access()
-			{
-				return (FmtSequenceBase)getProduct();
 			}
 		}
 	}

@@ -24,11 +24,6 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 			return new Builder(new FmtSorter());
 		}
 
-		public Container getSorts()
-		{
-			return sorts;
-		}
-
 		public Container getChildElements()
 		{
 			return sorts.immutable();
@@ -109,16 +104,6 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 			public static Builder builder()
 			{
 				return new Builder(new Sort());
-			}
-
-			public string getSelect()
-			{
-				return select;
-			}
-
-			public bool isDescending()
-			{
-				return DESCENDING.Equals(order);
 			}
 
 			public bool accept(FmtVisitor visitor)

@@ -32,11 +32,6 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 			return new Builder(new FmtSplitter());
 		}
 
-		public string getSelect()
-		{
-			return select;
-		}
-
 		public override FmtResult format(string input, InputContext inCtx, OutputContext outCtx)
 		{
 			if (com.intuit.cg.fs.fps.util.StringUtil.isEmpty(input))

@@ -91,16 +91,6 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 			return (Default)builder.build();
 		}
 
-		public Container getCases()
-		{
-			return cases;
-		}
-
-		public java.util.Optional getDefault()
-		{
-			return java.util.Optional.ofNullable(switchDefault);
-		}
-
 		public override FmtResult format(string input, InputContext inCtx, OutputContext outCtx)
 		{
 			for (int i = 0; i < cases.size(); i++)
@@ -242,11 +232,6 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 				return java.util.Optional.ofNullable(substitute);
 			}
 
-			public java.util.Optional getExpression()
-			{
-				return java.util.Optional.ofNullable(expression);
-			}
-
 			internal bool matches(string input, InputContext inCtx, OutputContext outCtx)
 			{
 				if (expression != null)
@@ -360,11 +345,6 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 			public static Builder builder()
 			{
 				return new Builder(new Default());
-			}
-
-			public java.util.Optional getSubstitute()
-			{
-				return java.util.Optional.ofNullable(substitute);
 			}
 
 			public override FmtResult format(string input, InputContext inCtx, OutputContext outCtx)

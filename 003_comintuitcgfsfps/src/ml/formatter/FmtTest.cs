@@ -30,21 +30,6 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 			return new Builder(new FmtTest());
 		}
 
-		public string getInput()
-		{
-			return input;
-		}
-
-		public string getExpect()
-		{
-			return expect;
-		}
-
-		public java.util.Optional getContext()
-		{
-			return java.util.Optional.ofNullable(context);
-		}
-
 		/// <summary>
 		/// Formats the input with the formatter, in the test's context when it has one, and
 		/// compares the text with the expected text; a failed format is reported with its message.
@@ -160,11 +145,6 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 			public static Builder builder()
 			{
 				return new Builder(new Context());
-			}
-
-			public string getSelect()
-			{
-				return select;
 			}
 
 			internal InputContext apply(InputContext inCtx)

@@ -102,21 +102,6 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 			return builder().operation(FmtTextOperation.AFTER).select(value).build();
 		}
 
-		public int getStart()
-		{
-			return start;
-		}
-
-		public int getEnd()
-		{
-			return end;
-		}
-
-		public string getSubstitute()
-		{
-			return substitute;
-		}
-
 		/// <summary>
 		/// Child formatters, if any, run first in this element's context; the characters from
 		/// start to end of their text (or of the input) then go through the operation.

@@ -25,11 +25,6 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 			return new Builder(new FmtTime());
 		}
 
-		public string getPattern()
-		{
-			return pattern;
-		}
-
 		public override FmtResult format(string input, InputContext inCtx, OutputContext outCtx)
 		{
 			return FmtResult.of(FmtDate.formatDateTime(inCtx.getUtcDateTime(), pattern));

@@ -33,21 +33,6 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 			return new Builder(new FmtTotal());
 		}
 
-		public string getTable()
-		{
-			return table;
-		}
-
-		public string getField()
-		{
-			return field;
-		}
-
-		public Type getType()
-		{
-			return type;
-		}
-
 		/// <summary>
 		/// Outside a form there is no total, and the result is blank.
 		/// </summary>

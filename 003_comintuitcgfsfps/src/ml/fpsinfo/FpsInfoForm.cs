@@ -15,6 +15,7 @@ using java.util.stream;
 
 namespace com.intuit.cg.fs.fps.ml.fpsinfo
 {
+	using Container = com.intuit.cg.fs.fps.util.Container;
 	/// <summary>
 	/// One form entry in the info markup. Its attributes are single-valued Optionals, and its
 	/// nested forms, watermarks, annotations and statements are ordered lists. Instances come only

@@ -149,8 +149,8 @@ namespace com.intuit.cg.fs.fps.ml.printformat
 
 		/// <summary>
 		/// The format as it prints for the item: a legacy format name with no formatter of its own
-		/// becomes the converted formatter of that name (a checkbox name becomes a checkbox), and
-		/// the legacy precision is taken over when the format gives none.
+		/// becomes the converted formatter of that name, and the legacy precision is taken over
+		/// when the format gives none.
 		/// </summary>
 		public PfmlFormat optimize(PfmlItem source)
 		{
@@ -160,8 +160,7 @@ namespace com.intuit.cg.fs.fps.ml.printformat
 			}
 			string name = PfmlConvert.mapType(getFormat());
 			Builder builder = PfmlFormat.builder(this);
-			Optional checkbox = PfmlConvert.legacyCheckboxTransform(this);
-			FmtBase converted = checkbox.isPresent() ? (FmtBase)checkbox.get() : PfmlConvert.getConverted(name);
+			FmtBase converted = PfmlConvert.getConverted(name);
 			if (converted != null)
 			{
 				builder.formatter(converted);
@@ -322,11 +321,6 @@ namespace com.intuit.cg.fs.fps.ml.printformat
 			{
 				convertAnyTextContentToTextLiteral();
 				return (PfmlFormat)base.build();
-			}
-
-			public override Content __n54dadc30d9a157bc2a2072c3()
-			{
-				return build();
 			}
 		}
 

@@ -9,12 +9,12 @@ namespace com.intuit.cg.fs.fps.ml.printformat
     
     
     [Modifiers(Modifiers.Final | Modifiers.Public | Modifiers.Super | Modifiers.Enum)]
-    [System.Serializable]
+    [global::System.Serializable]
     [Signature("Ljava/lang/Enum<Lcom/intuit/cg/fs/fps/ml/printformat/PfmlPageOrder;>;")]
     public sealed class PfmlPageOrder : Enum
     {
         
-        [System.Serializable]
+        [global::System.Serializable]
         [HideFromJava]
         public enum __Enum
         {

@@ -3,7 +3,6 @@ using com.intuit.cg.fs.fps.ml.xml;
 using ikvm;
 using ikvm.@internal;
 using IKVM.Attributes;
-using sun;
 using System;
 using System.Runtime.CompilerServices;
 

@@ -324,7 +324,7 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 
 		public com.intuit.cg.fs.fps.ml.xpath.XPathExpression getDocumentSelectorAsExpression()
 		{
-			return documentSelector.isPresent() ? com.intuit.cg.fs.fps.ml.xpath.XPath.parseOrDefault((string)documentSelector.get(), null) : null;
+			return documentSelector.isPresent() ? com.intuit.cg.fs.fps.ml.xpath.XPathParser.parseOrDefault((string)documentSelector.get()) : null;
 		}
 
 		public Container getForms()
@@ -435,7 +435,7 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 		/// Child elements in document order: the text nodes first, then watermarks, annotations
 		/// and the nested forms.
 		/// </summary>
-		public Container getChildElements()
+		public override Container getChildElements()
 		{
 			Container elements = Containers.mutableList();
 			if (descriptionNode.isPresent())

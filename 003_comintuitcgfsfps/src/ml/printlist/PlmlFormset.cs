@@ -146,7 +146,7 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 		/// Child elements in document order: the text nodes first, then watermarks, annotations
 		/// and the forms.
 		/// </summary>
-		public Container getChildElements()
+		public override Container getChildElements()
 		{
 			Container elements = Containers.mutableList();
 			Optional[] nodes = new Optional[] { descriptionNode, filename, information, continuation, see };

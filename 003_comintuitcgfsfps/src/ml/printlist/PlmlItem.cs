@@ -10,7 +10,7 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 	/// forms and combine groups. The base access and base reference are handed down from a parent
 	/// to the forms built under it.
 	/// </summary>
-	public abstract class PlmlItem : CompositeElement, PlmlElement
+	public abstract class PlmlItem : CompositeElement, PlmlElement, com.intuit.cg.fs.fps.ml.xml.XmlElement
 	{
 		public const string ATTR_ID = "id";
 
@@ -88,6 +88,14 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 			protected internal Builder(PlmlItem product)
 				: base(product)
 			{
+			}
+
+			/// <summary>
+			/// The parse reaches the attributes through the handler interface.
+			/// </summary>
+			public override com.intuit.cg.fs.fps.ml.common.Content.Handler __n2662c1e7c048a17f51898627(AttributeSupplier atts)
+			{
+				return supplyAttributes(atts);
 			}
 
 			public virtual Builder supplyAttributes(AttributeSupplier atts)

@@ -19,7 +19,7 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 	/// Root of a print list (PrintListML): the formsets to print, in order. With leafFormsOnly
 	/// set, only the forms that have no nested forms are printed.
 	/// </summary>
-	public sealed class PlmlRoot : CompositeElement, PlmlElement
+	public sealed class PlmlRoot : CompositeElement, PlmlElement, com.intuit.cg.fs.fps.ml.xml.XmlElement
 	{
 		public const string TAG = "PrintListML";
 
@@ -69,12 +69,13 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 		}
 
 		/// <summary>
-		/// Parses a print list; files the list includes are looked up in the given directory.
+		/// Parses a print list read from a formset folder. The document handler takes no folder, so
+		/// the folder does not change the parse.
 		/// </summary>
 		public static PlmlRoot create(java.io.File directory, java.io.InputStream input)
 		{
 			Builder builder = PlmlRoot.builder();
-			DocumentHandler documentHandler = directory == null ? new DocumentHandler(builder) : new DocumentHandler(builder, directory);
+			DocumentHandler documentHandler = new DocumentHandler(builder);
 			org.xml.sax.XMLReader reader = org.xml.sax.helpers.XMLReaderFactory.createXMLReader();
 			// External entities are never fetched.
 			reader.setFeature("http://xml.org/sax/features/external-general-entities", false);
@@ -294,6 +295,14 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 			{
 				((PlmlRoot)access()).leafFormsOnly = value;
 				return this;
+			}
+
+			/// <summary>
+			/// The parse reaches the attributes through the handler interface.
+			/// </summary>
+			public override com.intuit.cg.fs.fps.ml.common.Content.Handler __n2662c1e7c048a17f51898627(AttributeSupplier atts)
+			{
+				return supplyAttributes(atts);
 			}
 
 			public virtual Builder supplyAttributes(AttributeSupplier atts)

@@ -8,25 +8,55 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 	{
 		bool keepVisiting();
 
-		bool enterRoot(PlmlRoot root);
+		bool enterRoot(PlmlRoot root)
+		{
+			return defaultEnterRoot(this, root);
+		}
 
-		bool exitRoot(PlmlRoot root);
+		bool exitRoot(PlmlRoot root)
+		{
+			return defaultExitRoot(this, root);
+		}
 
-		bool enterFormset(PlmlFormset formset);
+		bool enterFormset(PlmlFormset formset)
+		{
+			return defaultEnterFormset(this, formset);
+		}
 
-		bool exitFormset(PlmlFormset formset);
+		bool exitFormset(PlmlFormset formset)
+		{
+			return defaultExitFormset(this, formset);
+		}
 
-		bool enterForm(PlmlForm form);
+		bool enterForm(PlmlForm form)
+		{
+			return defaultEnterForm(this, form);
+		}
 
-		bool exitForm(PlmlForm form);
+		bool exitForm(PlmlForm form)
+		{
+			return defaultExitForm(this, form);
+		}
 
-		bool enterCombine(PlmlCombine combine);
+		bool enterCombine(PlmlCombine combine)
+		{
+			return keepVisiting();
+		}
 
-		bool exitCombine(PlmlCombine combine);
+		bool exitCombine(PlmlCombine combine)
+		{
+			return keepVisiting();
+		}
 
-		bool enterAnyOther(PlmlAnyOther anyOther);
+		bool enterAnyOther(PlmlAnyOther anyOther)
+		{
+			return keepVisiting();
+		}
 
-		bool exitAnyOther(PlmlAnyOther anyOther);
+		bool exitAnyOther(PlmlAnyOther anyOther)
+		{
+			return keepVisiting();
+		}
 
 		public static bool defaultEnterRoot(PlmlVisitor visitor, PlmlRoot root)
 		{

@@ -5,6 +5,7 @@ using Region = com.intuit.cg.fs.fps.render.Region;
 using com.intuit.cg.fs.fps.api.pdf;
 using com.intuit.cg.fs.fps.util;
 using com.belvolio.text.pdf;
+using PdfReader = com.belvolio.text.pdf.PdfReader;
 using java.lang;
 using java.util;
 

@@ -16,7 +16,7 @@ namespace com.intuit.cg.fs.fps.pdf.itext
     /// UnsupportedOperationException from any of them.
     /// </summary>
     [Implements(new string[] { "com.intuit.cg.fs.fps.api.pdf.PdfDocument" })]
-    public abstract class ITextDocument : Object, PdfDocument, AutoCloseable
+    public abstract class ITextDocument : Object, PdfDocument, AutoCloseable, global::System.IDisposable
     {
 
         [HideFromJava]

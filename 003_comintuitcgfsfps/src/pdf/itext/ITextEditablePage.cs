@@ -9,7 +9,7 @@ namespace com.intuit.cg.fs.fps.pdf.itext
 	/// close.
 	/// </summary>
 	[Implements(new string[]{"com.intuit.cg.fs.fps.api.pdf.PdfPage"})]
-	public class ITextEditablePage : java.lang.Object, com.intuit.cg.fs.fps.api.pdf.PdfPage, java.lang.AutoCloseable
+	public class ITextEditablePage : java.lang.Object, com.intuit.cg.fs.fps.api.pdf.PdfPage, java.lang.AutoCloseable, global::System.IDisposable
 	{
 		internal com.belvolio.text.pdf.PdfStamper pdfStamper;
 
@@ -84,7 +84,7 @@ namespace com.intuit.cg.fs.fps.pdf.itext
 			return com.intuit.cg.fs.fps.api.pdf.PdfPage.gyt(this, size);
 		}
 
-		void System.IDisposable.Dispose()
+		void global::System.IDisposable.Dispose()
 		{
 			close();
 		}

@@ -3,6 +3,7 @@ using java.util;
 using com.intuit.cg.fs.fps.api.pdf;
 using com.intuit.cg.fs.fps.util;
 using com.belvolio.text.pdf;
+using PdfReader = com.belvolio.text.pdf.PdfReader;
 using System.Runtime.CompilerServices;
 using IKVM.Attributes;
 

@@ -6,7 +6,7 @@ namespace com.intuit.cg.fs.fps.pdf.itext
     /// rangeClosed(1, count).
     /// </summary>
     [IKVM.Attributes.ImplementsAttribute(new string[] {"com.intuit.cg.fs.fps.api.pdf.PdfPage"})]
-    public class ITextReadablePage : java.lang.Object, com.intuit.cg.fs.fps.api.pdf.PdfPage, java.lang.AutoCloseable
+    public class ITextReadablePage : java.lang.Object, com.intuit.cg.fs.fps.api.pdf.PdfPage, java.lang.AutoCloseable, global::System.IDisposable
     {
         private com.belvolio.text.pdf.PdfReader pdfReader;
         private int pageNumber;
@@ -90,7 +90,7 @@ namespace com.intuit.cg.fs.fps.pdf.itext
         }
 
         // Lets a C# using block call the Java-style close. That makes Dispose a no-op as well.
-        void System.IDisposable.Dispose()
+        void global::System.IDisposable.Dispose()
         {
             close();
         }

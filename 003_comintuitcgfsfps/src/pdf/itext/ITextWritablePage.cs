@@ -8,7 +8,7 @@ namespace com.intuit.cg.fs.fps.pdf.itext
 	/// A page being written by the writer. It is only valid while it is the writer's current page.
 	/// </summary>
 	[Implements(new string[]{"com.intuit.cg.fs.fps.api.pdf.PdfPage"})]
-	public class ITextWritablePage : java.lang.Object, com.intuit.cg.fs.fps.api.pdf.PdfPage, java.lang.AutoCloseable
+	public class ITextWritablePage : java.lang.Object, com.intuit.cg.fs.fps.api.pdf.PdfPage, java.lang.AutoCloseable, global::System.IDisposable
 	{
 		protected internal const string NOT_SUPPORTED = "Operation not supported on this PdfPage instance.";
 
@@ -98,7 +98,7 @@ namespace com.intuit.cg.fs.fps.pdf.itext
 			return com.intuit.cg.fs.fps.api.pdf.PdfPage.gyt(this, size);
 		}
 
-		void System.IDisposable.Dispose()
+		void global::System.IDisposable.Dispose()
 		{
 			close();
 		}

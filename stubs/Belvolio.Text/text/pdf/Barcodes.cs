@@ -55,8 +55,8 @@ namespace com.belvolio.text.pdf
 		// For 003's own pdf.itext.BarcodePDF417 (macro PDF417 drawn as an AWT image), which its
 		// ZxingBarcodeFactory calls and the first commit lacks.
 		public virtual void setText(string text) => b.SetText(text);
-		public virtual void setMacroSegmentCount(int count) => b.MacroSegmentCount = count;
-		public virtual void setMacroSegmentId(int id) => b.MacroSegmentId = id;
+		public virtual void setMacroSegmentCount(java.lang.Integer count) => b.MacroSegmentCount = count.intValue();
+		public virtual void setMacroSegmentId(java.lang.Integer id) => b.MacroSegmentId = id.intValue();
 		public virtual void setMacroFileId(string id) => b.MacroFileId = id;
 
 		/// <summary>The symbol as an image, one pixel per module.</summary>

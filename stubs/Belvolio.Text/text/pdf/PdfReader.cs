@@ -31,6 +31,7 @@ namespace com.belvolio.text.pdf
 		public virtual int getNumberOfPages() => r.NumberOfPages;
 		public virtual Rectangle getBoxSize(int index, string boxName) => r.GetBoxSize(index, boxName) is itx.Rectangle b ? new Rectangle(b) : null;
 		public virtual int getPageRotation(int index) => r.GetPageRotation(index);
+		public virtual Rectangle getPageSize(int index) => new Rectangle(r.GetPageSize(index));
 		public virtual AcroFields getAcroFields() => new AcroFields(r.AcroFields);
 		public virtual char getPdfVersion() => r.PdfVersion;
 		public virtual byte[] getMetadata() => Bridge.Run(() => r.Metadata);

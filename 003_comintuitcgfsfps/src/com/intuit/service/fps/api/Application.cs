@@ -21,6 +21,11 @@ namespace com.intuit.service.fps.api
 	[SourceFile("Application.java")]
 	public class Application : java.lang.Object
 	{
+		/// <summary>
+		/// The engine name in the producer label of the PDFs it writes.
+		/// </summary>
+		public const string NAME = "FPS";
+
 		[Modifiers(Modifiers.Private | Modifiers.Final)]
 		private FPSLogger logger;
 

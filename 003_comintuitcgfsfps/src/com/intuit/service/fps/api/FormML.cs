@@ -18,6 +18,14 @@ namespace com.intuit.service.fps.api
 {
 	public class FormML : java.lang.Object
 	{
+		/// <summary>
+		/// Called before first use so the class's static fields are set up.
+		/// </summary>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining), System.Runtime.CompilerServices.SpecialName]
+		public static void initStaticFields_()
+		{
+		}
+
 		[Modifiers(Modifiers.Final | Modifiers.Private)]
 		private string appId;
 

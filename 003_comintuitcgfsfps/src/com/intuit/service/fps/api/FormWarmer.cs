@@ -15,6 +15,14 @@ namespace com.intuit.service.fps.api
 	/// </summary>
 	internal class FormWarmer : java.lang.Object, java.lang.Runnable
 	{
+		/// <summary>
+		/// Called before first use so the class's static fields are set up.
+		/// </summary>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining), System.Runtime.CompilerServices.SpecialName]
+		public static void initStaticFields_()
+		{
+		}
+
 		private static com.intuit.cg.fs.fps.FPSLogger logger;
 
 		[Modifiers(Modifiers.Final | Modifiers.Private)]
@@ -152,7 +160,7 @@ namespace com.intuit.service.fps.api
 
 			[LineNumberTable(105)]
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			protected internal override bool keepVisiting()
+			public override bool keepVisiting()
 			{
                 // Loading more forms than the detail cache holds would evict the ones just loaded,
                 // so the walk is bounded by that size.

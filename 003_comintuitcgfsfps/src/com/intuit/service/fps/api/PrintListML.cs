@@ -9,6 +9,14 @@ namespace com.intuit.service.fps.api
 {
 	public class PrintListML : java.lang.Object
 	{
+		/// <summary>
+		/// Called before first use so the class's static fields are set up.
+		/// </summary>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining), System.Runtime.CompilerServices.SpecialName]
+		public static void initStaticFields_()
+		{
+		}
+
 		internal PrintListML(PlmlRoot actual)
 		{
 			this.actual = actual;

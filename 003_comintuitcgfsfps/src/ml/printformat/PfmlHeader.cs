@@ -1,0 +1,142 @@
+namespace com.intuit.cg.fs.fps.ml.printformat
+{
+	using Optional = global::java.util.Optional;
+	using Container = global::com.intuit.cg.fs.fps.util.Container;
+	using Containers = global::com.intuit.cg.fs.fps.util.Containers;
+	using ContentBuilder = global::com.intuit.cg.fs.fps.ml.common.ContentBuilder;
+	using ContentHandler = global::com.intuit.cg.fs.fps.ml.common.ContentHandler;
+	using DefaultContent = global::com.intuit.cg.fs.fps.ml.common.DefaultContent;
+
+	/// <summary>
+	/// The header of a form or formset: the fields printed again at the top of each continuation
+	/// page (space separated ids).
+	/// </summary>
+	public sealed class PfmlHeader : global::com.intuit.cg.fs.fps.ml.FpsBase, PfmlElement
+	{
+		public const string TAG = "header";
+
+		private Optional fields;
+
+		private PfmlHeader()
+			: base(TAG)
+		{
+			fields = Optional.empty();
+		}
+
+		public static Builder builder()
+		{
+			return new Builder(new PfmlHeader());
+		}
+
+		public bool accept(PfmlVisitor visitor)
+		{
+			return visitor.visit(this);
+		}
+
+		public Container getChildren()
+		{
+			return Containers.list();
+		}
+
+		public Container getAllFieldIds()
+		{
+			Container ids = Containers.mutableList();
+			if (fields.isPresent())
+			{
+				foreach (string fieldId in java.lang.String.instancehelper_split(java.lang.String.instancehelper_trim((string)fields.get()), "\\s+"))
+				{
+					if (fieldId.Length > 0)
+					{
+						ids = ids.add(fieldId);
+					}
+				}
+			}
+			return ids.immutable();
+		}
+
+		/// <summary>
+		/// Child elements in document order: the single elements first, then each list.
+		/// </summary>
+		public override Container getChildElements()
+		{
+			Container children = Containers.mutableList();
+			return children.immutable();
+		}
+
+		public class Builder : global::com.intuit.cg.fs.fps.ml.FpsBase.BaseBuilder
+		{
+			public Builder(PfmlHeader product)
+				: base(product)
+			{
+			}
+
+			public virtual void registerSupportedElementsAndAttributes(PfmlHeader product)
+			{
+				supportOptionalAttribute("fields", Lambda.Get(() => product.fields), Lambda.Set(v => fields((string)v)));
+				base.registerSupportedElementsAndAttributes(product);
+			}
+
+			public override void registerSupportedElementsAndAttributes(DefaultContent dc)
+			{
+				registerSupportedElementsAndAttributes((PfmlHeader)dc);
+			}
+
+			public virtual Builder fields(string value)
+			{
+				return (Builder)with(Lambda.Set(t => ((PfmlHeader)t).fields = Optional.ofNullable(value)));
+			}
+
+			public virtual new PfmlHeader build()
+			{
+				return (PfmlHeader)base.build();
+			}
+		}
+
+		/// <summary>
+		/// Adapts a delegate to the supplier, consumer and function shapes the builders take.
+		/// </summary>
+		private sealed class Lambda : global::java.util.function.Supplier, global::java.util.function.Consumer, global::java.util.function.Function
+		{
+			private readonly global::System.Func<object> supplier;
+			private readonly global::System.Action<object> consumer;
+			private readonly global::System.Func<object, object> function;
+
+			private Lambda(global::System.Func<object> supplier, global::System.Action<object> consumer, global::System.Func<object, object> function)
+			{
+				this.supplier = supplier;
+				this.consumer = consumer;
+				this.function = function;
+			}
+
+			internal static Lambda Get(global::System.Func<object> supplier)
+			{
+				return new Lambda(supplier, null, null);
+			}
+
+			internal static Lambda Set(global::System.Action<object> consumer)
+			{
+				return new Lambda(null, consumer, null);
+			}
+
+			internal static Lambda Map(global::System.Func<object, object> function)
+			{
+				return new Lambda(null, null, function);
+			}
+
+			public object get()
+			{
+				return supplier();
+			}
+
+			public void accept(object value)
+			{
+				consumer(value);
+			}
+
+			public object apply(object value)
+			{
+				return function(value);
+			}
+		}
+	}
+}
