@@ -23,6 +23,7 @@ namespace com.intuit.cg.fs.fps
 	using OverflowForm = com.intuit.cg.fs.fps.model.OverflowForm;
 	using Item = com.intuit.cg.fs.fps.identity.Item;
 	using Builder = com.intuit.cg.fs.fps.ml.common.Builder;
+	using Field = com.intuit.cg.fs.fps.format.Field;
 	using DocumentHandler = com.intuit.cg.fs.fps.ml.common.DocumentHandler;
 	using Validator = com.intuit.cg.fs.fps.ml.common.Validator;
 	using ContentHandler = com.intuit.cg.fs.fps.ml.common.ContentHandler;
@@ -84,7 +85,7 @@ namespace com.intuit.cg.fs.fps
 		protected internal Map data;
 		protected internal FmlRoot formMl;
 		protected internal context.InputContext rootContext;
-		protected internal List appFamily;
+		protected internal com.intuit.cg.fs.fps.ml.appconfig.AcmlApplicationFamily appFamily;
 		protected internal LegacyFormsetModel currentFormset;
 		protected internal Container signatureFormsets;
 		protected internal Predicate ignoreSelectIfFormMlConverted;
@@ -101,6 +102,14 @@ namespace com.intuit.cg.fs.fps
 		{
 			return ((string)select).Trim().StartsWith(INSTANCE_ONLY_FILTER_START, StringComparison.Ordinal);
 		});
+
+		/// <summary>
+		/// Called by subclasses before first use so BaseJob's static fields are set up first.
+		/// </summary>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining), System.Runtime.CompilerServices.SpecialName]
+		public static void ict()
+		{
+		}
 
 		public virtual FmlRoot getFormML()
 		{

@@ -64,7 +64,7 @@ namespace com.intuit.cg.fs.fps
 
 		private static string fieldValue(FmlFieldContainer container, string id)
 		{
-			java.util.Iterator fields = FmlElement.getChildFields(container).iterator();
+			java.util.Iterator fields = ((java.util.List)FmlElement.getChildFields(container).collect(java.util.stream.Collectors.toList())).iterator();
 			while (fields.hasNext())
 			{
 				FmlField field = (FmlField)fields.next();

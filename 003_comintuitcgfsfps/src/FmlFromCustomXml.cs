@@ -13,6 +13,8 @@ using java.util.function;
 using System;
 using Attribute = com.intuit.cg.fs.fps.ml.common.Attribute;
 using Container = com.intuit.cg.fs.fps.util.Container;
+using XPathExpression = com.intuit.cg.fs.fps.ml.xpath.XPathExpression;
+using PredicateStripper = com.intuit.cg.fs.fps.testclient.PredicateStripper;
 using StringBuilder = System.Text.StringBuilder;
 
 
@@ -97,20 +99,20 @@ public class FmlFromCustomXml
 	static FmlFromCustomXml()
 	{
 		fieldTypes = new HashMap();
-		fieldTypes.put(BOOLEAN_TRANSFORMATION, FmlFieldType.BOOLEAN);
-		fieldTypes.put(CHECKBOX_TRANSFORMATION, FmlFieldType.BOOLEAN);
-		fieldTypes.put(CREDIT_CARD_TRANSFORMATION, FmlFieldType.CREDIT_CARD);
-		fieldTypes.put(DATE_TRANSFORMATION, FmlFieldType.DATE);
-		fieldTypes.put(DAY_TRANSFORMATION, FmlFieldType.DAY);
+		fieldTypes.put(BOOLEAN_TRANSFORMATION, FmlFieldType.Boolean);
+		fieldTypes.put(CHECKBOX_TRANSFORMATION, FmlFieldType.Boolean);
+		fieldTypes.put(CREDIT_CARD_TRANSFORMATION, FmlFieldType.CreditCard);
+		fieldTypes.put(DATE_TRANSFORMATION, FmlFieldType.Date);
+		fieldTypes.put(DAY_TRANSFORMATION, FmlFieldType.Day);
 		fieldTypes.put(EIN_TRANSFORMATION, FmlFieldType.EIN);
-		fieldTypes.put(MONEY_TRANSFORMATION, FmlFieldType.MONEY);
-		fieldTypes.put(MONTH_TRANSFORMATION, FmlFieldType.MONTH);
-		fieldTypes.put(NUMBER_TRANSFORMATION, FmlFieldType.NUMBER);
-		fieldTypes.put(PHONE_TRANSFORMATION, FmlFieldType.PHONE);
+		fieldTypes.put(MONEY_TRANSFORMATION, FmlFieldType.Money);
+		fieldTypes.put(MONTH_TRANSFORMATION, FmlFieldType.Month);
+		fieldTypes.put(NUMBER_TRANSFORMATION, FmlFieldType.Number);
+		fieldTypes.put(PHONE_TRANSFORMATION, FmlFieldType.Phone);
 		fieldTypes.put(SSN_TRANSFORMATION, FmlFieldType.SSN);
-		fieldTypes.put(TEXT_TRANSFORMATION, FmlFieldType.TEXT);
-		fieldTypes.put(YEAR_TRANSFORMATION, FmlFieldType.YEAR);
-		fieldTypes.put(ZIP_TRANSFORMATION, FmlFieldType.ZIP);
+		fieldTypes.put(TEXT_TRANSFORMATION, FmlFieldType.Text);
+		fieldTypes.put(YEAR_TRANSFORMATION, FmlFieldType.Year);
+		fieldTypes.put(ZIP_TRANSFORMATION, FmlFieldType.Zip);
 	}
 
 	private FmlFromCustomXml()
@@ -547,7 +549,7 @@ public class FmlFromCustomXml
 
 	private static FmlField processField(FmlField.Builder fieldBuilder, XmlElement child, string valueString)
 	{
-		FmlFieldType fmlFieldType = FmlFieldType.TEXT;
+		FmlFieldType fmlFieldType = FmlFieldType.Text;
 		Optional childElement = child.getChildElement("Transform");
 		if (childElement.isPresent())
 		{

@@ -112,7 +112,7 @@ namespace com.intuit.cg.fs.fps
                         ;
                         if (mask == null)
                         {
-                            mask = global::com.intuit.cg.fs.fps.ml.FpsMask.kxk;
+                            mask = global::com.intuit.cg.fs.fps.ml.FpsMask.ALL;
                         }
                     }
 

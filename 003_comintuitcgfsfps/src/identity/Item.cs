@@ -19,6 +19,14 @@ namespace com.intuit.cg.fs.fps.identity
         }
 
         /// <summary>
+        /// The item's own id, the last step of its full id.
+        /// </summary>
+        public virtual string getId()
+        {
+            return fullId == null ? null : fullId.getValue();
+        }
+
+        /// <summary>
         /// The kinds of item; each is named after the element that holds it in FormML.
         /// </summary>
         public sealed class Type : global::java.lang.Enum

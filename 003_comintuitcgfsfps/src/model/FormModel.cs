@@ -14,6 +14,7 @@ namespace com.intuit.cg.fs.fps.model
 	using com.intuit.cg.fs.fps.util;
 	using java.util;
 	using Field = com.intuit.cg.fs.fps.format.Field;
+	using Integer = java.lang.Integer;
 
 	/// <summary>
 	/// One copy of a form being printed: its content, the input it is filled from, the print
@@ -36,6 +37,8 @@ namespace com.intuit.cg.fs.fps.model
 		private Map overflowForms = new HashMap();
 		private readonly Set filledFields = new HashSet();
 		private bool filled;
+		private readonly Map pages = new HashMap();
+		private int highestPage;
 
 		/// <summary>A form printed from FormML; the input context is that of the FormML form element.</summary>
 		public FormModel(FormTemplate template, PrintOptions printOptions, FormsetModel formset, int copyNumber, PlmlForm plForm, FmlForm fml, FormModel parentForm) : this(template, InputContext.none(), printOptions, formset, copyNumber, plForm, fml, parentForm)
@@ -402,6 +405,71 @@ namespace com.intuit.cg.fs.fps.model
 		/// <summary>Does the work of filling; a form without pages has nothing to fill.</summary>
 		protected internal virtual void process()
 		{
+		}
+
+		/// <summary>A new page model for a page of the form.</summary>
+		protected internal virtual PageModel createPageModel(int physicalPageNumber)
+		{
+			return new PageModel(physicalPageNumber);
+		}
+
+		/// <summary>The model of a page of the form, from 1; made when first asked for.</summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public virtual PageModel getPage(int pageNumber)
+		{
+			int number = System.Math.Max(1, pageNumber);
+			PageModel page = (PageModel)pages.get(Integer.valueOf(number));
+			if (page == null)
+			{
+				page = createPageModel(number);
+				page.setCopyNumber(copyNumber);
+				pages.put(Integer.valueOf(number), page);
+				highestPage = System.Math.Max(highestPage, number);
+			}
+			return page;
+		}
+
+		/// <summary>Models of all the form's pages, first page first.</summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public virtual List getPageModels()
+		{
+			List result = new ArrayList();
+			int pageCount = System.Math.Max(template.getPageCount(), highestPage);
+			for (int i = 1; i <= pageCount; i++)
+			{
+				result.add(getPage(i));
+			}
+			return result;
+		}
+
+		/// <summary>The pages that are printed, first page first.</summary>
+		public virtual java.util.stream.Stream streamActivePages()
+		{
+			return getPageModels().stream();
+		}
+
+		/// <summary>The page of the field, or the last page for a field on no page.</summary>
+		public virtual PageModel getFieldPageOrLast(FieldTemplate field)
+		{
+			int page = field.getPageNumber();
+			return getPage(page > 0 ? page : template.getPageCount());
+		}
+
+		/// <summary>The last page the table has rows on.</summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public virtual PageModel getTableLastPage(TableTemplate table)
+		{
+			int lastPage = 0;
+			Iterator columns = table.getColumns().iterator();
+			while (columns.hasNext())
+			{
+				Iterator fields = ((ColumnTemplate)columns.next()).getFieldTemplates().iterator();
+				while (fields.hasNext())
+				{
+					lastPage = System.Math.Max(lastPage, ((FieldTemplate)fields.next()).getPageNumber());
+				}
+			}
+			return getPage(lastPage > 0 ? lastPage : template.getPageCount());
 		}
 
 		/// <summary>Number of pages the form prints.</summary>

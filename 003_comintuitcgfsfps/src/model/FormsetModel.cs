@@ -272,7 +272,7 @@ namespace com.intuit.cg.fs.fps.model
 			return watermarks;
 		}
 
-		/// <summary>Statements of every form of the formset, wherever they print.</summary>
+		/// <summary>Statements of the formset's forms that print before or after the whole formset.</summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual Container getStatements()
 		{
@@ -280,7 +280,8 @@ namespace com.intuit.cg.fs.fps.model
 			Iterator iterator = forms.iterator();
 			while (iterator.hasNext())
 			{
-				statements = statements.addAll(((FormModel)iterator.next()).getStatements(null));
+				FormModel form = (FormModel)iterator.next();
+				statements = statements.addAll(form.getStatements(StatementLocation.BEFORE_FORMSET)).addAll(form.getStatements(StatementLocation.AFTER_FORMSET));
 			}
 			return statements;
 		}

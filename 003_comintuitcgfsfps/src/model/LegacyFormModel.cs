@@ -225,7 +225,7 @@ namespace com.intuit.cg.fs.fps.model
 		{
 			List status = fml != null ? fml.getStatusValues() : new ArrayList();
 			bool notFinal = !FormTemplate.isFinal(template, fml);
-			bool eFileOnly = template.getEfOnly() != null;
+			bool eFileOnly = template is com.intuit.cg.fs.fps.repository.FormDetail && ((com.intuit.cg.fs.fps.repository.FormDetail)template).getEfOnly() != null;
 			return PdfWatermark.create(status, notFinal, eFileOnly, printOptions);
 		}
 
@@ -397,7 +397,7 @@ namespace com.intuit.cg.fs.fps.model
 		{
 			FmlFormset formsetElement = TableOverflowStatement.getFormsetElement(fml);
 			FmlRoot.Builder rootBuilder = FmlRoot.builder();
-			FmlFormset.Builder formsetBuilder = new FmlFormset.Builder(formsetElement, com.intuit.cg.fs.fps.ml.common.Depth.ipy).parent((FmlElement)rootBuilder.getProduct());
+			FmlFormset.Builder formsetBuilder = new FmlFormset.Builder(formsetElement, com.intuit.cg.fs.fps.ml.common.Depth.SHALLOW).parent((FmlElement)rootBuilder.getProduct());
 			FmlForm.Builder formBuilder = FmlForm.builder(formsetElement.getFullId(), fml.getId()).attributes(fml).parent((FmlElement)formsetBuilder.getProduct());
 			FmlTable.Builder tableBuilder = new FmlTable.Builder(((FmlForm)formBuilder.getProduct()).getFullId(), tableModel.getId()).parent((FmlElement)formBuilder.getProduct());
 			List rows = tableModel.getRows();

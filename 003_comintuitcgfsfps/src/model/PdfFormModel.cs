@@ -22,8 +22,6 @@ namespace com.intuit.cg.fs.fps.model
 	{
 		private const string EXPLANATION_SELECTOR = "explanationStatement";
 
-		private readonly Map pages = new HashMap();
-		private int highestPage;
 		private readonly List deferred = new ArrayList();
 
 		public PdfFormModel(FormTemplate template, InputContext inputContext, FormsetModel formset, FormModel parentForm, PlmlForm plForm, PrintOptions printOptions) : base(template, inputContext, formset, parentForm, plForm, printOptions)
@@ -32,71 +30,6 @@ namespace com.intuit.cg.fs.fps.model
 
 		protected internal PdfFormModel(FormTemplate template, InputContext inputContext, PrintOptions printOptions, FormsetModel formset, int copyNumber, PlmlForm plForm, FmlForm fml, FormModel parentForm) : base(template, inputContext, printOptions, formset, copyNumber, plForm, fml, parentForm)
 		{
-		}
-
-		/// <summary>A new page model for a page of the form's PDF.</summary>
-		protected internal virtual PageModel createPageModel(int physicalPageNumber)
-		{
-			return new PageModel(physicalPageNumber);
-		}
-
-		/// <summary>The model of a page of the form, from 1; made when first asked for.</summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		public virtual PageModel getPage(int pageNumber)
-		{
-			int number = System.Math.Max(1, pageNumber);
-			PageModel page = (PageModel)pages.get(Integer.valueOf(number));
-			if (page == null)
-			{
-				page = createPageModel(number);
-				page.setCopyNumber(copyNumber);
-				pages.put(Integer.valueOf(number), page);
-				highestPage = System.Math.Max(highestPage, number);
-			}
-			return page;
-		}
-
-		/// <summary>Models of all the form's pages, first page first.</summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		public virtual List getPageModels()
-		{
-			List result = new ArrayList();
-			int pageCount = System.Math.Max(template.getPageCount(), highestPage);
-			for (int i = 1; i <= pageCount; i++)
-			{
-				result.add(getPage(i));
-			}
-			return result;
-		}
-
-		/// <summary>The pages that are printed, first page first.</summary>
-		public virtual java.util.stream.Stream streamActivePages()
-		{
-			return getPageModels().stream();
-		}
-
-		/// <summary>The page of the field, or the last page for a field on no page.</summary>
-		public virtual PageModel getFieldPageOrLast(FieldTemplate field)
-		{
-			int page = field.getPageNumber();
-			return getPage(page > 0 ? page : template.getPageCount());
-		}
-
-		/// <summary>The last page the table has rows on.</summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		public virtual PageModel getTableLastPage(TableTemplate table)
-		{
-			int lastPage = 0;
-			Iterator columns = table.getColumns().iterator();
-			while (columns.hasNext())
-			{
-				Iterator fields = ((ColumnTemplate)columns.next()).getFieldTemplates().iterator();
-				while (fields.hasNext())
-				{
-					lastPage = System.Math.Max(lastPage, ((FieldTemplate)fields.next()).getPageNumber());
-				}
-			}
-			return getPage(lastPage > 0 ? lastPage : template.getPageCount());
 		}
 
 		public virtual void processFieldOrTable(FieldTemplate field, TableModel table, InputContext inCtx, FieldContainerOutputContext outCtx)

@@ -43,7 +43,7 @@ namespace com.intuit.cg.fs.fps.pdf
         {
             if (image != null) 
             {
-                Region physical = fieldTemplate.getPhysicalRegion();
+                Region physical = Page.toRegion(fieldTemplate, fieldTemplate.getPhysicalRegion());
                 float left = physical.getLeft();
                 float bottom = physical.getBottom();
                 float length = physical.getWidth();

@@ -26,7 +26,7 @@ namespace com.intuit.cg.fs.fps.pdf
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual Image createImage(PdfContentByte content, TextFieldTemplate fieldTemplate)
 		{
-			Region region = fieldTemplate.getRegion();
+			Region region = Page.toRegion(fieldTemplate, fieldTemplate.getRegion());
 			float regionWidth = region.getWidth();
 			float regionHeight = region.getHeight();
 
@@ -76,7 +76,7 @@ namespace com.intuit.cg.fs.fps.pdf
 		{
 			if (image != null)
 			{
-				Region region = fieldTemplate.getRegion();
+				Region region = Page.toRegion(fieldTemplate, fieldTemplate.getRegion());
 				float regionLeft = region.getLeft();
 				float regionBottom = region.getBottom();
 				float regionWidth = region.getWidth();

@@ -148,23 +148,25 @@ namespace com.intuit.cg.fs.fps.pdf
 		}
 
 		/// <summary>
-		/// Writes the statements as report pages after the current page.
+		/// Writes the statements as report pages after the current page: a page header and an
+		/// introduction that names the form, then the statements; the pages get a bookmark.
 		/// </summary>
 		public virtual void processStatements(Container statements, string description)
 		{
 			processStatements(statements, new DescriptionSupplier(description));
 		}
 
-		public virtual void processStatements(Container statements, java.util.function.Supplier description)
+		public virtual void processStatements(Container statements, java.util.function.Supplier information)
 		{
 			if (statements != null && !statements.isEmpty())
 			{
-				com.intuit.cg.fs.fps.ml.report.RptReport report = com.intuit.cg.fs.fps.ml.FpsAdditional.createReportWithHeaderAndIntro(null, com.intuit.cg.fs.fps.ml.FpsAdditional.generateIntroductionWithInformation(com.intuit.cg.fs.fps.ml.FpsInformation.EMPTY));
+				string description = java.lang.String.valueOf(information.get());
+				com.intuit.cg.fs.fps.ml.report.RptReport report = com.intuit.cg.fs.fps.ml.FpsAdditional.createReportWithHeaderAndIntro(com.intuit.cg.fs.fps.ml.FpsAdditional.PAGE_ONLY_HEADER, com.intuit.cg.fs.fps.ml.FpsAdditional.generateIntroductionWithInformation(com.intuit.cg.fs.fps.ml.formatter.FmtText.literal(description)));
 				PdfStatementWriter statementWriter = new PdfStatementWriter(report, com.intuit.cg.fs.fps.util.Containers.list(), null);
 				byte[] bytes = statementWriter.writeStatements(com.intuit.cg.fs.fps.util.Containers.list().addAll(statements), com.intuit.cg.fs.fps.context.InputContext.none(), com.intuit.cg.fs.fps.context.OutputContext.none());
 				if (bytes.Length > 0)
 				{
-					addFormBookmark(new PdfBookmark("Statements", (string)description.get(), getCurrentPageNumber(), true));
+					addFormBookmark(new PdfBookmark("Statements", description, getCurrentPageNumber(), true));
 					appendDocument(bytes);
 				}
 			}

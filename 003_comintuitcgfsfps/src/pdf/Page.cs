@@ -7,7 +7,6 @@ namespace com.intuit.cg.fs.fps.pdf
 	using PdfPTable = com.belvolio.text.pdf.PdfPTable;
 	using Justification = com.intuit.cg.fs.fps.api.pdf.PdfJustification;
 	using PrintOptions = com.intuit.cg.fs.fps.api.PrintOptions;
-	using PagePolicy = com.intuit.cg.fs.fps.api.PagePolicy;
 	using Region = com.intuit.cg.fs.fps.render.Region;
 	using LegacyFormModel = com.intuit.cg.fs.fps.model.LegacyFormModel;
 	using LegacyPageModel = com.intuit.cg.fs.fps.model.LegacyPageModel;
@@ -28,11 +27,10 @@ namespace com.intuit.cg.fs.fps.pdf
 		private readonly PdfCopy.PageStamp pageStamp;
 		private readonly int pageNumber;
 		private readonly PrintOptions printOptions;
-		private readonly LegacyPageModel model;
+		private readonly PageModel model;
 		private PdfContentByte canvas;
 		private BaseFont font;
 		private float fontSize;
-		private bool hasContent;
 
 		public Page(LegacyFormModel form, PdfCopy pdfWriter, PdfImportedPage importedPage, PdfCopy.PageStamp pageStamp, int pageNumber, PrintOptions printOptions)
 		{
@@ -42,7 +40,7 @@ namespace com.intuit.cg.fs.fps.pdf
 			this.pageStamp = pageStamp;
 			this.pageNumber = pageNumber;
 			this.printOptions = printOptions;
-			this.model = new LegacyPageModel(pageNumber);
+			this.model = form.getPage(pageNumber);
 			this.fontSize = 10f;
 		}
 
@@ -75,7 +73,8 @@ namespace com.intuit.cg.fs.fps.pdf
 		/// </summary>
 		public virtual int getPageCount()
 		{
-			return model.getPageCount();
+			LegacyPageModel legacyModel = model as LegacyPageModel;
+			return legacyModel != null ? legacyModel.getPageCount() : 1;
 		}
 
 		public virtual bool hasCopyNumber()
@@ -84,12 +83,11 @@ namespace com.intuit.cg.fs.fps.pdf
 		}
 
 		/// <summary>
-		/// Every page prints under the AllPages policy and for blank forms; otherwise a page
-		/// prints when something was drawn on it, and the first page always prints.
+		/// Every page of the form's writable range prints.
 		/// </summary>
 		public virtual bool isIncluded()
 		{
-			return printOptions.getPagePolicy() == PagePolicy.AllPages || printOptions.isBlank() || printOptions.isApprovalBlank() || hasContent || pageNumber == 1;
+			return true;
 		}
 
 		/// <summary>
@@ -226,7 +224,6 @@ namespace com.intuit.cg.fs.fps.pdf
 			cb.showText(text);
 			cb.setHorizontalScaling(100f);
 			cb.endText();
-			hasContent = true;
 		}
 
 		public virtual void drawBorder(Region region, float lineWidth)
@@ -259,7 +256,6 @@ namespace com.intuit.cg.fs.fps.pdf
 			cb.lineTo(region.getLeft() + w / 2f, region.getBottom() + h / 4f);
 			cb.lineTo(region.getRight() - w / 4f, region.getTop() - h / 4f);
 			cb.stroke();
-			hasContent = true;
 		}
 
 		/// <summary>
@@ -272,7 +268,6 @@ namespace com.intuit.cg.fs.fps.pdf
 			float h = region.getHeight();
 			cb.rectangle(region.getLeft() + w / 4f, region.getBottom() + h / 4f, w / 2f, h / 2f);
 			cb.fill();
-			hasContent = true;
 		}
 
 		/// <summary>
@@ -285,7 +280,6 @@ namespace com.intuit.cg.fs.fps.pdf
 			float h = region.getHeight();
 			cb.ellipse(region.getLeft() + w / 4f, region.getBottom() + h / 4f, region.getRight() - w / 4f, region.getTop() - h / 4f);
 			cb.fill();
-			hasContent = true;
 		}
 
 		/// <summary>
@@ -294,7 +288,6 @@ namespace com.intuit.cg.fs.fps.pdf
 		public virtual void drawTable(PdfPTable table, float x, float y)
 		{
 			table.writeSelectedRows(0, -1, x, y, getCanvas());
-			hasContent = true;
 		}
 
 		public virtual void drawImage(Region region, com.belvolio.text.Image image)
@@ -303,7 +296,6 @@ namespace com.intuit.cg.fs.fps.pdf
 			image.scaleAbsoluteHeight(region.getHeight());
 			image.setAbsolutePosition(region.getLeft(), region.getBottom());
 			getCanvas().addImage(image);
-			hasContent = true;
 		}
 
 		/// <summary>
@@ -319,11 +311,15 @@ namespace com.intuit.cg.fs.fps.pdf
 			pageStamp.alterContents();
 			pdfWriter.addPage(importedPage);
 			int written = 1;
-			java.util.Iterator statements = model.getStatements().iterator();
-			while (statements.hasNext())
+			LegacyPageModel legacyModel = model as LegacyPageModel;
+			if (legacyModel != null)
 			{
-				TableOverflowPageStatement statement = (TableOverflowPageStatement)statements.next();
-				written += statement.writeTo(docWriter.getPdfDoc(), nextPageNumber + written, docWriter);
+				java.util.Iterator statements = legacyModel.getStatements().iterator();
+				while (statements.hasNext())
+				{
+					TableOverflowPageStatement statement = (TableOverflowPageStatement)statements.next();
+					written += statement.writeTo(docWriter.getPdfDoc(), nextPageNumber + written, docWriter);
+				}
 			}
 			return written;
 		}

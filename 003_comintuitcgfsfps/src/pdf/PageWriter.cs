@@ -64,5 +64,27 @@ namespace com.intuit.cg.fs.fps.pdf
 		/// Takes the older PdfWatermark type, kept apart from the WatermarkModel overload.
 		/// </summary>
 		bool drawLegacyWatermark(PdfWatermark watermark);
+
+		public static class __DefaultMethods
+		{
+			/// <summary>
+			/// A "box" style draws a box round the field and an "underline" style a line under it,
+			/// both 0.5 thick (as the formatters' BoxStyle and UnderlineStyle do); other styles draw
+			/// nothing.
+			/// </summary>
+			public static bool applyStyle(PageWriter self, FieldTemplate field, PfmlStyle style)
+			{
+				string name = style != null ? style.getId() : null;
+				if ("box".Equals(name))
+				{
+					return self.drawBox(field, com.intuit.cg.fs.fps.format.UnderlineStyle.DEFAULT_LINE_THICKNESS);
+				}
+				if ("underline".Equals(name))
+				{
+					return self.drawUnderline(field, com.intuit.cg.fs.fps.format.UnderlineStyle.DEFAULT_LINE_THICKNESS, 0f);
+				}
+				return false;
+			}
+		}
 	}
 }

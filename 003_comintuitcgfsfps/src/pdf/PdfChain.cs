@@ -28,6 +28,14 @@ namespace com.intuit.cg.fs.fps.pdf
 
         private java.util.Optional overflow;
 
+        /// <summary>
+        /// Called before first use so the static fields are set up.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining), System.Runtime.CompilerServices.SpecialName]
+        public static void initialize()
+        {
+        }
+
         static PdfChain()
         {
             // Used to treat empty strings the same as null when building overflow.

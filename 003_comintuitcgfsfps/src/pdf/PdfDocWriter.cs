@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 
 using iTextCopy = com.belvolio.text.pdf.PdfCopy;
+using DocumentException = com.belvolio.text.DocumentException;
 using com.belvolio.text;
 using com.belvolio.text.pdf;
 using com.intuit.cg.fs.fps.api;

@@ -97,6 +97,36 @@ namespace com.intuit.cg.fs.fps.pdf
         {
         }
 
+        private static readonly global::System.Net.Http.HttpClient HTTP = new global::System.Net.Http.HttpClient();
+
+        /// <summary>
+        /// Reads the PDF a form's ref names when the ref is neither a file nor a folder of the
+        /// content: an http(s) or file URL. When the print list gives an MD5 the bytes must match
+        /// it (hex, any case).
+        /// </summary>
+        public static com.belvolio.text.pdf.PdfReader resolveRef(string @ref, string md5)
+        {
+            byte[] bytes;
+            try
+            {
+                global::System.Uri uri = new global::System.Uri(@ref);
+                bytes = uri.IsFile ? global::System.IO.File.ReadAllBytes(uri.LocalPath) : HTTP.GetByteArrayAsync(uri).GetAwaiter().GetResult();
+            }
+            catch (global::System.Exception e) when (e is global::System.UriFormatException || e is global::System.IO.IOException || e is global::System.Net.Http.HttpRequestException || e is global::System.UnauthorizedAccessException)
+            {
+                throw new com.intuit.services.fs.common.exception.DomainException("Form ref " + @ref + " could not be read: " + e.Message);
+            }
+            if (md5 != null && md5.Length > 0)
+            {
+                string actual = global::System.Convert.ToHexString(global::System.Security.Cryptography.MD5.HashData(bytes));
+                if (!actual.Equals(md5, global::System.StringComparison.OrdinalIgnoreCase))
+                {
+                    throw new com.intuit.services.fs.common.exception.DomainException("Form ref " + @ref + " does not match its MD5 " + md5);
+                }
+            }
+            return new com.belvolio.text.pdf.PdfReader(bytes);
+        }
+
         /// <summary>
         /// Scans the bytes backwards a line at a time and returns the last line that holds the
         /// version marker, or null when no line holds it.

@@ -9,6 +9,7 @@ using com.intuit.cg.fs.fps.ml.templateform;
 using com.intuit.cg.fs.fps.model;
 using com.intuit.cg.fs.fps.template;
 using com.intuit.service.fps.api;
+using PrintOptions = com.intuit.cg.fs.fps.api.PrintOptions;
 using com.belvolio.text.pdf;
 using IKVM.Attributes;
 using java.io;

@@ -16,8 +16,8 @@ namespace com.intuit.cg.fs.fps.statement
 
 		/// <summary>Statements written right after the page where their table ends.</summary>
 		public static readonly StatementLocation hex = AFTER_PAGE;
-		public static readonly StatementLocation byz = AFTER_PAGE;
 		/// <summary>Statements written after the whole form.</summary>
+		public static readonly StatementLocation byz = AFTER_FORM;
 		public static readonly StatementLocation hey = AFTER_FORM;
 		public static readonly StatementLocation hez = AFTER_FORM;
 

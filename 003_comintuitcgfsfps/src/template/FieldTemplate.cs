@@ -160,6 +160,12 @@ namespace com.intuit.cg.fs.fps.template
 			return hmq(this);
 		}
 
+		/// <summary>The field's id as a full id, for the writers' font and barcode lookups.</summary>
+		com.intuit.cg.fs.fps.identity.Item.FullId getFullId()
+		{
+			return com.intuit.cg.fs.fps.identity.Item.Type.FIELD.createId((com.intuit.cg.fs.fps.identity.Item.FullId)null, getId());
+		}
+
 		/// <summary>The field's type as a FieldType, for the formatter lookups of the form detail.</summary>
 		com.intuit.cg.fs.fps.ml.form.FmlFieldType getPreferredType()
 		{

@@ -30,21 +30,11 @@ namespace com.intuit.cg.fs.fps.template
 		/// <summary>Id of the form element in the input that this form is printed from.</summary>
 		Item.FullId getFullSourceId();
 
-		string getFormsetId();
-
 		string getDescription();
-
-		Concatenater getDescriptionConcatenater();
-
-		FormInfoForm getInformation();
 
 		FieldInfoRoot getFieldInfo();
 
-		FieldInfoForm getFieldInfoForm();
-
 		com.intuit.cg.fs.fps.ml.pdfinfo.PdfInfoRoot getPdfInfo();
-
-		TfmlForm getEfOnly();
 
 		PfmlRoot getPrintFormat();
 
@@ -61,10 +51,6 @@ namespace com.intuit.cg.fs.fps.template
 		/// <summary>The page regions of the form, first page first.</summary>
 		java.util.stream.Stream getPages();
 
-		float getPageOriginX(int page);
-
-		float getPageOriginY(int page);
-
 		/// <summary>XPath of the form in custom input, when the form is printed from custom XML.</summary>
 		Optional getSelect();
 
@@ -79,8 +65,6 @@ namespace com.intuit.cg.fs.fps.template
 		bool isSharePage();
 
 		bool isOverflowSamePage();
-
-		bool isForFiling();
 
 		bool isAppSpecific();
 
@@ -101,8 +85,6 @@ namespace com.intuit.cg.fs.fps.template
 
 		Map getNormalizedTableTemplates();
 
-		com.intuit.cg.fs.fps.ml.common.Container getSumFields();
-
 		Map getOverflowForms();
 
 		/// <summary>Forms printed as children of this form's overflow statements.</summary>
@@ -116,19 +98,7 @@ namespace com.intuit.cg.fs.fps.template
 
 		string getFillAllPattern(string fieldId, com.intuit.cg.fs.fps.ml.form.FmlFieldType fieldType);
 
-		string getRevDateFieldId();
-
-		List getSmartWorksheets();
-
-		List createSmartWorksheets(PrintOptions printOptions, FormModel parentForm, int formCopyNumber);
-
-		FormModel createForm(PrintOptions printOptions, FormsetModel formset, int formCopyNumber, PlmlForm plForm, FmlForm fmlForm, FormModel parentForm);
-
 		void applyStyle(com.intuit.cg.fs.fps.render.RenderStrategy renderer);
-
-		DocumentGenerator createFieldIdAnnotator(bool idOnly);
-
-		void generateDomainEvent(com.intuit.services.fs.common.exception.DomainException domainException, string fieldId, com.intuit.cg.fs.fps.ml.form.FmlFieldType type);
 
 		void generateDomainEvent(com.intuit.services.fs.common.exception.DomainException domainException, Identifiable identifiable);
 
@@ -146,23 +116,26 @@ namespace com.intuit.cg.fs.fps.template
 			return false;
 		}
 
-		/// <summary>Report forms make their model here; PDF forms are made through createForm.</summary>
+		/// <summary>The model of one copy of the form printed from the input; report forms make a report model.</summary>
 		FormModel createModel(InputContext inCtx, FormsetModel formset, FormModel parentForm, PlmlForm plForm, PrintOptions printOptions)
 		{
-			return createForm(printOptions, formset, 0, plForm, null, parentForm);
+			return new PdfFormModel(this, inCtx, formset, parentForm, plForm, printOptions);
 		}
 
+		/// <summary>Pages of the form's PDF; none for a form without one.</summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		int getPageCount()
 		{
-			return getPdfReader().getNumberOfPages();
+			com.belvolio.text.pdf.PdfReader reader = getPdfReader();
+			return reader == null ? 0 : reader.getNumberOfPages();
 		}
 
-		/// <summary>Height of the first page.</summary>
+		/// <summary>Height of the first page; 0 for a form without a PDF.</summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		float getPageHeight()
 		{
-			return getPdfReader().getPageSize(1).getHeight();
+			com.belvolio.text.pdf.PdfReader reader = getPdfReader();
+			return reader == null ? 0f : reader.getPageSize(1).getHeight();
 		}
 
 		/// <summary>Hands every field outside the tables to the consumer.</summary>

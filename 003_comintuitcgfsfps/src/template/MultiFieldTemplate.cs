@@ -246,6 +246,11 @@ namespace com.intuit.cg.fs.fps.template
 			}
 		}
 
+		public virtual com.intuit.cg.fs.fps.identity.Item.FullId getFullId()
+		{
+			return first().getFullId();
+		}
+
 		public virtual bool accept(TemplateVisitor visitor)
 		{
 			return visitor.visitField(this);

@@ -76,9 +76,9 @@ namespace com.intuit.cg.fs.fps.template
 			return field.getId();
 		}
 
-		public virtual string getFullId()
+		public virtual com.intuit.cg.fs.fps.identity.Item.FullId getFullId()
 		{
-			return field.getId();
+			return com.intuit.cg.fs.fps.identity.Item.Type.FIELD.createId((com.intuit.cg.fs.fps.identity.Item.FullId)null, getId());
 		}
 
 		public virtual string getType()
@@ -140,6 +140,12 @@ namespace com.intuit.cg.fs.fps.template
 		public virtual java.util.Optional getMaxLength()
 		{
 			return field.getMaxLength();
+		}
+
+		/// <summary>The maximum length of a value, or int.MaxValue when the field sets none.</summary>
+		public virtual int getMaxLen()
+		{
+			return ((java.lang.Integer)getMaxLength().orElse(java.lang.Integer.valueOf(int.MaxValue))).intValue();
 		}
 
 		public virtual float getWidth()

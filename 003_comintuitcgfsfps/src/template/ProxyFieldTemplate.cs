@@ -207,6 +207,17 @@ namespace com.intuit.cg.fs.fps.template
 			return actual.getPreferredType();
 		}
 
+		/// <summary>The maximum length of a value, or int.MaxValue when the field sets none.</summary>
+		public virtual int getMaxLen()
+		{
+			return ((java.lang.Integer)getMaxLength().orElse(java.lang.Integer.valueOf(int.MaxValue))).intValue();
+		}
+
+		public virtual com.intuit.cg.fs.fps.identity.Item.FullId getFullId()
+		{
+			return actual.getFullId();
+		}
+
 		public virtual bool accept(TemplateVisitor visitor)
 		{
 			return visitor.visitField(this);

@@ -56,7 +56,8 @@ namespace com.intuit.cg.fs.fps.template
 			}
 			this.overflowType = overflowType;
 			this.overflowFormId = overflowFormId;
-			this.overflowLocation = overflowLocation != null ? overflowLocation : StatementLocation.AFTER_FORM;
+			// Without a location, continuation copies follow the page the table ends on.
+			this.overflowLocation = overflowLocation != null ? overflowLocation : StatementLocation.AFTER_PAGE;
 			this.outputEmptyColumns = outputEmptyColumns;
 			this.rowIndicatorColumnId = rowIndicatorColumnId;
 			this.summaryColumns = summaryColumns != null ? summaryColumns : Collections.emptyMap();
@@ -134,7 +135,7 @@ namespace com.intuit.cg.fs.fps.template
 			Iterator iterator = columns.iterator();
 			while (iterator.hasNext())
 			{
-				count = java.lang.Math.max(count, ((ColumnTemplate)iterator.next()).getOverflowIndex() + 1);
+				count = System.Math.Max(count, ((ColumnTemplate)iterator.next()).getOverflowIndex() + 1);
 			}
 			return count;
 		}

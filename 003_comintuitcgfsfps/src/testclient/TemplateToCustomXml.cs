@@ -10,6 +10,7 @@ namespace com.intuit.cg.fs.fps.testclient
 	using global::com.intuit.cg.fs.fps.template;
 	using global::com.intuit.cg.fs.fps.util;
 	using global::com.intuit.cg.fs.fps.xpath;
+	using global::com.intuit.cg.fs.fps.ml.xpath;
 	using global::com.intuit.cg.fs.fps.ml.xpath.context;
 
 	public class TemplateToCustomXml : java.lang.Object

@@ -109,15 +109,6 @@ namespace com.google.zxing.common
 		internal readonly ZXing.Common.BitMatrix m;
 		internal BitMatrix(ZXing.Common.BitMatrix m) { this.m = m; }
 
-		/// <summary>
-		/// An all-light matrix, for the project's own writers (003's ZxingBarcode39Writer, which
-		/// the first commit lacks) to fill with setRegion.
-		/// </summary>
-		public BitMatrix(int width, int height) : this(new ZXing.Common.BitMatrix(width, height)) { }
-
-		/// <summary>Makes the modules of the rectangle dark.</summary>
-		public void setRegion(int left, int top, int width, int height) => m.setRegion(left, top, width, height);
-
 		public int getWidth() => m.Width;
 		public int getHeight() => m.Height;
 

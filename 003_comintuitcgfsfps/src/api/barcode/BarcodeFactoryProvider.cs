@@ -43,7 +43,7 @@ namespace com.intuit.cg.fs.fps.api.barcode
 		static BarcodeFactoryProvider()
 		{
 			// Starts with the Zxing factory, so getFactory returns it until setFactory is called.
-			factory = ZxingBarcodeFactory.ifg;
+			factory = ZxingBarcodeFactory.INSTANCE;
 		}
 	}
 }

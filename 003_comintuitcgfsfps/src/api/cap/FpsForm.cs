@@ -20,6 +20,7 @@ using com.intuit.cg.fs.fps.testclient;
 using com.intuit.cg.fs.fps.util;
 using com.intuit.cg.fs.fps.xpath;
 using com.intuit.services.fs.common.logging;
+using PrintType = com.intuit.service.fps.api.PrintType;
 
 namespace com.intuit.cg.fs.fps.api.cap
 {

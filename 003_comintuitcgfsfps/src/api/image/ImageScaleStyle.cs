@@ -37,6 +37,13 @@ namespace com.intuit.cg.fs.fps.api.image
 		[Modifiers(Modifiers.Private | Modifiers.Static | Modifiers.Final | Modifiers.Synthetic)]
 		private static global::com.intuit.cg.fs.fps.api.image.ImageScaleStyle[] valuesArray;
 
+		/// <summary>
+		/// The styles the barcode factory names: STANDARD fills the region as given, FILL_X fills
+		/// its width and keeps the image's aspect.
+		/// </summary>
+		public static ImageScaleStyle STANDARD => scaleToFit;
+		public static ImageScaleStyle FILL_X => scaleWidthAspectHeight;
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[System.Runtime.CompilerServices.SpecialName]
 		public static void ensureInitialized()
@@ -165,11 +172,11 @@ namespace com.intuit.cg.fs.fps.api.image
 			// initialization in a fixed order. The ordinals 0 to 2 must match valuesArray and
 			// __Enum.
 			ScaleToFitStyle.ensureConstantInitialized();
-			scaleToFit = new ScaleToFitStyle("SCALE_TO_FIT", 0, FpsImageScaleStyle.lcj);
+			scaleToFit = new ScaleToFitStyle("SCALE_TO_FIT", 0, FpsImageScaleStyle.SCALE_TO_FIT);
 			ScaleWidthAspectHeightStyle.ensureConstantInitialized();
-			scaleWidthAspectHeight = new ScaleWidthAspectHeightStyle("SCALE_WIDTH_ASPECT_HEIGHT", 1, FpsImageScaleStyle.lck);
+			scaleWidthAspectHeight = new ScaleWidthAspectHeightStyle("SCALE_WIDTH_ASPECT_HEIGHT", 1, FpsImageScaleStyle.SCALE_WIDTH_ASPECT_HEIGHT);
 			ScaleWidthStretchHeightStyle.ensureConstantInitialized();
-			scaleWidthStretchHeight = new ScaleWidthStretchHeightStyle("SCALE_WIDTH_STRETCH_HEIGHT", 2, FpsImageScaleStyle.lcl);
+			scaleWidthStretchHeight = new ScaleWidthStretchHeightStyle("SCALE_WIDTH_STRETCH_HEIGHT", 2, FpsImageScaleStyle.SCALE_WIDTH_STRETCH_HEIGHT);
 			// Array order follows the ordinals. values(), and with it fromString and from, scan in
 			// this order.
 			valuesArray = new ImageScaleStyle[3]

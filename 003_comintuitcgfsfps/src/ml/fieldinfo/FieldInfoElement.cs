@@ -11,6 +11,12 @@ namespace com.intuit.cg.fs.fps.ml.fieldinfo
 
 		bool accept(FieldInfoVisitor visitor);
 
-		com.intuit.cg.fs.fps.identity.Item.FullId getFullId();
+		/// <summary>
+		/// The element's id within the formset; a node with no id of its own (the root) has none.
+		/// </summary>
+		com.intuit.cg.fs.fps.identity.Item.FullId getFullId()
+		{
+			return null;
+		}
 	}
 }

@@ -87,7 +87,7 @@ namespace com.intuit.cg.fs.fps.ml.fieldinfo
 			return visitor.visitField(this);
 		}
 
-		public override Container getChildElements()
+		public virtual Container getChildElements()
 		{
 			return regions;
 		}

@@ -4,6 +4,7 @@ namespace com.intuit.cg.fs.fps.ml.fieldinfo
 	using com.intuit.cg.fs.fps.ml.common;
 
 	using Base = com.intuit.cg.fs.fps.ml.common.DefaultContent;
+	using EqualsUtil = com.intuit.cg.fs.fps.util.EqualsUtil;
 
 
 	/// <summary>

@@ -15,7 +15,7 @@ namespace com.intuit.cg.fs.fps.ml.fieldinfo
 	[global::IKVM.Attributes.ImplementsAttribute(new string[] {
         "com.intuit.cg.fs.fps.ml.fieldinfo.FieldInfoElement"})]
 	public abstract class FieldInfoContainer : global::com.intuit.cg.fs.fps.ml.common.DefaultContent, 
-		global::com.intuit.cg.fs.fps.ml.fieldinfo.FieldInfoElement
+		global::com.intuit.cg.fs.fps.ml.fieldinfo.FieldInfoElement, global::com.intuit.cg.fs.fps.ml.xml.XmlElement
 	{
 		
 		[global::IKVM.Attributes.SignatureAttribute("Ljava/util/Optional<Lcom/intuit/cg/fs/fps/ml/FpsFont;>;")]
@@ -405,19 +405,11 @@ namespace com.intuit.cg.fs.fps.ml.fieldinfo
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Public | global::IKVM.Attributes.Modifiers.Synthetic | global::IKVM.Attributes.Modifiers.Bridge)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(59)]
-			public virtual global::com.intuit.cg.fs.fps.ml.common.Content __n54dadc30d9a157bc2a2072c3()
+			public override global::com.intuit.cg.fs.fps.ml.common.Content __n54dadc30d9a157bc2a2072c3()
 			{
 				return this.build();
 			}
 			
-			[global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
-			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			[global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Public | global::IKVM.Attributes.Modifiers.Synthetic | global::IKVM.Attributes.Modifiers.Bridge)]
-			[global::IKVM.Attributes.LineNumberTableAttribute(59)]
-			public override object __n54dadc30d9a157bc2a2072c3()
-			{
-				return this.build();
-			}
 			
 			[global::System.Runtime.CompilerServices.SpecialNameAttribute()]
 			internal sealed class ElementsApplier : global::java.util.function.Consumer

@@ -130,27 +130,27 @@ namespace com.intuit.cg.fs.fps.ml.form
 
 		public override java.util.Optional getPrefixNamespace()
 		{
-			return XmlElement.getPrefixNamespace(this);
+			return XmlElement.__DefaultMethods.getPrefixNamespace(this);
 		}
 
 		public override java.util.Optional getDefaultNamespace()
 		{
-			return XmlElement.getDefaultNamespace(this);
+			return XmlElement.__DefaultMethods.getDefaultNamespace(this);
 		}
 
 		public override Container getNamespaces()
 		{
-			return XmlElement.getNamespaces(this);
+			return XmlElement.__DefaultMethods.getNamespaces(this);
 		}
 
 		public override Container getProcessingInstructions()
 		{
-			return XmlElement.getProcessingInstructions(this);
+			return XmlElement.__DefaultMethods.getProcessingInstructions(this);
 		}
 
 		public override java.util.Optional getTextContent()
 		{
-			return XmlElement.getTextContent(this);
+			return XmlElement.__DefaultMethods.getTextContent(this);
 		}
 
 		public override java.util.Optional getSuppliedAttribute(string name)
@@ -170,7 +170,7 @@ namespace com.intuit.cg.fs.fps.ml.form
 
 		public virtual java.util.Optional getChildElement(string id)
 		{
-			return XmlElement.getChildElement(this, id);
+			return XmlElement.__DefaultMethods.getChildElement(this, id);
 		}
 
 		public override bool accept(XmlVisitor visitor)

@@ -13,6 +13,16 @@ namespace com.intuit.cg.fs.fps.ml.form
 	{
 		bool accept(FmlVisitor visitor);
 
+		string getId();
+
+		/// <summary>
+		/// The child nodes; a composite node gives its children.
+		/// </summary>
+		java.lang.Iterable getChildren()
+		{
+			return this is com.intuit.cg.fs.fps.ml.common.CompositeElement ? ((com.intuit.cg.fs.fps.ml.common.CompositeElement)this).getChildren() : (java.lang.Iterable)Containers.list();
+		}
+
 		FmlElement get(Item.FullId fullId);
 
 		FmlElement getParent();

@@ -149,7 +149,7 @@ namespace com.intuit.cg.fs.fps.ml.form
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		PrintOptionsFormIdentity PrintOptionsFormIdentity.getParent()
 		{
-			return getParent();
+			return (PrintOptionsFormIdentity)getParent();
 		}
 
 		[LineNumberTable(21)]

@@ -7,5 +7,7 @@ namespace com.intuit.cg.fs.fps.ml.formvalue
 	public interface FormValueElement : com.intuit.cg.fs.fps.ml.common.Element, com.intuit.cg.fs.fps.ml.common.Content
 	{
 		bool accept(FormValueVisitor visitor);
+
+		string getId();
 	}
 }

@@ -46,7 +46,7 @@ namespace com.intuit.cg.fs.fps.ml.formvalue
 
 		[Modifiers(Modifiers.Static | Modifiers.Synthetic)]
 		[LineNumberTable(25)]
-		internal static global::java.lang.String accessSetValue(FormValueValue target, global::java.lang.String value)
+		internal static string accessSetValue(FormValueValue target, string value)
 		{
 			// Replaces the text outright; textContent uses it only for the first chunk.
 			return target.actualValue = value;
@@ -61,7 +61,7 @@ namespace com.intuit.cg.fs.fps.ml.formvalue
 
 		[Modifiers(Modifiers.Static | Modifiers.Synthetic)]
 		[LineNumberTable(25)]
-		internal static global::java.lang.String accessSetSource(FormValueValue target, global::java.lang.String value)
+		internal static string accessSetSource(FormValueValue target, string value)
 		{
 			return target.source = value;
 		}
@@ -75,7 +75,7 @@ namespace com.intuit.cg.fs.fps.ml.formvalue
 
 		[Modifiers(Modifiers.Static | Modifiers.Synthetic)]
 		[LineNumberTable(25)]
-		internal static global::java.lang.String accessGetValue(FormValueValue target)
+		internal static string accessGetValue(FormValueValue target)
 		{
 			return target.actualValue;
 		}
@@ -83,7 +83,7 @@ namespace com.intuit.cg.fs.fps.ml.formvalue
 		[Modifiers(Modifiers.Static | Modifiers.Synthetic)]
 		[LineNumberTable(25)]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static global::java.lang.String accessAppendValue(FormValueValue target, object value)
+		internal static string accessAppendValue(FormValueValue target, object value)
 		{
 			// Appends to existing text. On a null target value the concatenation would give "null"
 			// followed by the chunk, which is why textContent checks for null first.

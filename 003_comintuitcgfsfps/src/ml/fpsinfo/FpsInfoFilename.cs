@@ -57,7 +57,7 @@ namespace com.intuit.cg.fs.fps.ml.fpsinfo
 			{
 				// An FmtInputException is turned into a logged event and a null result; any other
 				// exception from the sequence propagates to the caller.
-				return formatter.format(inCtx, outCtx);
+				return formatter.format(inCtx, outCtx).getOrThrow();
 			}
 			catch (FmtInputException ex)
 			{
@@ -174,7 +174,7 @@ namespace com.intuit.cg.fs.fps.ml.fpsinfo
 			{
 				// Every child element and text node is delegated to the sequence builder, so the
 				// filename's content is exactly the formatter sequence.
-				return formatterBuilder.startChildElement(prefixNamespace, name, atts);
+				return (Content.Handler)formatterBuilder.startChildElement(prefixNamespace, name, atts);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]

@@ -90,7 +90,7 @@ namespace com.intuit.cg.fs.fps.ml.fpsinfo
 				{
 					// The include's root element is handed to the parent's handler through a
 					// proxy, so its content builds into the including element instead of this one.
-					return new Proxy(parentBuilder, expectedTagName);
+					return (Content.Handler)new Proxy(parentBuilder, expectedTagName);
 				}
 				else
 				{

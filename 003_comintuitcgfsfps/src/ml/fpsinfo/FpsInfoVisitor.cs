@@ -8,13 +8,8 @@ namespace com.intuit.cg.fs.fps.ml.fpsinfo
 	/// visitor is also an XML visitor (so a serializing visitor writes the element), and
 	/// keepVisiting otherwise.
 	/// </summary>
-	public interface FpsInfoVisitor
+	public interface FpsInfoVisitor : com.intuit.cg.fs.fps.ml.formatter.FmtVisitor
 	{
-		bool keepVisiting()
-		{
-			return true;
-		}
-
 		bool enter(FpsInfoRoot element)
 		{
 			return enterDefault(this, element);

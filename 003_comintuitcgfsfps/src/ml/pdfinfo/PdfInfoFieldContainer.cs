@@ -139,11 +139,11 @@ namespace com.intuit.cg.fs.fps.ml.pdfinfo
 				{
 					// Child builders are tied back to this one so the finished entry returns here
 					// through endChildElement.
-					return PdfInfoField.builder().mode(this).supplyAttributes(supplierFn);
+					return (Content.Handler)((ContentHandler)PdfInfoField.builder()).mode(this).supplyAttributes(supplierFn);
 				}
 				if (java.lang.String.instancehelper_equals(localName, "table"))
 				{
-					return PdfInfoTable.builder().mode(this).supplyAttributes(supplierFn);
+					return (Content.Handler)((ContentHandler)PdfInfoTable.builder()).mode(this).supplyAttributes(supplierFn);
 				}
 				// Any child element other than "field" or "table" gets no handler.
 				return null;

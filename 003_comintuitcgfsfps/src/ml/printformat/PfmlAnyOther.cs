@@ -5,7 +5,7 @@ namespace com.intuit.cg.fs.fps.ml.printformat
 	using AttributeCollector = com.intuit.cg.fs.fps.ml.common.AttributeCollector;
 	using AttributeSupplier = com.intuit.cg.fs.fps.ml.common.AttributeSupplier;
 	using Content = com.intuit.cg.fs.fps.ml.common.Content;
-	using Container = com.intuit.cg.fs.fps.ml.common.Container;
+	using Container = global::com.intuit.cg.fs.fps.util.Container;
 	using DefaultContent = com.intuit.cg.fs.fps.ml.common.DefaultContent;
 	using PlmlAnyOther = com.intuit.cg.fs.fps.ml.printlist.PlmlAnyOther;
 	using PlmlElement = com.intuit.cg.fs.fps.ml.printlist.PlmlElement;
@@ -20,11 +20,11 @@ namespace com.intuit.cg.fs.fps.ml.printformat
 	/// through Builder; after build() the child container is immutable, but the attribute map stays
 	/// the same object.
 	/// </summary>
-	public sealed class PfmlAnyOther : DefaultContent
+	public sealed class PfmlAnyOther : DefaultContent, PfmlElement
 	{
 		private Map attributes;
 		private string textContent;
-		protected internal com.intuit.cg.fs.fps.ml.common.Container children;
+		protected internal Container children;
 
 		public class Builder : DefaultContent.Builder
 		{
@@ -112,6 +112,20 @@ namespace com.intuit.cg.fs.fps.ml.printformat
 			}
 
 			[LineNumberTable(new byte[] { 160, 127, 127, 7 }), MethodImpl(MethodImplOptions.NoInlining)]
+			/// <summary>
+			/// A copy of the source element with its attributes, text and children.
+			/// </summary>
+			public Builder(PfmlAnyOther source) : this(source.getTagName())
+			{
+				((PfmlAnyOther)access()).attributes.putAll(source.attributes);
+				((PfmlAnyOther)access()).textContent = source.textContent;
+				Iterator iterator = source.getChildren().iterator();
+				while (iterator.hasNext())
+				{
+					this.child(new PfmlAnyOther.Builder((PfmlAnyOther)iterator.next()).build());
+				}
+			}
+
 			public virtual PfmlAnyOther.Builder child(PfmlAnyOther value)
 			{
 				((PfmlAnyOther)access()).children = ((PfmlAnyOther)access()).children.add(value);

@@ -8,18 +8,25 @@ namespace com.intuit.cg.fs.fps.ml.printformat
 	using DefaultContent = global::com.intuit.cg.fs.fps.ml.common.DefaultContent;
 
 	/// <summary>
-	/// An explanation statement of a field, kept with its id.
+	/// An explanation statement of a field: its title, where the statement is printed and the other
+	/// fields whose values it lists (space separated ids).
 	/// </summary>
-	public sealed class PfmlExplanation : global::com.intuit.cg.fs.fps.ml.FpsBase, PfmlElement
+	public sealed class PfmlExplanation : PfmlItem
 	{
 		public const string TAG = "explanation";
 
 		private Optional id;
+		private Optional title;
+		private Optional location;
+		private Optional additionalFields;
 
 		private PfmlExplanation()
 			: base(TAG)
 		{
 			id = Optional.empty();
+			title = Optional.empty();
+			location = Optional.empty();
+			additionalFields = Optional.empty();
 		}
 
 		public static Builder builder()
@@ -27,20 +34,65 @@ namespace com.intuit.cg.fs.fps.ml.printformat
 			return new Builder(new PfmlExplanation());
 		}
 
-		public bool accept(PfmlVisitor visitor)
+		public Optional getTitle()
+		{
+			return title;
+		}
+
+		public override bool accept(PfmlVisitor visitor)
 		{
 			bool keepGoing = visitor.enter(this);
 			return visitor.exit(this) && keepGoing;
 		}
 
-		public Container getChildren()
+		public override Container getChildren()
 		{
 			return Containers.list();
 		}
 
-		public string getId()
+		/// <summary>An explanation carries no formats nor masks of its own.</summary>
+		public override Container getFormats()
+		{
+			return Containers.list();
+		}
+
+		public override Container getMasks()
+		{
+			return Containers.list();
+		}
+
+		public override string getId()
 		{
 			return (string)id.orElse(null);
+		}
+
+		/// <summary>
+		/// The statement location the explanation is printed at, or empty.
+		/// </summary>
+		public Optional getLocation()
+		{
+			if (!location.isPresent())
+			{
+				return Optional.empty();
+			}
+			Optional fpsLocation = global::com.intuit.cg.fs.fps.ml.FpsStatementLocation.fromString((string)location.get());
+			return fpsLocation.isPresent() ? Optional.of(global::com.intuit.cg.fs.fps.statement.StatementLocation.valueOf(((java.lang.Enum)fpsLocation.get()).name())) : Optional.empty();
+		}
+
+		public Container getAdditionalFields()
+		{
+			Container ids = Containers.mutableList();
+			if (additionalFields.isPresent())
+			{
+				foreach (string fieldId in java.lang.String.instancehelper_split(java.lang.String.instancehelper_trim((string)additionalFields.get()), "\\s+"))
+				{
+					if (fieldId.Length > 0)
+					{
+						ids = ids.add(fieldId);
+					}
+				}
+			}
+			return ids.immutable();
 		}
 
 		/// <summary>
@@ -62,6 +114,9 @@ namespace com.intuit.cg.fs.fps.ml.printformat
 			public virtual void registerSupportedElementsAndAttributes(PfmlExplanation product)
 			{
 				supportOptionalAttribute("id", Lambda.Get(() => product.id), Lambda.Set(v => id((string)v)));
+				supportOptionalAttribute("title", Lambda.Get(() => product.title), Lambda.Set(v => title((string)v)));
+				supportOptionalAttribute("location", Lambda.Get(() => product.location), Lambda.Set(v => location((string)v)));
+				supportOptionalAttribute("additionalFields", Lambda.Get(() => product.additionalFields), Lambda.Set(v => additionalFields((string)v)));
 				base.registerSupportedElementsAndAttributes(product);
 			}
 
@@ -73,6 +128,21 @@ namespace com.intuit.cg.fs.fps.ml.printformat
 			public virtual Builder id(string value)
 			{
 				return (Builder)with(Lambda.Set(t => ((PfmlExplanation)t).id = Optional.ofNullable(value)));
+			}
+
+			public virtual Builder title(string value)
+			{
+				return (Builder)with(Lambda.Set(t => ((PfmlExplanation)t).title = Optional.ofNullable(value)));
+			}
+
+			public virtual Builder location(string value)
+			{
+				return (Builder)with(Lambda.Set(t => ((PfmlExplanation)t).location = Optional.ofNullable(value)));
+			}
+
+			public virtual Builder additionalFields(string value)
+			{
+				return (Builder)with(Lambda.Set(t => ((PfmlExplanation)t).additionalFields = Optional.ofNullable(value)));
 			}
 
 			public virtual new PfmlExplanation build()

@@ -255,7 +255,8 @@ namespace com.intuit.cg.fs.fps.ml.printformat
 
 			public java.lang.CharSequence getInputField(string name)
 			{
-				return null;
+				// No input fields while formatting descriptions: a null CharSequence.
+				return default(java.lang.CharSequence);
 			}
 
 			public void logWarning(string message)

@@ -47,7 +47,7 @@ namespace com.intuit.cg.fs.fps.ml.printformat
             // A root without a formset is left as it is; only the mutator is opened and built
             // again, so optimize still returns the root unchanged when there is nothing to walk.
             java.util.Optional.ofNullable(root.getFormset()).ifPresent((java.util.function.Consumer)new PfmlOptimizer.FormsetConsumer(this));
-            ((com.intuit.cg.fs.fps.ml.printformat.PfmlRoot.Builder)rb.mode(com.intuit.cg.fs.fps.util.Container.Mode.iku)).build
+            ((com.intuit.cg.fs.fps.ml.printformat.PfmlRoot.Builder)rb.mode(com.intuit.cg.fs.fps.util.Container.Mode.IMMUTABLE)).build
                 ();
         }
 
@@ -66,7 +66,7 @@ namespace com.intuit.cg.fs.fps.ml.printformat
             // the tree is changed in place rather than rebuilt.
             com.intuit.cg.fs.fps.ml.printformat.PfmlFormat opt = format.optimize(source);
             rb.overrideWith(opt);
-            ((com.intuit.cg.fs.fps.ml.printformat.PfmlFormat.Builder)rb.mode(com.intuit.cg.fs.fps.util.Container.Mode.iku))
+            ((com.intuit.cg.fs.fps.ml.printformat.PfmlFormat.Builder)rb.mode(com.intuit.cg.fs.fps.util.Container.Mode.IMMUTABLE))
                 .build();
         }
 
@@ -85,7 +85,7 @@ namespace com.intuit.cg.fs.fps.ml.printformat
             formset.getFormats().forEach((java.util.function.Consumer)new PfmlOptimizer.FormsetFormatConsumer(this, rb));
             formset.getForms().forEach((java.util.function.Consumer)new PfmlOptimizer.FormConsumer(this));
             formset.getFields().forEach((java.util.function.Consumer)new PfmlOptimizer.FieldConsumer(this));
-            ((com.intuit.cg.fs.fps.ml.printformat.PfmlFormset.Builder)rb.mode(com.intuit.cg.fs.fps.util.Container.Mode.iku))
+            ((com.intuit.cg.fs.fps.ml.printformat.PfmlFormset.Builder)rb.mode(com.intuit.cg.fs.fps.util.Container.Mode.IMMUTABLE))
                 .build();
         }
 
@@ -122,7 +122,7 @@ namespace com.intuit.cg.fs.fps.ml.printformat
             form.getFormats().forEach((java.util.function.Consumer)new PfmlOptimizer.FormFormatConsumer(this, rb));
             form.getFields().forEach((java.util.function.Consumer)new PfmlOptimizer.FieldConsumer(this));
             form.getTables().forEach((java.util.function.Consumer)new PfmlOptimizer.TableConsumer(this));
-            ((com.intuit.cg.fs.fps.ml.printformat.PfmlForm.Builder)rb.mode(com.intuit.cg.fs.fps.util.Container.Mode.iku))
+            ((com.intuit.cg.fs.fps.ml.printformat.PfmlForm.Builder)rb.mode(com.intuit.cg.fs.fps.util.Container.Mode.IMMUTABLE))
                 .build();
         }
 
@@ -135,7 +135,7 @@ namespace com.intuit.cg.fs.fps.ml.printformat
         {
             com.intuit.cg.fs.fps.ml.printformat.PfmlField.Builder rb = field.mutator();
             field.getFormats().forEach((java.util.function.Consumer)new PfmlOptimizer.FieldFormatConsumer(this, rb));
-            ((com.intuit.cg.fs.fps.ml.printformat.PfmlField.Builder)rb.mode(com.intuit.cg.fs.fps.util.Container.Mode.iku))
+            ((com.intuit.cg.fs.fps.ml.printformat.PfmlField.Builder)rb.mode(com.intuit.cg.fs.fps.util.Container.Mode.IMMUTABLE))
                 .build();
         }
 
@@ -163,7 +163,7 @@ namespace com.intuit.cg.fs.fps.ml.printformat
             // Tables can hold tables, so this recursion goes as deep as the nesting; every level
             // opens its own builder and builds it after its children are done.
             table.getTables().forEach((java.util.function.Consumer)new PfmlOptimizer.TableConsumer(this));
-            ((com.intuit.cg.fs.fps.ml.printformat.PfmlTable.Builder)rb.mode(com.intuit.cg.fs.fps.util.Container.Mode.iku))
+            ((com.intuit.cg.fs.fps.ml.printformat.PfmlTable.Builder)rb.mode(com.intuit.cg.fs.fps.util.Container.Mode.IMMUTABLE))
                 .build();
         }
 
@@ -187,7 +187,7 @@ namespace com.intuit.cg.fs.fps.ml.printformat
         {
             com.intuit.cg.fs.fps.ml.printformat.PfmlColumn.Builder rb = column.mutator();
             column.getFormats().forEach((java.util.function.Consumer)new PfmlOptimizer.ColumnFormatConsumer(this, rb));
-            ((com.intuit.cg.fs.fps.ml.printformat.PfmlColumn.Builder)rb.mode(com.intuit.cg.fs.fps.util.Container.Mode.iku))
+            ((com.intuit.cg.fs.fps.ml.printformat.PfmlColumn.Builder)rb.mode(com.intuit.cg.fs.fps.util.Container.Mode.IMMUTABLE))
                 .build();
         }
 

@@ -29,7 +29,8 @@ namespace com.intuit.cg.fs.fps.ml.printformat
 
 		public bool accept(PfmlVisitor visitor)
 		{
-			return visitor.visit(this);
+			// The visitor has no step of its own for this element.
+			return visitor.keepVisiting();
 		}
 
 		public Container getChildren()

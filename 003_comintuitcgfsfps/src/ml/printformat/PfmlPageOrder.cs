@@ -64,7 +64,7 @@ namespace com.intuit.cg.fs.fps.ml.printformat
         private PfmlPageOrder(string b, int c, string d) : 
                 base(b, c) {
             this.value = d;
-            System.GC.KeepAlive(this);
+            global::System.GC.KeepAlive(this);
         }
         
         [LineNumberTable(16)]

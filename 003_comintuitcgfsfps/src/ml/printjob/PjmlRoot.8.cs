@@ -1204,11 +1204,50 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			}
 		}
 
+
+		// The JSON-writing consumers of PjmlRoot.6 call these names; each forwards to the matching
+		// add...Member of PjmlRoot.cs, in the order the options are written.
+		internal static void kyy(Container container, global::java.lang.Boolean value) { addPrintSmartWorksheetsMember(container, value); }
+		internal static void kyz(Container container, global::java.lang.Boolean value) { addPrintAnnotationsMember(container, value); }
+		internal static void kza(Container container, global::java.lang.Boolean value) { addPrintItemizationsMember(container, value); }
+		internal static void kzb(Container container, global::java.lang.Boolean value) { addMaskPIIMember(container, value); }
+		internal static void kzc(Container container, global::java.lang.Boolean value) { addPrintAllPagesMember(container, value); }
+		internal static void kzd(Container container, global::java.lang.Boolean value) { addPrintDataOnlyMember(container, value); }
+		internal static void kze(Container container, global::java.lang.Float value) { addHorizontalOffsetMember(container, value); }
+		internal static void kzf(Container container, global::java.lang.Float value) { addVerticalOffsetMember(container, value); }
+		internal static void kzg(Container container, string value) { addEncryptionPasswordMember(container, value); }
+		internal static void kzh(Container container, global::java.lang.Boolean value) { addCollectSignaturesMember(container, value); }
+		internal static void kzi(Container container, global::java.lang.Boolean value) { addSkipFillSignaturesMember(container, value); }
+		internal static void kzj(Container container, string value) { addPreviewWatermarkMember(container, value); }
+		internal static void kzk(Container container, string value) { addNonFinalWatermarkMember(container, value); }
+		internal static void kzl(Container container, string value) { addNoFileWatermarkMember(container, value); }
+		internal static void kzm(Container container, string value) { addNoMailWatermarkMember(container, value); }
+
+		/// <summary>The XML text of the whole job (XmlElement's default toXml).</summary>
+		public string toXml()
+		{
+			return global::com.intuit.cg.fs.fps.ml.xml.XmlElement.__DefaultMethods.toXml(this);
+		}
+
 		public partial class Builder : global::com.intuit.cg.fs.fps.ml.common.DefaultContent.DefaultBuilder
 		{
+			/// <summary>Copies the attributes of source, which must be a PjmlRoot.</summary>
+			public virtual Builder copyAttributes(global::com.intuit.cg.fs.fps.ml.common.Content source)
+			{
+				return this.copyAttributes((PjmlRoot)source);
+			}
+
 			internal static Builder create(PjmlRoot product)
 			{
 				return new Builder(product);
+			}
+
+			/// <summary>
+			/// Adds a FormML document to the job's data.
+			/// </summary>
+			public virtual Builder formML(global::com.intuit.cg.fs.fps.ml.form.FmlRoot formML)
+			{
+				return data(formML);
 			}
 
 			private sealed class PrintSmartWorksheetsGetter : global::java.util.function.Supplier

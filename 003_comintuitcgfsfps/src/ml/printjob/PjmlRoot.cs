@@ -244,8 +244,8 @@ namespace com.intuit.cg.fs.fps.ml.printjob
         // Each override becomes an empty element with select and substitute attributes; a missing
         // value is passed to the writer as null.
         xmlStreamHandler.emptyElement(PjmlRoot.TAG_FONT_OVERRIDE);
-        xmlStreamHandler.writeAttribute("select", obj.getSelect().orElse(null));
-        xmlStreamHandler.writeAttribute("substitute", obj.getSubstitute().orElse(null));
+        xmlStreamHandler.writeAttribute("select", (string)obj.getSelect().orElse(null));
+        xmlStreamHandler.writeAttribute("substitute", (string)obj.getSubstitute().orElse(null));
       }
       // The print list is written only when one is attached; data children are written after it.
       this.printListML.ifPresent(new PjmlRoot.WritePrintListConsumer(xmlStreamHandler));
@@ -303,7 +303,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
     {
       bool option = prettyPrint;
       int num = option ? 1 : 0;
-      com.intuit.cg.fs.fps.ml.json.JsonWriter jsonWriter = new com.intuit.cg.fs.fps.ml.json.JsonWriter(@out, num != 0);
+      com.intuit.cg.fs.fps.ml.json.JsonWriter jsonWriter = new com.intuit.cg.fs.fps.ml.json.JsonWriter(new java.io.OutputStreamWriter(@out), num != 0);
       // Same close pattern as reading: a failure while appending keeps priority over a failure
       // while closing, which is attached as suppressed.
       try

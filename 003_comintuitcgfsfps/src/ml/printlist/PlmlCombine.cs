@@ -221,7 +221,7 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 				{
 					var text = atts.getValue("id");
 					// A missing or unparsable copy count falls back to 0.
-					int copy = Content.Builder.parseInt(atts.getValue("copy"), 0);
+					int copy = ContentBuilder.parseInt(atts.getValue("copy"), 0);
 					return form(text, copy).supplyAttributes(atts);
 				}
 				return null;

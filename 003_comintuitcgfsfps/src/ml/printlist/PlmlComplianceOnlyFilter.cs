@@ -43,7 +43,7 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 			return builder.build();
 		}
 
-		private static void addFiltered(com.intuit.cg.fs.fps.util.Container children, PlmlItem.Builder parent)
+		private static void addFiltered(java.lang.Iterable children, PlmlItem.Builder parent)
 		{
 			java.util.Iterator iterator = children.iterator();
 			while (iterator.hasNext())

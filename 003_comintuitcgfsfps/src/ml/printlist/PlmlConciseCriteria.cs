@@ -1,7 +1,7 @@
 using System.Runtime.CompilerServices;
 using com.intuit.cg.fs.fps.ml.common;
 using com.intuit.cg.fs.fps.util;
-using com.intuit.cg.fs.fps.xpath;
+using com.intuit.cg.fs.fps.ml.xpath;
 using XPathExpression = com.intuit.cg.fs.fps.ml.xpath.XPathExpression;
 using IKVM.Attributes;
 using java.lang;
@@ -9,6 +9,7 @@ using java.util;
 using java.util.function;
 using java.util.stream;
 using Container = com.intuit.cg.fs.fps.util.Container;
+using Predicate = java.util.function.Predicate;
 
 namespace com.intuit.cg.fs.fps.ml.printlist
 {
@@ -136,8 +137,7 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 			// Each predicate becomes its own bracket on the context node, e.g. predicates p and q
 			// give ".[p][q]", which keeps every filter in force.
 			return ((string)predicates.stream().map(new ToStringFunction()).collect(
-				Collectors.joining(CharSequence.Cast("]["), CharSequence.Cast(".["),
-					CharSequence.Cast("]"))));
+				Collectors.joining("][", ".[", "]")));
 		}
 
 		[Signature("(Lcom/intuit/cg/fs/fps/xpath/XPathExpression;)Ljava/util/Optional<Lcom/intuit/cg/fs/fps/ml/printlist/PlmlFormset;>;")]

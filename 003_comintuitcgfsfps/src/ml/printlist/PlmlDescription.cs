@@ -113,7 +113,7 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 				if ("concatenate".Equals((object)name)) {
 					return PlmlAnyOther.builder("concatenate").supplyAttributes(atts);
 				}
-				return formatterBuilder.startChildElement(prefixNamespace, name, atts);
+				return (com.intuit.cg.fs.fps.ml.common.Content.Handler)formatterBuilder.startChildElement(prefixNamespace, name, atts);
 			}
 
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -284,6 +284,14 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 			return ((java.lang.Boolean)generateRequirePOR.orElse(java.lang.Boolean.valueOf(false))).booleanValue();
 		}
 
+		/// <summary>
+		/// A form is filed unless its compliance says it is a record.
+		/// </summary>
+		public bool isForFiling()
+		{
+			return !(compliance.isPresent() && compliance.get() == (object)PlmlCompliance.RECORD);
+		}
+
 		public bool isLocationBefore()
 		{
 			return location.isPresent() && location.get() == (object)PlmlLocation.BEFORE;

@@ -186,7 +186,7 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 			return forms.stream();
 		}
 
-		private static void collectInPreOrder(Container children, Container forms)
+		private static void collectInPreOrder(java.lang.Iterable children, Container forms)
 		{
 			java.util.Iterator iterator = children.iterator();
 			while (iterator.hasNext())
@@ -321,6 +321,12 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 			public virtual Builder contentFinal(string value)
 			{
 				product().contentFinal = ContentBuilder.parseBoolean(value);
+				return this;
+			}
+
+			public virtual Builder contentFinal(java.lang.Boolean value)
+			{
+				product().contentFinal = Optional.ofNullable(value);
 				return this;
 			}
 

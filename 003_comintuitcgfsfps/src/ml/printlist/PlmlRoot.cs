@@ -227,6 +227,36 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 			return builder.build();
 		}
 
+		/// <summary>
+		/// The print list for a test client of one form: the formset with the given id holding
+		/// only the copies of that form (with the forms nested in them).
+		/// </summary>
+		public PlmlRoot filterForTestClient(Item.FullId formsetId, string formId)
+		{
+			Builder builder = PlmlRoot.builder(this, Depth.SHALLOW);
+			java.util.Iterator iterator = getFormsetContainer().iterator();
+			while (iterator.hasNext())
+			{
+				PlmlFormset formset = (PlmlFormset)iterator.next();
+				if (formsetId != null && !formsetId.getValue().Equals(formset.getId()))
+				{
+					continue;
+				}
+				PlmlFormset.Builder formsetBuilder = PlmlFormset.builder(formset, Depth.SHALLOW);
+				java.util.Iterator forms = formset.getForms().iterator();
+				while (forms.hasNext())
+				{
+					PlmlForm form = (PlmlForm)forms.next();
+					if (formId != null && formId.Equals(form.getId()))
+					{
+						formsetBuilder.form(form);
+					}
+				}
+				builder.add(formsetBuilder.build());
+			}
+			return builder.build();
+		}
+
 		public bool accept(PlmlVisitor visitor)
 		{
 			if (visitor.enterRoot(this))

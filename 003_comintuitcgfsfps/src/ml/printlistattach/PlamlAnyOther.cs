@@ -128,7 +128,7 @@ namespace com.intuit.cg.fs.fps.ml.printlistattach
 		}
 
 		[HideFromJava(HideFromJavaFlags.Reflection | HideFromJavaFlags.StackWalk | HideFromJavaFlags.StackTrace)]
-		public override Container getAttributes()
+		public override com.intuit.cg.fs.fps.util.Container getAttributes()
 		{
 			return Content.ql(this);
 		}
@@ -143,16 +143,6 @@ namespace com.intuit.cg.fs.fps.ml.printlistattach
 		public override bool hasChildContent()
 		{
 			return Content.qq(this);
-		}
-
-		Iterable Element.getChildren()
-		{
-			return this.__n0ebd1e50be9ff5fbd16c8de4();
-		}
-
-		Identity Identifiable.getFullId()
-		{
-			return this.__n0bde63a9f3e58ca673849758();
 		}
 
 		[SpecialName]

@@ -29,9 +29,27 @@ namespace com.intuit.cg.fs.fps.ml.templateform
 			return parent == null ? null : parent.getRoot();
 		}
 
+		// Set when the table was built without a parent id (see builder()): the id then comes
+		// from the "id" attribute once it is read.
+		private Item.FullId parsedId;
+
 		private TfmlTable(Item.FullId fullId)
 			: base(TAG, fullId)
 		{
+		}
+
+		public override Item.FullId getFullId()
+		{
+			return parsedId ?? base.getFullId();
+		}
+
+		/// <summary>
+		/// A builder for a table outside a form (as in an explanation statement): a top-level
+		/// table id whose value is the "id" attribute of the parsed element.
+		/// </summary>
+		public static Builder builder()
+		{
+			return new Builder(null, "");
 		}
 
 		public static Builder builder(Item.FullId parentId, string idValue)
@@ -95,6 +113,15 @@ namespace com.intuit.cg.fs.fps.ml.templateform
 
 			public virtual Builder supplyAttributes(AttributeSupplier atts)
 			{
+				TfmlTable table = (TfmlTable)access();
+				if (table.getFullId().getParent() == null)
+				{
+					string id = atts.getValue(ATTR_ID);
+					if (id != null)
+					{
+						table.parsedId = Item.Type.TABLE.createId(null, id);
+					}
+				}
 				return this;
 			}
 

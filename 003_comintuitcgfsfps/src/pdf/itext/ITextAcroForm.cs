@@ -1,7 +1,8 @@
 using System.Runtime.CompilerServices;
 using IKVM.Attributes;
 using com.intuit.cg.fs.fps.api;
-using Region = com.intuit.cg.fs.fps.render.Region;
+using Region = com.intuit.cg.fs.fps.api.pdf.PdfRegion;
+using Point = com.intuit.cg.fs.fps.api.pdf.PdfPoint;
 using com.intuit.cg.fs.fps.api.pdf;
 using com.intuit.cg.fs.fps.util;
 using com.belvolio.text.pdf;

@@ -31,8 +31,8 @@ namespace com.belvolio.text.pdf
 		public virtual void setLineWidth(float w) => cb.SetLineWidth(w);
 		public virtual void moveTo(float x, float y) => cb.MoveTo(x, y);
 		public virtual void lineTo(float x, float y) => cb.LineTo(x, y);
+		public virtual void curveTo(float x1, float y1, float x2, float y2, float x3, float y3) => cb.CurveTo(x1, y1, x2, y2, x3, y3);
 		public virtual void rectangle(float x, float y, float w, float h) => cb.Rectangle(x, y, w, h);
-		public virtual void roundRectangle(float x, float y, float w, float h, float r) => cb.RoundRectangle(x, y, w, h, r);
 		public virtual void ellipse(float x1, float y1, float x2, float y2) => cb.Ellipse(x1, y1, x2, y2);
 		public virtual void fill() => cb.Fill();
 		public virtual void stroke() => cb.Stroke();
