@@ -259,7 +259,7 @@ namespace com.intuit.cg.fs.fps.context
         public static InputContext lel(InputContext self)
         {
             InputContext current = self;
-            while (current.getParentContext().isNotNone() && current.getParentContext().getParentContext().isNotNone())
+            while (current.getParentContext().isNotNone() && !(current.getParentContext() is AllRootsInputContext))
                 current = current.getParentContext();
             return current;
         }
@@ -342,11 +342,12 @@ namespace com.intuit.cg.fs.fps.context
             return self.getEvaluationContext().getPositionInContext();
         }
 
-        // getCountInContext(): how many elements the enclosing selection holds.
+        // getCountInContext(): how many elements the selection this context was taken from
+        // holds (a position context's parent is that selection).
         public static int lfc(InputContext self)
         {
             InputContext parent = self.getParentContext();
-            return parent.isNone() ? self.getCount() : parent.getCount();
+            return parent.isNotNone() && parent.getCount() > 0 ? parent.getCount() : self.getCount();
         }
 
         // getCount()
@@ -361,10 +362,11 @@ namespace com.intuit.cg.fs.fps.context
             return null;
         }
 
-        // getPositionContext(position): the one element at the 1-based position.
+        // getPositionContext(position): the one element at the 1-based position, below the
+        // selection it is taken from.
         public static InputContext lej(InputContext self, int position)
         {
-            return new SingleCopyInputContext(self.getParentContext(), self.getEvaluationContext().getContextAtPosition(position), self.getLocationPredicatePath());
+            return new SingleCopyInputContext(self, self.getEvaluationContext().getContextAtPosition(position), self.getLocationPredicatePath());
         }
 
         // isSingleCountInContext()

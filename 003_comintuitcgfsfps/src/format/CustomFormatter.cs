@@ -26,9 +26,9 @@ namespace com.intuit.cg.fs.fps.format
       java.lang.StringBuilder builder = new java.lang.StringBuilder();
       try
       {
-				// The sequence appends into builder; on an input error the field keeps its earlier
-				// formatted value.
-				this.sequence.apply(str, builder, this.context);
+				// The sequence's text is appended into builder; on an input error the field keeps its
+				// earlier formatted value.
+				builder.append(this.sequence.format(str, com.intuit.cg.fs.fps.context.InputContext.none(), com.intuit.cg.fs.fps.context.OutputContext.none()).getOrThrow());
       }
       catch (com.intuit.cg.fs.fps.ml.formatter.FmtInputException ex)
       {
@@ -73,29 +73,29 @@ namespace com.intuit.cg.fs.fps.format
       /// A reference is followed into the named shared format from the context, and its children
       /// are not walked again, so the first numeric precision there wins.
       /// </summary>
-      public override bool enter(com.intuit.cg.fs.fps.ml.formatter.FmtReference reference)
+      public virtual bool enter(com.intuit.cg.fs.fps.ml.formatter.FmtReference reference)
       {
         com.intuit.cg.fs.fps.ml.formatter.FmtNamed named = CustomFormatter.getContext(this.owner).getFormatter(reference.getRef());
         named.accept((com.intuit.cg.fs.fps.ml.formatter.FmtVisitor) this);
         return false;
       }
 
-      public override bool exit(com.intuit.cg.fs.fps.ml.formatter.FmtReference reference)
+      public virtual bool exit(com.intuit.cg.fs.fps.ml.formatter.FmtReference reference)
       {
         // Walking stops once a precision is known; true from exit lets later siblings still be
         // visited.
         return (object) this.precision == null;
       }
 
-      public override bool enter(com.intuit.cg.fs.fps.ml.formatter.FmtNumeric numeric)
+      public virtual bool enter(com.intuit.cg.fs.fps.ml.formatter.FmtNumeric numeric)
       {
-        this.precision = numeric.getPrecision();
+        this.precision = (com.intuit.cg.fs.fps.ml.formatter.FmtNumericPrecision) numeric.getPrecision().orElse(null);
         // A numeric step that carries a precision ends the search; a null precision lets the walk
         // go on.
         return (object) this.precision == null;
       }
 
-      public override bool exit(com.intuit.cg.fs.fps.ml.formatter.FmtNumeric numeric)
+      public virtual bool exit(com.intuit.cg.fs.fps.ml.formatter.FmtNumeric numeric)
       {
         return (object) this.precision == null;
       }
@@ -104,22 +104,22 @@ namespace com.intuit.cg.fs.fps.format
       /// Text, boolean, cascade and test steps are skipped whole, so a numeric step nested inside
       /// them is never counted.
       /// </summary>
-      public override bool enter(com.intuit.cg.fs.fps.ml.formatter.FmtText text)
+      public virtual bool enter(com.intuit.cg.fs.fps.ml.formatter.FmtText text)
       {
         return false;
       }
 
-      public override bool enter(com.intuit.cg.fs.fps.ml.formatter.FmtBoolean _boolean)
+      public virtual bool enter(com.intuit.cg.fs.fps.ml.formatter.FmtBoolean _boolean)
       {
         return false;
       }
 
-      public override bool enter(com.intuit.cg.fs.fps.ml.formatter.FmtCascade cascade)
+      public virtual bool enter(com.intuit.cg.fs.fps.ml.formatter.FmtCascade cascade)
       {
         return false;
       }
 
-      public override bool enter(com.intuit.cg.fs.fps.ml.formatter.FmtTest test)
+      public virtual bool enter(com.intuit.cg.fs.fps.ml.formatter.FmtTest test)
       {
         return false;
       }

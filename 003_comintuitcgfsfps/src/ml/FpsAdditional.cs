@@ -63,7 +63,7 @@ namespace com.intuit.cg.fs.fps.ml
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		
-		public virtual global::java.util.Optional getReport()
+		public global::java.util.Optional getReport()
 		{
 			// This returns an Optional that is never null. An empty Optional means no report was
 			// given.
@@ -72,7 +72,7 @@ namespace com.intuit.cg.fs.fps.ml
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		
-		public virtual com.intuit.cg.fs.fps.util.Container getWatermarks()
+		public com.intuit.cg.fs.fps.util.Container getWatermarks()
 		{
 			// This is immutable once build has run. Before that it is the builder's working list.
 			return watermarks;

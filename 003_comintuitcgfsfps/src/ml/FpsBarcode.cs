@@ -711,6 +711,11 @@ namespace com.intuit.cg.fs.fps.ml
 
 			private const string SEGMENT_COUNT_TAG = "segmentCount";
 
+			public new virtual FpsBarcode build()
+			{
+				return (FpsBarcode)base.build();
+			}
+
 			/// <summary>
 			/// This overload and the string segmentIndex overload return void, so, unlike the typed
 			/// overloads, they cannot be chained.

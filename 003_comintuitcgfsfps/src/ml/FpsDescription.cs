@@ -4,6 +4,7 @@ using com.intuit.cg.fs.fps.ml.common;
 using com.intuit.cg.fs.fps.ml.formatter;
 using com.intuit.cg.fs.fps.ml.xml;
 using com.intuit.cg.fs.fps.util;
+using Container = com.intuit.cg.fs.fps.util.Container;
 
 namespace com.intuit.cg.fs.fps.ml{
     public sealed class FpsDescription : FpsBase

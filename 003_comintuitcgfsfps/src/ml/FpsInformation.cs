@@ -62,6 +62,14 @@ namespace com.intuit.cg.fs.fps.ml
 
 		internal static FpsInformation defaultInstance;
 
+		/// <summary>
+		/// The names other renderings of the engine give DEFAULT, the information used when a
+		/// form or formset has none.
+		/// </summary>
+		public static FpsInformation EMPTY { get { return defaultInstance; } }
+
+		public static FpsInformation knz { get { return defaultInstance; } }
+
 		public const string ADDITIONAL_INFORMATION = "Additional Information";
 
 		public const string TAG = "information";

@@ -21,7 +21,7 @@ namespace com.intuit.cg.fs.fps.ml
         /// with a null formatter.
         /// </summary>
         static FpsMask NONE_
-            = FpsMask.builder().formatter(FmtText.IDENTITY).build();
+            = (FpsMask)FpsMask.builder().formatter(FmtText.IDENTITY).build();
 
         /// <summary>
         /// The pattern "." matches any single character, so every character except line terminators
@@ -30,7 +30,7 @@ namespace com.intuit.cg.fs.fps.ml
         private static readonly FmtText MASK_ALL_FORMATTER
             = FmtText.builder().operation("replaceAll").select(".").substitute("*").build();
 
-        static FpsMask ALL_ = FpsMask.builder()
+        static FpsMask ALL_ = (FpsMask)FpsMask.builder()
             .type(FpsMask.TYPE_ALL)
             .formatter(FpsMask.MASK_ALL_FORMATTER).build();
 
@@ -68,7 +68,6 @@ namespace com.intuit.cg.fs.fps.ml
                 return (FpsMask.Builder)this.with(new TypeSetter(value));
             }
 
-            public virtual new FmtSequenceBase __n54dadc30d9a157bc2a2072c3() { return this.build(); }
 
 
             /// <summary>
@@ -87,7 +86,6 @@ namespace com.intuit.cg.fs.fps.ml
             }
 
 
-            public override Content __n54dadc30d9a157bc2a2072c3() { return this.build(); }
 
 
             public override object __n54dadc30d9a157bc2a2072c3() { return this.build(); }

@@ -129,6 +129,11 @@ namespace com.intuit.cg.fs.fps.ml
 			}
 		}
 
+		/// <summary>
+		/// The location of a statement that names none: after its form.
+		/// </summary>
+		public static global::com.intuit.cg.fs.fps.ml.FpsStatementLocation krg { get { return afterFormInstance; } }
+
 		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Public | global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Enum)]
 		public static global::com.intuit.cg.fs.fps.ml.FpsStatementLocation AFTER_FORMSET
 		{

@@ -2,6 +2,7 @@ using com.intuit.cg.fs.fps.ml;
 using com.intuit.cg.fs.fps.ml.common;
 using com.intuit.cg.fs.fps.ml.formatter;
 using com.intuit.cg.fs.fps.util;
+using Container = com.intuit.cg.fs.fps.util.Container;
 using java.lang;
 using java.util;
 using java.util.function;

@@ -29,7 +29,7 @@ public class BlankAutoFill : AbstractFieldTemplateVisitor {
 	/// </summary>
 	private bool shouldAutoFill(FieldTemplate fTemplate, Field field) {
 		bool autoFill = true;
-		if (field.isSpecial()) {
+		if (field.getFormat() != null && field.getFormat().isSpecial()) {
 			autoFill = false;
 		} else if ("XNP".Equals(fTemplate.getId())) {
 			autoFill = false;

@@ -46,7 +46,7 @@ public sealed class ExplanationModel : StatementModel
             // Defaults used when the field is absent or its value is empty: an empty value with
             // the default justification, so the row is still printed.
             var value = "";
-            var left = com.intuit.cg.fs.fps.api.pdf.PdfJustification.gyg;
+            var left = com.intuit.cg.fs.fps.api.pdf.PdfJustification.LEFT;
             var fieldContext = inputContext.createContext(fieldName);
             if (fieldContext.isNotNone())
             {
@@ -59,7 +59,7 @@ public sealed class ExplanationModel : StatementModel
                     var optional = (com.intuit.cg.fs.fps.ml.printformat.PfmlFormat) (java.util.Optional.ofNullable(fieldTemplate).map(new FormatForTypeFunction(inputType)).orElse(com.intuit.cg.fs.fps.ml.printformat.PfmlFormat.gda));
                     // Alignment comes from the chosen format; a format without a horizontal
                     // alignment keeps the default justification.
-                    left = (com.intuit.cg.fs.fps.api.pdf.PdfJustification) (optional.getAlignmentHorizontal().map(new JustificationFunction()).orElse(com.intuit.cg.fs.fps.api.pdf.PdfJustification.gyg));
+                    left = (com.intuit.cg.fs.fps.api.pdf.PdfJustification) (optional.getAlignmentHorizontal().map(new JustificationFunction()).orElse(com.intuit.cg.fs.fps.api.pdf.PdfJustification.LEFT));
                     var formOutputContext = getForm().getOutputContext();
                     // The active field is set only for the duration of the formatting call, so any
                     // warning it raises is tied to this field; it is cleared afterwards so later

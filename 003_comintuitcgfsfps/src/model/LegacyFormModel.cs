@@ -502,14 +502,14 @@ namespace com.intuit.cg.fs.fps.model
 				Map.Entry entry = (Map.Entry)data.next();
 				((FieldTemplate)entry.getKey()).renderValue(pageWriter, (string)entry.getValue());
 			}
-			Iterator watermarks = page.streamWatermarks().iterator();
+			Iterator watermarks = ((List)page.streamWatermarks().collect(java.util.stream.Collectors.toList())).iterator();
 			while (watermarks.hasNext())
 			{
 				pageWriter.drawWatermark((WatermarkModel)watermarks.next());
 			}
 			if (pageWriter is PdfPageWriter)
 			{
-				Iterator annotations = page.streamAnnotations().iterator();
+				Iterator annotations = ((List)page.streamAnnotations().collect(java.util.stream.Collectors.toList())).iterator();
 				while (annotations.hasNext())
 				{
 					((PdfPageWriter)pageWriter).drawAnnotation((AnnotationModel)annotations.next());

@@ -59,7 +59,7 @@ namespace com.intuit.cg.fs.fps.model
 				return;
 			}
 			Map fieldsByPage = new HashMap();
-			Iterator fields = form.getTemplate().streamFields().iterator();
+			Iterator fields = ((List)form.getTemplate().streamFields().collect(java.util.stream.Collectors.toList())).iterator();
 			while (fields.hasNext())
 			{
 				FieldTemplate field = (FieldTemplate)fields.next();
@@ -74,7 +74,7 @@ namespace com.intuit.cg.fs.fps.model
 					pageFields = new ArrayList();
 					fieldsByPage.put(page, pageFields);
 				}
-				Iterator signatures = field.asSignature().iterator();
+				Iterator signatures = ((List)field.asSignature().collect(java.util.stream.Collectors.toList())).iterator();
 				while (signatures.hasNext())
 				{
 					pageFields.add(signatures.next());
@@ -97,7 +97,8 @@ namespace com.intuit.cg.fs.fps.model
 			{
 				PageModel pageModel = form.getPage(physicalPage);
 				int actualPage = pageModel != null && pageModel.getActualPageNumber() > 0 ? pageModel.getActualPageNumber() : physicalPage;
-				PdfRegion region = (PdfRegion)form.getTemplate().getPages().skip(physicalPage - 1).findFirst().map(new PageRegionFunction()).orElse(PdfRegion.LETTER);
+				List templatePages = (List)form.getTemplate().getPages().collect(java.util.stream.Collectors.toList());
+				PdfRegion region = physicalPage <= templatePages.size() ? ((com.intuit.cg.fs.fps.ml.pdfinfo.PdfInfoPage)templatePages.get(physicalPage - 1)).getRegion() : PdfRegion.LETTER;
 				pages.add(new SignaturePage(actualPage, region, (List)fieldsByPage.get(Integer.valueOf(physicalPage))));
 			}
 			signatureForms.add(new SignatureForm(form.getId(), pages));
@@ -107,24 +108,6 @@ namespace com.intuit.cg.fs.fps.model
 		public virtual Optional getSignatureFormset()
 		{
 			return signatureForms.isEmpty() ? Optional.empty() : Optional.of(new SignatureFormset(getId(), new ArrayList(signatureForms)));
-		}
-
-		private sealed class PageRegionFunction : java.util.function.Function
-		{
-			public object apply(object page)
-			{
-				return ((com.intuit.cg.fs.fps.ml.pdfinfo.PdfInfoPage)page).getRegion();
-			}
-
-			public java.util.function.Function compose(java.util.function.Function before)
-			{
-				return java.util.function.Function.__DefaultMethods.compose(this, before);
-			}
-
-			public java.util.function.Function andThen(java.util.function.Function after)
-			{
-				return java.util.function.Function.__DefaultMethods.andThen(this, after);
-			}
 		}
 	}
 }

@@ -142,7 +142,7 @@ namespace com.intuit.cg.fs.fps.model
 
 			// A PrintHeader form in the legacy formset is copied into the new formset so the copy
 			// keeps the same print header.
-			FmlElement printHeader = legacyFormset.get("PrintHeader");
+			FmlElement printHeader = legacyFormset.get(com.intuit.cg.fs.fps.identity.Item.Type.FORM.createId(legacyFormset.getFullId(), "PrintHeader"));
 			if (printHeader != null)
 			{
 				fsb.add(new FmlForm.Builder((FmlForm)printHeader, Depth.DEEP).parent((FmlElement)fsb.getProduct()).build());

@@ -99,7 +99,12 @@ namespace com.intuit.cg.fs.fps.model
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected internal virtual RptCell columnData(string text, string fontName, RptAlignmentHorizontal alignment, RptTextFitPreference fit, float widthPercent)
 		{
-			return (RptCell)((RptCell.Builder)RptCell.builder().formatter(FmtText.literal(text == null ? "" : text))).fontName(fontName).textAlignmentHorizontal(alignment).textFitPreference(fit).width(java.lang.Float.valueOf(widthPercent)).build();
+			RptCell.Builder builder = (RptCell.Builder)RptCell.builder().formatter(FmtText.literal(text == null ? "" : text));
+			builder = (RptCell.Builder)builder.fontName(fontName);
+			builder = (RptCell.Builder)builder.textAlignmentHorizontal(alignment);
+			builder = (RptCell.Builder)builder.textFitPreference(fit);
+			builder = (RptCell.Builder)builder.width(java.lang.Float.valueOf(widthPercent));
+			return (RptCell)builder.build();
 		}
 
 		/// <summary>The report alignment for a PDF justification (jmz left, jna center, jnb right); left when none is given.</summary>
@@ -128,12 +133,12 @@ namespace com.intuit.cg.fs.fps.model
 		public static RptFrame generateTitleReport(string title, FmtBase line1, FmtBase line2, FmtBase line3)
 		{
 			RptFrame.Builder builder = (RptFrame.Builder)((RptFrame.Builder)RptFrame.builder().fontSize(java.lang.Float.valueOf(TITLE_FONT_SIZE))).fontStyle("bold");
-			builder.element((RptShapeBase)((RptCell.Builder)RptCell.builder().formatter(FmtText.literal(title == null ? "" : title))).textAlignmentHorizontal(RptAlignmentHorizontal.jna).build());
+			builder.element((RptShapeBase)((RptCell.Builder)((RptCell.Builder)RptCell.builder().formatter(FmtText.literal(title == null ? "" : title))).textAlignmentHorizontal(RptAlignmentHorizontal.jna)).build());
 			foreach (FmtBase line in new FmtBase[] { line1, line2, line3 })
 			{
 				if (line != null)
 				{
-					builder.element((RptShapeBase)((RptCell.Builder)RptCell.builder().formatter(line)).textAlignmentHorizontal(RptAlignmentHorizontal.jna).build());
+					builder.element((RptShapeBase)((RptCell.Builder)((RptCell.Builder)RptCell.builder().formatter(line)).textAlignmentHorizontal(RptAlignmentHorizontal.jna)).build());
 				}
 			}
 			return (RptFrame)builder.build();

@@ -71,7 +71,7 @@ namespace com.intuit.cg.fs.fps.report
 			Optional scaleStyle = rptBarcode.getScaleStyle().flatMap(new ScaleStyleParser());
 			Objects.requireNonNull(builder);
 			scaleStyle.ifPresent(new ScaleStyleConsumer(builder));
-			return builder.build();
+			return (FpsBarcode)builder.build();
 		}
 
 		private static string extractValue(RptBarcode rptBarcode, OutputContext pageContext)

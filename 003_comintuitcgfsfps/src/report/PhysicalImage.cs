@@ -14,6 +14,10 @@ namespace com.intuit.cg.fs.fps.report
     public class PhysicalImage : PhysicalReportElement
     {
         private Optional image;
+        private float imageHeight;
+        private float imageWidth;
+        private RptAlignmentHorizontal contentAlignmentHorizontal;
+        private RptAlignmentVertical contentAlignmentVertical;
 
         [HideFromJava]
         static PhysicalImage()

@@ -121,13 +121,13 @@ namespace com.intuit.cg.fs.fps.statement
 						if (java.lang.String.instancehelper_equals("description", fmlElement2.getTagName()))
 						{
 							// If a tag repeats inside one item, the last occurrence wins.
-							description = ((FmlAnyOther)((object)fmlElement2)).getTextContent();
+							description = (string)((FmlAnyOther)((object)fmlElement2)).getTextContent().orElse(null);
 						}
 						else
 						{
 							if (java.lang.String.instancehelper_equals("value", fmlElement2.getTagName()))
 							{
-								value = ((FmlAnyOther)((object)fmlElement2)).getTextContent();
+								value = (string)((FmlAnyOther)((object)fmlElement2)).getTextContent().orElse(null);
 							}
 						}
 					}

@@ -118,7 +118,7 @@ namespace com.intuit.cg.fs.fps.statement
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private java.util.Optional findExistingAvailableFormCopy(com.intuit.cg.fs.fps.model.LegacyPageModel statements)
 		{
-			java.lang.Class copyPageClass = typeof(TableOverflowCopyPage);
+			java.lang.Class copyPageClass = ikvm.@internal.ClassLiteral<TableOverflowCopyPage>.Value;
 			return statements.getStatements().stream()
 					.filter(new InstanceOfPredicate(copyPageClass))
 					.map(new CastFunction(copyPageClass))

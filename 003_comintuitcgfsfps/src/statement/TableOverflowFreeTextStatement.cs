@@ -90,7 +90,7 @@ namespace com.intuit.cg.fs.fps.statement
                 FmlElement elem = (FmlElement)children.next();
                 if ("field".Equals(elem.getTagName()))
                 {
-                    FmlField fmlField = elem.asField();
+                    FmlField fmlField = FmlElement.asField(elem);
                     string id = fmlField.getId();
                     ColumnTemplate colTmp = table.getColumnTemplate(id);
 
@@ -121,7 +121,7 @@ namespace com.intuit.cg.fs.fps.statement
                         {
                             Field field = colFldTmp.createLegacyField(fmlField);
                             FieldOutputContext outctx = new FieldOutputContext(colFldTmp, form.getOutputContext());
-                            if (!field.isNullValued() && collectFieldValue(field, colTmp, oflwIdx, oflwRow, outctx))
+                            if (field.getValue() != null && collectFieldValue(field, colTmp, oflwIdx, oflwRow, outctx))
                             {
                                 confirmed = 1;
                             }
@@ -130,7 +130,7 @@ namespace com.intuit.cg.fs.fps.statement
                 }
                 else if ("table".Equals(elem.getTagName()))
                 {
-                    FmlTable subFmlTable = elem.asTable();
+                    FmlTable subFmlTable = FmlElement.asTable(elem);
                     ColumnTemplate subColTmp = table.getColumnTemplate(subFmlTable.getId());
                     // Each sub-table found in the row gets its own statement built from all of its
                     // rows, and that statement is nested under this one. A sub-table never sets
@@ -156,7 +156,7 @@ namespace com.intuit.cg.fs.fps.statement
                     FieldTemplate colFldTmp = rowIndColTmp.getFieldTemplate(1);
                     if (colFldTmp != null)
                     {
-                        string type = FmlFieldType.kcd.name();
+                        string type = FmlFieldType.Text.name();
                         PfmlFormat fmt = colFldTmp.getFormatForType(type);
                         Field ftxtRwInd = new Field(fmt, rowInd);
                         if (collectFieldValue(ftxtRwInd, rowIndColTmp, oflwIdx, oflwRow, OutputContext.none()))
@@ -186,7 +186,7 @@ namespace com.intuit.cg.fs.fps.statement
                         try
                         {
                             string val = conColTmp.getConcatenater().transform(fmlRow, getModel().getForm());
-                            string type = FmlFieldType.kcd.name();
+                            string type = FmlFieldType.Text.name();
                             PfmlFormat fmt = colFldTmp.getFormatForType(type);
                             FieldOutputContext outctx = new FieldOutputContext(colFldTmp, form.getOutputContext());
                             Field fconcat = new Field(fmt, val);

@@ -72,7 +72,7 @@ namespace com.intuit.cg.fs.fps.statement
 			{
 				tableBuilder = new FmlTable.Builder(((FmlForm)fb.getProduct()).getFullId(), legacyTable.getId()).parent((FmlElement)fb.getProduct());
 			}
-			FmlElement printHeader = legacyFormset.get("PrintHeader");
+			FmlElement printHeader = legacyFormset.get(com.intuit.cg.fs.fps.identity.Item.Type.FORM.createId(legacyFormset.getFullId(), "PrintHeader"));
 			if (printHeader != null)
 			{
 				fsb.add(new FmlForm.Builder((FmlForm)printHeader, Depth.DEEP).parent((FmlElement)fsb.getProduct()).build());

@@ -304,6 +304,17 @@ namespace com.intuit.cg.fs.fps.statement
 			return result;
 		}
 		
+		/// <summary>
+		/// Appends the copy's pages right after the pages of the parent form (the page-level
+		/// overflow location), through the parent's document writer. The copy carries its own
+		/// copy number on its pages, so addCopy is not needed here.
+		/// </summary>
+		/// <returns>the number of pages written.</returns>
+		public int writeTo(PdfDocument appender, LegacyFormModel form, bool addCopy, int nextPageNumber)
+		{
+			return writeTo(appender, nextPageNumber, form.getWriter());
+		}
+
 		[LineNumberTable(new byte[]
 		{
 			160, 186, 200, 168, 108, 109, 102, 162,

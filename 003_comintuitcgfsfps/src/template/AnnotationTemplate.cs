@@ -355,7 +355,7 @@ namespace com.intuit.cg.fs.fps.template
         {
             // Defaults centre the watermark on the field when the template gives no anchors.
             DEFAULT_H_ANCHOR = global::com.intuit.cg.fs.fps.ml.FpsAlignmentHorizontal.CENTER;
-            DEFAULT_V_ANCHOR = global::com.intuit.cg.fs.fps.ml.FpsAlignmentVertical.MIDDLE;
+            DEFAULT_V_ANCHOR = global::com.intuit.cg.fs.fps.ml.FpsAlignmentVertical.CENTER;
         }
         
         [global::System.Runtime.CompilerServices.SpecialName()]

@@ -19,7 +19,7 @@ namespace com.intuit.cg.fs.fps.template
 	/// from the input. The static methods with short names hold the bodies of the default
 	/// methods, so implementers that do not inherit them can call them directly.
 	/// </summary>
-	public interface FieldTemplate : Template
+	public interface FieldTemplate : Template, com.intuit.cg.fs.fps.identity.Identifiable
 	{
 		string getId();
 
@@ -161,7 +161,7 @@ namespace com.intuit.cg.fs.fps.template
 		}
 
 		/// <summary>The field's id as a full id, for the writers' font and barcode lookups.</summary>
-		com.intuit.cg.fs.fps.identity.Item.FullId getFullId()
+		com.intuit.cg.fs.fps.identity.Item.FullId com.intuit.cg.fs.fps.identity.Identifiable.getFullId()
 		{
 			return com.intuit.cg.fs.fps.identity.Item.Type.FIELD.createId((com.intuit.cg.fs.fps.identity.Item.FullId)null, getId());
 		}
@@ -275,7 +275,8 @@ namespace com.intuit.cg.fs.fps.template
 
 		public static Field hmg(FieldTemplate self, FmlField field)
 		{
-			return new Field(field.getId(), self.getFormatForType(self.getType()), field.getValue(), InputContext.none(), OutputContext.none());
+			FmlValue value = field.getValue();
+			return new Field(field.getId(), self.getFormatForType(self.getType()), value == null ? null : value.getValue(), InputContext.none(), OutputContext.none());
 		}
 
 		/// <summary>The bound input value, or the default when the input has none.</summary>

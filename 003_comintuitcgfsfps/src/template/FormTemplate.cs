@@ -70,6 +70,9 @@ namespace com.intuit.cg.fs.fps.template
 
 		bool isFinal();
 
+		/// <summary>Generator of the form's blank PDF with each field marked by its id.</summary>
+		com.intuit.cg.fs.fps.DocumentGenerator createFieldIdAnnotator(bool idOnly);
+
 		bool shouldBookmarkOverflowCopies();
 
 		int getSharePageInstanceCount();
@@ -79,6 +82,26 @@ namespace com.intuit.cg.fs.fps.template
 		FieldTemplate getFieldTemplate(string fieldId);
 
 		TableTemplate getTableTemplate(Item.FullId tableId);
+
+		/// <summary>The table with the given id, wherever it is on the form; null when the form has none.</summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		TableTemplate getTableTemplate(string tableId)
+		{
+			Iterator lists = getNormalizedTableTemplates().values().iterator();
+			while (lists.hasNext())
+			{
+				Iterator tables = ((List)lists.next()).iterator();
+				while (tables.hasNext())
+				{
+					TableTemplate table = (TableTemplate)tables.next();
+					if (table.getId().Equals(tableId))
+					{
+						return table;
+					}
+				}
+			}
+			return null;
+		}
 
 		/// <summary>True for a field bound to the input outside the tables, although a table column has its id.</summary>
 		bool isTableExternalField(string fieldId);

@@ -248,7 +248,7 @@ namespace com.intuit.cg.fs.fps.template
 
 		public virtual Concatenater getConcatenater()
 		{
-			return pfField.getConcatenater();
+			return Concatenater.create(pfField.getConcatenater());
 		}
 
 		public virtual StatementLocation getOverflowLocation()

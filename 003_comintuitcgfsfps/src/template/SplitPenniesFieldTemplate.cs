@@ -178,7 +178,7 @@ namespace com.intuit.cg.fs.fps.template
       public override PdfJustification getJustification()
       {
         // Cents always start at the left edge of their box, whatever the configured justification.
-        return PdfJustification.Left;
+        return PdfJustification.LEFT;
       }
 
       public override bool renderValue(PageWriter pageWriter, string value)

@@ -96,7 +96,7 @@ namespace com.intuit.cg.fs.fps.template
 		[LineNumberTable((ushort)50)]
 		public override string toString()
 		{
-			return ((com.intuit.cg.fs.fps.ml.common.DefaultContent)statement).toString();
+			return statement.toString();
 		}
 
 		[Signature("(Ljava/util/Map<Ljava/lang/String;Lcom/intuit/cg/fs/fps/template/StatementTemplate;>;Lcom/intuit/cg/fs/fps/template/StatementTemplate;)Ljava/util/Map<Ljava/lang/String;Lcom/intuit/cg/fs/fps/template/StatementTemplate;>;")]

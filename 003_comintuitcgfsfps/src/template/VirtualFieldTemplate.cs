@@ -232,7 +232,7 @@ namespace com.intuit.cg.fs.fps.template
         [global::IKVM.Attributes.LineNumberTableAttribute(199)]
         public virtual Concatenater getConcatenater()
         {
-            return this.pfField.getConcatenater();
+            return Concatenater.create(this.pfField.getConcatenater());
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

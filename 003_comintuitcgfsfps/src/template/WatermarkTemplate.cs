@@ -82,23 +82,23 @@ namespace com.intuit.cg.fs.fps.template
         public virtual PdfJustification getJustification()
         {
             // An unset or unrecognised horizontal anchor is treated as left.
-            FpsAlignmentHorizontal alignment = (FpsAlignmentHorizontal)watermark.getAnchorHorizontal().orElse(FpsAlignmentHorizontal.Left);
-            if (alignment == FpsAlignmentHorizontal.Middle)
+            FpsAlignmentHorizontal alignment = (FpsAlignmentHorizontal)watermark.getAnchorHorizontal().orElse(FpsAlignmentHorizontal.LEFT);
+            if (alignment == FpsAlignmentHorizontal.CENTER)
             {
-                return PdfJustification.Center;
+                return PdfJustification.CENTER;
             }
-            if (alignment == FpsAlignmentHorizontal.Right)
+            if (alignment == FpsAlignmentHorizontal.RIGHT)
             {
-                return PdfJustification.Right;
+                return PdfJustification.RIGHT;
             }
-            return PdfJustification.Left;
+            return PdfJustification.LEFT;
         }
 
         public virtual PdfRegion getRegionForPage(PdfRegion pageSize)
         {
             // Insets the page by a 36-point margin before any placement.
             PdfRegion margined = pageSize.offset(MARGIN, MARGIN);
-            FpsAlignmentVertical verticalAlignment = (FpsAlignmentVertical)watermark.getAnchorVertical().orElse(FpsAlignmentVertical.Top);
+            FpsAlignmentVertical verticalAlignment = (FpsAlignmentVertical)watermark.getAnchorVertical().orElse(FpsAlignmentVertical.TOP);
             int rotation = ((java.lang.Integer)watermark.getRotation().orElse(java.lang.Integer.valueOf(0))).intValue();
             // Only ±45 gets a rotation transform; any other angle, 90 included, yields an
             // unrotated region even though its width was still adjusted for that angle.

@@ -19,20 +19,20 @@ namespace com.intuit.cg.fs.fps.ml.blockedcontents
   public class AbstractBcmlVisitor : java.lang.Object, BcmlVisitor
   {
     [MethodImpl(MethodImplOptions.NoInlining), LineNumberTable(41)]
-    protected internal virtual bool enterElement(
+    public virtual bool enterElement(
       BcmlElement element)
     {
       return keepVisiting();
     }
 
     [MethodImpl(MethodImplOptions.NoInlining), LineNumberTable(51)]
-    protected internal virtual bool exitElement(
+    public virtual bool exitElement(
       BcmlElement element)
     {
       return keepVisiting();
     }
 
-    protected internal virtual bool keepVisiting()
+    public virtual bool keepVisiting()
     {
       return true;
     }

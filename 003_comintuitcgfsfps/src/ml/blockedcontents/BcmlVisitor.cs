@@ -30,5 +30,21 @@ namespace com.intuit.cg.fs.fps.ml.blockedcontents
         /// </summary>
         [global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Public)]
         bool keepVisiting();
+
+        /// <summary>
+        /// The default steps, under the names implementers call them by: root and version steps go
+        /// to the element steps, and the walk keeps going.
+        /// </summary>
+        public static bool bsz(BcmlVisitor visitor, BcmlRoot root) { return visitor.enterElement(root); }
+
+        public static bool bta(BcmlVisitor visitor, BcmlRoot root) { return visitor.exitElement(root); }
+
+        public static bool bsy(BcmlVisitor visitor, BcmlBlockedContentVersion bcv)
+        {
+            visitor.enterElement(bcv);
+            return visitor.exitElement(bcv);
+        }
+
+        public static bool btd(BcmlVisitor visitor) { return true; }
     }
 }

@@ -345,7 +345,7 @@ namespace com.intuit.cg.fs.fps.ml.converter
         /// </summary>
         private static PfmlForm lookupPfmlForm(string formId, PfmlFormset pfmlFormset)
         {
-            return pfmlFormset.getForm(formId);
+            return (PfmlForm)pfmlFormset.getForm(formId).orElse(null);
         }
 
         /// <summary>

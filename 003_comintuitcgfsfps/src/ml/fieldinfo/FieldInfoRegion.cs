@@ -455,10 +455,10 @@ namespace com.intuit.cg.fs.fps.ml.fieldinfo
 				// from a source with no such call keeps the source's region as it is.
 				if (this.regionAltered)
 				{
-					// The four coordinates are combined only here, so all four must be set. If
+					// The four coordinates are combined only here (with the page), so all four must be set. If
 					// only x is set on a fresh builder, the width and height stay 0 rather than 72
 					// and 12.
-					global::com.intuit.cg.fs.fps.ml.fieldinfo.FieldInfoRegion.accessSetRegion((global::com.intuit.cg.fs.fps.ml.fieldinfo.FieldInfoRegion)(object)this.access(), global::com.intuit.cg.fs.fps.render.Region.create(this.xPosition, this.yPosition, this.regionWidth, this.regionHeight, (global::java.awt.geom.AffineTransform)null));
+					global::com.intuit.cg.fs.fps.ml.fieldinfo.FieldInfoRegion.accessSetRegion((global::com.intuit.cg.fs.fps.ml.fieldinfo.FieldInfoRegion)(object)this.access(), global::com.intuit.cg.fs.fps.render.Region.create(((global::com.intuit.cg.fs.fps.ml.fieldinfo.FieldInfoRegion)(object)this.access()).page, this.xPosition, this.yPosition, this.regionWidth, this.regionHeight, (global::java.awt.geom.AffineTransform)null));
 				}
 				return (global::com.intuit.cg.fs.fps.ml.fieldinfo.FieldInfoRegion)(object)base.build();
 			}

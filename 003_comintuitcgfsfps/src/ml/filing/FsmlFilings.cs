@@ -1,6 +1,7 @@
 using com.intuit.cg.fs.fps.ml.common;
 using com.intuit.cg.fs.fps.ml.xml;
 using com.intuit.cg.fs.fps.util;
+using Container = com.intuit.cg.fs.fps.util.Container;
 using IKVM.Attributes;
 using java.io;
 using java.util;

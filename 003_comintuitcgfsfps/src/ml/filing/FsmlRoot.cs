@@ -4,6 +4,7 @@ using java.util.function;
 using com.intuit.cg.fs.fps.ml.common;
 using com.intuit.cg.fs.fps.ml.xml;
 using com.intuit.cg.fs.fps.util;
+using Container = com.intuit.cg.fs.fps.util.Container;
 
 namespace com.intuit.cg.fs.fps.ml.filing
 {

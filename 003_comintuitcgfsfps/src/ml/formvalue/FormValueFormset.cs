@@ -166,7 +166,7 @@ namespace com.intuit.cg.fs.fps.ml.formvalue
 			{
 				// Looks for an existing child with the same full id first. Only if none exists
 				// does it fall back to a child whose id equals the new form's source.
-				FormValueForm target = (FormValueForm) get(child.getFullId());
+				FormValueForm target = (FormValueForm) FormValueChildren.find(access().getChildren(), child.getFullId());
 				if (target == null && child.getSource() != null)
 				{
 					/* If this form is duplicate of some other form,
@@ -176,7 +176,7 @@ namespace com.intuit.cg.fs.fps.ml.formvalue
 
 					// Linear scan that stops at the first child whose id matches the source, so
 					// when several children match, the earliest added one is the merge target.
-					for (java.util.Iterator it = getChildren().iterator(); it.hasNext();)
+					for (java.util.Iterator it = access().getChildren().iterator(); it.hasNext();)
 					{
 						FormValueElement existingChild = (FormValueElement) it.next();
 						if (existingChild.getId().Equals(source))
@@ -217,10 +217,10 @@ namespace com.intuit.cg.fs.fps.ml.formvalue
 				else
 				{
 					// Rebuilds the matched form with the new form's entries merged in, then adds
-					// the result, so the new form ends up carrying the merged content. The
-					// existing form is not removed here.
+					// the result, so the new form ends up carrying the merged content.
 					FormValueForm merged = form(target).merge(newForm).build();
-					base.add((Element) merged);
+					// The merged form has the matched form's id and takes its place.
+					FormValueChildren.addOrReplace(access(), merged);
 				}
 				return this;
 			}

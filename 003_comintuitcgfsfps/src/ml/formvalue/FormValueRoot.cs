@@ -116,7 +116,7 @@ namespace com.intuit.cg.fs.fps.ml.formvalue {
     [LineNumberTable(124)]
     [MethodImpl(MethodImplOptions.NoInlining)]
     public FormValueFormset getFormset( Item.FullId fullId) {
-      return (FormValueFormset)get(fullId);
+      return (FormValueFormset)FormValueChildren.find(getChildren(), fullId);
     }
 
     [LineNumberTable(new byte[] {
@@ -203,7 +203,7 @@ namespace com.intuit.cg.fs.fps.ml.formvalue {
           123, 113
       })]
       [MethodImpl(MethodImplOptions.NoInlining)]
-      protected internal Builder() : base(new FormValueRoot(new MapContainer(), (SyntheticAccess)null)) {
+      protected internal Builder() : base(new FormValueRoot(new com.intuit.cg.fs.fps.ml.common.MutableListContainer(), (SyntheticAccess)null)) {
 
       }
 
@@ -296,7 +296,7 @@ namespace com.intuit.cg.fs.fps.ml.formvalue {
         // entry must be a FormValueFormset, and the merged result is added under the same id. Any
         // other element type with a repeated id fails on the cast.
         Item.FullId fullId = child.getFullId();
-        FormValueElement formValueElement = (FormValueElement)get(fullId);
+        FormValueElement formValueElement = (FormValueElement)FormValueChildren.find(access().getChildren(), fullId);
         if (formValueElement == null) {
           base.add((Element)child);
         }
@@ -306,9 +306,8 @@ namespace com.intuit.cg.fs.fps.ml.formvalue {
           // The existing formset is the source and the new child is merged into it, so the
           // existing values come first and the merged build takes the place of the existing entry.
           FormValueFormset formValueFormset3 = (FormValueFormset)formset(formValueFormset).merge(formValueFormset2).build();
-          // This relies on base.add replacing the entry stored under the same full id in the
-          // MapContainer given to the root, which keeps one formset per id.
-          base.add((Element)formValueFormset3);
+          // The merged formset takes the place of the existing entry: one formset per id.
+          FormValueChildren.addOrReplace(access(), formValueFormset3);
         }
         return this;
       }

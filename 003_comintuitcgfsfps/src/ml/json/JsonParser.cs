@@ -654,7 +654,7 @@ namespace com.intuit.cg.fs.fps.ml.json
 		[LineNumberTable(352)]
 		private JsonElement parseNull()
 		{
-			return this.parseLiteral(JsonNull.NULL);
+			return this.parseLiteral(JsonNull.INSTANCE);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

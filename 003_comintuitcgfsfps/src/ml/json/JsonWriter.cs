@@ -75,6 +75,13 @@ namespace com.intuit.cg.fs.fps.ml.json
 			this.pretty = pretty;
 		}
 
+		/// <summary>
+		/// Writes the JSON text to the stream as UTF-8.
+		/// </summary>
+		public JsonWriter(io.OutputStream os, bool pretty) : this(new io.OutputStreamWriter(os, global::java.nio.charset.StandardCharsets.UTF_8), pretty)
+		{
+		}
+
 		[Signature("(CLcom/intuit/cg/fs/fps/util/Container<+Lcom/intuit/cg/fs/fps/ml/json/JsonElement;>;C)V")]
 		[LineNumberTable(new byte[]
 		{

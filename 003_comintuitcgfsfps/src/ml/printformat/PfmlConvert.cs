@@ -128,36 +128,38 @@ namespace com.intuit.cg.fs.fps.ml.printformat
 			// like "CheckboxFoo" falls through to the else branch and gets plain checkbox padding.
 			if (name != null && (name.Contains("Checkbox") || name.Contains("Rectangle")))
 			{
+				// Legacy format names to checkbox names: Checkbox draws an X, CheckboxX/CheckboxY
+				// print that letter, CheckboxYN/CheckboxYesNo print the value, Rectangle draws a box.
 				FpsCheckbox.Builder builder = FpsCheckbox.builder();
 				if ("Checkbox".Equals(name))
 				{
-					builder.name(FpsCheckbox.Name.CHECKBOX).paddingHorizontal(java.lang.Float.valueOf(LEGACY_HORIZONTAL_PADDING)).paddingVertical(java.lang.Float.valueOf(LEGACY_VERTICAL_PADDING));
+					builder.name(FpsCheckbox.Name.DRAW_X).paddingHorizontal(java.lang.Float.valueOf(LEGACY_HORIZONTAL_PADDING)).paddingVertical(java.lang.Float.valueOf(LEGACY_VERTICAL_PADDING));
 				}
 				else if ("CheckboxX".Equals(name))
 				{
-					builder.name(FpsCheckbox.Name.CHECKBOX_X);
+					builder.name(FpsCheckbox.Name.TEXT_X);
 				}
 				else if ("CheckboxY".Equals(name))
 				{
-					builder.name(FpsCheckbox.Name.CHECKBOX_Y);
+					builder.name(FpsCheckbox.Name.TEXT_Y);
 				}
 				else if ("CheckboxYN".Equals(name))
 				{
 					// This also applies to CheckboxYesNo, whose text formatter prints a value for
 					// both states.
-					builder.name(FpsCheckbox.Name.CHECKBOX_YN).ignoreOnValue(java.lang.Boolean.valueOf(true));
+					builder.name(FpsCheckbox.Name.TEXT_YN).ignoreOnValue(java.lang.Boolean.valueOf(true));
 				}
 				else if ("CheckboxYesNo".Equals(name))
 				{
-					builder.name(FpsCheckbox.Name.CHECKBOX_YES_NO).ignoreOnValue(java.lang.Boolean.valueOf(true));
+					builder.name(FpsCheckbox.Name.TEXT_YES_NO).ignoreOnValue(java.lang.Boolean.valueOf(true));
 				}
 				else if ("Rectangle".Equals(name))
 				{
-					builder.name(FpsCheckbox.Name.RECTANGLE).paddingHorizontal(java.lang.Float.valueOf(LEGACY_RECTANGLE_HORIZONTAL_PADDING)).paddingVertical(java.lang.Float.valueOf(LEGACY_VERTICAL_PADDING));
+					builder.name(FpsCheckbox.Name.DRAW_RECTANGLE).paddingHorizontal(java.lang.Float.valueOf(LEGACY_RECTANGLE_HORIZONTAL_PADDING)).paddingVertical(java.lang.Float.valueOf(LEGACY_VERTICAL_PADDING));
 				}
 				else
 				{
-					builder.name(FpsCheckbox.Name.CHECKBOX).paddingHorizontal(java.lang.Float.valueOf(LEGACY_HORIZONTAL_PADDING)).paddingVertical(java.lang.Float.valueOf(LEGACY_VERTICAL_PADDING));
+					builder.name(FpsCheckbox.Name.DRAW_X).paddingHorizontal(java.lang.Float.valueOf(LEGACY_HORIZONTAL_PADDING)).paddingVertical(java.lang.Float.valueOf(LEGACY_VERTICAL_PADDING));
 				}
 				// Font and alignment are copied only when present on the source format. Otherwise
 				// the builder keeps its own defaults.

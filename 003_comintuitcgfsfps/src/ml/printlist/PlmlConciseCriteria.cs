@@ -10,6 +10,8 @@ using java.util.function;
 using java.util.stream;
 using Container = com.intuit.cg.fs.fps.util.Container;
 using Predicate = java.util.function.Predicate;
+using XPath = com.intuit.cg.fs.fps.xpath.XPath;
+using UnionExpression = com.intuit.cg.fs.fps.xpath.UnionExpression;
 
 namespace com.intuit.cg.fs.fps.ml.printlist
 {
