@@ -504,7 +504,7 @@ namespace com.intuit.cg.fs.fps
 					// single instance gets 0. The count goes up once per accepted instance and is
 					// passed to each form model.
 					int contextCount = formsContext.getCount() > 1 ? 1 : 0;
-					int requestedCopy = ((java.lang.Integer)plForm.getCopy().orElse(java.lang.Integer.valueOf(0))).intValue();
+					int requestedCopy = plForm.getCopy();
 
 					for (int i = context.InputContext.first(); i <= formsContext.getCount(); i++)
 					{
@@ -875,10 +875,9 @@ namespace com.intuit.cg.fs.fps
 
 		private string defaultInstanceSelector(PlmlForm plForm)
 		{
-			return (string)plForm.getCopy().map(new FunctionAdapter(delegate(object copy)
-			{
-				return ".[@copy=" + copy + "]";
-			})).orElse(".[not(@copy)]");
+			// Copy 0 is the print list's default, written as no copy attribute.
+			int copy = plForm.getCopy();
+			return copy != 0 ? ".[@copy=" + copy + "]" : ".[not(@copy)]";
 		}
 
 		private static Item.FullId zipFormId(PlmlForm plForm)

@@ -156,7 +156,7 @@ public class FmlFromCustomXml
 				// A copy of 0 (or none given) prints every match from first to count; a positive
 				// copy prints only that single copy, and one outside the available range prints
 				// nothing.
-				int copy = ((Integer)((PlmlForm)predicate.get()).getCopy().orElse((object)Integer.valueOf(0))).intValue();
+				int copy = ((PlmlForm)predicate.get()).getCopy();
 				int lastCopy = inputContext.getCount();
 				if (copy == 0)
 				{

@@ -58,13 +58,13 @@ namespace com.intuit.cg.fs.fps
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool enterForm(PlmlForm form)
         {
-            // Once the target form has been entered, every later form of type avr or avs is
-            // collected, including ones nested inside it.
+            // Once the target form has been entered, every later overflow statement or stamped
+            // continuation form is collected, including ones nested inside it.
             if (this.formFound)
             {
-                PlmlForm.Type type = form.getType();
+                PlmlFormType type = form.getTypeOrDefault();
                 // Container.add returns a new container, so the result must be reassigned.
-                if (PlmlForm.Type.avr.equals((object) type) || PlmlForm.Type.avs.equals((object) type))
+                if (PlmlFormType.OVERFLOW_STATEMENT.equals((object) type) || PlmlFormType.STAMPED_CONTINUATION.equals((object) type))
                     this.overflowStatements = this.overflowStatements.add(form);
             }
             else if (this.isMatch(form))

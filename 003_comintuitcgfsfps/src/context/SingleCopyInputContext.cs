@@ -30,7 +30,8 @@ namespace com.intuit.cg.fs.fps.context
 			evaluationContext = evaluationContext.unwrapIfNeeded();
 			if (evaluationContext is FmlElementEvaluationContext)
 			{
-				return ((FmlElementEvaluationContext)evaluationContext).getNode();
+				// FML elements are XML elements once FmlElement extends ml.xml.XmlElement (part 2).
+				return (XmlElement)(object)((FmlElementEvaluationContext)evaluationContext).getNode();
 			}
 			// Any context that is not an FmlElementEvaluationContext after unwrapping is cast to
 			// XmlElementEvaluationContext, so another kind throws InvalidCastException.

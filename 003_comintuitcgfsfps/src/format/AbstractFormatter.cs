@@ -34,6 +34,16 @@ namespace com.intuit.cg.fs.fps.format
             return global::com.intuit.cg.fs.fps.api.pdf.PdfJustification.LEFT;
         }
 
+        public virtual BoxStyle getBoxStyle()
+        {
+            return BoxStyle.NONE;
+        }
+
+        public virtual UnderlineStyle getUnderlineStyle()
+        {
+            return UnderlineStyle.NONE;
+        }
+
         public virtual bool isImage()
         {
             return false;

@@ -55,6 +55,21 @@ namespace com.intuit.cg.fs.fps.format
             return formattedValue;
         }
 
+        /// <summary>
+        /// The text printed for the value where it is read (inCtx) and written (outCtx): a text a
+        /// legacy formatter already set wins; otherwise the print format formats the raw value,
+        /// and input it cannot take prints as given (with a warning). No format or no value
+        /// prints the raw value.
+        /// </summary>
+        public virtual string getFormattedValue(global::com.intuit.cg.fs.fps.context.InputContext inCtx, global::com.intuit.cg.fs.fps.context.OutputContext outCtx)
+        {
+            if (formattedValue != null)
+                return formattedValue;
+            if (format == null || value == null)
+                return value;
+            return format.formatOrWarnOnInputException(value, inCtx ?? inputContext, outCtx ?? outputContext);
+        }
+
         public virtual void setFormattedValue(string formattedValue)
         {
             this.formattedValue = formattedValue;

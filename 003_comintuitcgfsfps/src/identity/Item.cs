@@ -202,6 +202,26 @@ namespace com.intuit.cg.fs.fps.identity
                 return result;
             }
 
+            /// <summary>
+            /// Appends the key form maps are indexed by: the form-set and form ids from the top
+            /// down, joined with "/" (table, row and field steps are left out), e.g. "1040/SchA".
+            /// </summary>
+            public void makeFormMapKey(global::java.lang.StringBuilder key)
+            {
+                bool first = true;
+                global::java.util.Iterator steps = getIds().iterator();
+                while (steps.hasNext())
+                {
+                    Id step = (Id)steps.next();
+                    if (step.getType() != Type.FORMSET && step.getType() != Type.FORM)
+                        continue;
+                    if (!first)
+                        key.append("/");
+                    key.append(step.getValue());
+                    first = false;
+                }
+            }
+
             public override bool equals(object other)
             {
                 FullId that = other as FullId;

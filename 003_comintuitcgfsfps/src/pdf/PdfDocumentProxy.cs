@@ -139,6 +139,11 @@ namespace com.intuit.cg.fs.fps.pdf
 			return actual.getTextOnPage(page);
 		}
 		
+		public virtual void setMargins(float left, float right, float top, float bottom)
+		{
+			actual.setMargins(left, right, top, bottom);
+		}
+
 		[LineNumberTable(new byte[] { 85, 109 })]
 		public virtual void flatten()
 		{

@@ -41,6 +41,9 @@ namespace com.intuit.cg.fs.fps.repository
 		[Modifiers(Modifiers.Private | Modifiers.Final)]
 		private readonly TfmlForm efOnly;
 
+		/// <summary>The PdfInfo the overlay PDF carries in its XMP metadata, or null.</summary>
+		private readonly com.intuit.cg.fs.fps.ml.pdfinfo.PdfInfoRoot pdfInfo;
+
 		[Modifiers(Modifiers.Private | Modifiers.Final)]
 		private readonly PdfReader overlayReader;
 
@@ -138,9 +141,9 @@ namespace com.intuit.cg.fs.fps.repository
 		public virtual FormModel createOverflowRowStamp(PdfCopy writer, PrintOptions printOptions, FormModel parentForm, com.intuit.cg.fs.fps.ml.form.FmlForm formElement, int formCopyNumber)
 		{
 			FormsetModel formset = parentForm.getFormset();
-			TableOverflowStampFormModel result = new TableOverflowStampFormModel(this, printOptions, formset, formCopyNumber, parentForm.getPrintListForm(), formElement, parentForm);
+			TableOverflowStampFormModel result = new TableOverflowStampFormModel(this, com.intuit.cg.fs.fps.context.InputContext.none(), printOptions, (LegacyFormsetModel)formset, formCopyNumber, parentForm.getPrintListForm(), formElement, (LegacyFormModel)parentForm);
 			PrintOptions printOptions2 = new PrintOptions(printOptions).setBookmarks(false);
-			com.intuit.cg.fs.fps.render.RenderStrategy renderer = formset.getDocWriter().createRenderer(result, printOptions2, writer);
+			com.intuit.cg.fs.fps.render.RenderStrategy renderer = com.intuit.cg.fs.fps.pdf.LegacyPdfDocWriter.createRenderer(result, printOptions2, writer);
 			result.setRenderer(renderer);
 			return result;
 		}
@@ -197,6 +200,7 @@ namespace com.intuit.cg.fs.fps.repository
 			pfForm = form.pfForm;
 			plForm = form.plForm;
 			efOnly = form.efOnly;
+			pdfInfo = form.pdfInfo;
 			overlayReader = form.overlayReader;
 			pageOriginX = form.pageOriginX;
 			pageOriginY = form.pageOriginY;
@@ -221,7 +225,7 @@ namespace com.intuit.cg.fs.fps.repository
 		private FormModel createSmartWorksheet(PrintOptions printOptions, FormModel parentForm, com.intuit.cg.fs.fps.ml.form.FmlForm formElement, int formCopyNumber)
 		{
 			FormsetModel formset = parentForm.getFormset();
-			SmartWorksheetFormModel smartWorksheetFormModel = new SmartWorksheetFormModel(this, printOptions, formset, formCopyNumber, formElement, parentForm);
+			SmartWorksheetFormModel smartWorksheetFormModel = new SmartWorksheetFormModel(this, com.intuit.cg.fs.fps.context.InputContext.none(), printOptions, (LegacyFormsetModel)formset, formCopyNumber, formElement, (LegacyFormModel)parentForm);
 			Map overflowForms = getOverflowForms();
 			Iterator iterator = pfForm.getOverflowFormIds().iterator();
 			while (iterator.hasNext())
@@ -236,7 +240,7 @@ namespace com.intuit.cg.fs.fps.repository
 				FormBase overflowForm = parentForm.getOverflowForm(text);
 				if (overflowForm == null && plForm != null)
 				{
-					PlmlForm sibling = plForm.getSibling(text);
+					PlmlForm sibling = findSibling(plForm, text);
 					if (sibling != null)
 					{
 						overflowForm = new FormBase(sibling);
@@ -311,7 +315,9 @@ namespace com.intuit.cg.fs.fps.repository
 				// A field id unknown to the print format is not checked here before its base field
 				// is used.
 				PfmlBaseField baseField = pfForm.getBaseField(fieldId);
-				formatter = baseField.getFormatter(fieldType);
+				// The base field's print format for the type names the legacy formatter.
+				PfmlFormat format = baseField == null ? null : baseField.getFormatForType(fieldType.name());
+				formatter = format == null || format.getFormat() == null ? null : com.intuit.cg.fs.fps.format.FormatterFactory.getFormatter(format.getFormat());
 			}
 			if (formatter == null)
 			{
@@ -393,6 +399,7 @@ namespace com.intuit.cg.fs.fps.repository
 			pfForm = formMetadata.getPfmlForm();
 			plForm = formMetadata.getPrintListForm();
 			efOnly = formMetadata.getEfOnly();
+			pdfInfo = formMetadata.getPdfInfo();
 			// Embedded field info means the reader is used as it is; otherwise a flattened copy is
 			// made so form fields are not left live on the overlay.
 			if (fieldInfo != null && fieldInfo.wasEmbedded())
@@ -531,11 +538,11 @@ namespace com.intuit.cg.fs.fps.repository
 			Concatenater concatenater = null;
 			if (plForm != null)
 			{
-				concatenater = plForm.getDescriptionConcatenater();
+				concatenater = concatenaterOf(plForm.getDescriptionNode());
 			}
-			if (concatenater == null)
+			if (concatenater == null && pfForm != null)
 			{
-				concatenater = pfForm.getDescriptionConcatenater();
+				concatenater = concatenaterOf(pfForm.getDescription(pfForm.getId()));
 			}
 			return concatenater;
 		}
@@ -696,7 +703,7 @@ namespace com.intuit.cg.fs.fps.repository
 		})]
 		public virtual com.intuit.cg.fs.fps.model.FormModel createForm(PrintOptions printOptions, FormsetModel formset, int formCopyNumber, PlmlForm plForm, com.intuit.cg.fs.fps.ml.form.FmlForm fmlForm, FormModel parentForm)
 		{
-			FormModel formModel = ((!isSharePage()) ? ((!isOverflowSamePage()) ? new FormModel(this, printOptions, formset, formCopyNumber, plForm, fmlForm, parentForm) : new SamePageOverflowFormModel(this, printOptions, formset, formCopyNumber, plForm, fmlForm, parentForm)) : new SharePageFormModel(this, printOptions, formset, formCopyNumber, plForm, fmlForm, parentForm));
+			FormModel formModel = ((!isSharePage()) ? ((!isOverflowSamePage()) ? new FormModel(this, printOptions, formset, formCopyNumber, plForm, fmlForm, parentForm) : new SamePageOverflowFormModel(this, com.intuit.cg.fs.fps.context.InputContext.none(), printOptions, (LegacyFormsetModel)formset, formCopyNumber, plForm, fmlForm, (LegacyFormModel)parentForm)) : new SharePageFormModel(this, printOptions, formset, formCopyNumber, plForm, fmlForm, parentForm));
 			formModel.setOverflowForms(getOverflowForms());
 			return formModel;
 		}
@@ -734,7 +741,7 @@ namespace com.intuit.cg.fs.fps.repository
 		{
 			PfmlBaseField baseField = pfForm.getBaseField(fieldId);
 			string autoFill = baseField.getAutoFill();
-			return (autoFill != null) ? null : baseField.getFillAllPattern(fieldType);
+			return (autoFill != null) ? null : baseField.getFillAllPattern(fieldType == null ? null : fieldType.name());
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -820,7 +827,7 @@ namespace com.intuit.cg.fs.fps.repository
 				while (iterator.hasNext())
 				{
 					FieldTemplate fieldTemplate = (FieldTemplate)iterator.next();
-					if (fieldTemplate.getRegion().getPage() == page.getPageNumber() && writePageNumberField(fieldTemplate, page, currentPageNumber))
+					if (fieldTemplate.isOnPage(page.getPageNumber()) && writePageNumberField(fieldTemplate, page, currentPageNumber))
 					{
 						num = 1;
 					}
@@ -829,13 +836,151 @@ namespace com.intuit.cg.fs.fps.repository
 				while (iterator.hasNext())
 				{
 					FieldTemplate fieldTemplate2 = (FieldTemplate)iterator.next();
-					if (fieldTemplate2.getRegion().getPage() == page.getPageNumber() && writePageNumberField(fieldTemplate2, page, totalPageCount))
+					if (fieldTemplate2.isOnPage(page.getPageNumber()) && writePageNumberField(fieldTemplate2, page, totalPageCount))
 					{
 						num = 1;
 					}
 				}
 			}
 			return num != 0;
+		}
+
+		/// <summary>The concatenate child of a print-list or print-format description, or null.</summary>
+		private static Concatenater concatenaterOf(Optional description)
+		{
+			object node = description == null ? null : description.orElse(null);
+			if (node is PlmlDescription)
+			{
+				return ((PlmlDescription)node).getDescriptionConcatenater();
+			}
+			if (node is com.intuit.cg.fs.fps.ml.FpsDescription)
+			{
+				com.intuit.cg.fs.fps.ml.xml.XmlElement concatenate = ((com.intuit.cg.fs.fps.ml.FpsDescription)node).getConcatenater();
+				return concatenate == null ? null : Concatenater.create(concatenate);
+			}
+			return null;
+		}
+
+		/// <summary>The form with the id under the same print-list parent as the form, or null.</summary>
+		private static PlmlForm findSibling(PlmlForm form, string id)
+		{
+			PlmlItem parent = form.getParent();
+			if (parent == null || id == null)
+			{
+				return null;
+			}
+			Iterator children = parent.getChildren().iterator();
+			while (children.hasNext())
+			{
+				object child = children.next();
+				if (child is PlmlForm && child != form && id.Equals(((PlmlForm)child).getId()))
+				{
+					return (PlmlForm)child;
+				}
+			}
+			return null;
+		}
+
+		/// <summary>
+		/// Id of the form element in the input this form is printed from: the print list's source
+		/// id when the form is listed, else the form's own id.
+		/// </summary>
+		public virtual Item.FullId getFullSourceId()
+		{
+			return plForm != null ? plForm.getFullSourceId() : getFullId();
+		}
+
+		public virtual com.intuit.cg.fs.fps.ml.pdfinfo.PdfInfoRoot getPdfInfo()
+		{
+			return pdfInfo;
+		}
+
+		/// <summary>XPath of the form in custom input (the print list's select), or empty.</summary>
+		public virtual Optional getSelect()
+		{
+			return plForm != null ? plForm.getSelect() : Optional.empty();
+		}
+
+		/// <summary>The print list's location predicate of the form (XPath text), or empty.</summary>
+		public virtual Optional getLocationPredicatePath()
+		{
+			return plForm != null ? plForm.getLocationPredicate() : Optional.empty();
+		}
+
+		/// <summary>
+		/// The form's records under the parent: the select evaluated on it, or with no select the
+		/// FML path of the form's source id.
+		/// </summary>
+		public virtual com.intuit.cg.fs.fps.ml.xpath.context.EvaluationContext createContext(com.intuit.cg.fs.fps.ml.xpath.context.EvaluationContext parent)
+		{
+			string select = (string)getSelect().orElse(null);
+			if (select == null)
+			{
+				select = com.intuit.cg.fs.fps.ml.xpath.context.FmlElementEvaluationContext.createFmlXpath(getFullSourceId());
+			}
+			return com.intuit.cg.fs.fps.xpath.XPath.parseOrDefault(select).evaluate(parent);
+		}
+
+		/// <summary>True when the form has a select and it finds something in the custom XML.</summary>
+		public virtual bool isSelectedBy(com.intuit.cg.fs.fps.ml.xml.XmlElement customXml)
+		{
+			string select = (string)getSelect().orElse(null);
+			if (select == null || customXml == null)
+			{
+				return false;
+			}
+			return com.intuit.cg.fs.fps.xpath.XPath.parseOrDefault(select, true).evaluateAsBoolean(com.intuit.cg.fs.fps.ml.xpath.context.XmlElementEvaluationContext.createRoot(customXml));
+		}
+
+		/// <summary>
+		/// True for a field of the form itself (bound to the input outside the tables) whose id is
+		/// also the id of a table column.
+		/// </summary>
+		public virtual bool isTableExternalField(string fieldId)
+		{
+			if (fieldId == null || fieldTemplates == null || !fieldTemplates.containsKey(fieldId))
+			{
+				return false;
+			}
+			Map tables = getNormalizedTableTemplates();
+			if (tables == null)
+			{
+				return false;
+			}
+			Iterator lists = tables.values().iterator();
+			while (lists.hasNext())
+			{
+				Iterator iterator = ((List)lists.next()).iterator();
+				while (iterator.hasNext())
+				{
+					if (((TableTemplate)iterator.next()).getColumnTemplate(fieldId) != null)
+					{
+						return true;
+					}
+				}
+			}
+			return false;
+		}
+
+		/// <summary>The print list's overflow-statement forms under this form (PlmlForm).</summary>
+		public virtual com.intuit.cg.fs.fps.util.Container getOverflowStatementChildForms()
+		{
+			return plForm != null ? plForm.getOverflowStatementForms() : com.intuit.cg.fs.fps.util.Containers.list();
+		}
+
+		/// <summary>The annotations the print list gives this form.</summary>
+		public virtual com.intuit.cg.fs.fps.util.Container getAnnotations()
+		{
+			com.intuit.cg.fs.fps.util.Container annotations = com.intuit.cg.fs.fps.util.Containers.list();
+			if (plForm != null)
+			{
+				Iterator iterator = plForm.getAnnotations().iterator();
+				while (iterator.hasNext())
+				{
+					annotations = annotations.add(new AnnotationTemplate((com.intuit.cg.fs.fps.ml.FpsWatermark)iterator.next()));
+				}
+			}
+			return annotations;
 		}
 
 		[HideFromJava]

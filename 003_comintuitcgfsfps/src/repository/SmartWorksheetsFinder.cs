@@ -22,7 +22,7 @@ namespace com.intuit.cg.fs.fps.repository
         })]
         public override bool enterForm(PlmlForm form)
         {
-            if ((object)PlmlForm.Type.avq == (object)form.getType())
+            if ((object)com.intuit.cg.fs.fps.ml.printlist.PlmlFormType.WORKSHEET == (object)form.getTypeOrDefault())
             {
                 // The immutable empty list cannot take adds, so a mutable list replaces it on the
                 // first match only.

@@ -42,14 +42,41 @@ namespace com.intuit.cg.fs.fps.template
 
 		com.belvolio.text.pdf.PdfReader getPdfReader();
 
-		/// <summary>The form's PDF, for drawing it through the PDF factory.</summary>
-		com.intuit.cg.fs.fps.api.pdf.PdfReader getReader();
+		/// <summary>The form's PDF, for drawing it through the PDF factory; null for a form without one.</summary>
+		com.intuit.cg.fs.fps.api.pdf.PdfReader getReader()
+		{
+			Optional pdf = getPdf();
+			return pdf.isPresent() ? new com.intuit.cg.fs.fps.pdf.itext.ITextFormReader((byte[])pdf.get()) : null;
+		}
 
-		/// <summary>The form's PDF as a report element, when the form has one.</summary>
-		Optional getPdf();
+		/// <summary>The bytes of the form's PDF (the overlay getPdfReader reads), when the form has one.</summary>
+		Optional getPdf()
+		{
+			com.belvolio.text.pdf.PdfReader reader = getPdfReader();
+			if (reader == null)
+			{
+				return Optional.empty();
+			}
+			java.io.ByteArrayOutputStream bytes = new java.io.ByteArrayOutputStream();
+			new com.belvolio.text.pdf.PdfStamper(reader, bytes).close();
+			return Optional.of(bytes.toByteArray());
+		}
 
-		/// <summary>The page regions of the form, first page first.</summary>
-		java.util.stream.Stream getPages();
+		/// <summary>The pages of the form's PDF (number, size, rotation), first page first.</summary>
+		java.util.stream.Stream getPages()
+		{
+			java.util.stream.Stream.Builder pages = java.util.stream.Stream.builder();
+			com.belvolio.text.pdf.PdfReader reader = getPdfReader();
+			int count = reader == null ? 0 : reader.getNumberOfPages();
+			for (int i = 1; i <= count; i++)
+			{
+				com.belvolio.text.Rectangle size = reader.getPageSize(i);
+				pages.add(com.intuit.cg.fs.fps.ml.pdfinfo.PdfInfoPage.builder().number(java.lang.Integer.valueOf(i))
+					.width(java.lang.Float.valueOf(size.getWidth())).height(java.lang.Float.valueOf(size.getHeight()))
+					.rotation(java.lang.Float.valueOf((float)reader.getPageRotation(i))).build());
+			}
+			return pages.build();
+		}
 
 		/// <summary>XPath of the form in custom input, when the form is printed from custom XML.</summary>
 		Optional getSelect();
@@ -125,7 +152,13 @@ namespace com.intuit.cg.fs.fps.template
 
 		void generateDomainEvent(com.intuit.services.fs.common.exception.DomainException domainException, Identifiable identifiable);
 
-		bool writePageNumberFields(LegacyFormModel form, com.intuit.cg.fs.fps.pdf.Page page, int currentPageNumber, int totalPageCount);
+		bool writePageNumberFields(com.intuit.cg.fs.fps.pdf.Page page, int currentPageNumber, int totalPageCount);
+
+		/// <summary>Writes the page-number and page-count fields that sit on the given page of the form.</summary>
+		bool writePageNumberFields(LegacyFormModel form, com.intuit.cg.fs.fps.pdf.Page page, int currentPageNumber, int totalPageCount)
+		{
+			return writePageNumberFields(page, currentPageNumber, totalPageCount);
+		}
 
 		/// <summary>A form printed as a report instead of onto its PDF; see ReportFormTemplate.</summary>
 		bool isReport()

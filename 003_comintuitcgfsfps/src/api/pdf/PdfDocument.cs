@@ -65,6 +65,8 @@ namespace com.intuit.cg.fs.fps.api.pdf
 		bool isFillable();
 		
 		void flatten();
+		// Page margins, in points, for the pages a created document adds after the call.
+		void setMargins(float left, float right, float top, float bottom);
 		
 		void addFieldAndAnnotation(global::com.intuit.cg.fs.fps.api.pdf.PdfField pf);
 		

@@ -72,6 +72,11 @@ namespace com.intuit.cg.fs.fps.api.signature
 		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Private | global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Synthetic)]
 		private static SignaturePerson[] allValues;
 
+		/// <summary>
+		/// The person of a signature field whose print format names none (no particular signer).
+		/// </summary>
+		public static SignaturePerson NONE => OTHER;
+
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::System.Runtime.CompilerServices.SpecialName]
 		public static void ensureInitialized()

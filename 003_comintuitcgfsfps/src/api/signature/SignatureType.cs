@@ -72,6 +72,12 @@ namespace com.intuit.cg.fs.fps.api.signature
 		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Private | global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Synthetic)]
 		private static SignatureType[] allValues;
 
+		/// <summary>
+		/// The type a signature field gets when the print format names none: it only prints
+		/// today's date.
+		/// </summary>
+		public static SignatureType JUST_TO_PRINT_TODAY => DATE;
+
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::System.Runtime.CompilerServices.SpecialName]
 		public static void ensureInitialized()

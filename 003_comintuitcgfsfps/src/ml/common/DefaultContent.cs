@@ -224,6 +224,17 @@ namespace com.intuit.cg.fs.fps.ml.common
                 return result;
             }
 
+            /// <summary>
+            /// Reads the document in the stream into this builder: the document element is taken
+            /// by this builder and its children by the handlers it makes. Returns this builder, so
+            /// build() follows.
+            /// </summary>
+            public virtual Builder parse(global::java.io.InputStream input)
+            {
+                new DocumentHandler(this).parse(input);
+                return this;
+            }
+
             public virtual ContentHandler supplyAttributes(AttributeSupplier atts)
             {
                 return this;

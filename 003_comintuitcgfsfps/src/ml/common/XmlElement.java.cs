@@ -307,6 +307,45 @@ namespace com.intuit.cg.fs.fps.ml.xml
 
 			private bool built;
 
+			/// <summary>Tags of the elements (here or below) whose whitespace-only parsed text is kept.</summary>
+			private java.util.Set whitespaceTags = new java.util.HashSet();
+
+			/// <summary>Whether the text came from a parse (so whitespace-only text may be dropped).</summary>
+			private bool parsedText;
+
+			/// <summary>
+			/// Keeps text that is only whitespace in the elements with these tags, where it is
+			/// found by a parse of this builder. Elsewhere such text (the indentation between
+			/// child elements) is dropped when the element is built.
+			/// </summary>
+			public virtual Builder honorTextWhitespaceIn(params string[] tags)
+			{
+				foreach (string tag in tags)
+					whitespaceTags.add(tag);
+				return this;
+			}
+
+			/// <summary>
+			/// Reads the document in the stream into this builder: the document element becomes
+			/// this element (its attributes and text; the tag stays the one given to builder) and
+			/// the elements below become its children. Returns this builder, so build() follows.
+			/// </summary>
+			public virtual Builder parse(java.io.InputStream input)
+			{
+				new DocumentHandler(this).parse(input);
+				return this;
+			}
+
+			private static bool isWhitespace(java.lang.StringBuilder text)
+			{
+				for (int i = 0; i < text.length(); i++)
+				{
+					if (!System.Char.IsWhiteSpace(text.charAt(i)))
+						return false;
+				}
+				return true;
+			}
+
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[LineNumberTable(new byte[]
 			{
@@ -435,6 +474,12 @@ namespace com.intuit.cg.fs.fps.ml.xml
 				// The element is built inside out: the null element sits at the core and each
 				// chain call wraps the previous result, so the namespace layer is innermost and
 				// the tag layer outermost.
+				// Parsed text that is only whitespace (indentation) is dropped unless the element
+				// honors whitespace.
+				if (parsedText && textContentBuffer != null && isWhitespace(textContentBuffer) && !whitespaceTags.contains(elementTagName))
+				{
+					textContentBuffer = null;
+				}
 				XmlElement xmlElement = XmlNullElement.INSTANCE;
 				xmlElement = XmlNamespaceContextElement.chain(namespaces, defaultNamespaceUri, xmlElement);
 				xmlElement = XmlTextContentElement.chain(textContentBuffer, xmlElement);
@@ -490,7 +535,9 @@ namespace com.intuit.cg.fs.fps.ml.xml
 			{
 				// Each child starts with a fresh builder, so nothing from the parent carries over
 				// to it: no namespaces, no attributes and no text.
-				return Builder.create().tagName(name).prefixNamespace(prefixNamespace).supplyAttributes(atts);
+				Builder childBuilder = Builder.create().tagName(name).prefixNamespace(prefixNamespace).supplyAttributes(atts);
+				childBuilder.whitespaceTags.addAll(whitespaceTags);
+				return childBuilder;
 			}
 
 			public virtual Content.Handler startChildElement(string name, org.xml.sax.Attributes atts)
@@ -543,6 +590,7 @@ namespace com.intuit.cg.fs.fps.ml.xml
 					this.textContentBuffer = new java.lang.StringBuilder();
 				}
 				this.textContentBuffer.append(value);
+				this.parsedText = true;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]

@@ -37,9 +37,11 @@ namespace com.intuit.cg.fs.fps.ml.filing
 
         public static FsmlRoot create(InputStream inXml)
         {
-            // Parsing and building run on a fresh root each call. The casts rely on parse
-            // returning this same builder and build returning its FsmlRoot product.
-            return (FsmlRoot)((FsmlRoot.Builder)builder().parse(inXml)).build();
+            // Parsing and building run on a fresh root each call: the document handler feeds the
+            // builder, which then builds its FsmlRoot product.
+            FsmlRoot.Builder rootBuilder = builder();
+            new global::com.intuit.cg.fs.fps.ml.common.DocumentHandler(rootBuilder).parse(inXml);
+            return (FsmlRoot)rootBuilder.build();
         }
 
         public override Optional getDefaultNamespace()

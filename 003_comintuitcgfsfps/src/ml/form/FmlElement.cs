@@ -23,6 +23,15 @@ namespace com.intuit.cg.fs.fps.ml.form
 			return this is com.intuit.cg.fs.fps.ml.common.CompositeElement ? ((com.intuit.cg.fs.fps.ml.common.CompositeElement)this).getChildren() : (java.lang.Iterable)Containers.list();
 		}
 
+		/// <summary>
+		/// The text of the node (a value's text), when it has one.
+		/// </summary>
+		java.util.Optional getTextContent()
+		{
+			object text = this is com.intuit.cg.fs.fps.ml.common.CompositeElement ? ((com.intuit.cg.fs.fps.ml.common.CompositeElement)this).getTextContent() : null;
+			return text is java.util.Optional ? (java.util.Optional)text : java.util.Optional.ofNullable(text);
+		}
+
 		FmlElement get(Item.FullId fullId);
 
 		FmlElement getParent();

@@ -25,6 +25,12 @@ namespace com.intuit.cg.fs.fps.ml.pdfinfo
 			forms = Containers.list();
 		}
 
+		/// <summary>The document as PdfInfoML text.</summary>
+		public string toXml()
+		{
+			return global::com.intuit.cg.fs.fps.ml.xml.XmlElement.__DefaultMethods.toXml(this);
+		}
+
 		public static Builder builder()
 		{
 			return new Builder(new PdfInfoRoot());

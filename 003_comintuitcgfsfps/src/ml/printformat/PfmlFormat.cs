@@ -84,6 +84,12 @@ namespace com.intuit.cg.fs.fps.ml.printformat
 		/// <summary>
 		/// The legacy format name, or null.
 		/// </summary>
+		/// <summary>The context path the format applies its formatters under, when given.</summary>
+		public Optional getContext()
+		{
+			return Optional.ofNullable(context);
+		}
+
 		public string getFormat()
 		{
 			return (string)format.orElse(null);

@@ -292,6 +292,14 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 			return !(compliance.isPresent() && compliance.get() == (object)PlmlCompliance.RECORD);
 		}
 
+		/// <summary>
+		/// A form the host application places itself (it has an appLocation).
+		/// </summary>
+		public bool isAppSpecific()
+		{
+			return appLocation != null;
+		}
+
 		public bool isLocationBefore()
 		{
 			return location.isPresent() && location.get() == (object)PlmlLocation.BEFORE;
@@ -1162,7 +1170,9 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 				p.special = p.special.immutable();
 				p.watermarks = p.watermarks.immutable();
 				p.annotations = p.annotations.immutable();
-				return (PlmlForm)base.build();
+				PlmlForm built = (PlmlForm)base.build();
+				built.adoptChildren();
+				return built;
 			}
 
 			public override Content.Handler startChildElement(string prefixNamespace, string name, AttributeSupplier atts)

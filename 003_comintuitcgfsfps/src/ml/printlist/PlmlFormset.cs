@@ -79,9 +79,10 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 			return new Builder(source, depth);
 		}
 
-		public string getVersion()
+		/// <summary>The formset version (String), when given.</summary>
+		public java.util.Optional getVersion()
 		{
-			return version;
+			return java.util.Optional.ofNullable(version);
 		}
 
 		public Optional getSelect()
@@ -399,7 +400,9 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 				PlmlFormset p = product();
 				p.watermarks = p.watermarks.immutable();
 				p.annotations = p.annotations.immutable();
-				return (PlmlFormset)base.build();
+				PlmlFormset built = (PlmlFormset)base.build();
+				built.adoptChildren();
+				return built;
 			}
 
 			public override Content.Handler startChildElement(string prefixNamespace, string name, AttributeSupplier atts)

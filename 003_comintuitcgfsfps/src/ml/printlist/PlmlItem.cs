@@ -22,6 +22,8 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 
 		private string baseRef;
 
+		private PlmlItem parent;
+
 		protected internal PlmlItem(string tagName, Item.FullId identity)
 			: base(tagName, identity)
 		{
@@ -33,6 +35,28 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 		{
 			Item.FullId identity = getIdentity();
 			return identity == null ? null : identity.getValue();
+		}
+
+		/// <summary>
+		/// The formset or form this item was last built into, or null for an item not built into
+		/// one.
+		/// </summary>
+		public virtual PlmlItem getParent()
+		{
+			return parent;
+		}
+
+		/// <summary>Makes this item the parent of its child items (run when it is built).</summary>
+		protected internal virtual void adoptChildren()
+		{
+			for (java.util.Iterator it = getChildren().iterator(); it.hasNext();)
+			{
+				PlmlItem child = it.next() as PlmlItem;
+				if (child != null)
+				{
+					child.parent = this;
+				}
+			}
 		}
 
 		public virtual Item.FullId getIdentity()

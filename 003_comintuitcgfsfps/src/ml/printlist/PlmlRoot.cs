@@ -127,9 +127,9 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 				PlmlFormset formset = (PlmlFormset)iterator.next();
 				Container formsetMembers = Containers.mutableList();
 				formsetMembers.add(new JsonMember(PlmlItem.ATTR_ID, formset.getId()));
-				if (formset.getVersion() != null)
+				if (formset.getVersion().isPresent())
 				{
-					formsetMembers.add(new JsonMember(PlmlFormset.ATTR_VERSION, formset.getVersion()));
+					formsetMembers.add(new JsonMember(PlmlFormset.ATTR_VERSION, (string)formset.getVersion().get()));
 				}
 				if (formset.getSelect().isPresent())
 				{
@@ -346,9 +346,14 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 				return PlmlFormset.builder(idValue);
 			}
 
-			public virtual PlmlFormset.Builder formset(PlmlFormset source)
+			/// <summary>Adds a built formset.</summary>
+			public virtual Builder formset(PlmlFormset formset)
 			{
-				return PlmlFormset.builder(source, Depth.DEEP);
+				if (formset != null)
+				{
+					add(formset);
+				}
+				return this;
 			}
 
 			public virtual PlmlRoot build()

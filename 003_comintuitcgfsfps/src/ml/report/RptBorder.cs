@@ -9,14 +9,14 @@ namespace com.intuit.cg.fs.fps.ml.report
 		/// <summary>No border.</summary>
 		public static readonly RptBorder NONE = new RptBorder(new Edge[0]);
 
-		private readonly global::java.util.Set edges;
+		private readonly global::java.util.List edges;
 
 		private RptBorder(Edge[] edges)
 		{
-			this.edges = new global::java.util.LinkedHashSet();
+			this.edges = new global::java.util.ArrayList();
 			foreach (Edge edge in edges)
 			{
-				if (edge != null)
+				if (edge != null && !this.edges.contains(edge))
 				{
 					this.edges.add(edge);
 				}
@@ -65,20 +65,20 @@ namespace com.intuit.cg.fs.fps.ml.report
 			return edges.isEmpty();
 		}
 
-		/// <summary>The edges, in the order given.</summary>
-		public global::java.util.Set getEdges()
+		/// <summary>The edges, in the order given (a copy).</summary>
+		public global::java.util.List getEdges()
 		{
-			return global::java.util.Collections.unmodifiableSet(edges);
+			return new global::java.util.ArrayList(edges);
 		}
 
 		public override bool equals(object other)
 		{
-			return other is RptBorder && edges.equals(((RptBorder)other).edges);
+			return other is RptBorder && ((global::java.lang.Object)edges).equals(((RptBorder)other).edges);
 		}
 
 		public override int hashCode()
 		{
-			return edges.hashCode();
+			return ((global::java.lang.Object)edges).hashCode();
 		}
 
 		public override string toString()

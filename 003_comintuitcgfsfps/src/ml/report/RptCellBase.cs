@@ -130,6 +130,12 @@ namespace com.intuit.cg.fs.fps.ml.report
 				return this;
 			}
 
+			/// <summary>Adds literal text to the content.</summary>
+			public virtual CellBaseBuilder textContent(string value)
+			{
+				return value == null ? this : formatter(FmtText.literal(value));
+			}
+
 			/// <summary>Text content is a literal formatter.</summary>
 			public override void addTextContent(string value)
 			{

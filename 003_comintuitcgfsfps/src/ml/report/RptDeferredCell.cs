@@ -31,9 +31,9 @@ namespace com.intuit.cg.fs.fps.ml.report
 		}), MethodImpl(MethodImplOptions.NoInlining)]
 		public RptDeferredCell(RptCell cell)
 		{
-			// Built from an existing cell using the RptCopyType.dor copy mode; the content is
-			// meant to be supplied later.
-			RptCell.builder(cell, RptCopyType.dor);
+			// A deep copy (RptCopyType.dor) of the cell: attributes and formatters; its text is
+			// made when its page is drawn.
+			copyFrom(cell);
 		}
 
 		/// <summary>

@@ -110,6 +110,12 @@ namespace com.intuit.cg.fs.fps.ml.report
 			return new RptPadding(topPadding + other.topPadding, rightPadding + other.rightPadding, bottomPadding + other.bottomPadding, leftPadding + other.leftPadding);
 		}
 
+		/// <summary>This padding plus the padding the CSS-style text gives.</summary>
+		public RptPadding add(string text)
+		{
+			return add(create(text));
+		}
+
 		/// <summary>The width left for content: width less the left and right padding.</summary>
 		public float adjustWidth(float width)
 		{

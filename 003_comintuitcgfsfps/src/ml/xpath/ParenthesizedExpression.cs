@@ -12,6 +12,12 @@ public class ParenthesizedExpression : XPathExpression
 {
 internal java.util.Optional/*<XPathExpression>*/ inner;
 
+/// <summary>The bracketed expression, empty for "()".</summary>
+public virtual java.util.Optional getInner()
+{
+return inner;
+}
+
 [global::IKVM.Attributes.LineNumberTable(new byte[] { 159, 162, 104, 103 })]
 public ParenthesizedExpression(java.util.Optional/*<XPathExpression>*/ inner)
 {

@@ -83,6 +83,18 @@ namespace com.intuit.cg.fs.fps.ml.xpath
             return new java.lang.StringBuilder().append("[").append(predicate).append("]").toString();
         }
 
+        /// <summary>The expression the predicates filter.</summary>
+        public virtual com.intuit.cg.fs.fps.ml.xpath.XPathExpression getExpression()
+        {
+            return expression;
+        }
+
+        /// <summary>The predicates in source order, as a util container (copied when the parser handed a plain one).</summary>
+        public virtual com.intuit.cg.fs.fps.util.Container getPredicates()
+        {
+            return predicates as com.intuit.cg.fs.fps.util.Container ?? com.intuit.cg.fs.fps.util.Containers.list((java.lang.Iterable)predicates);
+        }
+
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [IKVM.Attributes.Signature("(Lcom/intuit/cg/fs/fps/ml/xpath/XPathExpression;Lcom/intuit/cg/fs/fps/ml/commo" +
             "n/Container<Lcom/intuit/cg/fs/fps/ml/xpath/XPathExpression;>;)V")]

@@ -18,6 +18,18 @@ namespace com.intuit.cg.fs.fps.ml.xpath{
 		{
 			return new java.lang.StringBuilder().append(leftPath).append("/").append(rightPath).toString();
 		}
+		/// <summary>The part before the first "/".</summary>
+		public virtual XPathExpression getLeft()
+		{
+			return left;
+		}
+
+		/// <summary>The part after the first "/".</summary>
+		public virtual XPathExpression getRight()
+		{
+			return right;
+		}
+
 		[LineNumberTable(new byte[]
 		{
 			159,

@@ -23,6 +23,16 @@ namespace com.intuit.cg.fs.fps.pdf.itext
 			pages = com.intuit.cg.fs.fps.util.Containers.list();
 		}
 
+		public virtual com.belvolio.text.pdf.PdfWriter getActualWriter()
+		{
+			return pdfWriter;
+		}
+
+		public override void setMargins(float left, float right, float top, float bottom)
+		{
+			pdfDoc.setMargins(left, right, top, bottom);
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[Signature("(Lcom/belvolio/text/pdf/PdfWriter;Ljava/lang/Iterable<Lcom/intuit/cg/fs/fps/api/pdf/PdfBookmark;>;)V")]
 		[LineNumberTable(new byte[]{76, 103, 155, 104, 98})]

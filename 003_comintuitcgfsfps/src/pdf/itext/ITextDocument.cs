@@ -55,6 +55,14 @@ namespace com.intuit.cg.fs.fps.pdf.itext
         [HideFromJava]
         public abstract void close();
 
+        /// <summary>
+        /// Only a created document lays out pages of its own.
+        /// </summary>
+        public virtual void setMargins(float left, float right, float top, float bottom)
+        {
+            throw unsupported();
+        }
+
         [LineNumberTable(37)]
         [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual PdfPage addPage()

@@ -81,7 +81,9 @@ namespace com.intuit.service.fps.api
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual string getIdentity()
 		{
-			return actual.getIdentity();
+			// The print-list identity is an Item.FullId; callers here get its text form.
+			global::com.intuit.cg.fs.fps.identity.Item.FullId identity = actual.getIdentity();
+			return identity == null ? null : identity.toString();
 		}
 
 		public virtual bool isForm()
