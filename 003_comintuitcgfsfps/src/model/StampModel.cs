@@ -1,6 +1,7 @@
 namespace com.intuit.cg.fs.fps.model
 {
 	using FmlForm = com.intuit.cg.fs.fps.ml.form.FmlForm;
+	using Field = com.intuit.cg.fs.fps.format.Field;
 	using Optional = java.util.Optional;
 	using ByteArrayOutputStream = java.io.ByteArrayOutputStream;
 	using System.Runtime.CompilerServices;

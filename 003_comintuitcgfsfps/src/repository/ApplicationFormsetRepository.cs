@@ -15,8 +15,15 @@ namespace com.intuit.cg.fs.fps.repository
 
         public ApplicationFormsetRepository(global::java.io.File[] contentDirectories)
         {
+            global::java.util.HashSet roots = new global::java.util.HashSet();
             foreach (global::java.io.File directory in contentDirectories)
-                repositories.add(new ServiceFormsetRepository(directory));
+            {
+                // A formset folder (one holding printList.xml, as Application finds them) is read
+                // from the content root two levels up: <root>/<formset>/<version> or <root>/<version>/<formset>.
+                global::java.io.File root = new global::java.io.File(directory, "printList.xml").exists() ? directory.getAbsoluteFile().getParentFile().getParentFile() : directory;
+                if (roots.add(root.getAbsolutePath()))
+                    repositories.add(new ServiceFormsetRepository(root));
+            }
         }
 
         public override string[] getFormsetIds()

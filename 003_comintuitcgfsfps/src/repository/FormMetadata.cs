@@ -55,6 +55,10 @@ namespace com.intuit.cg.fs.fps.repository
             {
                 fieldInfo = (FieldInfoRoot)(object)FieldInfoRoot.builder().parse(toStream(fieldInfoXml)).build();
             }
+            else if (reader != null)
+            {
+                fieldInfo = (FieldInfoRoot)(object)FieldInfoRoot.builder().parse(toStream(fieldInfoFromFields(reader, formId))).build();
+            }
 
             string pdfInfoXml = metadata == null ? null : (string)metadata.getPdfInfo().orElse(null);
             if (pdfInfoXml != null)
@@ -129,6 +133,34 @@ namespace com.intuit.cg.fs.fps.repository
                 return null;
             global::java.io.File file = new global::java.io.File(formDir, fileName);
             return file.exists() ? new global::java.io.ByteArrayInputStream(global::System.IO.File.ReadAllBytes(file.getPath())) : null;
+        }
+
+        /// <summary>
+        /// The FieldInfo worked out from the PDF's own fields: each field (by its name) with one
+        /// region per widget (page and rectangle); a checkbox's region carries its on-value.
+        /// </summary>
+        private static string fieldInfoFromFields(global::com.belvolio.text.pdf.PdfReader reader, string formId)
+        {
+            global::com.belvolio.text.pdf.AcroFields fields = reader.getAcroFields();
+            global::System.Text.StringBuilder xml = new global::System.Text.StringBuilder("<FieldInfoML><formset><form id=\"").Append(global::System.Security.SecurityElement.Escape(formId)).Append("\">");
+            global::java.util.Iterator names = fields.getFields().keySet().iterator();
+            while (names.hasNext())
+            {
+                string name = (string)names.next();
+                float[] positions = fields.getFieldPositions(name);
+                string onValue = null;
+                if (fields.getFieldType(name) == 2)
+                    foreach (string state in fields.getAppearanceStates(name) ?? new string[0])
+                        onValue = onValue ?? ("Off".Equals(state) ? null : state);
+                xml.Append("<field id=\"").Append(global::System.Security.SecurityElement.Escape(name)).Append("\">");
+                for (int i = 0; positions != null && i + 4 < positions.Length; i += 5)
+                {
+                    xml.Append(global::System.FormattableString.Invariant($"<region page=\"{(int)positions[i]}\" x=\"{positions[i + 1]}\" y=\"{positions[i + 2]}\" width=\"{positions[i + 3] - positions[i + 1]}\" height=\"{positions[i + 4] - positions[i + 2]}\""));
+                    xml.Append(onValue == null ? "/>" : " onValue=\"" + global::System.Security.SecurityElement.Escape(onValue) + "\"/>");
+                }
+                xml.Append("</field>");
+            }
+            return xml.Append("</form></formset></FieldInfoML>").ToString();
         }
 
         private static global::java.io.InputStream toStream(string xml)

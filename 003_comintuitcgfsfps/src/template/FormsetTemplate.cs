@@ -19,8 +19,16 @@ namespace com.intuit.cg.fs.fps.template
 	/// One version of a formset's content: its print list, the forms it names (loaded on demand
 	/// through the form detail cache) and the files kept beside the print list.
 	/// </summary>
-	public class FormsetTemplate : java.lang.Object, Identifiable
+	public class FormsetTemplate : java.lang.Object, Identifiable, java.lang.Comparable
 	{
+		/// <summary>Natural order (the repository sorts its formsets by it): by id, then by version.</summary>
+		public virtual int compareTo(object other)
+		{
+			FormsetTemplate that = (FormsetTemplate)other;
+			int byId = string.CompareOrdinal(getId(), that.getId());
+			return byId != 0 || version == null || that.version == null ? byId : version.compareTo(that.version);
+		}
+
 		/// <summary>Custom-XML-to-FormML mapping of the formset, kept beside printList.xml.</summary>
 		public const string MAPPING_DATA_FILE = "mappingData.xml";
 

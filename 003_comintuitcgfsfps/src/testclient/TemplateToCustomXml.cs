@@ -169,7 +169,7 @@ namespace com.intuit.cg.fs.fps.testclient
 					if (flag2)
 					{
 						PhysicalFieldTemplate physicalFieldTemplate = (PhysicalFieldTemplate)fieldTemplate;
-						string text = (physicalFieldTemplate.getFieldRegion() != null) ? physicalFieldTemplate.getFieldRegion().getOnValue() : null;
+						string text = (physicalFieldTemplate.getFieldRegion() != null) ? (string)physicalFieldTemplate.getFieldRegion().getOnValue().orElse(null) : null;
 						bool flag3 = text != null;
 						if (flag3)
 						{

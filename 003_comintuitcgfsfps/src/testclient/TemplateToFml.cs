@@ -309,7 +309,7 @@ namespace com.intuit.cg.fs.fps.testclient
 					if (childTemplate is global::com.intuit.cg.fs.fps.template.PhysicalFieldTemplate)
 					{
 						global::com.intuit.cg.fs.fps.template.PhysicalFieldTemplate physicalFieldTemplate = (global::com.intuit.cg.fs.fps.template.PhysicalFieldTemplate)(object)childTemplate;
-						string text = (((object)physicalFieldTemplate.getFieldRegion() != null) ? physicalFieldTemplate.getFieldRegion().getOnValue() : null);
+						string text = (((object)physicalFieldTemplate.getFieldRegion() != null) ? (string)physicalFieldTemplate.getFieldRegion().getOnValue().orElse(null) : null);
 						// Children without a region or without an on-value are left out.
 						if (text != null)
 						{

@@ -301,8 +301,8 @@ namespace com.intuit.cg.fs.fps.api.cap
 		})]
 		public virtual string getDescription()
 		{
-			// The description is formatted with no input or output context and no extra argument.
-			return this.getTemplate().getDescription().format(InputContext.none(), OutputContext.none(), null);
+			// The template's description is already text (its formatting needs no input).
+			return this.getTemplate().getDescription();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -167,9 +167,13 @@ namespace com.intuit.cg.fs.fps.ml.common
                 return global::java.util.Optional.ofNullable(collector.getValue(name));
             }
 
+            /// <summary>
+            /// The named attribute (an Attribute, as the XPath contexts read it), or empty.
+            /// </summary>
             public static global::java.util.Optional getAttribute(Content self, string name)
             {
-                return self.getSuppliedAttribute(name);
+                global::java.util.Optional value = self.getSuppliedAttribute(name);
+                return !value.isPresent() || value.get() is Attribute ? value : global::java.util.Optional.of(new Attribute(name, (string)value.get()));
             }
 
             /// <summary>

@@ -53,7 +53,7 @@ namespace com.intuit.cg.fs.fps.ml.common
             if (value is global::java.util.Optional)
                 return (global::java.util.Optional)value;
             if (value is Attribute)
-                return global::java.util.Optional.ofNullable(((Attribute)value).getValue());
+                return global::java.util.Optional.of(value);
             return global::java.util.Optional.ofNullable(value);
         }
 

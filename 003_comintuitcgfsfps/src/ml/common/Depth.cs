@@ -2,7 +2,7 @@ namespace com.intuit.cg.fs.fps.ml.common
 {
     /// <summary>
     /// How much of an element a copying builder takes over: DEEP the element with its children,
-    /// SHALLOW only the element itself (its attributes), JUST_CHILDREN the children as well.
+    /// SHALLOW and JUST_CHILDREN only the element itself (its attributes; the caller adds the children).
     /// </summary>
     public sealed class Depth : global::java.lang.Enum
     {

@@ -208,7 +208,7 @@ namespace com.intuit.cg.fs.fps.ml.common
 
         public virtual global::java.util.Optional getAttribute(string name)
         {
-            return Content.__DefaultMethods.getSuppliedAttribute(this, name);
+            return Content.__DefaultMethods.getAttribute(this, name);
         }
 
         public virtual global::java.util.Optional getSuppliedAttribute(string name)

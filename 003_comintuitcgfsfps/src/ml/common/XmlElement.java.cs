@@ -204,7 +204,6 @@ namespace com.intuit.cg.fs.fps.ml.xml
 			public static void writeXml(XmlElement self, global::java.io.OutputStream output, bool indent)
 			{
 				XmlStreamHandler handler = self.createWriteHandler(output, indent);
-				handler.startDocument();
 				self.serialize(handler);
 				handler.endDocument();
 			}

@@ -63,7 +63,6 @@ namespace com.intuit.cg.fs.fps.ml.common
             closeEmpty();
             while (open.Count > 0)
                 endElement();
-            writer.WriteEndDocument();
             writer.Flush();
         }
 
@@ -138,7 +137,7 @@ namespace com.intuit.cg.fs.fps.ml.common
         {
             closeEmpty();
             open.Pop();
-            writer.WriteEndElement();
+            writer.WriteFullEndElement();
         }
 
         /// <summary>

@@ -719,14 +719,13 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 			}
 
 			/// <summary>
-			/// Copies the source form's attributes; its children come along for every depth but
-			/// the shallow ones.
+			/// Copies the source form's attributes; its children come along only for a deep copy.
 			/// </summary>
 			public Builder(PlmlForm source, Depth depth)
 				: base(new PlmlForm(source.getFullId() == null ? null : source.getFullId().getParent(), source.getId(), source.getCopy()))
 			{
 				attributes(source);
-				if (depth != Depth.SHALLOW)
+				if (depth == Depth.DEEP)
 				{
 					addAll(source.getChildren());
 				}

@@ -257,7 +257,7 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 				: this(source.getId())
 			{
 				attributes(source);
-				if (depth != Depth.SHALLOW && depth != Depth.SHALLOW)
+				if (depth == Depth.DEEP)
 				{
 					addAll(source.getChildren());
 				}

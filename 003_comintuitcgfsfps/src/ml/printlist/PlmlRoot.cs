@@ -51,7 +51,7 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 		{
 			Builder builder = new Builder();
 			builder.leafFormsOnly(source.isLeaformsOnly());
-			if (depth != Depth.SHALLOW && depth != Depth.SHALLOW)
+			if (depth == Depth.DEEP)
 			{
 				builder.addAll(source.getChildren());
 			}

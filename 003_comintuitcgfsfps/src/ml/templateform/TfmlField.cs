@@ -12,7 +12,7 @@ namespace com.intuit.cg.fs.fps.ml.templateform
 	/// <summary>
 	/// A field of a template form or table row, with its type (written as xsi:type).
 	/// </summary>
-	public sealed class TfmlField : CompositeElement, TfmlElement
+	public sealed class TfmlField : CompositeElement, TfmlElement, com.intuit.cg.fs.fps.ml.xml.XmlElement
 	{
 		public const string TAG = "field";
 

@@ -11,7 +11,7 @@ namespace com.intuit.cg.fs.fps.ml.templateform
 	/// <summary>
 	/// A form of a template: its fields, tables, items, explanation statements and nested forms.
 	/// </summary>
-	public sealed class TfmlForm : CompositeElement, TfmlElement
+	public sealed class TfmlForm : CompositeElement, TfmlElement, com.intuit.cg.fs.fps.ml.xml.XmlElement
 	{
 		public const string TAG = "form";
 

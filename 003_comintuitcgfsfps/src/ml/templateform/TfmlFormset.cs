@@ -11,7 +11,7 @@ namespace com.intuit.cg.fs.fps.ml.templateform
 	/// <summary>
 	/// A formset of a template, with the interface and implementation versions of its content.
 	/// </summary>
-	public sealed class TfmlFormset : CompositeElement, TfmlElement
+	public sealed class TfmlFormset : CompositeElement, TfmlElement, com.intuit.cg.fs.fps.ml.xml.XmlElement
 	{
 		public const string TAG = "formset";
 

@@ -13,7 +13,7 @@ namespace com.intuit.cg.fs.fps.ml.templateform
 	/// Root of a TemplateFormML document: the formsets the engine reports, stamped with the
 	/// service that wrote the document.
 	/// </summary>
-	public sealed class TfmlRoot : CompositeElement, TfmlElement
+	public sealed class TfmlRoot : CompositeElement, TfmlElement, com.intuit.cg.fs.fps.ml.xml.XmlElement
 	{
 		public const string TAG = "TemplateFormML";
 

@@ -11,7 +11,7 @@ namespace com.intuit.cg.fs.fps.ml.templateform
 	/// <summary>
 	/// A table of a template form: its rows, each holding fields and nested tables.
 	/// </summary>
-	public sealed class TfmlTable : CompositeElement, TfmlElement
+	public sealed class TfmlTable : CompositeElement, TfmlElement, com.intuit.cg.fs.fps.ml.xml.XmlElement
 	{
 		public const string TAG = "table";
 
@@ -154,7 +154,7 @@ namespace com.intuit.cg.fs.fps.ml.templateform
 		/// <summary>
 		/// A row of a template table.
 		/// </summary>
-		public sealed class Row : CompositeElement, TfmlElement
+		public sealed class Row : CompositeElement, TfmlElement, com.intuit.cg.fs.fps.ml.xml.XmlElement
 		{
 			public const string TAG = "row";
 

@@ -86,7 +86,7 @@ namespace com.intuit.service.fps.api
         {
             // A print list in the document wins; otherwise one is generated from the form set, and
             // only then are listOptions used.
-            PlmlRoot plmlRoot = pjml.getPrintList();
+            PlmlRoot plmlRoot = (PlmlRoot)pjml.getPrintList().orElse(null);
             return plmlRoot != null ? new PrintListML(plmlRoot) : formMl.generatePrintListML(listOptions);
         }
 

@@ -28,7 +28,7 @@ namespace com.intuit.service.fps.api
 		[LineNumberTable(77)]
 		public override int getPageCount()
 		{
-			return getActual().getPageCount();
+			return ((java.lang.Integer)getActual().getPageCount().orElse(java.lang.Integer.valueOf(0))).intValue();
 		}
 
 		public virtual void setAttach(string attach)

@@ -1,0 +1,127 @@
+using System.IO;
+using Xunit;
+using com.intuit.cg.fs.fps;
+using com.intuit.cg.fs.fps.api.cap;
+using com.intuit.cg.fs.fps.repository;
+using com.intuit.cg.fs.fps.testclient;
+using com.intuit.service.fps.api;
+
+namespace Tests003
+{
+    // Jobs 3, 8, 9, 10 and 11 of the engine, each from its start, on the sample content.
+    [Collection("Engine")]
+    public class CatalogueJobTests
+    {
+        internal static readonly string Sample = FindSample();
+        internal static readonly string Content = Path.Combine(Sample, "content");
+        internal static readonly string Fonts = Path.Combine(Content, "fonts");
+
+        // The sample stands beside the code, two folders above this source file.
+        private static string FindSample([System.Runtime.CompilerServices.CallerFilePath] string here = "")
+        {
+            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(here), "..", "..", "003_comintuitcgfsfps", "sample"));
+        }
+
+        private static string Input(string name) => File.ReadAllText(Path.Combine(Sample, "input", name));
+
+        private static Service NewService() => new Service(new ServiceFormsetRepository(new java.io.File(Content)));
+
+        // J3: the print list a FormML asks for, then edited on the client side.
+        [Fact]
+        public void PrintListFromFormMLAndItsEditing()
+        {
+            FpsService.initialize("LocalTest", Path.Combine(Path.GetTempPath(), "runB-fps.log"), Content, Fonts);
+            string printList = FpsService.getPrintList(Input("sample-formml.xml"), "<PrintListML/>", null);
+            Assert.Contains("id=\"FormA\"", printList);
+            Assert.Contains("id=\"FormB\"", printList);
+
+            var app = new Application("LocalTest", new java.io.File(Content), new java.io.File(Fonts));
+            PrintListML list = app.createPrintListML(printList);
+            PrintListML before = app.createPrintListML("<PrintListML><formset id=\"Payroll\"><form id=\"PayStub\"/></formset></PrintListML>");
+            PrintListML combined = list.combine(before, PrintListML.EMPTY);
+            Assert.Equal(new[] { "Payroll", "Sample" }, System.Array.ConvertAll(combined.getFormsets(), f => f.getId()));
+            PrintListML appended = list.append(before);
+            Assert.Equal(2, appended.getFormsets().Length);
+
+            PrintListForm formB = list.getFormsets()[0].getForms()[1];
+            string subset = list.getSubset(new PrintListItem[] { formB }).toXml();
+            Assert.Contains("FormB", subset);
+            Assert.DoesNotContain("FormA", subset);
+
+            string concise = FpsRepository.convertConciseCriteriaToPrintListML("Sample/(FormA|FormB)");
+            Assert.Contains("Sample", concise);
+            Assert.Contains("FormB", concise);
+        }
+
+        // J8: sample test data for a form, as FormML from the service and from the CAP form.
+        [Fact]
+        public void TestClientAndFillAll()
+        {
+            string testClient = NewService().getTestClient("Sample", "FormA", ValueFillRequirements.DEFAULT, false, null);
+            Assert.Contains("FormA", testClient);
+            Assert.Contains("id=\"Name\"", testClient);
+
+            FpsFormSet formset = null;
+            foreach (FpsFormSet each in (System.Collections.Generic.IEnumerable<object>)FpsRepository.create(new java.io.File(Content)).getFormSets())
+            {
+                if (each.getId() == "Sample") formset = each;
+            }
+            FpsForm formB = (FpsForm)formset.getForms().get(1);
+            string fillAll = formB.generateFillAll("FILL_ALL", true, false, false, false);
+            Assert.Contains("id=\"Amount\"", fillAll);
+            Assert.Contains("<value>", fillAll);
+        }
+
+        // J9: catalogue and metadata queries.
+        [Fact]
+        public void CatalogueAndMetadataQueries()
+        {
+            Service service = NewService();
+            string formsets = service.getFormsets();
+            Assert.Contains("id=\"Sample\"", formsets);
+            Assert.Contains("id=\"Payroll\"", formsets);
+            Assert.Contains("id=\"FormB\"", service.getForms("Sample", null));
+            string fields = service.getFields("Sample", "FormA", null);
+            Assert.Contains("id=\"Name\"", fields);
+            Assert.Contains("id=\"City\"", service.getFieldInfo("Sample", "FormA", null));
+            Assert.NotNull(service.getFormInfo("Sample", "FormA", null));
+            Assert.Contains("FormA", service.getPrintFormat("Sample", "FormA", null));
+            org.w3c.dom.Document versions = service.getVersions("Sample", null);
+            var version = (org.w3c.dom.Element)Find(versions, "Version");
+            Assert.Equal("2019", version.getAttribute("compatibility"));
+        }
+
+        private static org.w3c.dom.Node Find(org.w3c.dom.Node node, string name)
+        {
+            for (var child = node.getFirstChild(); child != null; child = child.getNextSibling())
+            {
+                var found = child.getNodeName() == name ? child : Find(child, name);
+                if (found != null) return found;
+            }
+            return null;
+        }
+
+        // J10: the payroll XML converted to FormML through the formset's mapping data.
+        [Fact]
+        public void PayrollXmlToFormML()
+        {
+            string formML = FpsRepository.create(new java.io.File(Content)).generatePayrollFormML(Input("sample-payroll.xml"));
+            Assert.Contains("PayStub", formML);
+            Assert.Contains("Jane Sample", formML);
+            Assert.Contains("John Example", formML);
+        }
+
+        // J11: initialise, refresh and warm the cache.
+        [Fact]
+        public void InitialiseRefreshAndWarm()
+        {
+            FpsService.initialize("LocalTest", Path.Combine(Path.GetTempPath(), "runB-fps.log"), Content, Fonts);
+            FpsService.refresh();
+            var app = new Application("LocalTest", new java.io.File(Content), new java.io.File(Fonts));
+            Assert.Equal(2, app.getUsedFormsetPaths().Length);
+            java.lang.Thread warmer = app.warm(app.createPrintListML("<PrintListML><formset id=\"Sample\"><form id=\"FormA\"/></formset></PrintListML>"));
+            warmer.join();
+            Assert.Equal("Form A", app.getEffectivePrintList("Sample").getFormsets()[0].getForms()[0].getDescription());
+        }
+    }
+}
