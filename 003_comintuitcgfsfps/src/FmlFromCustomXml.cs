@@ -194,7 +194,7 @@ public class FmlFromCustomXml
 			XmlElement current = (XmlElement)iterator.next();
 			if (string.Equals("Context", current.getTagName(), StringComparison.Ordinal))
 			{
-				Optional suppliedAttribute = current.getSuppliedAttribute("corecopy");
+				Optional suppliedAttribute = current.getAttribute("corecopy");
 				if (!suppliedAttribute.isPresent())
 				{
 					continue;
@@ -227,7 +227,7 @@ public class FmlFromCustomXml
 			{
 				continue;
 			}
-			Optional xpathAttribute = current.getSuppliedAttribute("xpath");
+			Optional xpathAttribute = current.getAttribute("xpath");
 			string text = xpathAttribute.isPresent() ? ((Attribute)xpathAttribute.get()).getValue() : null;
 			if (text == null)
 			{
@@ -263,7 +263,7 @@ public class FmlFromCustomXml
 
 	private static bool matchFormName(string formName, XmlElement formsetChild)
 	{
-		Optional suppliedAttribute = formsetChild.getSuppliedAttribute("corecopy");
+		Optional suppliedAttribute = formsetChild.getAttribute("corecopy");
 		if (suppliedAttribute.isPresent())
 		{
 			string value = ((Attribute)suppliedAttribute.get()).getValue();
@@ -311,8 +311,8 @@ public class FmlFromCustomXml
 
 	private static void processFormTableNew(FmlForm.Builder b, XmlElement child, XmlElement formsetChild, XmlElement contextChild)
 	{
-		Attribute attribute = (Attribute)(object)child.getSuppliedAttribute("xpath").orElse((object)null);
-		Attribute attribute2 = (Attribute)(object)child.getSuppliedAttribute("corecopy").orElse((object)null);
+		Attribute attribute = (Attribute)(object)child.getAttribute("xpath").orElse((object)null);
+		Attribute attribute2 = (Attribute)(object)child.getAttribute("corecopy").orElse((object)null);
 		if (attribute == null || attribute2 == null)
 		{
 			return;
@@ -404,8 +404,8 @@ public class FmlFromCustomXml
 
 	private static void processFormField(FmlForm.Builder b, XmlElement child, XmlElement formsetChild)
 	{
-		Attribute attribute = (Attribute)(object)child.getSuppliedAttribute("xpath").orElse((object)null);
-		Attribute attribute2 = (Attribute)(object)child.getSuppliedAttribute("corecopy").orElse((object)null);
+		Attribute attribute = (Attribute)(object)child.getAttribute("xpath").orElse((object)null);
+		Attribute attribute2 = (Attribute)(object)child.getAttribute("corecopy").orElse((object)null);
 		if (attribute == null || attribute2 == null)
 		{
 			return;
@@ -465,8 +465,8 @@ public class FmlFromCustomXml
 
 	private static void processTableFieldNew(FmlTable.Row.Builder tableRowBuilder, XmlElement child, InputContext rowInputContext)
 	{
-		Attribute attribute = (Attribute)(object)child.getSuppliedAttribute("xpath").orElse((object)null);
-		Attribute attribute2 = (Attribute)(object)child.getSuppliedAttribute("corecopy").orElse((object)null);
+		Attribute attribute = (Attribute)(object)child.getAttribute("xpath").orElse((object)null);
+		Attribute attribute2 = (Attribute)(object)child.getAttribute("corecopy").orElse((object)null);
 		if (attribute == null || attribute2 == null)
 		{
 			return;
@@ -511,7 +511,7 @@ public class FmlFromCustomXml
 		while (iterator.hasNext())
 		{
 			XmlElement current = (XmlElement)iterator.next();
-			Attribute attribute = (Attribute)(object)current.getSuppliedAttribute("id").orElse((object)null);
+			Attribute attribute = (Attribute)(object)current.getAttribute("id").orElse((object)null);
 			if (!string.Equals("MapValueToCoreCopyIndex", current.getTagName(), StringComparison.Ordinal) || attribute == null || !string.Equals(indexLookup, attribute.getValue(), StringComparison.Ordinal))
 			{
 				continue;
@@ -520,8 +520,8 @@ public class FmlFromCustomXml
 			while (childIterator.hasNext())
 			{
 				XmlElement current2 = (XmlElement)childIterator.next();
-				Attribute attribute2 = (Attribute)(object)current2.getSuppliedAttribute("xpath").orElse((object)null);
-				Attribute attribute3 = (Attribute)(object)current2.getSuppliedAttribute("corecopy").orElse((object)null);
+				Attribute attribute2 = (Attribute)(object)current2.getAttribute("xpath").orElse((object)null);
+				Attribute attribute3 = (Attribute)(object)current2.getAttribute("corecopy").orElse((object)null);
 				if (attribute2 == null || attribute3 == null || !string.Equals(rowIndicatorValue, attribute2.getValue(), StringComparison.Ordinal))
 				{
 					continue;
@@ -556,7 +556,7 @@ public class FmlFromCustomXml
 			fmlFieldType = lookupType((XmlElement)(object)childElement.get());
 			// get() without a check relies on lookupType having already required a type attribute
 			// and thrown if it was absent.
-			string value = ((Attribute)((XmlElement)childElement.get()).getSuppliedAttribute("type").get()).getValue();
+			string value = ((Attribute)((XmlElement)childElement.get()).getAttribute("type").get()).getValue();
 			if (string.Equals("CheckboxTransformation", value, StringComparison.Ordinal))
 			{
 				// Only the exact value "X" becomes "true"; any other text, including lowercase or
@@ -592,7 +592,7 @@ public class FmlFromCustomXml
 	private static FmlFieldType lookupType(XmlElement transform)
 	{
 		Objects.requireNonNull((object)transform);
-		Attribute attribute = (Attribute)Objects.requireNonNull((object)(Attribute)(object)transform.getSuppliedAttribute("type").orElse((object)null));
+		Attribute attribute = (Attribute)Objects.requireNonNull((object)(Attribute)(object)transform.getAttribute("type").orElse((object)null));
 		return (FmlFieldType)Objects.requireNonNull((object)(FmlFieldType)(object)fieldTypes.get(attribute.getValue()));
 	}
 

@@ -62,8 +62,10 @@ namespace Tests003
             Assert.Contains("id=\"Name\"", testClient);
 
             FpsFormSet formset = null;
-            foreach (FpsFormSet each in (System.Collections.Generic.IEnumerable<object>)FpsRepository.create(new java.io.File(Content)).getFormSets())
+            java.util.Iterator formsets = FpsRepository.create(new java.io.File(Content)).getFormSets().iterator();
+            while (formsets.hasNext())
             {
+                var each = (FpsFormSet)formsets.next();
                 if (each.getId() == "Sample") formset = each;
             }
             FpsForm formB = (FpsForm)formset.getForms().get(1);

@@ -53,11 +53,11 @@ namespace com.intuit.cg.fs.fps.repository
             string fieldInfoXml = metadata == null ? null : (string)metadata.getFieldInfo().orElse(null);
             if (fieldInfoXml != null)
             {
-                fieldInfo = (FieldInfoRoot)(object)FieldInfoRoot.builder().parse(toStream(fieldInfoXml)).build();
+                fieldInfo = (FieldInfoRoot)(object)((FieldInfoRoot.Builder)FieldInfoRoot.builder().parse(toStream(fieldInfoXml))).build();
             }
             else if (reader != null)
             {
-                fieldInfo = (FieldInfoRoot)(object)FieldInfoRoot.builder().parse(toStream(fieldInfoFromFields(reader, formId))).build();
+                fieldInfo = (FieldInfoRoot)(object)((FieldInfoRoot.Builder)FieldInfoRoot.builder().parse(toStream(fieldInfoFromFields(reader, formId)))).build();
             }
 
             string pdfInfoXml = metadata == null ? null : (string)metadata.getPdfInfo().orElse(null);

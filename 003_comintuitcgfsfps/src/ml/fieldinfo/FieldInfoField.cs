@@ -11,7 +11,7 @@ namespace com.intuit.cg.fs.fps.ml.fieldinfo
 	/// A field of a form as laid out on its pages: its id, its type and the regions it is printed
 	/// in (one per widget; a checkbox region has the value it stands for).
 	/// </summary>
-	public class FieldInfoField : DefaultContent, FieldInfoElement
+	public class FieldInfoField : DefaultContent, FieldInfoElement, com.intuit.cg.fs.fps.ml.xml.XmlElement
 	{
 		public const string TAG = "field";
 

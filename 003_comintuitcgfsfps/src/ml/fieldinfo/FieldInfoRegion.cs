@@ -11,7 +11,7 @@ namespace com.intuit.cg.fs.fps.ml.fieldinfo
 	/// <summary>
 	///  A specific region in a page on which specified data can be placed
 	/// </summary>
-	public sealed class FieldInfoRegion : global::com.intuit.cg.fs.fps.ml.common.DefaultContent
+	public sealed class FieldInfoRegion : global::com.intuit.cg.fs.fps.ml.common.DefaultContent, global::com.intuit.cg.fs.fps.ml.xml.XmlElement
 	{
 		
 		internal class ca : global::java.lang.Object

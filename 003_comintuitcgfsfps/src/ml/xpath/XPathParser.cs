@@ -254,7 +254,12 @@ namespace com.intuit.cg.fs.fps.ml.xpath
 
 		private XPathExpression parseValue()
 		{
-			return parsePath();
+			XPathExpression left = parsePath();
+			if (consumeToken("|"))
+			{
+				left = new com.intuit.cg.fs.fps.xpath.UnionExpression(left, parseValue());
+			}
+			return left;
 		}
 
 		private XPathExpression parsePath()
