@@ -90,7 +90,7 @@ namespace Tests003
             Assert.Contains("FormA", service.getPrintFormat("Sample", "FormA", null));
             org.w3c.dom.Document versions = service.getVersions("Sample", null);
             var version = (org.w3c.dom.Element)Find(versions, "Version");
-            Assert.Equal("2019", version.getAttribute("compatibility"));
+            Assert.Equal("2019.1", version.getAttribute("implementation"));
         }
 
         private static org.w3c.dom.Node Find(org.w3c.dom.Node node, string name)

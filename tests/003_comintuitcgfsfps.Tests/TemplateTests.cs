@@ -13,17 +13,10 @@ namespace Tests003
     // place each value at its field, the form models fill one page per form.
     public class TemplateTests
     {
-        private static string SampleDir()
+        // The sample content beside the sources (the build output may sit anywhere).
+        private static string SampleDir([System.Runtime.CompilerServices.CallerFilePath] string source = "")
         {
-            for (var dir = new DirectoryInfo(AppContext.BaseDirectory); dir != null; dir = dir.Parent)
-            {
-                string sample = Path.Combine(dir.FullName, "003_comintuitcgfsfps", "sample");
-                if (Directory.Exists(sample))
-                {
-                    return sample;
-                }
-            }
-            throw new DirectoryNotFoundException("003_comintuitcgfsfps/sample");
+            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(source), "..", "..", "003_comintuitcgfsfps", "sample"));
         }
 
         [Fact]

@@ -130,6 +130,55 @@ namespace com
 						}
 
 						/// <summary>
+						/// Walks the FormML job's print list as the legacy path does and hands each step to
+						/// the writer: the document, each formset, and each form instance with the values its
+						/// pages hold, given to the renderer the writer makes for the form.
+						/// </summary>
+						public virtual void writeDocument(DocWriter writer, FormsetRepository formsetRepository)
+						{
+							com.intuit.cg.fs.fps.ml.appconfig.AcmlApplicationFamily appFamily = formsetRepository.getApplicationFamilyForApplication(this.appId);
+							writer.documentOpened(this, formsetRepository);
+							foreach (PlmlFormset plFormset in getPrintListMLOrDefault(formsetRepository).getFormsetContainer())
+							{
+								com.intuit.cg.fs.fps.ml.form.FmlFormset fmlFormset = getFormML().getFormset(plFormset.getId());
+								com.intuit.cg.fs.fps.model.LegacyFormsetModel formset = fmlFormset == null ? null : com.intuit.cg.fs.fps.model.LegacyFormsetModel.create(plFormset, fmlFormset, formsetRepository);
+								if (formset == null)
+								{
+									continue;
+								}
+								formset.context(this.legacyFormsetContext(plFormset)).options(this.getPrintOptions());
+								writer.formsetOpened(formset);
+								foreach (PlmlForm plForm in plFormset.getForms())
+								{
+									com.intuit.cg.fs.fps.template.FormTemplate template = formset.getFormTemplate(plForm, appFamily);
+									com.intuit.cg.fs.fps.context.InputContext forms = template == null ? com.intuit.cg.fs.fps.context.InputContext.none() : formset.getContext().createContext(com.intuit.cg.fs.fps.ml.xpath.context.FmlElementEvaluationContext.createFmlXpath(plForm.getFullSourceId()));
+									for (int i = com.intuit.cg.fs.fps.context.InputContext.first(); forms.isNotNone() && i <= forms.getCount(); i++)
+									{
+										com.intuit.cg.fs.fps.context.InputContext formContext = forms.getPositionContext(i);
+										com.intuit.cg.fs.fps.model.LegacyFormModel form = com.intuit.cg.fs.fps.model.LegacyFormModel.createForm(template, formContext, this.getPrintOptions(), formset, i - 1, plForm, (com.intuit.cg.fs.fps.ml.form.FmlForm)formContext.getCurrentElement(), null);
+										writer.formOpened(form);
+										com.intuit.cg.fs.fps.render.RenderStrategy renderer = writer.createRenderer(form, this.getPrintOptions());
+										form.setRenderer(renderer);
+										form.fillPages();
+										foreach (com.intuit.cg.fs.fps.model.PageModel page in (java.lang.Iterable)form.getPageModels())
+										{
+											writer.pageOpened(form);
+											foreach (java.util.Map.Entry entry in (java.lang.Iterable)page.getData())
+											{
+												renderer.addText((com.intuit.cg.fs.fps.template.FieldTemplate)entry.getKey(), (string)entry.getValue(), null);
+											}
+											writer.pageClosed(form);
+										}
+										renderer.close();
+										writer.formClosed(form);
+									}
+								}
+								writer.formsetClosed(formset);
+							}
+							writer.documentClosed(this);
+						}
+
+						/// <summary>
 						/// Reads the stream as UTF-8 text and drops the characters XML 1.0 does not
 						/// allow (control characters other than tab, line feed and carriage return,
 						/// unpaired surrogates, U+FFFE and U+FFFF).

@@ -16,6 +16,7 @@ using java.io;
 using java.lang;
 using java.util;
 using IKVM.Attributes;
+using PrintOptions = com.intuit.cg.fs.fps.api.PrintOptions;
 
 namespace com.intuit.cg.fs.fps.preview
 {

@@ -15,6 +15,7 @@ using com.intuit.service.fps.api;
 using java.lang;
 using java.util;
 using IKVM.Attributes;
+using PrintOptions = com.intuit.cg.fs.fps.api.PrintOptions;
 
 namespace com.intuit.cg.fs.fps.preview
 {
@@ -63,7 +64,7 @@ namespace com.intuit.cg.fs.fps.preview
             241,
             82
         })]
-        public FormValueRenderer(FormModel form, PrintOptions printOptions, FormValueFormset.Builder formsetBuilder, bool smartWorksheet) : base(form, printOptions)
+        public FormValueRenderer(FormModel form, PrintOptions printOptions, FormValueFormset.Builder formsetBuilder, bool smartWorksheet) : base((LegacyFormModel)form)
         {
             var num = smartWorksheet ? 1 : 0;
             this.formsetBuilder = formsetBuilder;
@@ -72,7 +73,7 @@ namespace com.intuit.cg.fs.fps.preview
             // else the parent's id, else the form's own id.
             if (num != 0)
             {
-                var parentForm = form.getParentForm();
+                var parentForm = (FormModel)form.getParentForm().orElse(null);
                 if (parentForm != null)
                 {
                     text = parentForm.getId();
@@ -208,14 +209,14 @@ namespace com.intuit.cg.fs.fps.preview
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [LineNumberTable(204)]
-        public override bool addScaledText(FieldTemplate fieldTemplate, string text, Justification justification, float scale)
+        public virtual bool addScaledText(FieldTemplate fieldTemplate, string text, Justification justification, float scale)
         {
             return addField(fieldTemplate, text, null);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [LineNumberTable(212)]
-        public override bool addChainedText(FieldTemplate fieldTemplate, string text, Region[] regions, int maxScaleFactor)
+        public override bool addChainedText(ChainedFieldTemplate fieldTemplate, string text, int maxScaleFactor)
         {
             return addField(fieldTemplate, text, null);
         }
@@ -234,16 +235,40 @@ namespace com.intuit.cg.fs.fps.preview
             return addField(fieldTemplate, text, null);
         }
 
-        public override void drawBox(Region region, float lineWidth)
+        public override void drawBox(FieldTemplate field, float lineWidth)
         {
         }
 
-        public override void drawUnderline(Region region, float lineWidth, float lineExtension)
+        public override void drawUnderline(FieldTemplate field, float lineWidth, float lineExtension)
         {
         }
 
         public override void drawWatermark(Watermark watermark)
         {
+        }
+
+        public override void drawWatermark(FieldTemplate field, string watermarkText)
+        {
+        }
+
+        public override bool addBarcodeQR(TextFieldTemplate fieldTemplate, string code, BarcodeOptions options)
+        {
+            return addField(fieldTemplate, code, "barcode");
+        }
+
+        public override bool addCheckEllipse(CheckboxFieldTemplate fieldTemplate, bool check, Justification justification)
+        {
+            return addField(fieldTemplate, Boolean.toString(check), null);
+        }
+
+        public override bool addImage(TextFieldTemplate fieldTemplate, java.awt.Image image)
+        {
+            return false;
+        }
+
+        public override bool addImage(TextFieldTemplate fieldTemplate, byte[] imageBytes)
+        {
+            return false;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -273,7 +298,7 @@ namespace com.intuit.cg.fs.fps.preview
             103,
             96
         })]
-        public override void tableOverflowed(FormModel form, TableModel table, TableOverflowStatement statement)
+        public override void tableOverflowed(LegacyFormModel form, LegacyTableModel table, TableOverflowStatement statement)
         {
             var rows = table.getRows();
             var summaryMap = table.getTemplate().getSummaryMap();
