@@ -1,6 +1,7 @@
 namespace com.intuit.cg.fs.fps
 {
 	using XmlElement = com.intuit.cg.fs.fps.ml.xml.XmlElement;
+	using Attribute = com.intuit.cg.fs.fps.ml.common.Attribute;
 	using FmlElement = com.intuit.cg.fs.fps.ml.form.FmlElement;
 	using FmlField = com.intuit.cg.fs.fps.ml.form.FmlField;
 	using FmlFieldContainer = com.intuit.cg.fs.fps.ml.form.FmlFieldContainer;
@@ -51,11 +52,11 @@ namespace com.intuit.cg.fs.fps
 				}
 				else if (FIELD.Equals(piece.getTagName()))
 				{
-					text = fieldValue(container, (string)piece.getSuppliedAttribute("id").orElse(null));
+					text = fieldValue(container, ((Attribute)piece.getSuppliedAttribute("id").orElse(new Attribute("id", null))).getValue());
 				}
 				if (text != null && text.Length > 0)
 				{
-					result.Append((string)piece.getSuppliedAttribute("prepend").orElse("")).Append(text).Append((string)piece.getSuppliedAttribute("append").orElse(" "));
+					result.Append(((Attribute)piece.getSuppliedAttribute("prepend").orElse(new Attribute("prepend", ""))).getValue()).Append(text).Append(((Attribute)piece.getSuppliedAttribute("append").orElse(new Attribute("append", " "))).getValue());
 				}
 			}
 			string joined = result.ToString();

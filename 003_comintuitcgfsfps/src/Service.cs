@@ -516,8 +516,8 @@ namespace com.intuit.cg.fs.fps
         {
             try
             {
-                // FormValueML output is written by the DocWriter generation, which is out of the build.
-                throw new java.lang.UnsupportedOperationException("FormValueML output is not available");
+                com.intuit.cg.fs.fps.preview.FormValueDocWriter formValueDocWriter = new com.intuit.cg.fs.fps.preview.FormValueDocWriter(@out);
+                printJob.writeDocument(formValueDocWriter, formsetRepository);
             }
             catch (InvalidCompatibilityVersionException e)
             {

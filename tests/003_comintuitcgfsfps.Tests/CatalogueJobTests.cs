@@ -37,20 +37,20 @@ namespace Tests003
 
             var app = new Application("LocalTest", new java.io.File(Content), new java.io.File(Fonts));
             PrintListML list = app.createPrintListML(printList);
-            PrintListML before = app.createPrintListML("<PrintListML><formset id=\"Payroll\"><form id=\"PayStub\"/></formset></PrintListML>");
-            PrintListML combined = list.combine(before, PrintListML.EMPTY);
-            Assert.Equal(new[] { "Payroll", "Sample" }, System.Array.ConvertAll(combined.getFormsets(), f => f.getId()));
-            PrintListML appended = list.append(before);
-            Assert.Equal(2, appended.getFormsets().Length);
+            PrintListML before = app.createPrintListML("<PrintListML><formset id=\"Payroll\"><form id=\"PayStub\"/></formset><formset id=\"Sample\"><form id=\"F0\"/></formset></PrintListML>");
+            // Forms of a formset both lists know are merged into it; unknown formsets go before.
+            PrintListFormset[] combined = list.combine(before, PrintListML.EMPTY).getFormsets();
+            Assert.Equal(new[] { "Payroll", "Sample" }, System.Array.ConvertAll(combined, f => f.getId()));
+            Assert.Equal(new[] { "F0", "FormA", "FormB" }, System.Array.ConvertAll(combined[1].getForms(), f => f.getId()));
+            Assert.Equal(3, list.append(before).getFormsets().Length);
 
             PrintListForm formB = list.getFormsets()[0].getForms()[1];
             string subset = list.getSubset(new PrintListItem[] { formB }).toXml();
             Assert.Contains("FormB", subset);
             Assert.DoesNotContain("FormA", subset);
 
-            string concise = FpsRepository.convertConciseCriteriaToPrintListML("Sample/(FormA|FormB)");
-            Assert.Contains("Sample", concise);
-            Assert.Contains("FormB", concise);
+            string concise = FpsRepository.convertConciseCriteriaToPrintListML("Sample/(FormA|FormB[x])|Payroll");
+            Assert.Contains("<formset id=\"Sample\"><form id=\"FormA\" select=\".[true()]\"></form><form id=\"FormB\" select=\".[x]\"></form></formset><formset id=\"Payroll\">", concise);
         }
 
         // J8: sample test data for a form, as FormML from the service and from the CAP form.
@@ -59,7 +59,8 @@ namespace Tests003
         {
             string testClient = NewService().getTestClient("Sample", "FormA", ValueFillRequirements.DEFAULT, false, null);
             Assert.Contains("FormA", testClient);
-            Assert.Contains("id=\"Name\"", testClient);
+            // A text field is filled with as many X as its 288-point wide region holds.
+            Assert.Contains("<field id=\"Name\" type=\"Text\"><value>" + new string('X', 48) + "</value>", testClient);
 
             FpsFormSet formset = null;
             java.util.Iterator formsets = FpsRepository.create(new java.io.File(Content)).getFormSets().iterator();
@@ -71,7 +72,7 @@ namespace Tests003
             FpsForm formB = (FpsForm)formset.getForms().get(1);
             string fillAll = formB.generateFillAll("FILL_ALL", true, false, false, false);
             Assert.Contains("id=\"Amount\"", fillAll);
-            Assert.Contains("<value>", fillAll);
+            Assert.Contains(new string('X', 48), fillAll);
         }
 
         // J9: catalogue and metadata queries.
@@ -85,7 +86,7 @@ namespace Tests003
             Assert.Contains("id=\"FormB\"", service.getForms("Sample", null));
             string fields = service.getFields("Sample", "FormA", null);
             Assert.Contains("id=\"Name\"", fields);
-            Assert.Contains("id=\"City\"", service.getFieldInfo("Sample", "FormA", null));
+            Assert.Contains("<field id=\"City\"><region page=\"1\" x=\"180.0\" y=\"620.0\" width=\"288.0\" height=\"24.0\">", service.getFieldInfo("Sample", "FormA", null));
             Assert.NotNull(service.getFormInfo("Sample", "FormA", null));
             Assert.Contains("FormA", service.getPrintFormat("Sample", "FormA", null));
             org.w3c.dom.Document versions = service.getVersions("Sample", null);

@@ -131,8 +131,8 @@ namespace com
 
 						/// <summary>
 						/// Walks the FormML job's print list as the legacy path does and hands each step to
-						/// the writer: the document, each formset, and each form instance with the values its
-						/// pages hold, given to the renderer the writer makes for the form.
+						/// the writer: the document, each formset, and each form instance with its FormML field values, page by page,
+						/// given to the renderer the writer makes for the form.
 						/// </summary>
 						public virtual void writeDocument(DocWriter writer, FormsetRepository formsetRepository)
 						{
@@ -158,14 +158,17 @@ namespace com
 										com.intuit.cg.fs.fps.model.LegacyFormModel form = com.intuit.cg.fs.fps.model.LegacyFormModel.createForm(template, formContext, this.getPrintOptions(), formset, i - 1, plForm, (com.intuit.cg.fs.fps.ml.form.FmlForm)formContext.getCurrentElement(), null);
 										writer.formOpened(form);
 										com.intuit.cg.fs.fps.render.RenderStrategy renderer = writer.createRenderer(form, this.getPrintOptions());
-										form.setRenderer(renderer);
-										form.fillPages();
-										foreach (com.intuit.cg.fs.fps.model.PageModel page in (java.lang.Iterable)form.getPageModels())
+										for (int page = 1; page <= template.getPageCount(); page++)
 										{
 											writer.pageOpened(form);
-											foreach (java.util.Map.Entry entry in (java.lang.Iterable)page.getData())
+											foreach (com.intuit.cg.fs.fps.ml.form.FmlElement child in (java.lang.Iterable)form.getFml().getChildren())
 											{
-												renderer.addText((com.intuit.cg.fs.fps.template.FieldTemplate)entry.getKey(), (string)entry.getValue(), null);
+												com.intuit.cg.fs.fps.template.FieldTemplate field = com.intuit.cg.fs.fps.ml.form.FmlElement.isField(child) ? template.getFieldTemplate(child.getId()) : null;
+												com.intuit.cg.fs.fps.ml.form.FmlValue value = field == null || field.getPageNumber() != page ? null : com.intuit.cg.fs.fps.ml.form.FmlElement.asField(child).getValue();
+												if (value != null)
+												{
+													renderer.addText(field, value.getValue(), null);
+												}
 											}
 											writer.pageClosed(form);
 										}

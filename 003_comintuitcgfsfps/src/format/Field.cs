@@ -65,7 +65,7 @@ namespace com.intuit.cg.fs.fps.format
         {
             if (formattedValue != null)
                 return formattedValue;
-            if (format == null || value == null)
+            if (format == null || !format.hasFormatters() || value == null)
                 return value;
             return format.formatOrWarnOnInputException(value, inCtx ?? inputContext, outCtx ?? outputContext);
         }

@@ -50,7 +50,7 @@ namespace com.intuit.cg.fs.fps.ml
             /// Only ref and rootName are read from the parsed attributes. Inline has to be set
             /// through inline(bool).
             /// </summary>
-            public virtual FpsInclude.Builder supplyAttributes(AttributeSupplier atts)
+            public override FpsInclude.Builder supplyAttributes(AttributeSupplier atts)
             {
                 this.@ref(atts.getValue("ref"));
                 return this.rootName(atts.getValue("rootName"));

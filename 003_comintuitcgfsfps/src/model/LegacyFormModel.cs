@@ -80,9 +80,17 @@ namespace com.intuit.cg.fs.fps.model
 			return renderer;
 		}
 
+		/// <summary>
+		/// The document writer the form's pages go to; the formset hands it on to the renderer
+		/// (PdfFormRenderer reads the formset's writer while appending the pages).
+		/// </summary>
 		public virtual void setWriter(LegacyPdfDocWriter writer)
 		{
 			this.writer = writer;
+			if (formset != null)
+			{
+				formset.setDocWriter(writer);
+			}
 		}
 
 		public virtual LegacyPdfDocWriter getWriter()

@@ -60,6 +60,8 @@ namespace com.intuit.cg.fs.fps.pdf
 
 		public virtual void formsetOpened(LegacyFormsetModel formset)
 		{
+			// The form renderers reach this writer through their formset (bookmarks, copies).
+			formset.setDocWriter(this);
 			openFormset(formset);
 			documentChecksum.update(formset.getId());
 		}

@@ -188,7 +188,7 @@ namespace com.intuit.cg.fs.fps.preview
             {
                 return new FormValueRenderer(form, printOptions, formsetBuilder, processingSmartWorksheets);
             }
-            return new NonRenderer(printOptions);
+            return new NonRenderer((LegacyFormModel)form);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

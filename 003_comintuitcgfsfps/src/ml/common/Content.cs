@@ -158,13 +158,14 @@ namespace com.intuit.cg.fs.fps.ml.common
             }
 
             /// <summary>
-            /// The text of the named attribute as collectAttributes gives it, or empty.
+            /// The named attribute (an Attribute) as collectAttributes gives it, or empty.
             /// </summary>
             public static global::java.util.Optional getSuppliedAttribute(Content self, string name)
             {
                 AttributeCollector collector = new AttributeCollector();
                 self.collectAttributes(collector);
-                return global::java.util.Optional.ofNullable(collector.getValue(name));
+                string value = collector.getValue(name);
+                return value == null ? global::java.util.Optional.empty() : global::java.util.Optional.of(new Attribute(name, value));
             }
 
             /// <summary>

@@ -321,6 +321,13 @@ namespace com.intuit.cg.fs.fps.ml.common
                 return __n2662c1e7c048a17f51898627(atts);
             }
 
+            // A parser hands attributes through ContentHandler: they reach the most specific
+            // supplyAttributes too (FieldInfoRegion.Builder declares its own).
+            ContentHandler ContentHandler.supplyAttributes(AttributeSupplier atts)
+            {
+                return __n2662c1e7c048a17f51898627(atts);
+            }
+
             Content.Handler Content.Handler.addPrefixMapping(string prefix, string uri)
             {
                 return __na6bdb312b331fb166ab9f5cf(prefix, uri);
@@ -357,12 +364,11 @@ namespace com.intuit.cg.fs.fps.ml.common
             }
 
             /// <summary>
-            /// Queues a change; it is applied to the element when the element is built.
+            /// Applies a change to the element at once, so the builder reads it back before build.
             /// </summary>
             public virtual DefaultBuilder with(global::java.util.function.Consumer change)
             {
-                access();
-                steps.add(change);
+                change.accept(access());
                 return this;
             }
 

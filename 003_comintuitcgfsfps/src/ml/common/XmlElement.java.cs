@@ -135,7 +135,7 @@ namespace com.intuit.cg.fs.fps.ml.xml
 				if (name.StartsWith("@", global::System.StringComparison.Ordinal))
 					name = name.Substring(1);
 				global::java.util.Optional value = ((XmlElement)owners.get(0)).getSuppliedAttribute(name);
-				return value.isPresent() ? new Attribute(name, (string)value.get()) : null;
+				return (Attribute)value.orElse(null);
 			}
 
 			private static global::com.intuit.cg.fs.fps.util.Container select(XmlElement self, com.intuit.cg.fs.fps.ml.xpath.Path path)
@@ -251,7 +251,7 @@ namespace com.intuit.cg.fs.fps.ml.xml
 		public static XmlElement ajy(XmlElement self, com.intuit.cg.fs.fps.ml.xpath.Path path) { return __DefaultMethods.getElement(self, path); }
 		public static global::com.intuit.cg.fs.fps.util.Container ajz(XmlElement self, com.intuit.cg.fs.fps.ml.xpath.Path path) { return __DefaultMethods.getElements(self, path); }
 		public static Attribute akc(XmlElement self, com.intuit.cg.fs.fps.ml.xpath.Path path) { return __DefaultMethods.getAttribute(self, path); }
-		public static Attribute akc(XmlElement self, string name) { global::java.util.Optional value = self.getSuppliedAttribute(name); return value.isPresent() ? new Attribute(name, (string)value.get()) : null; }
+		public static Attribute akc(XmlElement self, string name) { return (Attribute)self.getSuppliedAttribute(name).orElse(null); }
 		public static bool accept(XmlElement self, XmlVisitor visitor) { return __DefaultMethods.accept(self, visitor); }
 		public static bool acceptDefault(XmlElement self, XmlVisitor visitor) { return __DefaultMethods.accept(self, visitor); }
 		public static bool defaultAccept(XmlElement self, XmlVisitor visitor) { return __DefaultMethods.accept(self, visitor); }

@@ -151,7 +151,7 @@ namespace com.intuit.cg.fs.fps.ml.fieldinfo
 
 		public class Builder : Base.Builder
 		{
-			public virtual FieldInfoFont.Builder supplyAttributes(AttributeSupplier atts)
+			public override FieldInfoFont.Builder supplyAttributes(AttributeSupplier atts)
 			{
 				name(atts.getValue("name"));
 				// A missing or unreadable size becomes 0, meaning "unset".

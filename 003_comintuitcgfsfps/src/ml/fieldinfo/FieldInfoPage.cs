@@ -84,7 +84,7 @@ namespace com.intuit.cg.fs.fps.ml.fieldinfo
 
 		public class Builder : Base.Builder
 		{
-			public virtual FieldInfoPage.Builder supplyAttributes(AttributeSupplier atts)
+			public override FieldInfoPage.Builder supplyAttributes(AttributeSupplier atts)
 			{
 				// Missing width or height fall back to the DEFAULT_WIDTH and DEFAULT_HEIGHT
 				// values, 612 by 792; pages built without supplyAttributes keep 0.

@@ -420,7 +420,7 @@ namespace com.intuit.cg.fs.fps.ml.fieldinfo
 			[Modifiers(global::IKVM.Attributes.Modifiers.Public)]
 			[LineNumberTable(new byte[] { 160, 104, 103, 121, 125, 125, 125, 125, 114, 124, 121, 121, 114, 125 })]
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			public virtual global::com.intuit.cg.fs.fps.ml.fieldinfo.FieldInfoRegion.Builder supplyAttributes(global::com.intuit.cg.fs.fps.ml.common.AttributeSupplier atts)
+			public override global::com.intuit.cg.fs.fps.ml.fieldinfo.FieldInfoRegion.Builder supplyAttributes(global::com.intuit.cg.fs.fps.ml.common.AttributeSupplier atts)
 			{
 				// Set even when no position attribute is present, so build() always replaces the
 				// region from the parsed values. Absent attributes fall back to x=0, y=0,
@@ -449,7 +449,7 @@ namespace com.intuit.cg.fs.fps.ml.fieldinfo
 			[LineNumberTable(new byte[] { 160, 230, 136, 159, 16 })]
 			[Throws(new string[] { "java.lang.IllegalStateException" })]
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			public virtual global::com.intuit.cg.fs.fps.ml.fieldinfo.FieldInfoRegion build()
+			public override global::com.intuit.cg.fs.fps.ml.fieldinfo.FieldInfoRegion build()
 			{
 				// The region is rebuilt only when a position or size setter ran. A builder made
 				// from a source with no such call keeps the source's region as it is.

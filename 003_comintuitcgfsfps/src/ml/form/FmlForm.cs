@@ -87,6 +87,13 @@ namespace com.intuit.cg.fs.fps.ml.form
 			return isStatus("active");
 		}
 
+		/// <summary>The form's cid attribute, or null.</summary>
+		public string getCID()
+		{
+			java.util.Optional cid = com.intuit.cg.fs.fps.ml.common.Content.__DefaultMethods.getAttribute(this, "cid");
+			return cid.isPresent() ? ((com.intuit.cg.fs.fps.ml.common.Attribute)cid.get()).getValue() : null;
+		}
+
 		/// <summary>
 		/// The forms nested in this form.
 		/// </summary>

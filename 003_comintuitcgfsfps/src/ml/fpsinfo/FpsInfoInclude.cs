@@ -63,7 +63,7 @@ namespace com.intuit.cg.fs.fps.ml.fpsinfo
 			}
 	
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			public virtual Builder supplyAttributes(AttributeSupplier atts)
+			public override Builder supplyAttributes(AttributeSupplier atts)
 			{
 				// Only the ref attribute is read; other attributes on the include element are
 				// ignored.

@@ -34,8 +34,8 @@ namespace com.intuit.cg.fs.fps.ml.printformat
 
 		internal static PfmlAddendField toAddend(global::com.intuit.cg.fs.fps.ml.common.Content field)
 		{
-			string negate = (string)field.getSuppliedAttribute("negate").orElse(null);
-			return new PfmlAddendField((string)field.getSuppliedAttribute("id").orElse(null), java.lang.Boolean.parseBoolean(negate));
+			string negate = ((com.intuit.cg.fs.fps.ml.common.Attribute)field.getSuppliedAttribute("negate").orElse(new com.intuit.cg.fs.fps.ml.common.Attribute("negate", null))).getValue();
+			return new PfmlAddendField(((com.intuit.cg.fs.fps.ml.common.Attribute)field.getSuppliedAttribute("id").orElse(new com.intuit.cg.fs.fps.ml.common.Attribute("id", null))).getValue(), java.lang.Boolean.parseBoolean(negate));
 		}
 
 		public bool accept(PfmlVisitor visitor)

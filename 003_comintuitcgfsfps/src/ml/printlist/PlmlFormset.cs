@@ -95,6 +95,20 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 			return attach;
 		}
 
+		/// <summary>
+		/// A print list holds one formset per id (and attach), so formsets are equal by those.
+		/// </summary>
+		public override bool equals(object other)
+		{
+			PlmlFormset that = other as PlmlFormset;
+			return that != null && java.util.Objects.equals(getId(), that.getId()) && java.util.Objects.equals(attach, that.attach);
+		}
+
+		public override int hashCode()
+		{
+			return getId() == null ? 0 : java.lang.String.instancehelper_hashCode(getId());
+		}
+
 		public bool isAttachment()
 		{
 			return attach != null;

@@ -185,8 +185,8 @@ namespace com.intuit.service.fps.api
 				// object or neither flag gives plain PDF.
 				if (options != null && options.isValuesOnly())
 				{
-					// FormValueML output is written by the DocWriter generation, which is out of the build.
-					throw new UnsupportedOperationException("FormValueML output is not available");
+					com.intuit.cg.fs.fps.preview.FormValueDocWriter target = new com.intuit.cg.fs.fps.preview.FormValueDocWriter(@out);
+					printJob.writeDocument(target, this.formRepo);
 				}
 				else if (options != null && options.isValuesAndPdf())
 				{
