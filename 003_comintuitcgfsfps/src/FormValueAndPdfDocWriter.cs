@@ -51,8 +51,7 @@ public class FormValueAndPdfDocWriter : global::java.lang.Object, global::com.in
         this.pdfOut = new global::java.io.ByteArrayOutputStream();
         global::com.intuit.cg.fs.fps.preview.FormValueDocWriter.aob();
         this.formValueWriter = new global::com.intuit.cg.fs.fps.preview.FormValueDocWriter(this.formValueOut);
-        global::com.intuit.cg.fs.fps.pdf.PdfDocWriter.alv();
-        this.pdfWriter = new global::com.intuit.cg.fs.fps.pdf.PdfDocWriter(this.pdfOut);
+        this.pdfWriter = new global::com.intuit.cg.fs.fps.pdf.LegacyPdfDocWriter(this.pdfOut, new global::com.intuit.cg.fs.fps.api.PrintOptions());
     }
     
     [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -191,7 +190,7 @@ public class FormValueAndPdfDocWriter : global::java.lang.Object, global::com.in
     {
         160, 75, 110, 142
     })]
-    public virtual global::com.intuit.cg.fs.fps.render.RenderStrategy createRenderer(global::com.intuit.cg.fs.fps.model.FormModel form, global::com.intuit.service.fps.api.PrintOptions printOptions)
+    public virtual global::com.intuit.cg.fs.fps.render.RenderStrategy createRenderer(global::com.intuit.cg.fs.fps.model.FormModel form, global::com.intuit.cg.fs.fps.api.PrintOptions printOptions)
     {
         // Both renderers are built from the same form and options, and rendering runs through the
         // combined renderer.
@@ -205,7 +204,7 @@ public class FormValueAndPdfDocWriter : global::java.lang.Object, global::com.in
     {
         160, 86, 111, 143
     })]
-    public virtual global::com.intuit.cg.fs.fps.render.RenderStrategy createRenderer(global::com.intuit.cg.fs.fps.model.FormModel form, global::com.intuit.service.fps.api.PrintOptions printOptions, global::com.belvolio.text.pdf.PdfCopy copy)
+    public virtual global::com.intuit.cg.fs.fps.render.RenderStrategy createRenderer(global::com.intuit.cg.fs.fps.model.FormModel form, global::com.intuit.cg.fs.fps.api.PrintOptions printOptions, global::com.belvolio.text.pdf.PdfCopy copy)
     {
         global::com.intuit.cg.fs.fps.render.RenderStrategy renderStrategy = this.formValueWriter.createRenderer(form, printOptions, copy);
         global::com.intuit.cg.fs.fps.render.RenderStrategy renderStrategy2 = this.pdfWriter.createRenderer(form, printOptions, copy);

@@ -516,8 +516,17 @@ namespace com.intuit.cg.fs.fps
         {
             try
             {
-                com.intuit.cg.fs.fps.preview.FormValueDocWriter formValueDocWriter = new com.intuit.cg.fs.fps.preview.FormValueDocWriter(@out);
-                printJob.writeDocument(formValueDocWriter, formsetRepository);
+                // Smart-worksheet jobs take a separate path that writes form values through
+                // FormValueAndPdfDocWriter instead of a plain FormValueDocWriter.
+                if (printJob.getPrintOptions().isSmartWorksheets())
+                {
+                    FormValueAndPdfDocWriter.processSmartWorksheetFormValueML(formsetRepository, printJob, @out);
+                }
+                else
+                {
+                    com.intuit.cg.fs.fps.preview.FormValueDocWriter formValueDocWriter = new com.intuit.cg.fs.fps.preview.FormValueDocWriter(@out);
+                    printJob.writeDocument(formValueDocWriter, formsetRepository);
+                }
             }
             catch (InvalidCompatibilityVersionException e)
             {
@@ -534,7 +543,9 @@ namespace com.intuit.cg.fs.fps
         {
             try
             {
-                throw new java.lang.UnsupportedOperationException("FormValueML output is not available");
+                FormValueAndPdfDocWriter formValueMLAndPdfWriter = new FormValueAndPdfDocWriter(@out);
+                PrintJob printJobPreview = printJob.setPreview(previewWatermark);
+                printJobPreview.writeDocument(formValueMLAndPdfWriter, formsetRepository);
             }
             catch (InvalidCompatibilityVersionException e)
             {

@@ -156,27 +156,7 @@ namespace Interop.QuickBooks.Application
         private void Cleanup()
         {
             lock (this)
-            {
-                try
-                {
-                    if (m_ConnectionPoint != null)
-                    {
-                        int nCount = m_aEventSinkHelpers.Count;
-                        for (int i = 0; i < nCount; i++)
-                        {
-                            IToolbarMenuItemEvents_SinkHelper helper = (IToolbarMenuItemEvents_SinkHelper)m_aEventSinkHelpers[i];
-                            m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                        }
-                        if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
-                        m_ConnectionPoint = null;
-                        m_aEventSinkHelpers = null;
-                    }
-                }
-                catch (System.Exception)
-                {
-                    // As in a generated provider: a source already gone must not fail the finalizer.
-                }
-            }
+                EventProviderCleanup.Run(ref m_ConnectionPoint, ref m_aEventSinkHelpers, h => ((IToolbarMenuItemEvents_SinkHelper)h).m_dwCookie);
         }
 
         /// <summary>

@@ -14,10 +14,6 @@ namespace Lorbetix.Example
 	{
 		private readonly List<string> calls = new List<string>();
 
-		public Action<string> Output = Console.WriteLine;
-
-		public IReadOnlyList<string> Calls { get { lock (this.calls) { return this.calls.ToList(); } } }
-
 		private void Print(string name, string args)
 		{
 			lock (this.calls)
@@ -25,7 +21,7 @@ namespace Lorbetix.Example
 				this.calls.Add(name + " " + args);
 				Monitor.PulseAll(this.calls);
 			}
-			this.Output("  <- " + name + " " + args);
+			Console.WriteLine("  <- " + name + " " + args);
 		}
 
 		/// <summary>Waits until a callback of this name has come (since the last Clear).</summary>

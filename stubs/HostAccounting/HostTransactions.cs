@@ -73,17 +73,11 @@ namespace HostAccounting
             Raise<ITransactionsEvents>(s => s.TransactionDeleted(txn.Id));
             m_Report.DataChanged();
         }
-
-        internal void LinkChanged(HostTransaction txn)
-        {
-            Raise<ITransactionsEvents>(s => s.TransactionLinkChanged(txn.Id));
-        }
     }
 
     public sealed class HostTransaction : ConnectionPointContainer, ReadOnlyTransaction
     {
         private readonly HostTransactions m_Transactions;
-        private readonly List<HostTransaction> m_Links = new List<HostTransaction>();
 
         internal HostTransaction(HostTransactions transactions) : base(typeof(ITransactionEvents))
         {
@@ -109,17 +103,6 @@ namespace HostAccounting
                 throw new InvalidOperationException("The transaction was never saved.");
             Raise<ITransactionEvents>(s => s.TransactionDeleted());
             m_Transactions.Deleted(this);
-        }
-
-        /// <summary>Links this transaction to another one (a payment to an invoice ...).</summary>
-        public void LinkTo(HostTransaction other)
-        {
-            m_Links.Add(other);
-            other.m_Links.Add(this);
-            Raise<ITransactionEvents>(s => s.TransactionLinkChanged());
-            other.Raise<ITransactionEvents>(s => s.TransactionLinkChanged());
-            m_Transactions.LinkChanged(this);
-            m_Transactions.LinkChanged(other);
         }
 
         public void Print()

@@ -71,21 +71,6 @@ namespace HostAccounting
             Raise<IEmbeddedBrowserEvents>(s => { object u = url; s.DocumentComplete(ref u); });
         }
 
-        public void Resize()
-        {
-            Raise<IEmbeddedBrowserEvents>(s => s.WindowResized());
-        }
-
-        public void Refresh()
-        {
-            Raise<IEmbeddedBrowserEvents>(s => s.RefreshWindow());
-        }
-
-        public void ChangeSetting(int systemParameterInfo)
-        {
-            Raise<IEmbeddedBrowserEvents>(s => s.SettingChanged(systemParameterInfo));
-        }
-
         /// <summary>Whether a shortcut may be made; false unless a sink says yes.</summary>
         public bool CanCreateShortcut()
         {

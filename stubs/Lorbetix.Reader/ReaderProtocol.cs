@@ -65,6 +65,5 @@ namespace Lorbetix.Reader
 		public const string ApplicationIndex = "DF8240";	// FieldTags.cyz
 		public const string ChunkLast = "DF8258";	// FieldTags.dbc
 		public const string ChunkIndex = "DF8257";	// FieldTags.dbb
-		public const string ChunkData = "DF823B";	// FieldTags.cyr
 	}
 }

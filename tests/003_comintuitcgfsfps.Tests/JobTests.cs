@@ -131,6 +131,32 @@ namespace Tests003
             Assert.Contains("1800.50", text);
         }
 
+        private sealed class BuilderForTag : java.lang.Object, java.util.function.Function
+        {
+            public object apply(object tag) => com.intuit.cg.fs.fps.ml.xml.XmlElement.builder((string)tag);
+        }
+
+        private sealed class BuildHandler : java.lang.Object, java.util.function.Function
+        {
+            public object apply(object handler) => ((com.intuit.cg.fs.fps.ml.common.ContentHandler)handler).build();
+        }
+
+        [Fact]
+        public void CustomXmlModellerPrintsOneCopyPerSelectedRecord()
+        {
+            Sample.Initialize();
+            var xml = (com.intuit.cg.fs.fps.ml.xml.XmlElement)com.intuit.cg.fs.fps.ml.common.DocumentHandler.parseWithStripOfBadInput(
+                new java.io.ByteArrayInputStream(System.Text.Encoding.UTF8.GetBytes(Sample.Input("sample-payroll.xml"))), null, new BuilderForTag(), new BuildHandler());
+            var job = new PrintJobCustomXml("LocalTest", null, xml, new PrintOptions(), null);
+            var output = new java.io.ByteArrayOutputStream();
+
+            new com.intuit.cg.fs.fps.pdf.PdfDocumentWriter(output, new PrintOptions()).writeDocument(job.modelDocument(new ServiceFormsetRepository(new java.io.File(Sample.Content))));
+
+            using var document = UglyToad.PdfPig.PdfDocument.Open(output.toByteArray());
+            Assert.Equal(2, document.NumberOfPages);
+            Assert.All(document.GetPages(), page => Assert.Contains("Pay Stub", page.Text));
+        }
+
         [Fact]
         public void ZipHoldsOnePdfPerForm()
         {
@@ -157,8 +183,12 @@ namespace Tests003
             string blank = Sample.Text(service.generateBlankDocument("Sample", "FormA", null).toByteArray());
             string ids = Sample.Text(service.generateDocumentWithFieldIds("Sample", "FormA", true, null).toByteArray());
 
+            var form = (com.intuit.cg.fs.fps.api.cap.FpsForm)((com.intuit.cg.fs.fps.api.cap.FpsFormSet)FpsRepository.create(new java.io.File(Sample.Content)).getFormSets().get(1)).getForms().get(0);
+            string capBlank = Sample.Text(form.generateBlankPdf("LocalTest"));
+
             Assert.Contains("Form A", blank);
             Assert.DoesNotContain("Jane", blank);
+            Assert.Equal(blank, capBlank);
             Assert.Contains("Form A", ids);
             Assert.True(ids.Split("City").Length > blank.Split("City").Length, ids);
         }

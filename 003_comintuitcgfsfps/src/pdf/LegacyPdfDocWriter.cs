@@ -29,7 +29,7 @@ namespace com.intuit.cg.fs.fps.pdf
 	/// document-model path; the forms themselves are drawn by renderers over the iText copy
 	/// behind the writer's document.
 	/// </summary>
-	public class LegacyPdfDocWriter : PdfDocumentWriter, LegacyDocumentWriter
+	public class LegacyPdfDocWriter : PdfDocumentWriter, LegacyDocumentWriter, DocWriter
 	{
 		private readonly Checksum documentChecksum = Checksum.getInstance();
 
@@ -204,6 +204,23 @@ namespace com.intuit.cg.fs.fps.pdf
 		{
 			return documentChecksum;
 		}
+
+		// The events of the DocWriter generation (FormValueAndPdfDocWriter's PDF part) are this
+		// writer's own; the forms' renderers reach it through the form.
+		void DocWriter.documentOpened(com.intuit.cg.fs.fps.PrintJob printJob, com.intuit.cg.fs.fps.repository.FormsetRepository formRepo) { documentOpened(); }
+		void DocWriter.documentClosed(com.intuit.cg.fs.fps.PrintJob printJob) { documentClosed(); }
+		void DocWriter.formsetOpened(com.intuit.cg.fs.fps.model.FormsetModel formset) { formsetOpened((LegacyFormsetModel)formset); }
+		void DocWriter.formsetClosed(com.intuit.cg.fs.fps.model.FormsetModel formset) { formsetClosed((LegacyFormsetModel)formset); }
+		RenderStrategy DocWriter.createRenderer(com.intuit.cg.fs.fps.model.FormModel form, PrintOptions printOptions) { return ((DocWriter)this).createRenderer(form, printOptions, getCopy()); }
+		RenderStrategy DocWriter.createRenderer(com.intuit.cg.fs.fps.model.FormModel form, PrintOptions printOptions, PdfCopy copy) { ((LegacyFormModel)form).setWriter(this); return createRenderer((LegacyFormModel)form, printOptions, copy); }
+		void DocWriter.formOpened(com.intuit.cg.fs.fps.model.FormModel form) { formOpened((LegacyFormModel)form); }
+		void DocWriter.formClosed(com.intuit.cg.fs.fps.model.FormModel form) { formClosed((LegacyFormModel)form); }
+		void DocWriter.pageOpened(com.intuit.cg.fs.fps.model.FormModel form) { }
+		void DocWriter.pageClosed(com.intuit.cg.fs.fps.model.FormModel form) { }
+		void DocWriter.tableOpened(com.intuit.cg.fs.fps.model.TableModel table) { }
+		void DocWriter.tableClosed(com.intuit.cg.fs.fps.model.TableModel table) { }
+		void DocWriter.smartWorksheetProcessingStarted() { }
+		void DocWriter.smartWorksheetProcessingCompleted() { }
 
 		private sealed class DescriptionSupplier : java.lang.Object, java.util.function.Supplier
 		{

@@ -144,8 +144,9 @@ namespace com.intuit.cg.fs.fps.pdf
 		public virtual void applyFont(BaseFont baseFont, float size)
 		{
 			this.font = baseFont;
-			this.fontSize = size;
-			getCanvas().setFontAndSize(baseFont, size);
+			// A field with no font size in its print format gets the default size, as ITextCanvas does.
+			this.fontSize = size > 0f ? size : 10f;
+			getCanvas().setFontAndSize(baseFont, this.fontSize);
 		}
 
 		public virtual void applyHorizontalScaling(float scale)

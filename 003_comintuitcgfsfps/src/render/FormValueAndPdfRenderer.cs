@@ -11,11 +11,12 @@ using IKVM.Attributes;
 using java.awt.geom;
 using java.util;
 using Rectangle = com.belvolio.text.Rectangle;
+using PrintOptions = com.intuit.cg.fs.fps.api.PrintOptions;
 
 namespace com.intuit.cg.fs.fps.render
 {
 	[Implements(new[]{@"com.intuit.cg.fs.fps.render.RenderStrategy"})]
-    public class FormValueAndPdfRenderer : java.lang.Object, FormWriter, RenderStrategy
+    public class FormValueAndPdfRenderer : java.lang.Object, RenderStrategy
 	{
 		[Modifiers(Modifiers.Private | Modifiers.Final)]
         private RenderStrategy formValueRenderer;
@@ -67,10 +68,10 @@ namespace com.intuit.cg.fs.fps.render
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[LineNumberTable(new byte[]{36, 113})]
-		virtual public bool addChainedText(FieldTemplate fieldTemplate, string text, Region[] regions, int maxScaleFactor)
+		virtual public bool addChainedText(ChainedFieldTemplate fieldTemplate, string text, int maxScaleFactor)
 		{
-			this.formValueRenderer.addChainedText(fieldTemplate, text, regions, maxScaleFactor);
-			return this.pdfRenderer.addChainedText(fieldTemplate, text, regions, maxScaleFactor);
+			this.formValueRenderer.addChainedText(fieldTemplate, text, maxScaleFactor);
+			return this.pdfRenderer.addChainedText(fieldTemplate, text, maxScaleFactor);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -109,8 +110,8 @@ namespace com.intuit.cg.fs.fps.render
 		[LineNumberTable(new byte[]{81, 114})]
 		virtual public bool addScaledText(FieldTemplate fieldTemplate, string text, Justification justification, float scale)
 		{
-			this.formValueRenderer.addScaledText(fieldTemplate, text, justification, scale);
-			return this.pdfRenderer.addScaledText(fieldTemplate, text, justification, scale);
+			this.formValueRenderer.addText(fieldTemplate, text, justification);
+			return this.pdfRenderer.addText(fieldTemplate, text, justification);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -123,7 +124,7 @@ namespace com.intuit.cg.fs.fps.render
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[LineNumberTable(new byte[]{99, 110, 110})]
-		virtual public void tableOverflowed(FormModel form, TableModel table, TableOverflowStatement statement)
+		virtual public void tableOverflowed(LegacyFormModel form, LegacyTableModel table, TableOverflowStatement statement)
 		{
 			this.formValueRenderer.tableOverflowed(form, table, statement);
 			this.pdfRenderer.tableOverflowed(form, table, statement);
@@ -142,9 +143,9 @@ namespace com.intuit.cg.fs.fps.render
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[LineNumberTable(new byte[]{118, 110})]
-		virtual public void drawBox(Region region, float lineWidth)
+		virtual public void drawBox(FieldTemplate field, float lineWidth)
 		{
-			this.pdfRenderer.drawBox(region, lineWidth);
+			this.pdfRenderer.drawBox(field, lineWidth);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -156,9 +157,46 @@ namespace com.intuit.cg.fs.fps.render
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[LineNumberTable(new byte[]{160, 72, 112})]
-		virtual public void drawUnderline(Region region, float lineWidth, float lineExtension)
+		virtual public void drawUnderline(FieldTemplate field, float lineWidth, float lineExtension)
 		{
-			this.pdfRenderer.drawUnderline(region, lineWidth, lineExtension);
+			this.pdfRenderer.drawUnderline(field, lineWidth, lineExtension);
+		}
+
+		virtual public void drawWatermark(FieldTemplate field, string watermarkText)
+		{
+			this.pdfRenderer.drawWatermark(field, watermarkText);
+		}
+
+		virtual public bool addBarcodeQR(TextFieldTemplate fieldTemplate, string code, BarcodeOptions options)
+		{
+			this.formValueRenderer.addBarcodeQR(fieldTemplate, code, options);
+			return this.pdfRenderer.addBarcodeQR(fieldTemplate, code, options);
+		}
+
+		virtual public bool addCheckEllipse(CheckboxFieldTemplate fieldTemplate, bool check, Justification justification)
+		{
+			this.formValueRenderer.addCheckEllipse(fieldTemplate, check, justification);
+			return this.pdfRenderer.addCheckEllipse(fieldTemplate, check, justification);
+		}
+
+		virtual public bool addImage(TextFieldTemplate fieldTemplate, java.awt.Image image)
+		{
+			return this.pdfRenderer.addImage(fieldTemplate, image);
+		}
+
+		virtual public bool addImage(TextFieldTemplate fieldTemplate, byte[] imageBytes)
+		{
+			return this.pdfRenderer.addImage(fieldTemplate, imageBytes);
+		}
+
+		virtual public void addStatement(Statement statement)
+		{
+			this.pdfRenderer.addStatement(statement);
+		}
+
+		virtual public com.intuit.cg.fs.fps.ml.common.Container getStatements(StatementLocation location)
+		{
+			return this.pdfRenderer.getStatements(location);
 		}
 
 		[LineNumberTable((ushort)195)]
@@ -352,7 +390,7 @@ namespace com.intuit.cg.fs.fps.render
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[LineNumberTable(new byte[]{159, 170, 105})]
 		public SharePageRenderer(FormModel form, PrintOptions printOptions, PdfCopy writer)
-            : base(form, printOptions, writer)
+            : base((LegacyFormModel)form, writer)
 		{
 		}
 	}

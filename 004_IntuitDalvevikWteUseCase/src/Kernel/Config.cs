@@ -1,5 +1,3 @@
-using System;
-using System.Collections.Generic;
 using Intuit.Dalvevik.Map.Base.Config;
 
 namespace Intuit.Dalvevik.Wte.Kernel.Config
@@ -15,31 +13,16 @@ namespace Intuit.Dalvevik.Wte.Kernel.Config
     }
 
     /// <summary>
-    /// The application's configuration sections by name. A section nobody added reads as empty,
-    /// so every lookup in it gives its default.
+    /// The application's configuration sections by name. No section is loaded, so each reads as
+    /// empty and every lookup in it gives its default.
     /// </summary>
     public static class ConfigManager
     {
-        private static readonly Dictionary<string, IBaseConfiguration> mySections = new Dictionary<string, IBaseConfiguration>(StringComparer.OrdinalIgnoreCase);
-
-        public static void AddConfiguration(string section, IBaseConfiguration configuration)
-        {
-            lock (mySections)
-                mySections[section] = configuration;
-        }
+        private static readonly IBaseConfiguration myEmptySection = new BaseConfiguration();
 
         public static IBaseConfiguration GetConfiguration(string section)
         {
-            lock (mySections)
-            {
-                IBaseConfiguration configuration;
-                if (!mySections.TryGetValue(section, out configuration))
-                {
-                    configuration = new BaseConfiguration();
-                    mySections[section] = configuration;
-                }
-                return configuration;
-            }
+            return myEmptySection;
         }
 
         public static string GetString(string section, string key, string defaultValue)

@@ -30,16 +30,6 @@ namespace Intuit.Dalvevik.Map.Mediator
             }
         }
 
-        public void Unsubscribe(string command, CommandHandler handler)
-        {
-            lock (myHandlers)
-            {
-                List<CommandHandler> list;
-                if (myHandlers.TryGetValue(command, out list))
-                    list.Remove(handler);
-            }
-        }
-
         public object Publish(string command, object sender, EventArgs args)
         {
             CommandHandler[] handlers;

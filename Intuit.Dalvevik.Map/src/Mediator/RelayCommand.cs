@@ -6,40 +6,15 @@ namespace Intuit.Dalvevik.Map.Mediator
     /// <summary>
     /// An ICommand that runs the given action; the optional predicate decides CanExecute.
     /// </summary>
-    public class RelayCommand : ICommand
+    public class RelayCommand : RelayCommand<object>
     {
-        private readonly Action myExecute;
-        private readonly Func<bool> myCanExecute;
-
         public RelayCommand(Action execute) : this(execute, null)
         {
         }
 
         public RelayCommand(Action execute, Func<bool> canExecute)
+            : base(execute == null ? null : new Action<object>(o => execute()), canExecute == null ? null : new Predicate<object>(o => canExecute()))
         {
-            if (execute == null)
-                throw new ArgumentNullException("execute");
-            myExecute = execute;
-            myCanExecute = canExecute;
-        }
-
-        public event EventHandler CanExecuteChanged;
-
-        public void RaiseCanExecuteChanged()
-        {
-            var handler = CanExecuteChanged;
-            if (handler != null)
-                handler(this, EventArgs.Empty);
-        }
-
-        public bool CanExecute(object parameter)
-        {
-            return myCanExecute == null || myCanExecute();
-        }
-
-        public void Execute(object parameter)
-        {
-            myExecute();
         }
     }
 
@@ -64,13 +39,6 @@ namespace Intuit.Dalvevik.Map.Mediator
         }
 
         public event EventHandler CanExecuteChanged;
-
-        public void RaiseCanExecuteChanged()
-        {
-            var handler = CanExecuteChanged;
-            if (handler != null)
-                handler(this, EventArgs.Empty);
-        }
 
         public bool CanExecute(object parameter)
         {

@@ -55,7 +55,7 @@ namespace com.intuit.cg.fs.fps.pdf.itext
         /// output before returning this appender for chaining.
         /// </summary>
         [Signature("(Lcom/intuit/cg/fs/fps/api/pdf/PdfDocument;ILjava/util/function/Consumer<Lcom/intuit/cg/fs/fps/api/pdf/PdfPage;>;)Lcom/intuit/cg/fs/fps/pdf/itext/ITextAppender;")]
-        public virtual ITextAppender importPage(PdfDocument reader, int pageNumber, java.util.function.Consumer modifier)
+        public override ITextAppender importPage(PdfDocument reader, int pageNumber, java.util.function.Consumer modifier)
         {
             PdfPage pdfPage = this.importPage(reader, pageNumber);
             try

@@ -1,6 +1,3 @@
-using System;
-using System.Collections.Generic;
-
 namespace Intuit.Dalvevik.Map.Base.Config
 {
     /// <summary>
@@ -14,18 +11,10 @@ namespace Intuit.Dalvevik.Map.Base.Config
     }
 
     /// <summary>
-    /// A configuration section held in memory. A missing key gives the default (null without one);
-    /// booleans are read with bool.Parse rules.
+    /// An empty configuration section: every lookup gives its default (null without one).
     /// </summary>
     public class BaseConfiguration : IBaseConfiguration
     {
-        private readonly Dictionary<string, string> myValues = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-
-        public void SetString(string key, string value)
-        {
-            myValues[key] = value;
-        }
-
         public string GetString(string key)
         {
             return GetString(key, null);
@@ -33,15 +22,12 @@ namespace Intuit.Dalvevik.Map.Base.Config
 
         public string GetString(string key, string defaultValue)
         {
-            string value;
-            return myValues.TryGetValue(key, out value) ? value : defaultValue;
+            return defaultValue;
         }
 
         public bool GetBoolean(string key, bool defaultValue)
         {
-            bool result;
-            string value = GetString(key, null);
-            return value != null && bool.TryParse(value, out result) ? result : defaultValue;
+            return defaultValue;
         }
     }
 }

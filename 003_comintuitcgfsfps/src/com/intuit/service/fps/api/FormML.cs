@@ -185,12 +185,21 @@ namespace com.intuit.service.fps.api
 				// object or neither flag gives plain PDF.
 				if (options != null && options.isValuesOnly())
 				{
-					com.intuit.cg.fs.fps.preview.FormValueDocWriter target = new com.intuit.cg.fs.fps.preview.FormValueDocWriter(@out);
-					printJob.writeDocument(target, this.formRepo);
+					// The smart worksheet flag applies only to values-only output.
+					if (options.isSmartWorksheets())
+					{
+						FormValueAndPdfDocWriter.processSmartWorksheetFormValueML(this.formRepo, printJob, @out);
+					}
+					else
+					{
+						com.intuit.cg.fs.fps.preview.FormValueDocWriter target = new com.intuit.cg.fs.fps.preview.FormValueDocWriter(@out);
+						printJob.writeDocument(target, this.formRepo);
+					}
 				}
 				else if (options != null && options.isValuesAndPdf())
 				{
-					throw new UnsupportedOperationException("FormValueML output is not available");
+					FormValueAndPdfDocWriter target2 = new FormValueAndPdfDocWriter(@out);
+					printJob.writeDocument(target2, this.formRepo);
 				}
                 else
                 {
