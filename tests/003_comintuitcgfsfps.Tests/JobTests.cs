@@ -155,6 +155,8 @@ namespace Tests003
             using var document = UglyToad.PdfPig.PdfDocument.Open(output.toByteArray());
             Assert.Equal(2, document.NumberOfPages);
             Assert.All(document.GetPages(), page => Assert.Contains("Pay Stub", page.Text));
+            Assert.Contains("Jane Sample", document.GetPage(1).Text);
+            Assert.Contains("1800.50", document.GetPage(2).Text);
         }
 
         [Fact]

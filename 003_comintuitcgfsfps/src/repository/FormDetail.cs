@@ -441,7 +441,7 @@ namespace com.intuit.cg.fs.fps.repository
 				}
 			}
 			TemplateGenerator.adl();
-			TemplateGenerator templateGenerator = new TemplateGenerator(formInfo, pfForm, efOnly);
+			TemplateGenerator templateGenerator = new TemplateGenerator(formInfo, pfForm, efOnly, pdfInfo == null ? null : pdfInfo.getForm(src.getId()));
 			if (fieldInfo != null)
 			{
 				// With no field info the generator visits nothing, and the template maps and

@@ -295,7 +295,8 @@ namespace com.intuit.cg.fs.fps.template
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static FmtResult hmi(FieldTemplate self, string value, InputContext inCtx, OutputContext outCtx)
 		{
-			return FmtResult.of(self.getFormat().formatOrWarnOnInputException(value, inCtx, outCtx));
+			PfmlFormat format = self.getFormat();
+			return FmtResult.of(format == null || !format.hasFormatters() ? value : format.formatOrWarnOnInputException(value, inCtx, outCtx));
 		}
 
 		/// <summary>

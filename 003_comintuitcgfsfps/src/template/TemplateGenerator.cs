@@ -23,6 +23,7 @@ namespace com.intuit.cg.fs.fps.template
 		private readonly FormInfoForm formInfo;
 		private readonly PfmlForm pfForm;
 		private readonly TfmlForm efOnly;
+		private readonly PdfInfoForm pdfInfoForm;
 		private FieldInfoForm fieldInfoForm;
 		private readonly Map fieldTemplates = new LinkedHashMap();
 		private readonly Map tableTemplates = new LinkedHashMap();
@@ -40,8 +41,10 @@ namespace com.intuit.cg.fs.fps.template
 		{
 		}
 
-		public TemplateGenerator(FormInfoForm formInfo, PfmlForm pfForm, TfmlForm efOnly)
+		/// <summary>The form's PdfInfo (null when the PDF carries none) gives each field its input binding.</summary>
+		public TemplateGenerator(FormInfoForm formInfo, PfmlForm pfForm, TfmlForm efOnly, PdfInfoForm pdfInfoForm)
 		{
+			this.pdfInfoForm = pdfInfoForm;
 			this.formInfo = formInfo;
 			this.pfForm = pfForm;
 			this.efOnly = efOnly;
@@ -191,7 +194,7 @@ namespace com.intuit.cg.fs.fps.template
 				regionBuilder.lineCount(Integer.valueOf(region.getLineCount()));
 			}
 			PdfInfoRegion pdfRegion = regionBuilder.build();
-			PdfInfoField.Builder fieldBuilder = PdfInfoField.builder().id(field.getId()).type(field.getType()).region(pdfRegion);
+			PdfInfoField.Builder fieldBuilder = PdfInfoField.builder().id(field.getId()).type(field.getType()).bind(bindOf(field.getId())).region(pdfRegion);
 			PdfInfoField pdfField = fieldBuilder.build();
 			float rotation = region.getRotation();
 			if (region.getOnValue() != null)
@@ -207,6 +210,21 @@ namespace com.intuit.cg.fs.fps.template
 				return new MultiLineFieldTemplate(pdfField, pdfRegion, pfField, rotation);
 			}
 			return new TextFieldTemplate(pdfField, pdfRegion, pfField, rotation);
+		}
+
+		/// <summary>The bind of the PdfInfo field with this id, or null.</summary>
+		private string bindOf(string fieldId)
+		{
+			Iterator fields = pdfInfoForm != null ? pdfInfoForm.getFields().iterator() : Containers.list().iterator();
+			while (fields.hasNext())
+			{
+				object candidate = fields.next();
+				if (candidate is PdfInfoField && fieldId.Equals(((PdfInfoField)candidate).getId()))
+				{
+					return ((PdfInfoField)candidate).getBind();
+				}
+			}
+			return null;
 		}
 
 		/// <summary>The checkbox settings of the formset's print format, or the default ones.</summary>

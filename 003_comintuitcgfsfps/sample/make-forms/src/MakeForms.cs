@@ -11,7 +11,10 @@ internal static class MakeForms
         string content = args.Length > 0 ? args[0] : FindContent();
         Write(Path.Combine(content, "Sample", "2019.1", "FormA.pdf"), "Form A", "Name", "City");
         Write(Path.Combine(content, "Sample", "2019.1", "FormB.pdf"), "Form B", "Amount", "Note");
-        Write(Path.Combine(content, "Payroll", "2019.1", "PayStub.pdf"), "Pay Stub", "EmployeeName", "NetPay");
+        // The pay stub's input bindings (PdfInfo, in the XMP metadata as fps_pdf_info): each field's
+        // XPath within the employee record that the print list's documentSelector picks.
+        Write(Path.Combine(content, "Payroll", "2019.1", "PayStub.pdf"), "Pay Stub", new[] { "EmployeeName", "NetPay" },
+            "<PdfInfoML><form id=\"PayStub\"><field id=\"EmployeeName\" bind=\"Name\"/><field id=\"NetPay\" bind=\"NetPay\"/></form></PdfInfoML>");
     }
 
     // The content folder beside this tool's folder (sample/content), found from the working
@@ -32,10 +35,22 @@ internal static class MakeForms
     // A letter page with a title, and per field a label and a text field named by the field id.
     private static void Write(string path, string title, params string[] fieldIds)
     {
+        Write(path, title, fieldIds, null);
+    }
+
+    // As above; a PdfInfo document, when given, is stored in the XMP metadata the way the engine
+    // reads it (xmpmeta/RDF/Description/fps_pdf_info).
+    private static void Write(string path, string title, string[] fieldIds, string pdfInfo)
+    {
         Directory.CreateDirectory(Path.GetDirectoryName(path));
         using FileStream stream = new FileStream(path, FileMode.Create);
         Document document = new Document(PageSize.Letter);
         PdfWriter writer = PdfWriter.GetInstance(document, stream);
+        if (pdfInfo != null)
+            writer.XmpMetadata = System.Text.Encoding.UTF8.GetBytes(
+                "<x:xmpmeta xmlns:x=\"adobe:ns:meta/\"><rdf:RDF xmlns:rdf=\"http://www.w3.org/1999/02/22-rdf-syntax-ns#\">"
+                + "<rdf:Description rdf:about=\"\" xmlns:fps=\"urn:fps:metadata\"><fps:fps_pdf_info>"
+                + System.Security.SecurityElement.Escape(pdfInfo) + "</fps:fps_pdf_info></rdf:Description></rdf:RDF></x:xmpmeta>");
         document.Open();
         PdfContentByte canvas = writer.DirectContent;
         BaseFont font = BaseFont.CreateFont(BaseFont.HELVETICA, BaseFont.WINANSI, BaseFont.NOT_EMBEDDED);
