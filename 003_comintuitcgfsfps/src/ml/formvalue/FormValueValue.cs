@@ -183,7 +183,7 @@ namespace com.intuit.cg.fs.fps.ml.formvalue
 				7
 			})]
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			public virtual FormValueValue build()
+			public override FormValueValue build()
 			{
 				// Wraps the status list read-only before handing out the element; status calls
 				// made after this would fail on the unmodifiable list.

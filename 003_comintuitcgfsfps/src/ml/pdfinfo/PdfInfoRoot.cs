@@ -132,7 +132,7 @@ namespace com.intuit.cg.fs.fps.ml.pdfinfo
 				return (Builder)with(Lambda.Set(t => { PdfInfoRoot p = (PdfInfoRoot)t; p.forms = p.forms.add(value); }));
 			}
 
-			public virtual new PdfInfoRoot build()
+			public override PdfInfoRoot build()
 			{
 				with(Lambda.Set(t => { PdfInfoRoot p = (PdfInfoRoot)t; p.forms = p.forms.immutable(); }));
 				return (PdfInfoRoot)base.build();

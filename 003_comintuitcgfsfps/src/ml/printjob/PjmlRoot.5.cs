@@ -70,7 +70,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob {
 			/// Only PrintListML, FormML and the font override go through the base handling; every
 			/// other finished child, including the generic ones, is stored as data.
 			/// </summary>
-			public override void endChildElement(Content.Handler childHandler) {
+			public override void endChildElement(ContentHandler childHandler) {
 				String name = childHandler.getTagName();
 				if ("PrintListML".Equals(name) || "FormML".Equals(name) ||
 						TAG_FONT_OVERRIDE.Equals(name)) {

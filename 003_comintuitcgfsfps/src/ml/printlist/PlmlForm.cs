@@ -1162,7 +1162,7 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 				return form(idValue, copy);
 			}
 
-			public virtual PlmlForm build()
+			public override PlmlForm build()
 			{
 				PlmlForm p = product();
 				ContentBuilder.checkLegalState(p.idValue != null, "PlmlForm can not be built without an id.");
@@ -1222,7 +1222,7 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 				return (Content.Handler)handler.supplyAttributes(atts);
 			}
 
-			public override void endChildElement(Content.Handler childHandler)
+			public override void endChildElement(ContentHandler childHandler)
 			{
 				string name = childHandler.getTagName();
 				object child = childHandler.build();

@@ -409,7 +409,7 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 				return this;
 			}
 
-			public virtual PlmlFormset build()
+			public override PlmlFormset build()
 			{
 				PlmlFormset p = product();
 				p.watermarks = p.watermarks.immutable();
@@ -467,7 +467,7 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 				return (Content.Handler)handler.supplyAttributes(atts);
 			}
 
-			public override void endChildElement(Content.Handler childHandler)
+			public override void endChildElement(ContentHandler childHandler)
 			{
 				string name = childHandler.getTagName();
 				object child = childHandler.build();
