@@ -111,6 +111,11 @@ namespace Tests003
             AssertEquivalent(PrintListML, written);
             Assert.True(root.getFormset("Sample").isPresent());
             Assert.Equal(written, PlmlRoot.create(Stream(written)).toXml());
+            // A form's description child is kept when the list is parsed.
+            PlmlRoot described = PlmlRoot.create(Stream(
+                "<PrintListML><formset id=\"Sample\"><form id=\"FormA\"><description>Form A</description></form></formset></PrintListML>"));
+            PlmlFormset formset = (PlmlFormset)described.getFormset("Sample").get();
+            Assert.True(((PlmlForm)formset.getForms().get(0)).getDescriptionNode().isPresent());
         }
 
         [Fact]
@@ -139,6 +144,8 @@ namespace Tests003
             AssertEquivalent(PrintJobML, written);
             Assert.True(root.getPrintList().isPresent());
             Assert.Equal(written, PjmlRoot.create(Stream(written)).toXml());
+            // Any other child is the job's data.
+            Assert.Equal(1, PjmlRoot.create(Stream("<PrintJobML><Payroll/></PrintJobML>")).getData().size());
         }
     }
 }
