@@ -1,7 +1,9 @@
 // Added declarations (not in the slices): the .NET event interfaces of the source
-// interfaces. The slices give their coclasses no event members and their providers plain
-// add_/remove_ methods, so they are declared as markers; where a provider exists the
-// attribute names it, which is how the runtime finds the provider for a source object.
+// interfaces. Where a provider exists, the interface declares one event per source method, and
+// its attribute names the provider, which implements those events by its add_/remove_ methods
+// and is made over a source object when a handler is first added to it (here the host stand-in,
+// stubs/HostAccounting, does this for its own objects). The others stay empty markers: no
+// provider serves them, and their coclasses declare no events.
 namespace Interop.QuickBooks.Application
 {
     using System.Runtime.InteropServices;
@@ -29,6 +31,14 @@ namespace Interop.QuickBooks.Application
     [TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface IEmbeddedBrowserEvents_Event
     {
+        event IEmbeddedBrowserEvents_DocumentCompleteEventHandler DocumentComplete;
+        event IEmbeddedBrowserEvents_BrowserClosingEventHandler BrowserClosing;
+        event IEmbeddedBrowserEvents_GetSaveDesktopCommandEventHandler GetSaveDesktopCommand;
+        event IEmbeddedBrowserEvents_CanCreateShortcutEventHandler CanCreateShortcut;
+        event IEmbeddedBrowserEvents_GetShortcutCommandEventHandler GetShortcutCommand;
+        event IEmbeddedBrowserEvents_WindowResizedEventHandler WindowResized;
+        event IEmbeddedBrowserEvents_RefreshWindowEventHandler RefreshWindow;
+        event IEmbeddedBrowserEvents_SettingChangedEventHandler SettingChanged;
     }
 
     [ComEventInterface(typeof(IFilteredListEvents), typeof(IFilteredListEvents_EventProvider))]
@@ -36,6 +46,12 @@ namespace Interop.QuickBooks.Application
     [TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface IFilteredListEvents_Event
     {
+        event IFilteredListEvents_AllListElementsRemovedEventHandler AllListElementsRemoved;
+        event IFilteredListEvents_ListElementInsertedEventHandler ListElementInserted;
+        event IFilteredListEvents_ListElementRemovedEventHandler ListElementRemoved;
+        event IFilteredListEvents_ListElementChangedEventHandler ListElementChanged;
+        event IFilteredListEvents_BeginGroupChangesEventHandler BeginGroupChanges;
+        event IFilteredListEvents_EndGroupChangesEventHandler EndGroupChanges;
     }
 
     [ComVisible(false)]
@@ -55,6 +71,9 @@ namespace Interop.QuickBooks.Application
     [TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface IListsEvents_Event
     {
+        event IListsEvents_ListElementAddedEventHandler ListElementAdded;
+        event IListsEvents_ListElementDeletedEventHandler ListElementDeleted;
+        event IListsEvents_ListElementChangedEventHandler ListElementChanged;
     }
 
     [ComEventInterface(typeof(IToolbarElementEvents), typeof(IToolbarElementEvents_EventProvider))]
@@ -62,6 +81,8 @@ namespace Interop.QuickBooks.Application
     [TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface IToolbarElementEvents_Event
     {
+        event IToolbarElementEvents_ClickedEventHandler Clicked;
+        event IToolbarElementEvents_BuildMenuEventHandler BuildMenu;
     }
 
     [ComEventInterface(typeof(IToolbarMenuItemEvents), typeof(IToolbarMenuItemEvents_EventProvider))]
@@ -69,6 +90,7 @@ namespace Interop.QuickBooks.Application
     [TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface IToolbarMenuItemEvents_Event
     {
+        event IToolbarMenuItemEvents_ClickedEventHandler Clicked;
     }
 
     [ComEventInterface(typeof(ITransactionEvents), typeof(ITransactionEvents_EventProvider))]
@@ -76,6 +98,10 @@ namespace Interop.QuickBooks.Application
     [TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface ITransactionEvents_Event
     {
+        event ITransactionEvents_TransactionDeletedEventHandler TransactionDeleted;
+        event ITransactionEvents_TransactionChangedEventHandler TransactionChanged;
+        event ITransactionEvents_TransactionLinkChangedEventHandler TransactionLinkChanged;
+        event ITransactionEvents_TransactionPrintedEventHandler TransactionPrinted;
     }
 
     [ComEventInterface(typeof(ITransactionsEvents), typeof(ITransactionsEvents_EventProvider))]
@@ -83,6 +109,10 @@ namespace Interop.QuickBooks.Application
     [TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface ITransactionsEvents_Event
     {
+        event ITransactionsEvents_TransactionAddedEventHandler TransactionAdded;
+        event ITransactionsEvents_TransactionDeletedEventHandler TransactionDeleted;
+        event ITransactionsEvents_TransactionChangedEventHandler TransactionChanged;
+        event ITransactionsEvents_TransactionLinkChangedEventHandler TransactionLinkChanged;
     }
 
     [ComEventInterface(typeof(ITxnLineItemReportEvents), typeof(ITxnLineItemReportEvents_EventProvider))]
@@ -90,6 +120,7 @@ namespace Interop.QuickBooks.Application
     [TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface ITxnLineItemReportEvents_Event
     {
+        event ITxnLineItemReportEvents_ReportDataChangedEventHandler ReportDataChanged;
     }
 
     [ComEventInterface(typeof(IWindowWatcherEvents), typeof(IWindowWatcherEvents_EventProvider))]
@@ -97,14 +128,7 @@ namespace Interop.QuickBooks.Application
     [TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface IWindowWatcherEvents_Event
     {
-    }
-
-    /// <summary>
-    /// Source interface named by CompanyFileClass's ComSourceInterfaces; its IID and methods are
-    /// not in the slices.
-    /// </summary>
-    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-    public interface ICompanyFileEvents
-    {
+        event IWindowWatcherEvents_WindowOpenedEventHandler WindowOpened;
+        event IWindowWatcherEvents_WindowClosedEventHandler WindowClosed;
     }
 }

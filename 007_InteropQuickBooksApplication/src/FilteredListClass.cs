@@ -51,6 +51,12 @@ namespace Interop.QuickBooks.Application
         [DispId(5)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern int Locate([In(), MarshalAs(UnmanagedType.BStr)] string searchKey);
+        public virtual extern event IFilteredListEvents_AllListElementsRemovedEventHandler AllListElementsRemoved;
+        public virtual extern event IFilteredListEvents_ListElementInsertedEventHandler ListElementInserted;
+        public virtual extern event IFilteredListEvents_ListElementRemovedEventHandler ListElementRemoved;
+        public virtual extern event IFilteredListEvents_ListElementChangedEventHandler ListElementChanged;
+        public virtual extern event IFilteredListEvents_BeginGroupChangesEventHandler BeginGroupChanges;
+        public virtual extern event IFilteredListEvents_EndGroupChangesEventHandler EndGroupChanges;
     }
 
     #pragma warning restore 1591

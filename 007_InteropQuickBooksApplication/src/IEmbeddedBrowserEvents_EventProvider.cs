@@ -537,6 +537,16 @@ namespace Interop.QuickBooks.Application
         {
             System.GC.SuppressFinalize(this);
         }
+
+        // The event interface's events: each is kept by its add_/remove_ method.
+        event IEmbeddedBrowserEvents_DocumentCompleteEventHandler IEmbeddedBrowserEvents_Event.DocumentComplete { add { add_DocumentComplete(value); } remove { remove_DocumentComplete(value); } }
+        event IEmbeddedBrowserEvents_BrowserClosingEventHandler IEmbeddedBrowserEvents_Event.BrowserClosing { add { add_BrowserClosing(value); } remove { remove_BrowserClosing(value); } }
+        event IEmbeddedBrowserEvents_GetSaveDesktopCommandEventHandler IEmbeddedBrowserEvents_Event.GetSaveDesktopCommand { add { add_GetSaveDesktopCommand(value); } remove { remove_GetSaveDesktopCommand(value); } }
+        event IEmbeddedBrowserEvents_CanCreateShortcutEventHandler IEmbeddedBrowserEvents_Event.CanCreateShortcut { add { add_CanCreateShortcut(value); } remove { remove_CanCreateShortcut(value); } }
+        event IEmbeddedBrowserEvents_GetShortcutCommandEventHandler IEmbeddedBrowserEvents_Event.GetShortcutCommand { add { add_GetShortcutCommand(value); } remove { remove_GetShortcutCommand(value); } }
+        event IEmbeddedBrowserEvents_WindowResizedEventHandler IEmbeddedBrowserEvents_Event.WindowResized { add { add_WindowResized(value); } remove { remove_WindowResized(value); } }
+        event IEmbeddedBrowserEvents_RefreshWindowEventHandler IEmbeddedBrowserEvents_Event.RefreshWindow { add { add_RefreshWindow(value); } remove { remove_RefreshWindow(value); } }
+        event IEmbeddedBrowserEvents_SettingChangedEventHandler IEmbeddedBrowserEvents_Event.SettingChanged { add { add_SettingChanged(value); } remove { remove_SettingChanged(value); } }
     }
 
 }

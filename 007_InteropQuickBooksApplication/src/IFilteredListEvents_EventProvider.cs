@@ -407,5 +407,13 @@ namespace Interop.QuickBooks.Application
             // second time on collection.
             System.GC.SuppressFinalize((object)this);
         }
+
+        // The event interface's events: each is kept by its add_/remove_ method.
+        event IFilteredListEvents_AllListElementsRemovedEventHandler IFilteredListEvents_Event.AllListElementsRemoved { add { add_AllListElementsRemoved(value); } remove { remove_AllListElementsRemoved(value); } }
+        event IFilteredListEvents_ListElementInsertedEventHandler IFilteredListEvents_Event.ListElementInserted { add { add_ListElementInserted(value); } remove { remove_ListElementInserted(value); } }
+        event IFilteredListEvents_ListElementRemovedEventHandler IFilteredListEvents_Event.ListElementRemoved { add { add_ListElementRemoved(value); } remove { remove_ListElementRemoved(value); } }
+        event IFilteredListEvents_ListElementChangedEventHandler IFilteredListEvents_Event.ListElementChanged { add { add_ListElementChanged(value); } remove { remove_ListElementChanged(value); } }
+        event IFilteredListEvents_BeginGroupChangesEventHandler IFilteredListEvents_Event.BeginGroupChanges { add { add_BeginGroupChanges(value); } remove { remove_BeginGroupChanges(value); } }
+        event IFilteredListEvents_EndGroupChangesEventHandler IFilteredListEvents_Event.EndGroupChanges { add { add_EndGroupChanges(value); } remove { remove_EndGroupChanges(value); } }
     }
 }

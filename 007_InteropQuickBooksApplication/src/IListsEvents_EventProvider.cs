@@ -327,5 +327,10 @@ namespace Interop.QuickBooks.Application
             Cleanup();
             System.GC.SuppressFinalize(this);
         }
+
+        // The event interface's events: each is kept by its add_/remove_ method.
+        event IListsEvents_ListElementAddedEventHandler IListsEvents_Event.ListElementAdded { add { add_ListElementAdded(value); } remove { remove_ListElementAdded(value); } }
+        event IListsEvents_ListElementDeletedEventHandler IListsEvents_Event.ListElementDeleted { add { add_ListElementDeleted(value); } remove { remove_ListElementDeleted(value); } }
+        event IListsEvents_ListElementChangedEventHandler IListsEvents_Event.ListElementChanged { add { add_ListElementChanged(value); } remove { remove_ListElementChanged(value); } }
     }
 }

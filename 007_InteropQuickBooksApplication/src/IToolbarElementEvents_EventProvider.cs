@@ -228,5 +228,9 @@ namespace Interop.QuickBooks.Application
             Cleanup();
             System.GC.SuppressFinalize(this);
         }
+
+        // The event interface's events: each is kept by its add_/remove_ method.
+        event IToolbarElementEvents_ClickedEventHandler IToolbarElementEvents_Event.Clicked { add { add_Clicked(value); } remove { remove_Clicked(value); } }
+        event IToolbarElementEvents_BuildMenuEventHandler IToolbarElementEvents_Event.BuildMenu { add { add_BuildMenu(value); } remove { remove_BuildMenu(value); } }
     }
 }

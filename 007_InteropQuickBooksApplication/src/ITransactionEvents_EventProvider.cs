@@ -278,6 +278,12 @@ namespace Interop.QuickBooks.Application
         {
             System.GC.SuppressFinalize(this);
         }
+
+        // The event interface's events: each is kept by its add_/remove_ method.
+        event ITransactionEvents_TransactionDeletedEventHandler ITransactionEvents_Event.TransactionDeleted { add { add_TransactionDeleted(value); } remove { remove_TransactionDeleted(value); } }
+        event ITransactionEvents_TransactionChangedEventHandler ITransactionEvents_Event.TransactionChanged { add { add_TransactionChanged(value); } remove { remove_TransactionChanged(value); } }
+        event ITransactionEvents_TransactionLinkChangedEventHandler ITransactionEvents_Event.TransactionLinkChanged { add { add_TransactionLinkChanged(value); } remove { remove_TransactionLinkChanged(value); } }
+        event ITransactionEvents_TransactionPrintedEventHandler ITransactionEvents_Event.TransactionPrinted { add { add_TransactionPrinted(value); } remove { remove_TransactionPrinted(value); } }
     }
 
 }

@@ -390,5 +390,11 @@ namespace Interop.QuickBooks.Application
             Cleanup();
             System.GC.SuppressFinalize(this);
         }
+
+        // The event interface's events: each is kept by its add_/remove_ method.
+        event ITransactionsEvents_TransactionAddedEventHandler ITransactionsEvents_Event.TransactionAdded { add { add_TransactionAdded(value); } remove { remove_TransactionAdded(value); } }
+        event ITransactionsEvents_TransactionDeletedEventHandler ITransactionsEvents_Event.TransactionDeleted { add { add_TransactionDeleted(value); } remove { remove_TransactionDeleted(value); } }
+        event ITransactionsEvents_TransactionChangedEventHandler ITransactionsEvents_Event.TransactionChanged { add { add_TransactionChanged(value); } remove { remove_TransactionChanged(value); } }
+        event ITransactionsEvents_TransactionLinkChangedEventHandler ITransactionsEvents_Event.TransactionLinkChanged { add { add_TransactionLinkChanged(value); } remove { remove_TransactionLinkChanged(value); } }
     }
 }

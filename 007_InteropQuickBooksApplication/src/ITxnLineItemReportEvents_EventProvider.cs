@@ -151,5 +151,8 @@ namespace Interop.QuickBooks.Application
             this.Cleanup();
             System.GC.SuppressFinalize((object)this);
         }
+
+        // The event interface's events: each is kept by its add_/remove_ method.
+        event ITxnLineItemReportEvents_ReportDataChangedEventHandler ITxnLineItemReportEvents_Event.ReportDataChanged { add { add_ReportDataChanged(value); } remove { remove_ReportDataChanged(value); } }
     }
 }

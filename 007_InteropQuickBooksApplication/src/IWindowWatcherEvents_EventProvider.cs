@@ -230,5 +230,9 @@ namespace Interop.QuickBooks.Application
             Cleanup();
             System.GC.SuppressFinalize(this);
         }
+
+        // The event interface's events: each is kept by its add_/remove_ method.
+        event IWindowWatcherEvents_WindowOpenedEventHandler IWindowWatcherEvents_Event.WindowOpened { add { add_WindowOpened(value); } remove { remove_WindowOpened(value); } }
+        event IWindowWatcherEvents_WindowClosedEventHandler IWindowWatcherEvents_Event.WindowClosed { add { add_WindowClosed(value); } remove { remove_WindowClosed(value); } }
     }
 }

@@ -296,6 +296,8 @@ namespace Interop.QuickBooks.Application {
         [DispIdAttribute(9)]
         public virtual extern void AppendMenuSeparator();
 
+        public virtual extern event IToolbarElementEvents_ClickedEventHandler Clicked;
+        public virtual extern event IToolbarElementEvents_BuildMenuEventHandler BuildMenu;
     }
 
     /// <summary>
@@ -332,6 +334,10 @@ namespace Interop.QuickBooks.Application {
         [DispIdAttribute(2)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern TxByAccountEntries CreateAccountSummary([In()][MarshalAs(UnmanagedType.Interface)] TxnLineItemFilter Filter, [In()] AccountingBasisType basis);
+        public virtual extern event ITransactionsEvents_TransactionAddedEventHandler TransactionAdded;
+        public virtual extern event ITransactionsEvents_TransactionDeletedEventHandler TransactionDeleted;
+        public virtual extern event ITransactionsEvents_TransactionChangedEventHandler TransactionChanged;
+        public virtual extern event ITransactionsEvents_TransactionLinkChangedEventHandler TransactionLinkChanged;
     }
 
     /// <summary>
@@ -475,6 +481,7 @@ namespace Interop.QuickBooks.Application {
         [DispIdAttribute(21)]
         public virtual extern bool get_IsTotalColCell([In()] int row, [In()] int col);
 
+        public virtual extern event ITxnLineItemReportEvents_ReportDataChangedEventHandler ReportDataChanged;
         }
 
     /// <summary>

@@ -308,6 +308,10 @@ namespace Interop.QuickBooks.Application {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(36)]
         public virtual extern void set_TxnSalesTaxItem([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] [System.Runtime.InteropServices.InAttribute()] object pVal);
+        public virtual extern event ITransactionEvents_TransactionDeletedEventHandler TransactionDeleted;
+        public virtual extern event ITransactionEvents_TransactionChangedEventHandler TransactionChanged;
+        public virtual extern event ITransactionEvents_TransactionLinkChangedEventHandler TransactionLinkChanged;
+        public virtual extern event ITransactionEvents_TransactionPrintedEventHandler TransactionPrinted;
     }
     
     [System.Runtime.InteropServices.ComImportAttribute()]

@@ -2348,6 +2348,10 @@ namespace Interop.QuickBooks.Application
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(32)]
         public virtual extern void ClearDiscounts();
+        public virtual extern event ITransactionEvents_TransactionDeletedEventHandler TransactionDeleted;
+        public virtual extern event ITransactionEvents_TransactionChangedEventHandler TransactionChanged;
+        public virtual extern event ITransactionEvents_TransactionLinkChangedEventHandler TransactionLinkChanged;
+        public virtual extern event ITransactionEvents_TransactionPrintedEventHandler TransactionPrinted;
     }
 
     /// <summary>

@@ -253,6 +253,10 @@ namespace Interop.QuickBooks.Application {
         [SpecialName]
         [DispIdAttribute(41)]
         public virtual extern void set_PaymentMethod([MarshalAs(UnmanagedType.Struct)] [In] object pVal);
+        public virtual extern event ITransactionEvents_TransactionDeletedEventHandler TransactionDeleted;
+        public virtual extern event ITransactionEvents_TransactionChangedEventHandler TransactionChanged;
+        public virtual extern event ITransactionEvents_TransactionLinkChangedEventHandler TransactionLinkChanged;
+        public virtual extern event ITransactionEvents_TransactionPrintedEventHandler TransactionPrinted;
     }
     
     /// <summary>

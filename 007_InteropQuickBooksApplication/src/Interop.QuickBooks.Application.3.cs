@@ -129,6 +129,10 @@ namespace Interop.QuickBooks.Application
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(36)]
         public virtual extern void set_TxnSalesTaxItem([In(), MarshalAs(UnmanagedType.Struct)] object pVal);
+        public virtual extern event ITransactionEvents_TransactionDeletedEventHandler TransactionDeleted;
+        public virtual extern event ITransactionEvents_TransactionChangedEventHandler TransactionChanged;
+        public virtual extern event ITransactionEvents_TransactionLinkChangedEventHandler TransactionLinkChanged;
+        public virtual extern event ITransactionEvents_TransactionPrintedEventHandler TransactionPrinted;
     }
     
     /// <summary>

@@ -68,5 +68,13 @@ namespace Interop.QuickBooks.Application
         
         [DispId(21)]
         public virtual extern void CloseBrowserWindow();
+        public virtual extern event IEmbeddedBrowserEvents_DocumentCompleteEventHandler DocumentComplete;
+        public virtual extern event IEmbeddedBrowserEvents_BrowserClosingEventHandler BrowserClosing;
+        public virtual extern event IEmbeddedBrowserEvents_GetSaveDesktopCommandEventHandler GetSaveDesktopCommand;
+        public virtual extern event IEmbeddedBrowserEvents_CanCreateShortcutEventHandler CanCreateShortcut;
+        public virtual extern event IEmbeddedBrowserEvents_GetShortcutCommandEventHandler GetShortcutCommand;
+        public virtual extern event IEmbeddedBrowserEvents_WindowResizedEventHandler WindowResized;
+        public virtual extern event IEmbeddedBrowserEvents_RefreshWindowEventHandler RefreshWindow;
+        public virtual extern event IEmbeddedBrowserEvents_SettingChangedEventHandler SettingChanged;
     }
 }

@@ -168,6 +168,9 @@ namespace Interop.QuickBooks.Application
             this.Cleanup();
             GC.SuppressFinalize(this);
         }
+
+        // The event interface's events: each is kept by its add_/remove_ method.
+        event IToolbarMenuItemEvents_ClickedEventHandler IToolbarMenuItemEvents_Event.Clicked { add { add_Clicked(value); } remove { remove_Clicked(value); } }
     }
     
     /// <summary>

@@ -108,5 +108,9 @@ namespace Interop.QuickBooks.Application
 
         [DispId(36), SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void set_TxnSalesTaxItem([In, MarshalAs(UnmanagedType.Struct)] object pVal);
+        public virtual extern event ITransactionEvents_TransactionDeletedEventHandler TransactionDeleted;
+        public virtual extern event ITransactionEvents_TransactionChangedEventHandler TransactionChanged;
+        public virtual extern event ITransactionEvents_TransactionLinkChangedEventHandler TransactionLinkChanged;
+        public virtual extern event ITransactionEvents_TransactionPrintedEventHandler TransactionPrinted;
     }
 }

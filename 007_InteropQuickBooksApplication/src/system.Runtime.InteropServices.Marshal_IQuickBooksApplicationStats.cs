@@ -129,6 +129,9 @@ namespace Interop.QuickBooks.Application
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(5)][return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern IList GetList([In] QBListType whichList);
+        public virtual extern event IListsEvents_ListElementAddedEventHandler ListElementAdded;
+        public virtual extern event IListsEvents_ListElementDeletedEventHandler ListElementDeleted;
+        public virtual extern event IListsEvents_ListElementChangedEventHandler ListElementChanged;
     }
 
     [ClassInterface(ClassInterfaceType.None), ComImport, Guid("3C1FE6F2-8ED8-11D2-BA3F-00105A298E0D"), TypeLibType(TypeLibTypeFlags.FCanCreate)]

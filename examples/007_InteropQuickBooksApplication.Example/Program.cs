@@ -1,10 +1,10 @@
-// Example: the interop library's event plumbing against the stand-in host (stubs/HostAccounting).
-// It opens a company, and for each event provider adds a handler, changes the source, removes
-// the handler and changes the source again.
+// Example: the interop library's events against the stand-in host (stubs/HostAccounting). It
+// opens a company, and for each of the 9 event sources, typed as its coclass interface, adds a
+// handler with +=, changes the source, removes the handler with -= and changes the source again.
+// The source hands each handler to the event provider its event interface names.
 namespace InteropExample
 {
     using System;
-    using System.Runtime.InteropServices;
     using HostAccounting;
     using Interop.QuickBooks.Application;
 
@@ -18,44 +18,50 @@ namespace InteropExample
             HostCompanyFile company = (HostCompanyFile)app.OpenCompany("Sample Company.company", "Admin", "", FileOpenMode.FileModeSU);
             Console.WriteLine("Opened " + company.FileName);
 
-            HostLists lists = company.Lists;
+            Lists lists = company.Lists;
             HostList customers = (HostList)lists.GetList(QBListType.qbListCustomers);
+            FilteredList customerView = customers;
             HostTransactions transactions = company.Transactions;
-            HostTransaction invoice = transactions.Add(120m);
-            invoice.Save();
-            HostToolbarMenuItem menuItem = app.Toolbar.AppendMenuItem("Export");
-            HostEmbeddedBrowser browser = app.OpenBrowser();
+            Transactions transactionSource = transactions;
+            HostTransaction entry = transactions.Add(120m);
+            entry.Save();
+            GeneralJournalTransaction entrySource = entry;
+            TxnLineItemReport report = transactions.Report;
+            ToolbarElement toolbar = app.Toolbar;
+            ToolbarMenuItem menuItem = toolbar.AppendMenuItem("Export", false, false);
+            WindowWatcher watcher = app.WatchWindow();
+            EmbeddedBrowser browser = app.OpenBrowser();
 
             int failures = 0;
-            failures += Show(typeof(IListsEvents_Event), lists, "ListElementAdded",
-                new IListsEvents_ListElementAddedEventHandler((type, id) => Called("ListElementAdded(" + type + ", " + id + ")")),
-                () => { HostListElement e = (HostListElement)customers.Add(); e.Name = "Customer " + (customers.Count + 1); e.Save(); });
-            failures += Show(typeof(IFilteredListEvents_Event), customers, "ListElementInserted",
-                new IFilteredListEvents_ListElementInsertedEventHandler((index, element) => Called("ListElementInserted(" + index + ", " + ((HostListElement)element).Name + ")")),
-                () => { HostListElement e = (HostListElement)customers.Add(); e.Name = "Customer " + (customers.Count + 1); e.Save(); });
-            failures += Show(typeof(ITransactionsEvents_Event), transactions, "TransactionAdded",
-                new ITransactionsEvents_TransactionAddedEventHandler(id => Called("TransactionAdded(" + id + ")")),
+            IListsEvents_ListElementAddedEventHandler onAdded = (type, id) => Called("ListElementAdded(" + type + ", " + id + ")");
+            failures += Show("Lists.ListElementAdded", () => lists.ListElementAdded += onAdded, () => lists.ListElementAdded -= onAdded,
+                () => AddCustomer(customers));
+            IFilteredListEvents_ListElementInsertedEventHandler onInserted = (index, element) => Called("ListElementInserted(" + index + ", " + ((HostListElement)element).Name + ")");
+            failures += Show("FilteredList.ListElementInserted", () => customerView.ListElementInserted += onInserted, () => customerView.ListElementInserted -= onInserted,
+                () => AddCustomer(customers));
+            ITransactionsEvents_TransactionAddedEventHandler onTxnAdded = id => Called("TransactionAdded(" + id + ")");
+            failures += Show("Transactions.TransactionAdded", () => transactionSource.TransactionAdded += onTxnAdded, () => transactionSource.TransactionAdded -= onTxnAdded,
                 () => transactions.Add(75m).Save());
-            failures += Show(typeof(ITransactionEvents_Event), invoice, "TransactionChanged",
-                new ITransactionEvents_TransactionChangedEventHandler(() => Called("TransactionChanged() on transaction " + invoice.Id)),
-                () => { invoice.Amount += 10m; invoice.Save(); });
-            failures += Show(typeof(ITxnLineItemReportEvents_Event), transactions.Report, "ReportDataChanged",
-                new ITxnLineItemReportEvents_ReportDataChangedEventHandler(() => Called("ReportDataChanged()")),
+            ITransactionEvents_TransactionChangedEventHandler onTxnChanged = () => Called("TransactionChanged() on transaction " + entry.Id + ", amount now " + entry.Amount);
+            failures += Show("GeneralJournalTransaction.TransactionChanged", () => entrySource.TransactionChanged += onTxnChanged, () => entrySource.TransactionChanged -= onTxnChanged,
+                () => { entry.Amount += 10m; entry.Save(); });
+            ITxnLineItemReportEvents_ReportDataChangedEventHandler onReport = () => Called("ReportDataChanged()");
+            failures += Show("TxnLineItemReport.ReportDataChanged", () => report.ReportDataChanged += onReport, () => report.ReportDataChanged -= onReport,
                 () => transactions.Add(30m).Save());
-            failures += Show(typeof(IToolbarElementEvents_Event), app.Toolbar, "Clicked",
-                new IToolbarElementEvents_ClickedEventHandler(window => Called("toolbar Clicked(" + window + ")")),
+            IToolbarElementEvents_ClickedEventHandler onToolbar = window => Called("toolbar Clicked(" + window + ")");
+            failures += Show("ToolbarElement.Clicked", () => toolbar.Clicked += onToolbar, () => toolbar.Clicked -= onToolbar,
                 () => app.Toolbar.Click("Home"));
-            failures += Show(typeof(IToolbarMenuItemEvents_Event), menuItem, "Clicked",
-                new IToolbarMenuItemEvents_ClickedEventHandler(window => Called("menu item " + menuItem.Name + " Clicked(" + window + ")")),
-                () => menuItem.Click("Home"));
-            failures += Show(typeof(IWindowWatcherEvents_Event), app.WatchWindow(), "WindowOpened",
-                new IWindowWatcherEvents_WindowOpenedEventHandler(window => Called("WindowOpened(" + window + ")")),
+            IToolbarMenuItemEvents_ClickedEventHandler onMenuItem = window => Called("menu item " + ((HostToolbarMenuItem)menuItem).Name + " Clicked(" + window + ")");
+            failures += Show("ToolbarMenuItem.Clicked", () => menuItem.Clicked += onMenuItem, () => menuItem.Clicked -= onMenuItem,
+                () => ((HostToolbarMenuItem)menuItem).Click("Home"));
+            IWindowWatcherEvents_WindowOpenedEventHandler onOpened = window => Called("WindowOpened(" + window + ")");
+            failures += Show("WindowWatcher.WindowOpened", () => watcher.WindowOpened += onOpened, () => watcher.WindowOpened -= onOpened,
                 () => app.WatchWindow().Open("Create Invoices"));
-            failures += Show(typeof(IEmbeddedBrowserEvents_Event), browser, "DocumentComplete",
-                new IEmbeddedBrowserEvents_DocumentCompleteEventHandler((ref object url) => Called("DocumentComplete(" + url + ")")),
+            IEmbeddedBrowserEvents_DocumentCompleteEventHandler onComplete = (ref object url) => Called("DocumentComplete(" + url + ")");
+            failures += Show("EmbeddedBrowser.DocumentComplete", () => browser.DocumentComplete += onComplete, () => browser.DocumentComplete -= onComplete,
                 () => browser.NavigateTo("http://localhost/addin/start.html"));
 
-            Console.WriteLine(failures == 0 ? "All 9 providers: handler called, and not called after removal." : failures + " provider(s) failed.");
+            Console.WriteLine(failures == 0 ? "All 9 event sources: handler called, and not called after removal." : failures + " event source(s) failed.");
             return failures == 0 ? 0 : 1;
         }
 
@@ -65,29 +71,30 @@ namespace InteropExample
             Console.WriteLine("    handler called: " + what);
         }
 
-        /// <summary>
-        /// Creates the provider the event interface names, as the runtime does when a handler is
-        /// added to a coclass event, then adds the handler, changes the source, removes the
-        /// handler and changes the source again.
-        /// </summary>
-        private static int Show(Type eventInterface, object source, string eventName, Delegate handler, Action change)
+        private static void AddCustomer(HostList customers)
         {
-            ComEventInterfaceAttribute attr = (ComEventInterfaceAttribute)Attribute.GetCustomAttribute(eventInterface, typeof(ComEventInterfaceAttribute));
-            object provider = Activator.CreateInstance(attr.EventProvider, source);
-            Console.WriteLine(attr.EventProvider.Name + "." + eventName + ":");
+            HostListElement e = (HostListElement)customers.Add();
+            e.Name = "Customer " + (customers.Count + 1);
+            e.Save();
+        }
 
-            provider.GetType().GetMethod("add_" + eventName).Invoke(provider, new object[] { handler });
+        /// <summary>
+        /// Adds the handler with +=, changes the source, removes the handler with -= and changes
+        /// the source again.
+        /// </summary>
+        private static int Show(string eventName, Action add, Action remove, Action change)
+        {
+            Console.WriteLine(eventName + ":");
+            add();
             s_Calls = 0;
             change();
             int withHandler = s_Calls;
 
-            provider.GetType().GetMethod("remove_" + eventName).Invoke(provider, new object[] { handler });
+            remove();
             s_Calls = 0;
             change();
             int afterRemoval = s_Calls;
             Console.WriteLine("    after removal: " + (afterRemoval == 0 ? "not called" : "called " + afterRemoval + " time(s)"));
-
-            ((IDisposable)provider).Dispose();
             return withHandler == 1 && afterRemoval == 0 ? 0 : 1;
         }
     }

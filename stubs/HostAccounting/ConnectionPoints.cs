@@ -1,10 +1,13 @@
 // Stand-in for the host accounting program (no COM): the connection points of its event
 // sources. A source keeps one connection point per source interface; Advise stores a sink
-// that implements the interface, and Raise calls every advised sink in turn.
+// that implements the interface, and Raise calls every advised sink in turn. A source also
+// plays the runtime's part for its events: a handler added to one goes to the event provider
+// that the event interface's ComEventInterface names, created over the source on first use.
 namespace HostAccounting
 {
     using System;
     using System.Collections.Generic;
+    using System.Reflection;
     using System.Runtime.InteropServices;
     using System.Runtime.InteropServices.ComTypes;
 
@@ -83,6 +86,7 @@ namespace HostAccounting
     public abstract class ConnectionPointContainer : IConnectionPointContainer
     {
         private readonly Dictionary<Guid, ConnectionPoint> m_Points = new Dictionary<Guid, ConnectionPoint>();
+        private readonly Dictionary<Type, object> m_Providers = new Dictionary<Type, object>();
 
         protected ConnectionPointContainer(params Type[] sourceInterfaces)
         {
@@ -107,6 +111,24 @@ namespace HostAccounting
         public ConnectionPoint ConnectionPointOf(Type sourceInterface)
         {
             return m_Points[sourceInterface.GUID];
+        }
+
+        /// <summary>
+        /// The provider of an event interface over this source, made once as the runtime makes it
+        /// for a COM object; it advises its sink helpers on this source's connection point.
+        /// </summary>
+        protected T Events<T>() where T : class
+        {
+            lock (m_Providers)
+            {
+                object provider;
+                if (!m_Providers.TryGetValue(typeof(T), out provider))
+                {
+                    provider = Activator.CreateInstance(typeof(T).GetCustomAttribute<ComEventInterfaceAttribute>().EventProvider, this);
+                    m_Providers.Add(typeof(T), provider);
+                }
+                return (T)provider;
+            }
         }
 
         protected void Raise<T>(Action<T> call)

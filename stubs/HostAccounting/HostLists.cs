@@ -1,6 +1,6 @@
 // Stand-in for the host accounting program (no COM): the company's lists. Saving, editing or
-// deleting an element raises IListsEvents on the Lists object, and on the list itself the
-// IFilteredListEvents of an unfiltered view of it.
+// deleting an element raises IListsEvents on the Lists object, and on the list itself, an
+// unfiltered FilteredList of its elements, the IFilteredListEvents.
 namespace HostAccounting
 {
     using System;
@@ -39,9 +39,27 @@ namespace HostAccounting
         internal void RaiseDeleted(QBListType type, int id) { Raise<IListsEvents>(s => s.ListElementDeleted(type, id)); }
 
         internal void RaiseChanged(QBListType type, int id) { Raise<IListsEvents>(s => s.ListElementChanged(type, id)); }
+
+        public event IListsEvents_ListElementAddedEventHandler ListElementAdded
+        {
+            add { Events<IListsEvents_Event>().ListElementAdded += value; }
+            remove { Events<IListsEvents_Event>().ListElementAdded -= value; }
+        }
+
+        public event IListsEvents_ListElementDeletedEventHandler ListElementDeleted
+        {
+            add { Events<IListsEvents_Event>().ListElementDeleted += value; }
+            remove { Events<IListsEvents_Event>().ListElementDeleted -= value; }
+        }
+
+        public event IListsEvents_ListElementChangedEventHandler ListElementChanged
+        {
+            add { Events<IListsEvents_Event>().ListElementChanged += value; }
+            remove { Events<IListsEvents_Event>().ListElementChanged -= value; }
+        }
     }
 
-    public sealed class HostList : ConnectionPointContainer, IList
+    public sealed class HostList : ConnectionPointContainer, IList, FilteredList
     {
         private readonly HostLists m_Lists;
         private readonly List<HostListElement> m_Elements = new List<HostListElement>();
@@ -168,6 +186,42 @@ namespace HostAccounting
         internal int NextId()
         {
             return m_Lists.NextId();
+        }
+
+        public event IFilteredListEvents_AllListElementsRemovedEventHandler AllListElementsRemoved
+        {
+            add { Events<IFilteredListEvents_Event>().AllListElementsRemoved += value; }
+            remove { Events<IFilteredListEvents_Event>().AllListElementsRemoved -= value; }
+        }
+
+        public event IFilteredListEvents_ListElementInsertedEventHandler ListElementInserted
+        {
+            add { Events<IFilteredListEvents_Event>().ListElementInserted += value; }
+            remove { Events<IFilteredListEvents_Event>().ListElementInserted -= value; }
+        }
+
+        public event IFilteredListEvents_ListElementRemovedEventHandler ListElementRemoved
+        {
+            add { Events<IFilteredListEvents_Event>().ListElementRemoved += value; }
+            remove { Events<IFilteredListEvents_Event>().ListElementRemoved -= value; }
+        }
+
+        public event IFilteredListEvents_ListElementChangedEventHandler ListElementChanged
+        {
+            add { Events<IFilteredListEvents_Event>().ListElementChanged += value; }
+            remove { Events<IFilteredListEvents_Event>().ListElementChanged -= value; }
+        }
+
+        public event IFilteredListEvents_BeginGroupChangesEventHandler BeginGroupChanges
+        {
+            add { Events<IFilteredListEvents_Event>().BeginGroupChanges += value; }
+            remove { Events<IFilteredListEvents_Event>().BeginGroupChanges -= value; }
+        }
+
+        public event IFilteredListEvents_EndGroupChangesEventHandler EndGroupChanges
+        {
+            add { Events<IFilteredListEvents_Event>().EndGroupChanges += value; }
+            remove { Events<IFilteredListEvents_Event>().EndGroupChanges -= value; }
         }
     }
 

@@ -1,6 +1,7 @@
 // Stand-in for the host accounting program (no COM): the company's transactions. Saving,
-// deleting, linking or printing a transaction raises ITransactionEvents on the transaction,
-// ITransactionsEvents on the collection, and ITxnLineItemReportEvents on the report over them.
+// deleting or printing a transaction raises ITransactionEvents on the transaction (a general
+// journal transaction here), ITransactionsEvents on the collection, and
+// ITxnLineItemReportEvents on the report over them.
 namespace HostAccounting
 {
     using System;
@@ -73,9 +74,33 @@ namespace HostAccounting
             Raise<ITransactionsEvents>(s => s.TransactionDeleted(txn.Id));
             m_Report.DataChanged();
         }
+
+        public event ITransactionsEvents_TransactionAddedEventHandler TransactionAdded
+        {
+            add { Events<ITransactionsEvents_Event>().TransactionAdded += value; }
+            remove { Events<ITransactionsEvents_Event>().TransactionAdded -= value; }
+        }
+
+        public event ITransactionsEvents_TransactionDeletedEventHandler TransactionDeleted
+        {
+            add { Events<ITransactionsEvents_Event>().TransactionDeleted += value; }
+            remove { Events<ITransactionsEvents_Event>().TransactionDeleted -= value; }
+        }
+
+        public event ITransactionsEvents_TransactionChangedEventHandler TransactionChanged
+        {
+            add { Events<ITransactionsEvents_Event>().TransactionChanged += value; }
+            remove { Events<ITransactionsEvents_Event>().TransactionChanged -= value; }
+        }
+
+        public event ITransactionsEvents_TransactionLinkChangedEventHandler TransactionLinkChanged
+        {
+            add { Events<ITransactionsEvents_Event>().TransactionLinkChanged += value; }
+            remove { Events<ITransactionsEvents_Event>().TransactionLinkChanged -= value; }
+        }
     }
 
-    public sealed class HostTransaction : ConnectionPointContainer, ReadOnlyTransaction
+    public sealed class HostTransaction : ConnectionPointContainer, ReadOnlyTransaction, GeneralJournalTransaction
     {
         private readonly HostTransactions m_Transactions;
 
@@ -109,9 +134,41 @@ namespace HostAccounting
         {
             Raise<ITransactionEvents>(s => s.TransactionPrinted());
         }
+
+        public void Read(int recNum) { throw new NotSupportedException("The stand-in host reads transactions through ReadTransaction."); }
+
+        public void Edit() { throw new NotSupportedException("The stand-in host edits a transaction by setting it and saving."); }
+
+        public void Void() { throw new NotSupportedException("The stand-in host does not void transactions."); }
+
+        public void Abort() { throw new NotSupportedException("The stand-in host has no pending edits to abort."); }
+
+        public event ITransactionEvents_TransactionDeletedEventHandler TransactionDeleted
+        {
+            add { Events<ITransactionEvents_Event>().TransactionDeleted += value; }
+            remove { Events<ITransactionEvents_Event>().TransactionDeleted -= value; }
+        }
+
+        public event ITransactionEvents_TransactionChangedEventHandler TransactionChanged
+        {
+            add { Events<ITransactionEvents_Event>().TransactionChanged += value; }
+            remove { Events<ITransactionEvents_Event>().TransactionChanged -= value; }
+        }
+
+        public event ITransactionEvents_TransactionLinkChangedEventHandler TransactionLinkChanged
+        {
+            add { Events<ITransactionEvents_Event>().TransactionLinkChanged += value; }
+            remove { Events<ITransactionEvents_Event>().TransactionLinkChanged -= value; }
+        }
+
+        public event ITransactionEvents_TransactionPrintedEventHandler TransactionPrinted
+        {
+            add { Events<ITransactionEvents_Event>().TransactionPrinted += value; }
+            remove { Events<ITransactionEvents_Event>().TransactionPrinted -= value; }
+        }
     }
 
-    public sealed class HostReport : ConnectionPointContainer
+    public sealed class HostReport : ConnectionPointContainer, TxnLineItemReport
     {
         internal HostReport() : base(typeof(ITxnLineItemReportEvents))
         {
@@ -120,6 +177,32 @@ namespace HostAccounting
         internal void DataChanged()
         {
             Raise<ITxnLineItemReportEvents>(s => s.ReportDataChanged());
+        }
+
+        // The stand-in report tells of changes to its data only; it lays out no rows or columns.
+        public void Generate(ReportVisibleType Visible) { throw NoLayout(); }
+        public QBColIDType get_ColID(short col) { throw NoLayout(); }
+        public QBColType get_ColType(short col) { throw NoLayout(); }
+        public string get_ColTitle(short titleRow, short col) { throw NoLayout(); }
+        public QBReportRowType get_RowType(int row) { throw NoLayout(); }
+        public object get_RowData(int row) { throw NoLayout(); }
+        public bool get_HasRowData(int row) { throw NoLayout(); }
+        public int get_FooterRow(int row) { throw NoLayout(); }
+        public int get_DetailRow(int row) { throw NoLayout(); }
+        public bool get_IsDetailRow(int row) { throw NoLayout(); }
+        public void Close() { throw NoLayout(); }
+        public bool get_IsTotalRowCell(int row, int col) { throw NoLayout(); }
+        public bool get_IsTotalColCell(int row, int col) { throw NoLayout(); }
+
+        private static NotSupportedException NoLayout()
+        {
+            return new NotSupportedException("The stand-in report lays out no rows or columns.");
+        }
+
+        public event ITxnLineItemReportEvents_ReportDataChangedEventHandler ReportDataChanged
+        {
+            add { Events<ITxnLineItemReportEvents_Event>().ReportDataChanged += value; }
+            remove { Events<ITxnLineItemReportEvents_Event>().ReportDataChanged -= value; }
         }
     }
 }

@@ -1,11 +1,15 @@
 namespace InteropQuickBooksApplication.Tests
 {
     using System;
-    using System.Runtime.InteropServices;
     using HostAccounting;
     using Interop.QuickBooks.Application;
     using Xunit;
 
+    /// <summary>
+    /// A caller subscribes with += on a stand-in source typed as its coclass interface; the
+    /// source hands the handler to the provider its event interface names, which advises a sink
+    /// helper on the source's connection point.
+    /// </summary>
     public class EventProviderTests
     {
         private readonly HostApplication m_App = new HostApplication();
@@ -17,139 +21,180 @@ namespace InteropQuickBooksApplication.Tests
             m_Company = (HostCompanyFile)m_App.OpenCompany("test.company", "Admin", "", FileOpenMode.FileModeSU);
         }
 
-        /// <summary>The provider the event interface names, created over the source as the runtime does.</summary>
-        private static object Provider(Type eventInterface, object source)
-        {
-            ComEventInterfaceAttribute attr = (ComEventInterfaceAttribute)Attribute.GetCustomAttribute(eventInterface, typeof(ComEventInterfaceAttribute));
-            return Activator.CreateInstance(attr.EventProvider, source);
-        }
-
-        private static void Add(object provider, string eventName, Delegate handler)
-        {
-            provider.GetType().GetMethod("add_" + eventName).Invoke(provider, new object[] { handler });
-        }
-
-        private static void Remove(object provider, string eventName, Delegate handler)
-        {
-            provider.GetType().GetMethod("remove_" + eventName).Invoke(provider, new object[] { handler });
-        }
-
         /// <summary>Adds the handler, changes the source, removes it, changes the source again.</summary>
-        private void AssertReachesHandlerUntilRemoved(Type eventInterface, object source, string eventName, Delegate handler, Action change)
+        private void AssertReachesHandlerUntilRemoved(Action add, Action remove, Action change)
         {
-            object provider = Provider(eventInterface, source);
-            Add(provider, eventName, handler);
+            add();
             change();
             Assert.Equal(1, m_Calls);
-            Remove(provider, eventName, handler);
+            remove();
             change();
             Assert.Equal(1, m_Calls);
         }
 
-        private void AddCustomer(HostList customers, string name)
+        private static HostListElement AddCustomer(IList customers, string name)
         {
             HostListElement e = (HostListElement)customers.Add();
             e.Name = name;
             e.Save();
+            return e;
         }
 
         [Fact]
         public void ListsEvents()
         {
-            HostList customers = (HostList)m_Company.Lists.GetList(QBListType.qbListCustomers);
-            AssertReachesHandlerUntilRemoved(typeof(IListsEvents_Event), m_Company.Lists, "ListElementAdded",
-                new IListsEvents_ListElementAddedEventHandler((type, id) => { Assert.Equal(QBListType.qbListCustomers, type); m_Calls++; }),
-                () => AddCustomer(customers, "C" + customers.Count));
+            Lists lists = m_Company.Lists;
+            IList customers = lists.GetList(QBListType.qbListCustomers);
+            QBListType seenType = QBListType.qbListAccounts;
+            int seenId = 0;
+            IListsEvents_ListElementAddedEventHandler onAdded = (type, id) => { seenType = type; seenId = id; m_Calls++; };
+
+            lists.ListElementAdded += onAdded;
+            HostListElement added = AddCustomer(customers, "A");
+            Assert.Equal(1, m_Calls);
+            Assert.Equal(QBListType.qbListCustomers, seenType);
+            Assert.Equal(added.Id, seenId);
+
+            lists.ListElementAdded -= onAdded;
+            AddCustomer(customers, "B");
+            Assert.Equal(1, m_Calls);
         }
 
         [Fact]
         public void FilteredListEvents()
         {
-            HostList customers = (HostList)m_Company.Lists.GetList(QBListType.qbListCustomers);
-            AssertReachesHandlerUntilRemoved(typeof(IFilteredListEvents_Event), customers, "ListElementInserted",
-                new IFilteredListEvents_ListElementInsertedEventHandler((index, element) => { Assert.Same(customers.Item(index), element); m_Calls++; }),
-                () => AddCustomer(customers, "C" + customers.Count));
+            FilteredList customers = (FilteredList)m_Company.Lists.GetList(QBListType.qbListCustomers);
+            IFilteredListEvents_ListElementInsertedEventHandler onInserted = (index, element) => { Assert.Same(customers.Item(index), element); m_Calls++; };
+            AssertReachesHandlerUntilRemoved(() => customers.ListElementInserted += onInserted, () => customers.ListElementInserted -= onInserted,
+                () => AddCustomer((IList)customers, "C" + m_Calls));
         }
 
         [Fact]
         public void TransactionsEvents()
         {
             HostTransactions transactions = m_Company.Transactions;
-            AssertReachesHandlerUntilRemoved(typeof(ITransactionsEvents_Event), transactions, "TransactionAdded",
-                new ITransactionsEvents_TransactionAddedEventHandler(id => { Assert.Equal(transactions.Count, id); m_Calls++; }),
+            Transactions source = transactions;
+            ITransactionsEvents_TransactionAddedEventHandler onAdded = id => { Assert.Equal(transactions.Count, id); m_Calls++; };
+            AssertReachesHandlerUntilRemoved(() => source.TransactionAdded += onAdded, () => source.TransactionAdded -= onAdded,
                 () => transactions.Add(10m).Save());
         }
 
         [Fact]
         public void TransactionEvents()
         {
-            HostTransaction invoice = m_Company.Transactions.Add(10m);
-            invoice.Save();
-            AssertReachesHandlerUntilRemoved(typeof(ITransactionEvents_Event), invoice, "TransactionPrinted",
-                new ITransactionEvents_TransactionPrintedEventHandler(() => m_Calls++),
-                () => invoice.Print());
+            HostTransaction txn = m_Company.Transactions.Add(10m);
+            txn.Save();
+            GeneralJournalTransaction source = txn;
+            ITransactionEvents_TransactionPrintedEventHandler onPrinted = () => m_Calls++;
+            AssertReachesHandlerUntilRemoved(() => source.TransactionPrinted += onPrinted, () => source.TransactionPrinted -= onPrinted,
+                () => txn.Print());
         }
 
         [Fact]
         public void TxnLineItemReportEvents()
         {
             HostTransactions transactions = m_Company.Transactions;
-            AssertReachesHandlerUntilRemoved(typeof(ITxnLineItemReportEvents_Event), transactions.Report, "ReportDataChanged",
-                new ITxnLineItemReportEvents_ReportDataChangedEventHandler(() => m_Calls++),
+            TxnLineItemReport report = transactions.Report;
+            ITxnLineItemReportEvents_ReportDataChangedEventHandler onChanged = () => m_Calls++;
+            AssertReachesHandlerUntilRemoved(() => report.ReportDataChanged += onChanged, () => report.ReportDataChanged -= onChanged,
                 () => transactions.Add(10m).Save());
         }
 
         [Fact]
         public void ToolbarElementEvents()
         {
-            AssertReachesHandlerUntilRemoved(typeof(IToolbarElementEvents_Event), m_App.Toolbar, "BuildMenu",
-                new IToolbarElementEvents_BuildMenuEventHandler(() => m_Calls++),
+            ToolbarElement toolbar = m_App.Toolbar;
+            IToolbarElementEvents_BuildMenuEventHandler onBuildMenu = () => m_Calls++;
+            AssertReachesHandlerUntilRemoved(() => toolbar.BuildMenu += onBuildMenu, () => toolbar.BuildMenu -= onBuildMenu,
                 () => m_App.Toolbar.OpenMenu());
         }
 
         [Fact]
         public void ToolbarMenuItemEvents()
         {
-            HostToolbarMenuItem item = m_App.Toolbar.AppendMenuItem("Export");
-            AssertReachesHandlerUntilRemoved(typeof(IToolbarMenuItemEvents_Event), item, "Clicked",
-                new IToolbarMenuItemEvents_ClickedEventHandler(window => { Assert.Equal("Home", window); m_Calls++; }),
-                () => item.Click("Home"));
+            ToolbarMenuItem item = m_App.Toolbar.AppendMenuItem("Export", false, false);
+            IToolbarMenuItemEvents_ClickedEventHandler onClicked = window => { Assert.Equal("Home", window); m_Calls++; };
+            AssertReachesHandlerUntilRemoved(() => item.Clicked += onClicked, () => item.Clicked -= onClicked,
+                () => ((HostToolbarMenuItem)item).Click("Home"));
         }
 
         [Fact]
         public void WindowWatcherEvents()
         {
             HostWindowWatcher watcher = m_App.WatchWindow();
-            AssertReachesHandlerUntilRemoved(typeof(IWindowWatcherEvents_Event), watcher, "WindowClosed",
-                new IWindowWatcherEvents_WindowClosedEventHandler(window => { Assert.Equal("Invoice", window); m_Calls++; }),
+            WindowWatcher source = watcher;
+            IWindowWatcherEvents_WindowClosedEventHandler onClosed = window => { Assert.Equal("Invoice", window); m_Calls++; };
+            AssertReachesHandlerUntilRemoved(() => source.WindowClosed += onClosed, () => source.WindowClosed -= onClosed,
                 () => watcher.Close("Invoice"));
         }
 
         [Fact]
         public void EmbeddedBrowserEvents()
         {
-            HostEmbeddedBrowser browser = m_App.OpenBrowser();
-            AssertReachesHandlerUntilRemoved(typeof(IEmbeddedBrowserEvents_Event), browser, "DocumentComplete",
-                new IEmbeddedBrowserEvents_DocumentCompleteEventHandler((ref object url) => { Assert.Equal("http://localhost/a.html", url); m_Calls++; }),
+            EmbeddedBrowser browser = m_App.OpenBrowser();
+            IEmbeddedBrowserEvents_DocumentCompleteEventHandler onComplete = (ref object url) => { Assert.Equal("http://localhost/a.html", url); m_Calls++; };
+            AssertReachesHandlerUntilRemoved(() => browser.DocumentComplete += onComplete, () => browser.DocumentComplete -= onComplete,
                 () => browser.NavigateTo("http://localhost/a.html"));
+        }
+
+        [Fact]
+        public void ProviderOverASourceThatIsNoConnectionPointContainerFailsAtConstruction()
+        {
+            Assert.Throws<InvalidCastException>(() => new IListsEvents_EventProvider(new object()));
+        }
+
+        [Fact]
+        public void RemovingAHandlerNeverAddedDoesNothing()
+        {
+            Lists lists = m_Company.Lists;
+            IList customers = lists.GetList(QBListType.qbListCustomers);
+            IListsEvents_ListElementAddedEventHandler onAdded = (type, id) => m_Calls++;
+            IListsEvents_ListElementAddedEventHandler never = (type, id) => { };
+
+            lists.ListElementAdded -= never;
+            lists.ListElementAdded += onAdded;
+            lists.ListElementAdded -= never;
+            AddCustomer(customers, "A");
+            Assert.Equal(1, m_Calls);
+            Assert.Equal(1, m_Company.Lists.ConnectionPointOf(typeof(IListsEvents)).Count);
+        }
+
+        [Fact]
+        public void HandlerAddedTwiceNeedsTwoRemovals()
+        {
+            HostWindowWatcher watcher = m_App.WatchWindow();
+            WindowWatcher source = watcher;
+            IWindowWatcherEvents_WindowOpenedEventHandler onOpened = window => m_Calls++;
+            source.WindowOpened += onOpened;
+            source.WindowOpened += onOpened;
+            watcher.Open("Invoice");
+            Assert.Equal(2, m_Calls);
+
+            source.WindowOpened -= onOpened;
+            watcher.Open("Invoice");
+            Assert.Equal(3, m_Calls);
+
+            source.WindowOpened -= onOpened;
+            watcher.Open("Invoice");
+            Assert.Equal(3, m_Calls);
         }
 
         [Fact]
         public void EachSinkForwardsOnlyItsOwnEventAndRemovalLeavesTheOthers()
         {
-            HostList customers = (HostList)m_Company.Lists.GetList(QBListType.qbListCustomers);
-            object provider = Provider(typeof(IListsEvents_Event), m_Company.Lists);
+            Lists lists = m_Company.Lists;
+            IList customers = lists.GetList(QBListType.qbListCustomers);
             int added = 0, deleted = 0;
             IListsEvents_ListElementAddedEventHandler onAdded = (type, id) => added++;
             IListsEvents_ListElementDeletedEventHandler onDeleted = (type, id) => deleted++;
-            Add(provider, "ListElementAdded", onAdded);
-            Add(provider, "ListElementDeleted", onDeleted);
+            lists.ListElementAdded += onAdded;
+            lists.ListElementDeleted += onDeleted;
 
             AddCustomer(customers, "A");
             Assert.Equal(1, added);
             Assert.Equal(0, deleted);
 
-            Remove(provider, "ListElementAdded", onAdded);
+            lists.ListElementAdded -= onAdded;
             customers.Delete("A");
             AddCustomer(customers, "B");
             Assert.Equal(1, added);
@@ -160,12 +205,12 @@ namespace InteropQuickBooksApplication.Tests
         [Fact]
         public void HandlerAddedAgainAfterTheLastRemovalIsCalled()
         {
-            HostToolbarMenuItem item = m_App.Toolbar.AppendMenuItem("Export");
-            object provider = Provider(typeof(IToolbarMenuItemEvents_Event), item);
+            HostToolbarMenuItem item = (HostToolbarMenuItem)m_App.Toolbar.AppendMenuItem("Export", false, false);
+            ToolbarMenuItem source = item;
             IToolbarMenuItemEvents_ClickedEventHandler onClicked = window => m_Calls++;
-            Add(provider, "Clicked", onClicked);
-            Remove(provider, "Clicked", onClicked);
-            Add(provider, "Clicked", onClicked);
+            source.Clicked += onClicked;
+            source.Clicked -= onClicked;
+            source.Clicked += onClicked;
             item.Click("Home");
             Assert.Equal(1, m_Calls);
         }
@@ -174,10 +219,11 @@ namespace InteropQuickBooksApplication.Tests
         public void DisposeUnadvisesTheSinksLeft()
         {
             HostTransactions transactions = m_Company.Transactions;
-            object provider = Provider(typeof(ITransactionsEvents_Event), transactions);
-            Add(provider, "TransactionAdded", new ITransactionsEvents_TransactionAddedEventHandler(id => m_Calls++));
-            Add(provider, "TransactionDeleted", new ITransactionsEvents_TransactionDeletedEventHandler(id => m_Calls++));
-            ((IDisposable)provider).Dispose();
+            ITransactionsEvents_EventProvider provider = new ITransactionsEvents_EventProvider(transactions);
+            ITransactionsEvents_Event events = provider;
+            events.TransactionAdded += id => m_Calls++;
+            events.TransactionDeleted += id => m_Calls++;
+            provider.Dispose();
             Assert.Equal(0, transactions.ConnectionPointOf(typeof(ITransactionsEvents)).Count);
             transactions.Add(10m).Save();
             Assert.Equal(0, m_Calls);
@@ -187,13 +233,13 @@ namespace InteropQuickBooksApplication.Tests
         public void BrowserAnswersComeFromTheHandlerOrStayAsTheHostSetThem()
         {
             HostEmbeddedBrowser browser = m_App.OpenBrowser();
-            object provider = Provider(typeof(IEmbeddedBrowserEvents_Event), browser);
-            Add(provider, "WindowResized", new IEmbeddedBrowserEvents_WindowResizedEventHandler(() => { }));
+            EmbeddedBrowser source = browser;
+            source.WindowResized += () => { };
             Assert.False(browser.CanCreateShortcut());
             Assert.Null(browser.GetShortcutCommand());
 
-            Add(provider, "CanCreateShortcut", new IEmbeddedBrowserEvents_CanCreateShortcutEventHandler((out bool ok) => ok = true));
-            Add(provider, "GetShortcutCommand", new IEmbeddedBrowserEvents_GetShortcutCommandEventHandler((out string cmd) => cmd = "open:start"));
+            source.CanCreateShortcut += (out bool ok) => ok = true;
+            source.GetShortcutCommand += (out string cmd) => cmd = "open:start";
             Assert.True(browser.CanCreateShortcut());
             Assert.Equal("open:start", browser.GetShortcutCommand());
         }
