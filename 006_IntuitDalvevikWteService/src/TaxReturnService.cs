@@ -1,8 +1,14 @@
 // Own service over the return files, with a stand-in for the tax engine (not part of this
-// program): opening, creating or transferring a return only records it as the return in work.
+// program): opening or creating a return records it as the return in work; a transfer also
+// keeps what the return brought over for the report.
+// The stand-in's return file format (its own, plain text): a first line "[TaxReturn]", then
+// "Name=Value" lines. Names: TemplateId, StatusText and EFiled (true/false) for the return list,
+// and the TransferReportData property names (TaxPayerFirstName ... FederalBalanceDue) for the
+// transfer report. Any other file is not a tax return.
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using Intuit.Dalvevik.Map;
 using Intuit.Dalvevik.Wte.Common;
@@ -17,6 +23,7 @@ namespace Intuit.Dalvevik.Wte.Service
     /// </summary>
     public class TaxReturnService
     {
+        private const string kReturnFileHeader = "[TaxReturn]";
         private static readonly TaxReturnService myInstance = new TaxReturnService();
 
         private readonly HashSet<string> myRemovedReturns = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
@@ -31,14 +38,8 @@ namespace Intuit.Dalvevik.Wte.Service
         /// <summary>Path of the return in work; null when none is open.</summary>
         public string CurrentReturn { get; private set; }
 
-        /// <summary>Mode the return in work was opened or created in.</summary>
-        public TaxReturnMode CurrentMode { get; private set; }
-
-        /// <summary>Template of the return in work when it was newly created.</summary>
-        public string CurrentTemplateId { get; private set; }
-
-        /// <summary>Last year's return the current one was transferred from.</summary>
-        public string TransferredFrom { get; private set; }
+        /// <summary>What the last return transferred holds; null when the transfer failed.</summary>
+        public TransferReportData TransferReport { get; private set; }
 
         /// <summary>
         /// This year's returns, newest first, without those removed from the list.
@@ -56,35 +57,53 @@ namespace Intuit.Dalvevik.Wte.Service
 
         public void OpenTaxReturn(string fullFileName, TaxReturnMode mode)
         {
-            if (!File.Exists(fullFileName))
-                throw new FileNotFoundException("Tax return not found", fullFileName);
+            ReadReturnFile(fullFileName);
             Logger.Instance().Trace("TaxReturnService.OpenTaxReturn " + fullFileName);
             myRemovedReturns.Remove(Path.GetFullPath(fullFileName));
             CurrentReturn = fullFileName;
-            CurrentTemplateId = null;
-            CurrentMode = mode;
         }
 
         public void NewTaxReturn(string templateId, TaxReturnMode mode)
         {
             Logger.Instance().Trace("TaxReturnService.NewTaxReturn " + templateId);
             CurrentReturn = null;
-            CurrentTemplateId = templateId;
-            CurrentMode = mode;
         }
 
         /// <summary>
-        /// Starts a new return from last year's return.
+        /// Starts a new return from last year's return; TransferReport holds what it brought over.
         /// </summary>
         public void TransferTaxReturn(string lastYearFileName)
         {
-            if (!File.Exists(lastYearFileName))
-                throw new FileNotFoundException("Tax return not found", lastYearFileName);
+            TransferReport = null;
+            Dictionary<string, string> fields = ReadReturnFile(lastYearFileName);
             Logger.Instance().Trace("TaxReturnService.TransferTaxReturn " + lastYearFileName);
             CurrentReturn = null;
-            CurrentTemplateId = null;
-            CurrentMode = TaxReturnMode.Normal;
-            TransferredFrom = lastYearFileName;
+            TransferReportData report = new TransferReportData();
+            foreach (PropertyInfo property in typeof(TransferReportData).GetProperties())
+                property.SetValue(report, fields.GetValueOrDefault(property.Name));
+            TransferReport = report;
+        }
+
+        /// <summary>
+        /// The tax engine stand-in's reading of a return file: its Name=Value fields. A missing
+        /// file or one not in the format throws an IOException.
+        /// </summary>
+        internal static Dictionary<string, string> ReadReturnFile(string fullFileName)
+        {
+            string[] lines = File.ReadAllLines(fullFileName);
+            if (lines.Length == 0 || lines[0].Trim() != kReturnFileHeader)
+                throw new IOException("Not a tax return: " + fullFileName);
+            Dictionary<string, string> fields = new Dictionary<string, string>();
+            for (int i = 1; i < lines.Length; i++)
+            {
+                if (lines[i].Trim().Length == 0)
+                    continue;
+                int equals = lines[i].IndexOf('=');
+                if (equals < 0)
+                    throw new IOException("Not a tax return: " + fullFileName);
+                fields[lines[i].Substring(0, equals).Trim()] = lines[i].Substring(equals + 1).Trim();
+            }
+            return fields;
         }
 
         /// <summary>

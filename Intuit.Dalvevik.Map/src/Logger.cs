@@ -16,9 +16,9 @@ namespace Intuit.Dalvevik.Map
             return myInstance;
         }
 
-        public bool TraceEnabled { get; set; } = true;
+        public bool TraceEnabled { get; } = true;
 
-        public bool DebugEnabled { get; set; } = true;
+        public bool DebugEnabled { get; } = true;
 
         public bool IsTraceEnabled()
         {

@@ -1,5 +1,5 @@
 // Stand-in for the electronic software delivery service (the update server is not part of this
-// program): startup records the owner window and finds no updates.
+// program): startup finds no updates.
 using Intuit.Dalvevik.Map;
 
 namespace Intuit.Dalvevik.Wte.Service.Delivery
@@ -19,14 +19,8 @@ namespace Intuit.Dalvevik.Wte.Service.Delivery
             get { return myInstance; }
         }
 
-        public bool Started { get; private set; }
-
-        public object Owner { get; private set; }
-
         public void Startup(object owner)
         {
-            Owner = owner;
-            Started = true;
             Logger.Instance().Trace("eDelivery.Startup: no update server, no updates");
         }
     }

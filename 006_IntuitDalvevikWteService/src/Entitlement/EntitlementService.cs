@@ -46,13 +46,6 @@ namespace Intuit.Dalvevik.Wte.Service.Entitlement
         private static readonly EntitlementService myInstance = new EntitlementService();
 
         private EntitlementHandler myEntitlementHandler;
-        private PurchaseHandler myPurchaseHandler;
-        private PurchaseStatesHandler myPurchaseStatesHandler;
-        private PriceHandler myPriceHandler;
-        private TaxReturnProjectCreatedHandler myTaxReturnProjectCreatedHandler;
-        private InvokeSaveEntitlementsDialogHandler myInvokeSaveEntitlementsDialogHandler;
-        private GetAvailableFreeStatesHandler myGetAvailableFreeStatesHandler;
-        private IsStateEntitledHandler myIsStateEntitledHandler;
 
         public static EntitlementService Instance
         {
@@ -64,8 +57,6 @@ namespace Intuit.Dalvevik.Wte.Service.Entitlement
         {
             get { return string.Empty; }
         }
-
-        public string MachineId { get; private set; }
 
         public bool IsTrial()
         {
@@ -111,18 +102,21 @@ namespace Intuit.Dalvevik.Wte.Service.Entitlement
                 myEntitlementHandler(EntitledEdition);
         }
 
+        /// <summary>No licence server: there is no machine to register.</summary>
         public void SetMachineId()
         {
-            MachineId = Environment.MachineName;
         }
 
         public void RegisterEntitlementHandler(EntitlementHandler handler) { myEntitlementHandler = handler; }
-        public void RegisterPurchaseHandler(PurchaseHandler handler) { myPurchaseHandler = handler; }
-        public void RegisterPurchaseStatesHandler(PurchaseStatesHandler handler) { myPurchaseStatesHandler = handler; }
-        public void RegisterPriceHandler(PriceHandler handler) { myPriceHandler = handler; }
-        public void RegisterTaxReturnProjectCreatedHandler(TaxReturnProjectCreatedHandler handler) { myTaxReturnProjectCreatedHandler = handler; }
-        public void RegisterInvokeSaveEntitlementsDialogHandler(InvokeSaveEntitlementsDialogHandler handler) { myInvokeSaveEntitlementsDialogHandler = handler; }
-        public void RegisterGetAvailableFreeStatesHandler(GetAvailableFreeStatesHandler handler) { myGetAvailableFreeStatesHandler = handler; }
-        public void RegisterIsStateEntitledHandler(IsStateEntitledHandler handler) { myIsStateEntitledHandler = handler; }
+
+        // The handlers below are called by the entitlement server when it needs the program's
+        // dialogs or answers; without a server nothing calls them, so they are not kept.
+        public void RegisterPurchaseHandler(PurchaseHandler handler) { }
+        public void RegisterPurchaseStatesHandler(PurchaseStatesHandler handler) { }
+        public void RegisterPriceHandler(PriceHandler handler) { }
+        public void RegisterTaxReturnProjectCreatedHandler(TaxReturnProjectCreatedHandler handler) { }
+        public void RegisterInvokeSaveEntitlementsDialogHandler(InvokeSaveEntitlementsDialogHandler handler) { }
+        public void RegisterGetAvailableFreeStatesHandler(GetAvailableFreeStatesHandler handler) { }
+        public void RegisterIsStateEntitledHandler(IsStateEntitledHandler handler) { }
     }
 }

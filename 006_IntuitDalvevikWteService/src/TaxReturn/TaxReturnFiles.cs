@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using Intuit.Dalvevik.Map;
 using Intuit.Dalvevik.Wte.Common;
 using Intuit.Dalvevik.Wte.Service.TaxDataModel;
 
@@ -23,16 +24,31 @@ namespace Intuit.Dalvevik.Wte.Service.TaxReturn
             set { myReturnsFolder = value; }
         }
 
+        /// <summary>
+        /// The file's name and date, and its template and status as the tax engine reads them. A
+        /// file that is not a tax return is listed without them; opening it gives the error.
+        /// </summary>
         public static ReturnInfo ReadReturnInfo(string fullFileName)
         {
             FileInfo file = new FileInfo(fullFileName);
+            Dictionary<string, string> fields;
+            try
+            {
+                fields = TaxReturnService.ReadReturnFile(fullFileName);
+            }
+            catch (IOException e)
+            {
+                Logger.Instance().Error(e.Message);
+                fields = new Dictionary<string, string>();
+            }
             return new ReturnInfo
             {
                 DisplayName = Path.GetFileNameWithoutExtension(file.Name),
                 ModDate = file.LastWriteTime.ToShortDateString(),
                 FileName = file.FullName,
-                StatusText = string.Empty,
-                EFiled = false
+                TemplateId = fields.GetValueOrDefault("TemplateId"),
+                StatusText = fields.GetValueOrDefault("StatusText", string.Empty),
+                EFiled = string.Equals(fields.GetValueOrDefault("EFiled"), "true", StringComparison.OrdinalIgnoreCase)
             };
         }
 

@@ -28,10 +28,7 @@ namespace Intuit.Dalvevik.Wte.UseCase.TaxReturn.ViewModel
 
         public TransferFilesViewModel(ViewExecutionContext env) : this()
         {
-            ExecutionContext = env;
         }
-
-        public ViewExecutionContext ExecutionContext { get; private set; }
 
         public ObservableCollection<ReturnInfo> ReturnInfo { get; private set; }
 
@@ -101,11 +98,11 @@ namespace Intuit.Dalvevik.Wte.UseCase.TaxReturn.ViewModel
         }
 
         /// <summary>
-        /// The progress view has finished: the report of the transferred data follows.
+        /// The progress view has finished: the report of what the chosen file brought over follows.
         /// </summary>
         public void TransferProgressCompleted()
         {
-            ReportData = new TransferReportData();
+            ReportData = TaxReturnService.Instance.TransferReport;
             Step = TransferStep.ReportData;
         }
 
