@@ -38,7 +38,19 @@ namespace Intuit.Dalvevik.Map.Mediator
             myCanExecute = canExecute;
         }
 
+#if WINDOWS
+        /// <summary>
+        /// Raised when WPF asks its commands to query CanExecute again (after input and focus
+        /// changes), so a bound control follows the predicate.
+        /// </summary>
+        public event EventHandler CanExecuteChanged
+        {
+            add { CommandManager.RequerySuggested += value; }
+            remove { CommandManager.RequerySuggested -= value; }
+        }
+#else
         public event EventHandler CanExecuteChanged;
+#endif
 
         public bool CanExecute(object parameter)
         {
