@@ -96,8 +96,10 @@ namespace Intuit.Dalvevik.Wte.UseCase.TaxReturn.ViewModel
         {
             TransferTaxReturnEventArgs args = new TransferTaxReturnEventArgs(TransferFilename);
             args.AskUserForTransfer = askUser;
-            UseCaseMeditor.CommandMediator.Publish(WpfCommands.TransferTaxReturn, this, args);
-            Step = TransferStep.Progress;
+            // The progress follows only when the transfer handler accepted the file.
+            object accepted = UseCaseMeditor.CommandMediator.Publish(WpfCommands.TransferTaxReturn, this, args);
+            if (accepted is bool && (bool)accepted)
+                Step = TransferStep.Progress;
         }
 
         /// <summary>
