@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace Intuit.Dalvevik.Map.Base.Config
 {
     /// <summary>
@@ -11,10 +13,22 @@ namespace Intuit.Dalvevik.Map.Base.Config
     }
 
     /// <summary>
-    /// An empty configuration section: every lookup gives its default (null without one).
+    /// A configuration section over its values by key; a key it does not hold (or a value that
+    /// is not a boolean, for GetBoolean) gives the default (null without one).
     /// </summary>
     public class BaseConfiguration : IBaseConfiguration
     {
+        private readonly IDictionary<string, string> myValues;
+
+        public BaseConfiguration() : this(new Dictionary<string, string>())
+        {
+        }
+
+        public BaseConfiguration(IDictionary<string, string> values)
+        {
+            myValues = values;
+        }
+
         public string GetString(string key)
         {
             return GetString(key, null);
@@ -22,12 +36,14 @@ namespace Intuit.Dalvevik.Map.Base.Config
 
         public string GetString(string key, string defaultValue)
         {
-            return defaultValue;
+            string value;
+            return myValues.TryGetValue(key, out value) ? value : defaultValue;
         }
 
         public bool GetBoolean(string key, bool defaultValue)
         {
-            return defaultValue;
+            bool value;
+            return bool.TryParse(GetString(key), out value) ? value : defaultValue;
         }
     }
 }
