@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using com.belvolio.text.pdf;
 using Xunit;
 using itx = iTextSharp.text;
@@ -70,5 +71,44 @@ namespace combelvoliotextpdf.Tests
 			Assert.Equal(1, ImageStreams(copied));
 			Assert.Equal(PageImage(copied, 1).Number, PageImage(copied, 2).Number);
 		}
+
+		/// <summary>
+		/// The same page read by two readers, each copy stamped with the same box: the copied
+		/// pages share their content streams, the page's own and those of the stamp.
+		/// </summary>
+		[Fact]
+		public void CopyStoresTheContentsOfTheSamePageFromTwoReadersOnce()
+		{
+			MemoryStream source = new MemoryStream();
+			itx.Document page = new itx.Document(itx.PageSize.Letter);
+			it.PdfWriter.GetInstance(page, source);
+			page.Open();
+			page.Add(new itx.Paragraph("The same page"));
+			page.Close();
+
+			com.belvolio.text.Document document = new com.belvolio.text.Document();
+			java.io.ByteArrayOutputStream output = new java.io.ByteArrayOutputStream();
+			FontsSmartCopy copy = new FontsSmartCopy(document, new BaseFont[0], output);
+			document.open();
+			for (int reader = 0; reader < 2; reader++)
+			{
+				PdfImportedPage imported = copy.getImportedPage(new PdfReader(source.ToArray()), 1);
+				PdfCopy.PageStamp stamp = copy.createPageStamp(imported);
+				PdfContentByte over = stamp.getOverContent();
+				over.rectangle(72, 72, 144, 36);
+				over.stroke();
+				stamp.alterContents();
+				copy.addPage(imported);
+			}
+			document.close();
+
+			// Read without the package's splitting of shared page contents.
+			it.PdfReader copied = new it.PdfReader(new it.RandomAccessFileOrArray(output.toByteArray()), null);
+			Assert.Equal(new[] { 3, 3 }, new[] { 1, 2 }.Select(p => copied.GetPageN(p).GetAsArray(it.PdfName.Contents).Size));
+			Assert.Equal(Contents(copied, 1), Contents(copied, 2));
+		}
+
+		private static int[] Contents(it.PdfReader reader, int page) =>
+			reader.GetPageN(page).GetAsArray(it.PdfName.Contents).ArrayList.Select(o => ((it.PdfIndirectReference)o).Number).ToArray();
 	}
 }

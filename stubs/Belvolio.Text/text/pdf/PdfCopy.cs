@@ -42,7 +42,7 @@ namespace com.belvolio.text.pdf
 		private it.PdfCopy copy => (it.PdfCopy)w;
 
 		public virtual void addPage(PdfImportedPage iPage) => Bridge.Run(() => copy.AddPage((it.PdfImportedPage)iPage.cb));
-		public virtual PageStamp createPageStamp(PdfImportedPage iPage) => new PageStamp(copy.CreatePageStamp((it.PdfImportedPage)iPage.cb));
+		public virtual PageStamp createPageStamp(PdfImportedPage iPage) => new PageStamp(copy.CreatePageStamp((it.PdfImportedPage)iPage.cb), copy);
 		public virtual void close() => Bridge.Run(() => copy.Close());
 
 		protected internal override PdfDictionary getCatalog(PdfIndirectReference rootObj) =>
@@ -173,13 +173,57 @@ namespace com.belvolio.text.pdf
 			}
 		}
 
-		/// <summary>Lets content be added over an imported page before it is added.</summary>
+		/// <summary>
+		/// Lets content be added over an imported page before it is added. Its content streams are
+		/// added to the page's source document, as the page's own contents are, so that adding the
+		/// page copies them through copyIndirect: a smart copy then stores identical ones once.
+		/// </summary>
 		public class PageStamp
 		{
+			private static readonly BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
+			private static readonly FieldInfo PageField = typeof(it.PdfCopy.PageStamp).GetField("_pageN", Private);
+			private static readonly FieldInfo ReaderField = typeof(it.PdfCopy.PageStamp).GetField("_reader", Private);
+			private static readonly PropertyInfo ResourcesOfContent = typeof(it.PdfContentByte).GetProperty("PageResources", Private);
+
 			private readonly it.PdfCopy.PageStamp s;
-			internal PageStamp(it.PdfCopy.PageStamp s) { this.s = s; }
-			public virtual PdfContentByte getOverContent() => new PdfContentByte(s.GetOverContent());
-			public virtual void alterContents() => Bridge.Run(() => s.AlterContents());
+			private readonly it.PdfCopy copy;
+			private it.PdfContentByte over;
+
+			internal PageStamp(it.PdfCopy.PageStamp s, it.PdfCopy copy) { this.s = s; this.copy = copy; }
+			public virtual PdfContentByte getOverContent() => new PdfContentByte(over = s.GetOverContent());
+
+			/// <summary>
+			/// As the package's AlterContents for over content: the page's contents become
+			/// [q, its contents, Q q (rotation) over Q], and its resources those the content uses.
+			/// </summary>
+			public virtual void alterContents()
+			{
+				if (over == null)
+					return;
+				it.PdfDictionary page = (it.PdfDictionary)PageField.GetValue(s);
+				it.PdfReader reader = (it.PdfReader)ReaderField.GetValue(s);
+				it.PdfObject contents = it.PdfReader.GetPdfObject(page.Get(it.PdfName.Contents), page);
+				it.PdfArray array = contents as it.PdfArray ?? new it.PdfArray();
+				if (contents != null && contents.IsStream())
+					array.Add(page.Get(it.PdfName.Contents));
+				array.AddFirst(AddStream(reader, Latin1("q\n")));
+				itx.Rectangle size = it.PdfReader.GetPageSizeWithRotation(page);
+				string rotation = !copy.RotateContents ? "" : size.Rotation switch
+				{
+					90 => "0 1 -1 0 " + Number(size.Top) + " 0 cm\n",
+					180 => "-1 0 0 -1 " + Number(size.Right) + " " + Number(size.Top) + " cm\n",
+					270 => "0 -1 1 0 0 " + Number(size.Right) + " cm\n",
+					_ => "",
+				};
+				array.Add(AddStream(reader, [.. Latin1(" Q\nq\n" + rotation), .. over.InternalBuffer.ToByteArray(), .. Latin1("Q\n")]));
+				page.Put(it.PdfName.Contents, array);
+				object resources = ResourcesOfContent.GetValue(over);
+				page.Put(it.PdfName.Resources, (it.PdfDictionary)resources.GetType().GetProperty("Resources", Private).GetValue(resources));
+			}
+
+			private it.PdfObject AddStream(it.PdfReader reader, byte[] bytes) => reader.AddPdfObject(new it.PrStream(reader, bytes, copy.CompressionLevel));
+			private static byte[] Latin1(string text) => System.Text.Encoding.Latin1.GetBytes(text);
+			private static string Number(float value) => value.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 	}
 
