@@ -43,29 +43,11 @@ namespace com.intuit.cg.fs.fps.journal
 
         /// <summary>
         /// Builds the event through the generator's own typed generate (DomainEvent.Generator,
-        /// SecurityEvent.Generator...), for callers that only know the base type.
+        /// SecurityEvent.Generator...), whose bridge overrides the one above, for callers that only
+        /// know the base type.
         /// </summary>
         public virtual Event generate()
         {
-            global::System.Reflection.MethodInfo best = null;
-            foreach (global::System.Reflection.MethodInfo m in GetType().GetMethods(global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.Instance))
-            {
-                if (m.Name != "generate" || m.GetParameters().Length != 0 || m.DeclaringType == typeof(GenericEventGenerator))
-                    continue;
-                if (best == null || best.DeclaringType.IsAssignableFrom(m.DeclaringType))
-                    best = m;
-            }
-            if (best != null)
-            {
-                try
-                {
-                    return (Event)best.Invoke(this, null);
-                }
-                catch (global::System.Reflection.TargetInvocationException e)
-                {
-                    global::System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
-                }
-            }
             return __n1deeb545bc71f82e0a34798f();
         }
 

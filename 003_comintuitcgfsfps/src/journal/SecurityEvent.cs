@@ -40,7 +40,7 @@ namespace com.intuit.cg.fs.fps.journal
             [Modifiers(Modifiers.Public | Modifiers.Bridge | Modifiers.Synthetic)]
             [EditorBrowsable(EditorBrowsableState.Never)]
             [MethodImpl(MethodImplOptions.NoInlining)]
-            public virtual GenericEvent __n1deeb545bc71f82e0a34798f()
+            public override GenericEvent __n1deeb545bc71f82e0a34798f()
             {
                 SecurityEvent securityEvent = this.generate();
                 return (GenericEvent) securityEvent;
