@@ -175,12 +175,20 @@ namespace com.intuit.cg.fs.fps.template
 			return pfField.getOverflow().isPresent() ? new FieldOverflowTemplate(template) : template;
 		}
 
+		/// <summary>Checkboxes make a group, the segments of a macro PDF417 barcode a barcode chain, others a chain.</summary>
 		private static FieldTemplate combine(List templates)
 		{
+			if (templates.get(0) is BarcodeFieldTemplate && ((BarcodeFieldTemplate)templates.get(0)).getBarcode().isMacro417())
+			{
+				return new BarcodeM417ChainedFieldTemplate(templates);
+			}
 			return templates.get(0) is CheckboxFieldTemplate ? (FieldTemplate)new CheckboxGroupFieldTemplate(templates) : new ChainedFieldTemplate(templates);
 		}
 
-		/// <summary>A checkbox for a region with an on-value, else comb, multi-line or plain text.</summary>
+		/// <summary>
+		/// A checkbox for a region with an on-value, a barcode where the field's format names one,
+		/// else comb, multi-line or plain text.
+		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private PhysicalFieldTemplate createPhysical(FieldInfoField field, FieldInfoRegion region, PfmlBaseField pfField)
 		{
@@ -200,6 +208,11 @@ namespace com.intuit.cg.fs.fps.template
 			if (region.getOnValue() != null)
 			{
 				return new CheckboxFieldTemplate(pdfField, pdfRegion, pfField, rotation, checkboxSettings());
+			}
+			FpsBarcode barcode = FpsBarcode.legacyTransform(pfField.getFormatForType(field.getType()).getFormat());
+			if (barcode != null)
+			{
+				return new BarcodeFieldTemplate(pdfField, pdfRegion, pfField, rotation, barcode);
 			}
 			if (region.isComb())
 			{

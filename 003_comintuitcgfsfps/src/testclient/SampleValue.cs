@@ -7,7 +7,7 @@ namespace com.intuit.cg.fs.fps.testclient
 	/// FILL_ALL gives the value the field's fill-all pattern stands for, sized to the field, TEMPLATE the field id, and UNIQUE the pattern
 	/// with its digits replaced by a number that grows with each field and its letters by the
 	/// field id, so every field gets a value of its own shape. With useFormatter the value then
-	/// goes through the field's print format.
+	/// goes through the field's print format, when that has formatters.
 	/// </summary>
 	public class SampleValue : java.lang.Object
 	{
@@ -35,7 +35,7 @@ namespace com.intuit.cg.fs.fps.testclient
 			{
 				value = fillAll(fillAllPattern, capacity(fieldInfo, region));
 			}
-			if (requirements.isUseFormatter() && format != null && value != null)
+			if (requirements.isUseFormatter() && format != null && format.hasFormatters() && value != null)
 			{
 				value = format.formatOrWarnOnInputException(value, com.intuit.cg.fs.fps.context.InputContext.none(), com.intuit.cg.fs.fps.context.OutputContext.none());
 			}

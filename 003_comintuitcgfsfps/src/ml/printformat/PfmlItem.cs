@@ -67,8 +67,8 @@ namespace com.intuit.cg.fs.fps.ml.printformat
 		}
 
 		/// <summary>
-		/// The format for the type from this item or the nearest item it sits in; an empty format
-		/// when none gives one.
+		/// The format for the type from this item or the nearest item it sits in, as it prints (a
+		/// named format turned into its formatters); an empty format when none gives one.
 		/// </summary>
 		public virtual PfmlFormat getFormatForType(string type)
 		{
@@ -77,7 +77,7 @@ namespace com.intuit.cg.fs.fps.ml.printformat
 				PfmlFormat format = item.getFormatThisLevelOnly(type);
 				if (format != null)
 				{
-					return format;
+					return format.optimize(item);
 				}
 			}
 			return PfmlFormat.EMPTY;
