@@ -180,10 +180,10 @@ namespace com.intuit.cg.fs.fps.model
 			return plForm != null ? plForm.getInformation() : Optional.empty();
 		}
 
-		/// <summary>The form's additional-information settings; the print list gives forms none.</summary>
+		/// <summary>The report and watermarks of the form's additional-information pages from the print list, when given.</summary>
 		public virtual Optional getAdditional()
 		{
-			return Optional.empty();
+			return plForm != null ? plForm.getAdditional() : Optional.empty();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -240,10 +240,10 @@ namespace com.intuit.cg.fs.fps.model
 			return plFormset.getInformation();
 		}
 
-		/// <summary>The formset's additional-information settings; the print list gives formsets none.</summary>
+		/// <summary>The report and watermarks of the formset's additional-information pages from the print list, when given.</summary>
 		public virtual Optional getAdditional()
 		{
-			return Optional.empty();
+			return plFormset.getAdditional();
 		}
 
 		/// <summary>The formset's information, formatted for its input; "Additional Information" without one.</summary>

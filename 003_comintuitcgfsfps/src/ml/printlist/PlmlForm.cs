@@ -15,6 +15,7 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 	using FpsInformation = com.intuit.cg.fs.fps.ml.FpsInformation;
 	using FpsContinuation = com.intuit.cg.fs.fps.ml.FpsContinuation;
 	using FpsSee = com.intuit.cg.fs.fps.ml.FpsSee;
+	using FpsAdditional = com.intuit.cg.fs.fps.ml.FpsAdditional;
 	using FpsWatermark = com.intuit.cg.fs.fps.ml.FpsWatermark;
 	using Optional = java.util.Optional;
 
@@ -73,6 +74,8 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 		private Optional filenameNode;
 		private Optional information;
 		private Optional continuation;
+
+		private Optional additional;
 		private Optional see;
 
 		private PlmlForm(Item.FullId parentId, string idValue, int copy)
@@ -107,6 +110,7 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 			this.information = Optional.empty();
 			this.continuation = Optional.empty();
 			this.see = Optional.empty();
+			this.additional = Optional.empty();
 		}
 
 		public static Builder builder(string idValue)
@@ -237,6 +241,12 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 		public Optional getContinuation()
 		{
 			return this.continuation;
+		}
+
+		/// <summary>The report and watermarks of the form's additional-information pages, when given.</summary>
+		public Optional getAdditional()
+		{
+			return this.additional;
 		}
 
 		public Optional getSee()
@@ -473,6 +483,10 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 			if (see.isPresent())
 			{
 				elements = elements.add(see.get());
+			}
+			if (additional.isPresent())
+			{
+				elements = elements.add(additional.get());
 			}
 			return elements.addAll(watermarks).addAll(annotations).addAll(getChildren());
 		}
@@ -769,6 +783,7 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 				p.information = source.information;
 				p.continuation = source.continuation;
 				p.see = source.see;
+				p.additional = source.additional;
 				p.special = source.special;
 				p.appLocation = source.appLocation;
 				p.watermarks = source.watermarks;
@@ -1207,6 +1222,10 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 				{
 					handler = (ContentHandler)FpsSee.builder();
 				}
+				else if (FpsAdditional.TAG.Equals(name))
+				{
+					handler = (ContentHandler)FpsAdditional.builder();
+				}
 				else if (TAG_WATERMARK.Equals(name))
 				{
 					handler = (ContentHandler)FpsWatermark.builder();
@@ -1244,6 +1263,11 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 				if ("continuation".Equals(name))
 				{
 					continuation((FpsContinuation)child);
+					return;
+				}
+				if (FpsAdditional.TAG.Equals(name))
+				{
+					product().additional = Optional.of(child);
 					return;
 				}
 				if ("see".Equals(name))

@@ -14,6 +14,7 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 	using FpsInformation = com.intuit.cg.fs.fps.ml.FpsInformation;
 	using FpsContinuation = com.intuit.cg.fs.fps.ml.FpsContinuation;
 	using FpsSee = com.intuit.cg.fs.fps.ml.FpsSee;
+	using FpsAdditional = com.intuit.cg.fs.fps.ml.FpsAdditional;
 	using FpsWatermark = com.intuit.cg.fs.fps.ml.FpsWatermark;
 	using Optional = java.util.Optional;
 
@@ -51,6 +52,8 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 
 		private Optional see;
 
+		private Optional additional;
+
 		private Container watermarks;
 
 		private Container annotations;
@@ -65,6 +68,7 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 			information = Optional.empty();
 			continuation = Optional.empty();
 			see = Optional.empty();
+			additional = Optional.empty();
 			watermarks = Containers.list();
 			annotations = Containers.list();
 		}
@@ -147,6 +151,12 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 			return see;
 		}
 
+		/// <summary>The report and watermarks of the formset's additional-information pages, when given.</summary>
+		public Optional getAdditional()
+		{
+			return additional;
+		}
+
 		public Container getWatermarks()
 		{
 			return watermarks;
@@ -164,7 +174,7 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 		public override Container getChildElements()
 		{
 			Container elements = Containers.mutableList();
-			Optional[] nodes = new Optional[] { descriptionNode, filename, information, continuation, see };
+			Optional[] nodes = new Optional[] { descriptionNode, filename, information, continuation, see, additional };
 			foreach (Optional node in nodes)
 			{
 				if (node.isPresent())
@@ -300,6 +310,7 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 				p.information = source.information;
 				p.continuation = source.continuation;
 				p.see = source.see;
+				p.additional = source.additional;
 				p.watermarks = source.watermarks;
 				p.annotations = source.annotations;
 				return this;
@@ -452,6 +463,10 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 				{
 					handler = (ContentHandler)FpsSee.builder();
 				}
+				else if (FpsAdditional.TAG.Equals(name))
+				{
+					handler = (ContentHandler)FpsAdditional.builder();
+				}
 				else if (PlmlForm.TAG_WATERMARK.Equals(name))
 				{
 					handler = (ContentHandler)FpsWatermark.builder();
@@ -490,6 +505,10 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 				else if ("see".Equals(name))
 				{
 					see((FpsSee)child);
+				}
+				else if (FpsAdditional.TAG.Equals(name))
+				{
+					product().additional = java.util.Optional.of(child);
 				}
 				else if (PlmlForm.TAG_WATERMARK.Equals(name))
 				{
