@@ -70,9 +70,11 @@ namespace Tests003
                 if (each.getId() == "Sample") formset = each;
             }
             FpsForm formB = (FpsForm)formset.getForms().get(1);
-            string fillAll = formB.generateFillAll("FILL_ALL", true, false, false, false);
-            Assert.Contains("id=\"Amount\"", fillAll);
-            Assert.Contains(new string('X', 48), fillAll);
+            // With the formatter option, a value goes through its field's format, and a field whose
+            // format has no formatters keeps its value.
+            string fillAll = formB.generateFillAll("FILL_ALL", true, true, false, false);
+            Assert.Contains("<field id=\"Paid\" type=\"Text\"><value>999,999.99</value>", fillAll);
+            Assert.Contains("<field id=\"Note\" type=\"Text\"><value>" + new string('X', 48) + "</value>", fillAll);
         }
 
         // J9: catalogue and metadata queries.

@@ -8,6 +8,13 @@ namespace Tests003
     // the engine's own FmtTestRunner; each failed test is one message in its result.
     public class FormatterTests
     {
+        // The context the formatters run in, its time of the run pinned.
+        private sealed class PinnedTime : BaseInputContext, InputContext
+        {
+            internal PinnedTime() : base(null, com.intuit.cg.fs.fps.ml.xpath.context.EvaluationContext.NULL, null) { }
+            public java.time.LocalDateTime getUtcDateTime() => java.time.LocalDateTime.of(2021, 3, 15, 8, 30);
+        }
+
         private static FmtTestRunner Run(string formatter, params string[] inputAndExpect)
         {
             var xml = new System.Text.StringBuilder("<sequence>").Append(formatter);
@@ -17,7 +24,7 @@ namespace Tests003
             }
             var input = new java.io.ByteArrayInputStream(System.Text.Encoding.UTF8.GetBytes(xml.Append("</sequence>").ToString()));
             var sequence = (FmtSequenceBase)FmtSequence.builder().parse(input).build();
-            var runner = new FmtTestRunner(InputContext.none());
+            var runner = new FmtTestRunner(new PinnedTime());
             runner.runAnyTests(sequence);
             Assert.Equal(inputAndExpect.Length / 2, runner.getTestCount());
             return runner;
@@ -53,7 +60,7 @@ namespace Tests003
         {
             Passes("<number decimalMark=\",\" thousandsSeparator=\".\"/>", "1234.5", "1.234,5");
             // The date formatter prints the date of the run in its pattern.
-            Passes("<date pattern=\"yyyy-MM-dd\"/>", "x", System.DateTime.UtcNow.ToString("yyyy-MM-dd"));
+            Passes("<date pattern=\"yyyy-MM-dd\"/>", "x", "2021-03-15");
             // A failing test is reported, not thrown.
             Assert.Equal(1, Run("<number decimalMark=\",\"/>", "1.5", "1.5").getResult().size());
         }

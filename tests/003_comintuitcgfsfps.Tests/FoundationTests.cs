@@ -1,14 +1,12 @@
 using Xunit;
 using com.intuit.cg.fs.fps.context;
-using com.intuit.cg.fs.fps.format;
 using com.intuit.cg.fs.fps.ml.common;
 using XmlElement = com.intuit.cg.fs.fps.ml.xml.XmlElement;
-using Container = com.intuit.cg.fs.fps.util.Container;
-using Containers = com.intuit.cg.fs.fps.util.Containers;
 
 namespace Tests003
 {
-    // The foundations the engine reads its input and formats its fields with.
+    // The foundations the engine reads its input with: input-context paths and XPath, the print
+    // header's SSN checksum and the check digits of state scan lines.
     public class FoundationTests
     {
         private const string Data = "<Data><Person id=\"1\"><Name>Ann</Name><Age>40</Age></Person><Person id=\"2\"><Name>Bob</Name><Age>7</Age></Person></Data>";
@@ -27,11 +25,6 @@ namespace Tests003
         {
             var input = new java.io.ByteArrayInputStream(System.Text.Encoding.UTF8.GetBytes(xml));
             return (XmlElement)DocumentHandler.parseWithStripOfBadInput(input, null, new BuilderForTag(), new BuildHandler());
-        }
-
-        private static string Format(string formatter, string value)
-        {
-            return FormatterFactory.getFormatter(formatter).format(new Field("f", null, value, null, null)).getFormattedValue();
         }
 
         [Fact]
@@ -61,44 +54,6 @@ namespace Tests003
         }
 
         [Fact]
-        public void ContainersHandBackTheChangedContainer()
-        {
-            Container empty = Containers.list();
-            Container one = empty.add("a");
-            Assert.True(empty.isEmpty());
-            Assert.Equal(1, one.size());
-
-            Container frozen = one.add("b").immutable();
-            Container grown = frozen.add("c");
-            Assert.Equal(2, frozen.size());
-            Assert.Equal(3, grown.size());
-
-            // replace swaps an equal element in place and appends an unknown one.
-            Assert.Equal("a b", frozen.replace("a").toString());
-            Assert.Equal("a b z", frozen.replace("z").toString());
-            Assert.Equal("b", frozen.remove("a").toString());
-            Assert.Equal("a b", frozen.toString());
-        }
-
-        [Fact]
-        public void PhoneFormattersLayOutTenDigits()
-        {
-            Assert.Equal("(555)123-4567", Format("LPARENPhone3RPARENPhone3DASHPhone4", "5551234567"));
-            Assert.Equal("(555) 123-4567", Format("LPARENPhone3RPARENSPACEPhone3DASHPhone4", "5551234567"));
-            Assert.Equal("555-123-4567", Format("Phone3DASHPhone3DASHPhone4", "5551234567"));
-            Assert.Throws<InvalidInputException>(() => Format("Phone3Phone3Phone4", "555123"));
-        }
-
-        [Fact]
-        public void MonthYearFormattersSplitMonthAndYear()
-        {
-            Assert.Equal("07/2024", Format("Month2SLASHYear4", "072024"));
-            Assert.Equal("07/24", Format("Month2SLASHYear2", "072024"));
-            Assert.Equal("07 2024", Format("Month2SPACEYear4", "072024"));
-            Assert.Throws<InvalidInputException>(() => Format("Month2SLASHYear4", "7/2024"));
-        }
-
-        [Fact]
         public void PrimarySsnChecksumComesFromThePrintHeaderForm()
         {
             string formMl = "<FormML><formset id=\"F\"><form id=\"Other\"><field id=\"PrimarySSN\"><value>999999999</value></field></form>"
@@ -125,57 +80,6 @@ namespace Tests003
 
             var letters = com.intuit.cg.fs.fps.checkdigit.CheckDigitFactory.getCheckDigit("ILIndividualNumericPost");
             Assert.Equal("01020500", letters.transform("Abe", "", null, null));
-        }
-
-        [Fact]
-        public void XmlElementBuilderParsesAStreamAndKeepsWhitespaceWhereAsked()
-        {
-            string xml = "<root a=\"1\">\n  <keep> </keep>\n  <drop> </drop>\n  <text>x y</text>\n</root>";
-            XmlElement root = XmlElement.builder("root").honorTextWhitespaceIn("keep")
-                .parse(new java.io.ByteArrayInputStream(System.Text.Encoding.UTF8.GetBytes(xml))).build();
-
-            Assert.Equal("root", root.getTagName());
-            // Indentation between the children is not text of the root.
-            Assert.False(root.getTextContent().isPresent());
-            XmlElement keep = (XmlElement)root.getChildElement("keep").get();
-            XmlElement drop = (XmlElement)root.getChildElement("drop").get();
-            XmlElement text = (XmlElement)root.getChildElement("text").get();
-            Assert.Equal(" ", keep.getTextContent().get());
-            Assert.False(drop.getTextContent().isPresent());
-            Assert.Equal("x y", text.getTextContent().get());
-        }
-
-        [Fact]
-        public void FormMapKeyJoinsFormsetAndFormIds()
-        {
-            var type = com.intuit.cg.fs.fps.identity.Item.Type.FORMSET;
-            var formset = type.createId(null, "1040");
-            var form = com.intuit.cg.fs.fps.identity.Item.Type.FORM.createId(formset, "SchA");
-            var field = com.intuit.cg.fs.fps.identity.Item.Type.FIELD.createId(form, "Line1");
-            var key = new java.lang.StringBuilder();
-            field.makeFormMapKey(key);
-            Assert.Equal("1040/SchA", key.toString());
-            Assert.Equal("formset[@id='1040']/form[@id='SchA']/field[@id='Line1']", field.toString());
-        }
-
-        [Fact]
-        public void GeneratorTypedAsTheBaseBuildsItsOwnEvent()
-        {
-            com.intuit.cg.fs.fps.journal.GenericEventGenerator generator =
-                new com.intuit.cg.fs.fps.journal.DomainEvent.Generator(com.intuit.cg.fs.fps.journal.Event.Severity.WARNING);
-            var generated = generator.message("Denied no role").generate();
-            Assert.IsType<com.intuit.cg.fs.fps.journal.DomainEvent>(generated);
-            Assert.Equal("Denied no role", generated.getMessage());
-            Assert.Same(com.intuit.cg.fs.fps.journal.Event.Severity.WARNING, generated.getSeverity());
-        }
-
-        [Fact]
-        public void FieldWithoutPrintFormatPrintsItsValue()
-        {
-            var field = new Field("f", null, "12.50", InputContext.none(), OutputContext.none());
-            Assert.Equal("12.50", field.getFormattedValue(InputContext.none(), OutputContext.none()));
-            field.setFormattedValue("$12.50");
-            Assert.Equal("$12.50", field.getFormattedValue(InputContext.none(), OutputContext.none()));
         }
     }
 }

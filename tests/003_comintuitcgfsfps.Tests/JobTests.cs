@@ -84,23 +84,15 @@ namespace Tests003
         [Fact]
         public void PerfModeWritesEveryRunAndTheTimings()
         {
-            var count = typeof(EngineSimulator).GetField("perfCount", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
-            count.SetValue(null, java.util.OptionalInt.of(2));
-            try
-            {
-                string generated = RunSimulator("sample-payroll.xml", "perf");
+            string generated = RunSimulator("sample-payroll.xml", "perf");
 
-                Assert.Contains("John Example", Sample.Text(File.ReadAllBytes(Path.Combine(generated, "sample-payroll.xml_1.pdf"))));
-                Assert.True(File.Exists(Path.Combine(generated, "sample-payroll.xml_0.pdf")));
-                string[] csv = File.ReadAllLines(Path.Combine(Path.GetDirectoryName(generated), "perf.csv"));
-                Assert.Equal("No.,Exection Time (ms),Average Time", csv[0]);
-                Assert.Equal(4, csv.Length);
-                Assert.StartsWith(",,", csv[3]);
-            }
-            finally
-            {
-                count.SetValue(null, java.util.OptionalInt.empty());
-            }
+            // 100 runs, each writing its PDF and a line of timings, then the average.
+            Assert.Contains("John Example", Sample.Text(File.ReadAllBytes(Path.Combine(generated, "sample-payroll.xml_99.pdf"))));
+            Assert.True(File.Exists(Path.Combine(generated, "sample-payroll.xml_0.pdf")));
+            string[] csv = File.ReadAllLines(Path.Combine(Path.GetDirectoryName(generated), "perf.csv"));
+            Assert.Equal("No.,Exection Time (ms),Average Time", csv[0]);
+            Assert.Equal(102, csv.Length);
+            Assert.StartsWith(",,", csv[101]);
         }
 
         [Fact]
@@ -118,41 +110,21 @@ namespace Tests003
             Assert.Contains("Paid in full", text);
         }
 
+        // A formset for customer XML without a mapping file: each form's values are read through
+        // the field bindings (PdfInfo) of its PDF, one copy per record its documentSelector picks.
         [Fact]
-        public void CapRepositoryPrintsTheCustomXml()
+        public void CustomXmlWithoutMappingFilePrintsThroughTheFieldBindings()
         {
             Sample.Initialize();
-            FpsRepository repository = FpsRepository.create(new java.io.File(Sample.Content));
+            string content = Directory.CreateTempSubdirectory("fps-bindings").FullName;
+            string version = Directory.CreateDirectory(Path.Combine(content, "Payroll", "2019.1")).FullName;
+            foreach (string file in Directory.GetFiles(Path.Combine(Sample.Content, "Payroll", "2019.1")))
+                if (Path.GetFileName(file) != "mappingData.xml")
+                    File.Copy(file, Path.Combine(version, Path.GetFileName(file)));
 
-            byte[] pdf = repository.generatePdf("LocalTest", null, null, Sample.Input("sample-payroll.xml"), new PrintOptions());
+            byte[] pdf = FpsRepository.create(new java.io.File(content)).generatePdf("LocalTest", null, null, Sample.Input("sample-payroll.xml"), new PrintOptions());
 
-            string text = Sample.Text(pdf);
-            Assert.Contains("Jane Sample", text);
-            Assert.Contains("1800.50", text);
-        }
-
-        private sealed class BuilderForTag : java.lang.Object, java.util.function.Function
-        {
-            public object apply(object tag) => com.intuit.cg.fs.fps.ml.xml.XmlElement.builder((string)tag);
-        }
-
-        private sealed class BuildHandler : java.lang.Object, java.util.function.Function
-        {
-            public object apply(object handler) => ((com.intuit.cg.fs.fps.ml.common.ContentHandler)handler).build();
-        }
-
-        [Fact]
-        public void CustomXmlModellerPrintsOneCopyPerSelectedRecord()
-        {
-            Sample.Initialize();
-            var xml = (com.intuit.cg.fs.fps.ml.xml.XmlElement)com.intuit.cg.fs.fps.ml.common.DocumentHandler.parseWithStripOfBadInput(
-                new java.io.ByteArrayInputStream(System.Text.Encoding.UTF8.GetBytes(Sample.Input("sample-payroll.xml"))), null, new BuilderForTag(), new BuildHandler());
-            var job = new PrintJobCustomXml("LocalTest", null, xml, new PrintOptions(), null);
-            var output = new java.io.ByteArrayOutputStream();
-
-            new com.intuit.cg.fs.fps.pdf.PdfDocumentWriter(output, new PrintOptions()).writeDocument(job.modelDocument(new ServiceFormsetRepository(new java.io.File(Sample.Content))));
-
-            using var document = UglyToad.PdfPig.PdfDocument.Open(output.toByteArray());
+            using var document = UglyToad.PdfPig.PdfDocument.Open(pdf);
             Assert.Equal(2, document.NumberOfPages);
             Assert.All(document.GetPages(), page => Assert.Contains("Pay Stub", page.Text));
             Assert.Contains("Jane Sample", document.GetPage(1).Text);

@@ -1,6 +1,3 @@
-using System;
-using System.IO;
-using System.Linq;
 using Xunit;
 using UglyToad.PdfPig;
 using FpsService = com.intuit.service.fps.api.FpsService;
@@ -9,36 +6,41 @@ using PrintOptions = com.intuit.cg.fs.fps.api.PrintOptions;
 
 namespace Tests003
 {
-    // FormML printed onto the blank forms of the sample formset: the formset and form templates
-    // place each value at its field, the form models fill one page per form.
+    // FormB of the sample printed from FormML: its print format names the formats of Paid, Due
+    // and Phone and a QR barcode for Code; the form templates print each value as its format says.
+    [Collection("Engine")]
     public class TemplateTests
     {
-        // The sample content beside the sources (the build output may sit anywhere).
-        private static string SampleDir([System.Runtime.CompilerServices.CallerFilePath] string source = "")
+        private static PdfDocument PrintSample()
         {
-            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(source), "..", "..", "003_comintuitcgfsfps", "sample"));
+            Sample.Initialize();
+            var listOptions = new PrintListOptions().setIncludeRecords(false).setRequireFormMLStatusPOR(false)
+                .setRequireFormMLStatusActive(false).setCalculateAttachments(false);
+            return PdfDocument.Open(FpsService.getPrintJob(Sample.Input("sample-formml.xml"), "<PrintListML/>", listOptions, new PrintOptions()));
         }
 
         [Fact]
-        public void FormMlValuesArePrintedOntoTheirForms()
+        public void NamedFormatsPrintMoneyDateAndPhone()
         {
-            string sample = SampleDir();
-            FpsService.initialize("TemplateTests", Path.Combine(Path.GetTempPath(), "tpl003-FpsService.log"),
-                Path.Combine(sample, "content"), Path.Combine(sample, "content", "fonts"));
-            string formMl = File.ReadAllText(Path.Combine(sample, "input", "sample-formml.xml"));
-            var listOptions = new PrintListOptions().setIncludeRecords(false).setRequireFormMLStatusPOR(false)
-                .setRequireFormMLStatusActive(false).setCalculateAttachments(false);
+            using PdfDocument document = PrintSample();
 
-            byte[] pdf = FpsService.getPrintJob(formMl, "<PrintListML/>", listOptions, new PrintOptions());
+            string formB = document.GetPage(2).Text;
+            Assert.Contains("98,765.43", formB);
+            Assert.Contains("03/15/2021", formB);
+            Assert.Contains("(415) 555-0142", formB);
+        }
 
-            using var document = PdfDocument.Open(pdf);
-            Assert.Equal(2, document.NumberOfPages);
-            string first = string.Join(" ", document.GetPage(1).GetWords().Select(w => w.Text));
-            string second = string.Join(" ", document.GetPage(2).GetWords().Select(w => w.Text));
-            Assert.Contains("Jane Sample", first);
-            Assert.Contains("Springfield", first);
-            Assert.Contains("Paid in full", second);
-            Assert.DoesNotContain("Jane", second);
+        [Fact]
+        public void BarcodeFieldDecodesBackToItsValue()
+        {
+            using PdfDocument document = PrintSample();
+
+            var image = Assert.Single(document.GetPage(2).GetImages());
+            Assert.True(image.TryGetBytesAsMemory(out var rgb));
+            var source = new ZXing.RGBLuminanceSource(rgb.ToArray(), image.WidthInSamples, image.HeightInSamples);
+            var result = new ZXing.QrCode.QRCodeReader().decode(new ZXing.BinaryBitmap(new ZXing.Common.HybridBinarizer(source)));
+            Assert.Equal("FormB 2021 Sample", result.Text);
+            Assert.DoesNotContain("FormB 2021 Sample", document.GetPage(2).Text);
         }
     }
 }

@@ -10,7 +10,7 @@ internal static class MakeForms
     {
         string content = args.Length > 0 ? args[0] : FindContent();
         Write(Path.Combine(content, "Sample", "2019.1", "FormA.pdf"), "Form A", "Name", "City");
-        Write(Path.Combine(content, "Sample", "2019.1", "FormB.pdf"), "Form B", "Amount", "Note");
+        Write(Path.Combine(content, "Sample", "2019.1", "FormB.pdf"), "Form B", "Amount", "Note", "Paid", "Due", "Phone", "Code");
         // The pay stub's input bindings (PdfInfo, in the XMP metadata as fps_pdf_info): each field's
         // XPath within the employee record that the print list's documentSelector picks.
         Write(Path.Combine(content, "Payroll", "2019.1", "PayStub.pdf"), "Pay Stub", new[] { "EmployeeName", "NetPay" },
