@@ -341,14 +341,14 @@ internal sealed partial class CardCommander
 			// Plain device info is reported only when none of them is set.
 			if (IsKeyLoading)
 			{
-				Presenter.RaiseAttach(true);
+				Presenter.RaiseShow(true);
 			}
 			else if (IsKeyLoaded)
 			{
 				try
 				{
 					DictionaryHelper.Put(info, StringTable.Get(-693135212), true.ToString());
-					Presenter.RaiseStop(info);
+					Presenter.RaiseListenerNotify(info);
 				}
 				catch (Exception)
 				{

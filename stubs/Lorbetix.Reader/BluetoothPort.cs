@@ -30,7 +30,7 @@ namespace LORBETIX_BLUETOOTH
 			{
 				return false;
 			}
-			this.reader = new VirtualReader(data =>
+			this.reader = new VirtualReader(this.portName, data =>
 			{
 				Action<byte[]> receive = this.func;
 				if (receive != null)

@@ -65,5 +65,18 @@ namespace Lorbetix.Reader
 		public const string ApplicationIndex = "DF8240";	// FieldTags.cyz
 		public const string ChunkLast = "DF8258";	// FieldTags.dbc
 		public const string ChunkIndex = "DF8257";	// FieldTags.dbb
+		// Device-info fields (FieldTags of the same names).
+		public const string Uid = "DF8226";
+		public const string ProductId = "DF8239";
+		public const string FirmwareVersion = "DF8228";
+		public const string ModelName = "DF822A";
+		public const string VendorName = "DF822B";
+		public const string BatteryVoltageText = "DF822D";
+		public const string BatteryPercentage = "DF8235";
+		public const string ChargingFlag = "DF8232";
+		public const string UsbFlag = "DF8233";
+		public const string BuildVersion = "DF8237";
+		public const string BluetoothName = "DF826C";
+		public const string SerialText = "DF8279";
 	}
 }

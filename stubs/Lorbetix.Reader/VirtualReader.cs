@@ -42,8 +42,16 @@ namespace Lorbetix.Reader
 		private int receipts;
 		private int receiptIndex;
 
-		public VirtualReader(Action<byte[]> send)
+		private const string Name = "VirtualReader";
+		private const string Model = "STAND-IN";
+		private const string Firmware = "1.0.0";
+		private readonly string portName;
+		private const string Serial = "VR20260001";
+		private const double BatteryVolts = 3.95;
+
+		public VirtualReader(string portName, Action<byte[]> send)
 		{
+			this.portName = portName;
 			this.send = send;
 		}
 
@@ -145,8 +153,8 @@ namespace Lorbetix.Reader
 		private byte[] AnswerLinkParameters(byte[] link)
 		{
 			this.payloadSize = link[5] << 8 | link[6];
-			string tlv = Tlv(ReaderTags.LinkName, Hex("VirtualReader"))
-				+ Tlv(ReaderTags.LinkModel, Hex("STAND-IN"))
+			string tlv = Tlv(ReaderTags.LinkName, Hex(Name))
+				+ Tlv(ReaderTags.LinkModel, Hex(Model))
 				+ Tlv(ReaderTags.LinkBlockSize, (this.payloadSize + 6).ToString("X2"))
 				+ Tlv(ReaderTags.LinkBattery, "64")
 				+ Tlv(ReaderTags.LinkStatus, "00");
@@ -199,12 +207,12 @@ namespace Lorbetix.Reader
 			{
 				case ReaderCodes.DeviceInfo:
 					{
-						// Each tag the SDK asks for is answered with a value of its own: the tag's
-						// text.
+						// Each field the SDK asks for that the reader has, from its state.
+						Dictionary<string, string> fields = this.DeviceFields();
 						string answer = string.Empty;
-						foreach (string tag in TagList(Get(request, ReaderTags.TagList)))
+						foreach (string tag in TagList(Get(request, ReaderTags.TagList)).Where(fields.ContainsKey))
 						{
-							answer += Tlv(tag, Hex(tag));
+							answer += Tlv(tag, fields[tag]);
 						}
 						frames.Add(Frame(code, 0, answer));
 						break;
@@ -327,6 +335,28 @@ namespace Lorbetix.Reader
 					break;
 			}
 			return frames;
+		}
+
+		/// <summary>The reader's fields by device-info tag: texts as ASCII, the flags as one byte,
+		/// the battery as voltage text and as a percentage of the 3.4-4.2 V range.</summary>
+		private Dictionary<string, string> DeviceFields()
+		{
+			int percent = (int)Math.Round(Math.Clamp((BatteryVolts - 3.4) / 0.8, 0, 1) * 100);
+			return new Dictionary<string, string>
+			{
+				{ ReaderTags.Uid, Hex(Serial) },
+				{ ReaderTags.ProductId, Hex(Model) },
+				{ ReaderTags.FirmwareVersion, Hex(Firmware) },
+				{ ReaderTags.ModelName, Hex(Model) },
+				{ ReaderTags.VendorName, Hex(Name) },
+				{ ReaderTags.BatteryVoltageText, Hex(BatteryVolts.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)) },
+				{ ReaderTags.BatteryPercentage, Hex(percent.ToString()) },
+				{ ReaderTags.ChargingFlag, "00" },
+				{ ReaderTags.UsbFlag, "00" },
+				{ ReaderTags.BuildVersion, Hex(Firmware) },
+				{ ReaderTags.BluetoothName, Hex(this.portName) },
+				{ ReaderTags.SerialText, Hex(Serial) }
+			};
 		}
 
 		private byte[] PrintDataRequest()
