@@ -762,7 +762,7 @@ internal sealed partial class TerminalController
         }
         if (useReader)
         {
-            reader.SendTagDictionary(options);
+            reader.LoadKeyTable(options);
             return;
         }
         terminal.SendKeyParameters(options);
@@ -1752,7 +1752,7 @@ internal sealed partial class TerminalController
         }
         if (useReader)
         {
-            reader.SendTagDictionary(options);
+            reader.HandleSessionResponse(options);
             return;
         }
         SendCodeWithText(ResultCode2.NotSupported, string.Empty);
@@ -1850,7 +1850,7 @@ internal sealed partial class TerminalController
         }
         if (useReader)
         {
-            reader.LoadKeyTable(options);
+            reader.SendTagDictionary(options);
             return;
         }
         SendCodeWithText(ResultCode2.NotSupported, string.Empty);

@@ -3,7 +3,8 @@
 // with the "none/idle" member first where the code relies on default(...) or (int)x == 0. Where
 // the two naming generations call one member by two names (ReaderKind.dij/Bluetooth,
 // ResultCode.InvalidInput/INPUT_INVALID, CardCheckMode.IccInserted/INSERTED_CARD,
-// ReaderState.Idle/SUCCESS by its wire number, PinEntryMethod.OnDevice/KEYPAD), the names share one value.
+// ReaderState.Idle/SUCCESS, AccountType.Default/ENTERED and ErrorCode2.Unknown/APPROVED by their wire
+// numbers, PinEntryMethod.OnDevice/KEYPAD), the names share one value.
 // Enums that copy an existing enum under another name point at it:
 global using PinEntrySourceCode = Lorbetix.ValsaVel.ClassicDesktop.PinEntrySource;
 global using ReferralResultCode = Lorbetix.ValsaVel.ClassicDesktop.ReferralResult;
@@ -46,21 +47,21 @@ internal enum AccountSelection
 
 internal enum AccountType
 {
-	BYPASS,
-	CANCEL,
+	Default,
 	Cheque,
 	Credit,
-	Default,
-	ENTERED,
-	INCORRECT_PIN,
-	INPUT_INVALID,
-	Investment,
-	NO_PIN,
-	Other,
-	Savings,
-	TIMEOUT,
 	Universal,
-	WRONG_PIN_LENGTH
+	Savings,
+	Investment,
+	Other,
+	INPUT_INVALID,
+	NO_PIN,
+	ENTERED = Default,
+	BYPASS = Cheque,
+	CANCEL = Credit,
+	TIMEOUT = Universal,
+	WRONG_PIN_LENGTH = Savings,
+	INCORRECT_PIN = Investment
 }
 
 internal enum ActionCode
@@ -689,51 +690,36 @@ internal enum ErrorCode
 internal enum ErrorCode2
 {
 	NO_ERROR,
-	APPLICATION_BLOCKED,
-	APPROVED,
 	BUFFER_OVERFLOW,
 	CANCELED,
-	CANCELED_OR_TIMEOUT,
-	CAPK_FAIL,
-	CARD_BLOCKED,
-	CARD_NOT_SUPPORTED,
 	CARD_TAP_ERROR,
 	CMD_ERROR,
 	CMD_TIMEOUT,
-	CONDITION_NOT_SATISFIED,
 	CONNECTION_PORBLEM,
 	CashbackNotSupported,
 	CommandNotAvailable,
 	CommunicationError,
 	CrcError,
 	DATA_ERROR,
-	DECLINED,
-	DEVICE_ERROR,
 	DEVICE_RESET,
 	DeviceBusy,
 	DeviceReset,
 	EMVCO_PROTOCOL_ERROR,
 	FAIL_TO_ERASE_APP,
 	FAIL_TO_START_CHARGING,
-	ICC_CARD_REMOVED,
 	INPUT_INVALID,
 	INVALID_FUNCTION_IN_SP_MODE,
-	INVALID_ICC_DATA,
 	InputOutOfRange,
 	InvalidFormat,
 	InvalidInput,
 	KeyInvalid,
 	KeyMissing,
 	LOW_BATTERY,
-	MISSING_MANDATORY_DATA,
 	MUTE,
-	NOT_ICC,
 	NO_EMV_APPS,
 	POWER_OFF,
 	PinEntryFailed,
-	SELECT_APP_FAIL,
 	TAMPERED,
-	TERMINATED,
 	TIMEOUT,
 	Tampered,
 	Timeout,
@@ -742,7 +728,22 @@ internal enum ErrorCode2
 	Unknown,
 	UnsupportedFunction,
 	VolumeWarning,
-	ZeroValues
+	ZeroValues,
+	APPROVED = Unknown,
+	TERMINATED = CommandNotAvailable,
+	DECLINED = Timeout,
+	CANCELED_OR_TIMEOUT = DeviceBusy,
+	CAPK_FAIL = InputOutOfRange,
+	NOT_ICC = InvalidFormat,
+	SELECT_APP_FAIL = ZeroValues,
+	DEVICE_ERROR = InvalidInput,
+	APPLICATION_BLOCKED = CashbackNotSupported,
+	ICC_CARD_REMOVED = CrcError,
+	CARD_BLOCKED = CommunicationError,
+	CARD_NOT_SUPPORTED = VolumeWarning,
+	CONDITION_NOT_SATISFIED = PinEntryFailed,
+	INVALID_ICC_DATA = Tampered,
+	MISSING_MANDATORY_DATA = UnsupportedFunction
 }
 
 internal enum FailureKind

@@ -2524,7 +2524,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else if (this.IsAudioOrUsbCommand())
 			{
-				terminalController.ApplyStringConfig(data);
+				terminalController.SendStringSettings(data);
 			}
 			else if (isBluetoothStarted)
 			{
@@ -2843,7 +2843,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else if (this.IsAudioOrUsbCommand())
 			{
-				terminalController.SendStringSettings(data);
+				terminalController.ApplyStringConfig(data);
 			}
 			else if (isBluetoothStarted)
 			{
