@@ -2064,7 +2064,7 @@ internal sealed partial class CardCommander
 				keyInfo.Add(StringTable.Get(-693140923), keyCheckValue);
 				keyInfo.Add(StringTable.Get(-693140901), Convert.ToInt32(keyCount, 16).ToString());
 				keyInfo.Add(StringTable.Get(-693140949), trackKeySerial);
-				Presenter.RaiseReset(ok, keyInfo);
+				Presenter.RaiseEnable(ok, keyInfo);
 			}
 			catch (Exception)
 			{
@@ -2132,7 +2132,7 @@ internal sealed partial class CardCommander
 						DictionaryHelper.Put(encryption, StringTable.Get(-693119409), index.ToString());
 					}
 				}
-				Presenter.RaiseReceive(ok, encryption);
+				Presenter.RaiseSend(ok, encryption);
 			}
 			catch (Exception)
 			{
@@ -2257,7 +2257,7 @@ internal sealed partial class CardCommander
 												DictionaryHelper.Put(texts, StringTable.Get(-693134681), (object)ByteConverter.HexToAscii(secondText));
 												DictionaryHelper.Put(texts, StringTable.Get(-693134659), (object)ByteConverter.HexToAscii(thirdText));
 												DictionaryHelper.Put(texts, StringTable.Get(-693134708), (object)ByteConverter.HexToAscii(fourthText));
-												Presenter.RaiseObjectResult(true, texts);
+												Presenter.RaiseSend(true, texts);
 												break;
 											}
 											if (Presenter.pendingOperation == SessionMode.Grouped && (key.Equals(FieldTags.TerminalName, StringComparison.OrdinalIgnoreCase) || key.Equals(FieldTags.TerminalVersion, StringComparison.OrdinalIgnoreCase) || key.Equals(FieldTags.TerminalModel, StringComparison.OrdinalIgnoreCase) || key.Equals(FieldTags.TerminalCounter, StringComparison.OrdinalIgnoreCase)))
@@ -2337,7 +2337,7 @@ internal sealed partial class CardCommander
 												{
 													Dictionary<string, object> texts = new Dictionary<string, object>();
 													DictionaryHelper.Put(texts, StringTable.Get(-693134727), (object)tagStatus);
-													Presenter.RaiseObjectResult(false, texts);
+													Presenter.RaiseSend(false, texts);
 												}
 												else if (Presenter.pendingOperation == SessionMode.Grouped && (key.Equals(FieldTags.TerminalName, StringComparison.OrdinalIgnoreCase) || key.Equals(FieldTags.TerminalVersion, StringComparison.OrdinalIgnoreCase) || key.Equals(FieldTags.TerminalModel, StringComparison.OrdinalIgnoreCase) || key.Equals(FieldTags.TerminalCounter, StringComparison.OrdinalIgnoreCase)))
 												{
@@ -2754,7 +2754,7 @@ internal sealed partial class CardCommander
 								if (Presenter.pendingOperation == SessionMode.Basic && key.Equals(FieldTags.DisplayTexts, StringComparison.OrdinalIgnoreCase))
 								{
 									DictionaryHelper.Put(writeResults, StringTable.Get(-693134727), tagStatus);
-									Presenter.RaiseReceive(ok, writeResults);
+									Presenter.RaiseSend(ok, writeResults);
 									// Only the first sorted key produces a callback. Each branch
 									// breaks out after one report.
 									break;
@@ -2777,7 +2777,7 @@ internal sealed partial class CardCommander
 									{
 										DictionaryHelper.Put(writeResults, StringTable.Get(-693134744), tagStatus);
 									}
-									Presenter.RaiseTagResult(ok, writeResults);
+									Presenter.RaiseReceive(ok, writeResults);
 									break;
 								}
 								Presenter.RaiseSend(tagStatus);
@@ -2892,7 +2892,7 @@ internal sealed partial class CardCommander
 							}
 							if (Presenter.pendingOperation == SessionMode.Grouped && hasTerminalTags)
 							{
-								Presenter.RaiseTagResult(ok, writeResults);
+								Presenter.RaiseReceive(ok, writeResults);
 							}
 							else if (Presenter.pendingOperation == SessionMode.Named)
 							{
@@ -2948,7 +2948,7 @@ internal sealed partial class CardCommander
 							{
 								DictionaryHelper.Put(failure, StringTable.Get(-693134597), ByteConverter.DescribeStatus(errorStatus));
 							}
-							Presenter.RaiseSend(ok, failure);
+							Presenter.RaiseReceive(ok, failure);
 							return;
 						default:
 							Presenter.ReportResult(ResultCode.InvalidResponse, string.Empty);
@@ -2976,7 +2976,7 @@ internal sealed partial class CardCommander
 				ok = false;
 				DictionaryHelper.Put(summary, StringTable.Get(-693134597), ByteConverter.DescribeStatus(errorStatus));
 			}
-			Presenter.RaiseSend(ok, summary);
+			Presenter.RaiseReceive(ok, summary);
 		}
 		else if (CommandComparer.Matches(code, CommandCode.SecurityCheck))
 		{

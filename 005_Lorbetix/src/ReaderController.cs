@@ -1670,7 +1670,7 @@ internal sealed partial class ReaderController
         if (this.CanStartOperation(true, true, true, false, true, true))
         {
             this.pendingOperation = SessionMode.EMVMODE_EXTRA_TLV;
-            this.commander.SendExtendedRecord(info);
+            this.commander.SendBatchContinue(info);
         }
     }
 

@@ -3,12 +3,15 @@
 // AA..BB wrapped link handshake (answered with the 50 01 device-info frame), the block layer
 // (header, length, payload, CRC-8; a zero-length block acknowledges a block) and the command
 // frames inside (code, channel, status, length, TLV body, CRC-8). Every answer is computed from
-// the request and from the reader's state (its card slot, its CA key store, the receipt being
-// printed); the command codes and tags are those of ReaderProtocol.cs.
+// the request and from the reader's state (its card slot, keypad, CA key store, settings, keys,
+// LEDs, EMV reports and the receipt being printed); the command codes and tags are those of
+// ReaderProtocol.cs.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
 
@@ -16,7 +19,9 @@ namespace Lorbetix.Reader
 {
 	public sealed class VirtualReader
 	{
-		/// <summary>The card in the reader's slot: its applications (name and AID) and PAN.</summary>
+		/// <summary>The card in the reader's slot: its applications (name and AID), PAN, expiry, the
+		/// chip's answer to reset (null: no chip) and its contactless UID and NDEF record (null: not
+		/// contactless).</summary>
 		public sealed class Card
 		{
 			public List<KeyValuePair<string, string>> Applications = new List<KeyValuePair<string, string>>
@@ -25,29 +30,57 @@ namespace Lorbetix.Reader
 				new KeyValuePair<string, string>("DEBIT", "A0000000032010")
 			};
 			public string Pan = "4761739001010119";
+			public string Expiry = "2812";
+			public string Atr = "3B6800000073C84013009000";
+			public string NfcUid = "04A224B2C35E80";
+			public string Ndef = "D1010B5402656E5374616E642D696E";
 		}
 
-		/// <summary>The card every new reader holds.</summary>
+		/// <summary>The card in the slot of every reader.</summary>
 		public static Card DefaultCard = new Card();
+
+		/// <summary>What the holder types on the keypad at the next prompt (PIN, phone number);
+		/// null: nothing is typed, the reader waits until the prompt is cancelled.</summary>
+		public static string Keypad = "1234";
+
+		private const string Name = "VirtualReader";
+		private const string Model = "STAND-IN";
+		private const string Firmware = "1.0.0";
+		private const string Serial = "VR20260001";
+		private const double BatteryVolts = 3.95;
+		private const string KeySerial = "FFFF9876543210E00001";
+		private const int Leds = 4;
 
 		private readonly Action<byte[]> send;
 		private readonly MemoryStream inbox = new MemoryStream();
 		private readonly List<byte[]> blocks = new List<byte[]>();
 		private readonly object sync = new object();
-		private readonly Card card = DefaultCard;
+		private readonly string portName;
 		private readonly List<Dictionary<string, string>> capks = new List<Dictionary<string, string>>();
+		private readonly List<string> reports = new List<string>();
+		private readonly byte[] ledModes = new byte[Leds];
+		/// <summary>Settings by tag: GPRS (its four texts), WiFi and the terminal settings written.</summary>
+		private readonly Dictionary<string, string> settings = new Dictionary<string, string>
+		{
+			{ ReaderTags.Gprs, "0400" + Hex("apn") + "00" + "00" + "00" },
+			{ ReaderTags.WifiSsid, Hex("standin") },
+			{ ReaderTags.WifiPassword, Hex("secret") },
+			{ ReaderTags.WifiUrl, Hex("host.local") },
+			{ ReaderTags.WifiPort, "BB010000" }
+		};
+		private byte[] pinKey = Convert.FromHexString("0123456789ABCDEFFEDCBA9876543210");
+		private readonly byte[] dataKey = Convert.FromHexString("89ABCDEF01234567FEDCBA9876543210");
 		private int payloadSize = 100;
 		private string amount = "000000000000";
 		private int selectedApplication;
 		private int receipts;
 		private int receiptIndex;
+		private byte waitingFor;
+		private bool iccPowered;
+		private bool accountSelection;
+		private bool inputAmount;
 
-		private const string Name = "VirtualReader";
-		private const string Model = "STAND-IN";
-		private const string Firmware = "1.0.0";
-		private readonly string portName;
-		private const string Serial = "VR20260001";
-		private const double BatteryVolts = 3.95;
+		private Card card { get { return DefaultCard; } }
 
 		public VirtualReader(string portName, Action<byte[]> send)
 		{
@@ -122,7 +155,9 @@ namespace Lorbetix.Reader
 					byte[] link = frame.ToArray();
 					if (link.Length >= 8 && link[0] == 0x50 && Crc8(link, 0, link.Length - 1) == link[link.Length - 1])
 					{
-						replies.Add(this.AnswerLinkParameters(link));
+						// 50 80 00 03 sets the link up; 50 80 00 08 asks to set a session up, which
+						// this reader answers without a session proof: it holds no vendor key.
+						replies.Add(link[3] == 0x08 ? Block(0, 0, Frame(ReaderCodes.SessionVerify, 0, string.Empty)) : this.AnswerLinkParameters(link));
 					}
 					pos = end + 1;
 					continue;
@@ -191,8 +226,7 @@ namespace Lorbetix.Reader
 			{
 				return;
 			}
-			Dictionary<string, string> request = ParseTlv(ToHex(command, 5, length));
-			foreach (byte[] frame in this.Answer(command[0], request))
+			foreach (byte[] frame in this.Answer(command[0], ToHex(command, 5, length)))
 			{
 				replies.Add(Block(0, 0, frame));
 			}
@@ -200,8 +234,9 @@ namespace Lorbetix.Reader
 
 		/// <summary>The frames that answer one command: its reply, or the reader's own request that
 		/// follows from it (which the SDK takes as the answer).</summary>
-		private List<byte[]> Answer(byte code, Dictionary<string, string> request)
+		private List<byte[]> Answer(byte code, string body)
 		{
+			Dictionary<string, string> request = ParseTlv(body);
 			List<byte[]> frames = new List<byte[]>();
 			switch (code)
 			{
@@ -245,37 +280,28 @@ namespace Lorbetix.Reader
 					}
 				case ReaderCodes.Amount:
 					{
-						// The amount as sent, then the request for online authorisation: amount,
-						// PAN and the selected application's AID as EMV tags.
-						string value = request.Values.FirstOrDefault() ?? string.Empty;
-						this.amount = value.PadLeft(12, '0');
+						// The amount (EMV tag 9F02): the final confirmation is asked for, then online
+						// authorisation with the amount, PAN and the selected application's AID.
+						this.amount = Get(request, "9F02") ?? "000000000000";
 						string aid = this.card.Applications[Math.Min(this.selectedApplication, this.card.Applications.Count - 1)].Value;
+						frames.Add(Frame(ReaderCodes.KeyRequest, 0, string.Empty));
 						frames.Add(Frame(ReaderCodes.RawData, 0, Tlv("9F02", this.amount) + Tlv("5A", this.card.Pan) + Tlv("4F", aid)));
 						break;
 					}
 				case ReaderCodes.OnlineResult:
 					{
-						// Authorisation response code 8A "00" approves; anything else declines.
-						string responseCode = request.Values.Select(v => ParseTlv(v)).Select(t => Get(t, "8A")).FirstOrDefault(v => v != null) ?? Get(request, "8A");
-						string result = responseCode == Hex("00") ? "00" : "01";
-						frames.Add(Frame(ReaderCodes.TransactionResult, 0, Tlv(ReaderTags.TransactionResult, result) + Tlv(ReaderTags.IccData, Tlv("9F02", this.amount))));
+						// Authorisation response code 8A "00" approves (result 0), anything else
+						// declines (result 2); the transaction is kept as an EMV report.
+						string responseCode = Get(ParseTlv(Get(request, ReaderTags.OnlineResponse) ?? string.Empty), "8A");
+						string result = responseCode == Hex("00") ? "00" : "02";
+						this.reports.Add(Tlv("9F02", this.amount) + Tlv("5A", this.card.Pan) + Tlv("8A", responseCode ?? string.Empty));
+						frames.Add(Frame(ReaderCodes.DeviceError, 0, Tlv(ReaderTags.ErrorType, result)));
 						break;
 					}
 				case ReaderCodes.ApplicationList:
 					{
 						// The CA public keys in the reader's store.
-						string list = Tlv(ReaderTags.Status, "00");
-						foreach (Dictionary<string, string> capk in this.capks)
-						{
-							foreach (string tag in new[] { ReaderTags.CardTag4, ReaderTags.CardTag6, ReaderTags.CardTag3, ReaderTags.CardTag2, ReaderTags.CardTag5, ReaderTags.CardTag1, ReaderTags.CardTag7 })
-							{
-								if (capk.ContainsKey(tag))
-								{
-									list += Tlv(tag, capk[tag]);
-								}
-							}
-						}
-						frames.Add(Frame(code, 0, list));
+						frames.Add(Frame(code, 0, Tlv(ReaderTags.Status, "00") + string.Concat(this.capks.Select(CapkTlv))));
 						break;
 					}
 				case ReaderCodes.CardRecord:
@@ -287,17 +313,206 @@ namespace Lorbetix.Reader
 						frames.Add(Frame(ReaderCodes.ConfigResult, 0, Tlv(ReaderTags.Status, "00")));
 						break;
 					}
+				case ReaderCodes.CapkDetail:
+					{
+						Dictionary<string, string> capk = this.capks.FirstOrDefault(c => Get(c, ReaderTags.CardTag4) == Get(request, ReaderTags.CapkLocation));
+						frames.Add(Frame(ReaderCodes.SingleApplication, 0, capk == null ? Tlv(ReaderTags.Status, "01") : Tlv(ReaderTags.Status, "00") + CapkTlv(capk)));
+						break;
+					}
+				case ReaderCodes.CapkLocation:
+					{
+						// The location of the key with this RID and index.
+						Dictionary<string, string> capk = this.capks.FirstOrDefault(c => Get(c, ReaderTags.CardTag6) == Get(request, ReaderTags.CapkRid) && Get(c, ReaderTags.CardTag3) == Get(request, ReaderTags.CapkIndex));
+						frames.Add(Frame(ReaderCodes.SessionState, 0, capk == null ? Tlv(ReaderTags.Status, "01") : Tlv(ReaderTags.Status, "00") + Tlv(ReaderTags.QueryTag, Get(capk, ReaderTags.CardTag4))));
+						break;
+					}
 				case ReaderCodes.TerminalInfo:
 					{
-						// PIN entry on the reader's keypad, then its result.
+						// PIN entry on the reader's keypad, then its result (the SDK's wire numbers: 0
+						// entered, 1 bypassed, 3 timed out, 4 wrong length) with the PIN block.
 						frames.Add(Frame(ReaderCodes.PinEntryStatus, 0, Tlv(ReaderTags.Status, "00") + Tlv(ReaderTags.PinMethod, "00")));
-						frames.Add(Frame(ReaderCodes.PinEntryStatus, 0, Tlv(ReaderTags.Result, "00")));
+						string pin = Keypad;
+						string result = pin == null ? "03" : pin.Length == 0 ? "01" : pin.Length < 4 || pin.Length > 12 ? "04" : "00";
+						string block = result == "00" ? Tlv(ReaderTags.IccData, this.PinBlock(pin)) + Tlv(ReaderTags.PinKeySerial, KeySerial) : string.Empty;
+						frames.Add(Frame(ReaderCodes.TransactionResult, 0, Tlv(ReaderTags.TransactionResult, result) + block));
+						break;
+					}
+				case ReaderCodes.GetStatus:
+					{
+						// Phone number entry on the keypad, once started: the digits typed, one byte
+						// each; an empty entry bypasses (4); with nothing typed the reader waits.
+						frames.Add(Frame(ReaderCodes.ConfirmAmountStatus, 0, Tlv(ReaderTags.Status, "00")));
+						if (Keypad == null)
+						{
+							this.waitingFor = code;
+						}
+						else
+						{
+							frames.Add(Frame(ReaderCodes.ConfirmAmount, 0, Tlv(ReaderTags.ConfirmResult, Keypad.Length == 0 ? "04" : "00") + Tlv(ReaderTags.ConfirmData, string.Concat(Keypad.Select(c => (c - '0').ToString("X2"))))));
+						}
+						break;
+					}
+				case ReaderCodes.Cancel:
+					{
+						// The command named is cancelled: a waiting phone number entry ends
+						// cancelled (2), account selection and amount input are switched off.
+						byte cancelled = Convert.ToByte(Get(request, ReaderTags.CancelledCommand) ?? "00", 16);
+						string status = "00";
+						if (cancelled == ReaderCodes.AccountSelection || cancelled == ReaderCodes.InputAmount)
+						{
+							bool on = cancelled == ReaderCodes.AccountSelection ? this.accountSelection : this.inputAmount;
+							this.accountSelection &= cancelled != ReaderCodes.AccountSelection;
+							this.inputAmount &= cancelled != ReaderCodes.InputAmount;
+							frames.Add(Frame(cancelled == ReaderCodes.AccountSelection ? ReaderCodes.FinishStatus : ReaderCodes.FinalStatus, 0, Tlv(ReaderTags.Status, on ? "00" : "01")));
+						}
+						else if (cancelled == this.waitingFor && cancelled == ReaderCodes.GetStatus)
+						{
+							this.waitingFor = 0;
+							frames.Add(Frame(ReaderCodes.ConfirmAmount, 0, Tlv(ReaderTags.ConfirmResult, "02")));
+						}
+						else
+						{
+							frames.Add(Frame(ReaderCodes.CancelStatus, 0, Tlv(ReaderTags.Status, status)));
+						}
+						break;
+					}
+				case ReaderCodes.PowerOnIcc:
+					{
+						// The chip's answer to reset, its length and the key serial; no chip fails.
+						this.iccPowered = this.card.Atr != null;
+						frames.Add(Frame(ReaderCodes.KeyStatus, 0, this.card.Atr == null ? Tlv(ReaderTags.Status, "01") : Tlv(ReaderTags.Status, "00") + Tlv(ReaderTags.KeyCheckValue, this.card.Atr) + Tlv(ReaderTags.KeyCount, (this.card.Atr.Length / 2).ToString("X2")) + Tlv(ReaderTags.TrackKeySerial, KeySerial)));
+						break;
+					}
+				case ReaderCodes.PowerOffIcc:
+					{
+						frames.Add(Frame(ReaderCodes.ClearResult, 0, Tlv(ReaderTags.Status, this.iccPowered ? "00" : "01")));
+						this.iccPowered = false;
+						break;
+					}
+				case ReaderCodes.Apdu:
+					{
+						// The chip answers a SELECT by name with 9000 for an application it holds
+						// and 6A82 for any other; other instructions are not supported (6D00).
+						string apdu = Get(request, ReaderTags.ApduCommand) ?? string.Empty;
+						string aid = apdu.Length > 10 ? apdu.Substring(10) : null;
+						string answer = !apdu.StartsWith("00A40400") ? "6D00" : this.card.Applications.Any(a => aid == a.Value) ? Tlv("6F", Tlv("84", aid)) + "9000" : "6A82";
+						string index = Get(request, ReaderTags.ApduIndex);
+						frames.Add(Frame(ReaderCodes.EncryptionStatus, 0, this.iccPowered ? Tlv(ReaderTags.Status, "00") + Tlv(ReaderTags.EncryptedBlock, answer) + (index == null ? string.Empty : Tlv(ReaderTags.EncryptionIndex, index)) : Tlv(ReaderTags.Status, "01")));
+						break;
+					}
+				case ReaderCodes.TagQuery:
+					frames.Add(Frame(ReaderCodes.ReadTags, 0, this.ReadSettings(request)));
+					break;
+				case ReaderCodes.RawTlv:
+					{
+						// Settings written: each is stored; the WiFi settings are reported one by one,
+						// the GPRS settings and a terminal setting by one status.
+						Dictionary<string, string> written = ParseTlv(Get(request, ReaderTags.RawTlvTag) ?? string.Empty);
+						foreach (KeyValuePair<string, string> setting in written)
+						{
+							this.settings[setting.Key] = setting.Value;
+						}
+						string statuses = string.Concat(written.Keys.Select(t => Tlv(t, "00")));
+						string answer = written.Keys.Any(IsWifi) ? Tlv(ReaderTags.Status, "00") + Tlv(ReaderTags.TagValues, statuses) : written.ContainsKey(ReaderTags.Gprs) ? Tlv(ReaderTags.Status, "00") + Tlv(ReaderTags.ReadValues, statuses) : Tlv(ReaderTags.WriteStatus, written.Count == 1 ? "00" : "04");
+						frames.Add(Frame(ReaderCodes.WriteTags, 0, answer));
+						break;
+					}
+				case ReaderCodes.InjectKey:
+					{
+						// A session key is taken when its check value (the first three bytes of
+						// zeros enciphered under it) matches; it then enciphers PINs.
+						byte[] key = Convert.FromHexString(Get(request, ReaderTags.SessionKey) ?? string.Empty);
+						bool ok = key.Length == 16 && Convert.ToHexString(Encipher(key, new byte[8])).StartsWith(Get(request, ReaderTags.SessionKeyCheck) ?? "-", StringComparison.OrdinalIgnoreCase);
+						this.pinKey = ok ? key : this.pinKey;
+						frames.Add(Frame(ReaderCodes.KeyInjected, 0, Tlv(ReaderTags.Status, ok ? "00" : "01")));
+						break;
+					}
+				case ReaderCodes.EncryptPin:
+					{
+						string pin = FromHexOrText(Get(request, ReaderTags.Pin));
+						bool ok = pin.Length >= 4 && pin.Length <= 12 && pin.All(char.IsAsciiDigit);
+						frames.Add(Frame(ReaderCodes.ExportResult, 0, ok ? Tlv(ReaderTags.Status, "00") + Tlv(ReaderTags.ExportData, this.PinBlock(pin, FromHexOrText(Get(request, ReaderTags.Pan)))) : Tlv(ReaderTags.Status, "01") + Tlv(ReaderTags.ErrorStatus, "04")));
+						break;
+					}
+				case ReaderCodes.EncryptData:
+					{
+						// The data, zero padded to 8 bytes, enciphered under the data key.
+						byte[] data = Convert.FromHexString(Get(request, ReaderTags.PlainData) ?? string.Empty);
+						Array.Resize(ref data, (data.Length + 7) / 8 * 8);
+						frames.Add(Frame(ReaderCodes.TransactionSummary, 0, Tlv(ReaderTags.Status, "00") + Tlv(ReaderTags.IccData, Convert.ToHexString(Encipher(this.dataKey, data))) + Tlv(ReaderTags.PinKeySerial, KeySerial) + Tlv(ReaderTags.RandomNumberReply, Get(request, ReaderTags.RandomNumber) ?? string.Empty)));
+						break;
+					}
+				case ReaderCodes.NfcDetect:
+					{
+						// A contactless card is detected (1) with its UID and NDEF record; else the
+						// detection times out (4).
+						bool tap = this.card.NfcUid != null;
+						frames.Add(Frame(ReaderCodes.BufferNotice, 0, Tlv(ReaderTags.BufferSourceType, tap ? "01" : "04") + (tap ? Tlv(ReaderTags.BufferData, this.card.NfcUid) + Tlv(ReaderTags.TapData, this.card.Ndef) : string.Empty)));
+						break;
+					}
+				case ReaderCodes.NfcExchange:
+					{
+						// The record sent is written to the card; the card's record is answered.
+						string write = Get(request, ReaderTags.NfcWrite);
+						if (this.card.NfcUid != null && write != null)
+						{
+							this.card.Ndef = write;
+						}
+						frames.Add(Frame(ReaderCodes.UpdateStatus, 0, this.card.NfcUid == null ? Tlv(ReaderTags.Status, "01") + Tlv(ReaderTags.ErrorMessage, Hex("no card")) : Tlv(ReaderTags.Status, "00") + Tlv(ReaderTags.ResultData, this.card.Ndef)));
+						break;
+					}
+				case ReaderCodes.PowerDown:
+					frames.Add(Frame(ReaderCodes.PauseRequest, 0, string.Empty));
+					break;
+				case ReaderCodes.Standby:
+					frames.Add(Frame(ReaderCodes.CommitRequest, 0, string.Empty));
+					break;
+				case ReaderCodes.ReportList:
+					{
+						// The report list frame carries the key serials and, as key profile, the
+						// number of EMV reports kept.
+						frames.Add(Frame(ReaderCodes.ReaderVersions, 0, Tlv(ReaderTags.PinKeySerial, KeySerial) + Tlv(ReaderTags.TrackKeySerial, KeySerial) + Tlv(ReaderTags.EmvKeySerial, KeySerial) + Tlv(ReaderTags.KeyProfile, this.reports.Count.ToString("X2")) + Tlv(ReaderTags.DataKeySerial, KeySerial)));
+						break;
+					}
+				case ReaderCodes.Report:
+					{
+						// The EMV report of that number (1 is the first kept); empty when there is none.
+						int number = Convert.ToInt32(Get(request, ReaderTags.ApplicationIndex) ?? "00", 16);
+						frames.Add(Frame(ReaderCodes.ReadValue, 0, Tlv(ReaderTags.ReadValue, number >= 1 && number <= this.reports.Count ? this.reports[number - 1] : string.Empty)));
+						break;
+					}
+				case ReaderCodes.CardData:
+					{
+						// The card's EMV data: PAN, expiry, track 2 equivalent.
+						string data = Tlv("5A", this.card.Pan) + Tlv("5F24", this.card.Expiry) + Tlv("57", this.card.Pan + "D" + this.card.Expiry + "201");
+						frames.Add(Frame(ReaderCodes.TrackData, 0, this.card.Atr == null ? string.Empty : Tlv(ReaderTags.TrackPayload, data.Length % 2 == 0 ? data : data + "F")));
+						break;
+					}
+				case ReaderCodes.AccountSelection:
+					this.accountSelection = true;
+					frames.Add(Frame(ReaderCodes.InstallComplete, 0, Tlv(ReaderTags.Status, "00")));
+					break;
+				case ReaderCodes.InputAmount:
+					this.inputAmount = true;
+					frames.Add(Frame(ReaderCodes.GeneralStatus, 0, Tlv(ReaderTags.Status, "00") + Tlv(ReaderTags.RequestedCommand, code.ToString("X2") + "00")));
+					break;
+				case ReaderCodes.Led:
+					{
+						// Each LED (1 to 4) is set to its mode; another LED number fails.
+						Dictionary<string, string> leds = ParseTlvList(body).Where(e => e.Key == ReaderTags.LedMode).ToDictionary(e => e.Value.Substring(0, 2), e => e.Value.Substring(2));
+						bool ok = leds.Keys.All(n => Convert.ToInt32(n, 16) >= 1 && Convert.ToInt32(n, 16) <= Leds);
+						foreach (KeyValuePair<string, string> led in ok ? leds : new Dictionary<string, string>())
+						{
+							this.ledModes[Convert.ToInt32(led.Key, 16) - 1] = Convert.ToByte(led.Value, 16);
+						}
+						frames.Add(Frame(ReaderCodes.ActionResult, 0, ok ? Tlv(ReaderTags.Status, "00") : Tlv(ReaderTags.Status, "01") + Tlv(ReaderTags.ErrorStatus, leds.Keys.First(n => Convert.ToInt32(n, 16) < 1 || Convert.ToInt32(n, 16) > Leds))));
 						break;
 					}
 				case ReaderCodes.Configuration:
 					{
-						// Printing: the data of the first receipt is asked for.
-						this.receipts = 1;
+						// Printing: the number of receipts asked for; the data of the first is
+						// asked for.
+						this.receipts = Convert.ToInt32(Get(request, ReaderTags.PrintCount) ?? "01", 16);
 						this.receiptIndex = 0;
 						frames.Add(this.PrintDataRequest());
 						break;
@@ -337,6 +552,11 @@ namespace Lorbetix.Reader
 			return frames;
 		}
 
+		private byte[] PrintDataRequest()
+		{
+			return Frame(ReaderCodes.PinProgress, 0, Tlv(ReaderTags.PinMode, "00") + Tlv(ReaderTags.PinLength, (this.receiptIndex + 1).ToString("X2")));
+		}
+
 		/// <summary>The reader's fields by device-info tag: texts as ASCII, the flags as one byte,
 		/// the battery as voltage text and as a percentage of the 3.4-4.2 V range.</summary>
 		private Dictionary<string, string> DeviceFields()
@@ -349,19 +569,80 @@ namespace Lorbetix.Reader
 				{ ReaderTags.FirmwareVersion, Hex(Firmware) },
 				{ ReaderTags.ModelName, Hex(Model) },
 				{ ReaderTags.VendorName, Hex(Name) },
-				{ ReaderTags.BatteryVoltageText, Hex(BatteryVolts.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)) },
+				{ ReaderTags.BatteryVoltageText, Hex(BatteryVolts.ToString("0.00", CultureInfo.InvariantCulture)) },
 				{ ReaderTags.BatteryPercentage, Hex(percent.ToString()) },
 				{ ReaderTags.ChargingFlag, "00" },
 				{ ReaderTags.UsbFlag, "00" },
 				{ ReaderTags.BuildVersion, Hex(Firmware) },
 				{ ReaderTags.BluetoothName, Hex(this.portName) },
-				{ ReaderTags.SerialText, Hex(Serial) }
+				{ ReaderTags.SerialText, Hex(Serial) },
+				{ ReaderTags.PinKeySerial, KeySerial }
 			};
 		}
 
-		private byte[] PrintDataRequest()
+		/// <summary>Settings asked for: an AID record by its index (its AID, the other fields
+		/// not found), the GPRS settings, the WiFi settings, or one terminal setting.</summary>
+		private string ReadSettings(Dictionary<string, string> request)
 		{
-			return Frame(ReaderCodes.PinProgress, 0, Tlv(ReaderTags.PinMode, "00") + Tlv(ReaderTags.PinLength, (this.receiptIndex + 1).ToString("X2")));
+			List<string> tags = TagList(Get(request, ReaderTags.TagList));
+			string index = Get(request, ReaderTags.AidIndex);
+			if (index != null)
+			{
+				int number = Convert.ToInt32(index, 16);
+				string aid = number >= 1 && number <= this.card.Applications.Count ? this.card.Applications[number - 1].Value : null;
+				string found = aid == null ? string.Empty : Tlv(ReaderTags.Aid, aid);
+				string missing = string.Concat(tags.Where(t => aid == null || t != ReaderTags.Aid).Select(t => Tlv(t, "01")));
+				return Tlv(ReaderTags.Status, "00") + Tlv(ReaderTags.NamedValues, found) + Tlv(ReaderTags.NamedStatuses, missing);
+			}
+			string values = string.Concat(tags.Where(this.settings.ContainsKey).Select(t => Tlv(t, this.settings[t])));
+			if (tags.Contains(ReaderTags.Gprs))
+			{
+				return Tlv(ReaderTags.Status, "00") + Tlv(ReaderTags.ReadValues, values);
+			}
+			if (tags.Any(IsWifi))
+			{
+				return Tlv(ReaderTags.Status, "00") + Tlv(ReaderTags.TagValues, values);
+			}
+			return values.Length == 0 ? Tlv(ReaderTags.ReadStatus, "01") : Tlv(ReaderTags.ReadStatus, "00") + values;
+		}
+
+		private static bool IsWifi(string tag)
+		{
+			return tag == ReaderTags.WifiSsid || tag == ReaderTags.WifiPassword || tag == ReaderTags.WifiUrl || tag == ReaderTags.WifiPort;
+		}
+
+		/// <summary>A CA public key as the SDK lists it: location first, then RID, index, exponent,
+		/// modulus, check value and size.</summary>
+		private static string CapkTlv(Dictionary<string, string> capk)
+		{
+			string[] order = { ReaderTags.CardTag4, ReaderTags.CardTag6, ReaderTags.CardTag3, ReaderTags.CardTag2, ReaderTags.CardTag5, ReaderTags.CardTag1, ReaderTags.CardTag7 };
+			return string.Concat(order.Where(capk.ContainsKey).Select(t => Tlv(t, capk[t])));
+		}
+
+		/// <summary>ISO 9564 format 0 PIN block of the PIN and the PAN (the card's by default),
+		/// enciphered under the PIN key.</summary>
+		private string PinBlock(string pin, string pan = null)
+		{
+			pan = pan ?? this.card.Pan;
+			byte[] pinField = Convert.FromHexString(("0" + pin.Length.ToString("X") + pin).PadRight(16, 'F'));
+			byte[] panField = Convert.FromHexString("0000" + pan.Substring(pan.Length - 13, 12));
+			return Convert.ToHexString(Encipher(this.pinKey, pinField.Select((b, i) => (byte)(b ^ panField[i])).ToArray()));
+		}
+
+		/// <summary>Triple DES (two-key) in ECB mode.</summary>
+		private static byte[] Encipher(byte[] key, byte[] data)
+		{
+			using (TripleDES des = TripleDES.Create())
+			{
+				des.Key = key.Concat(key.Take(8)).ToArray();
+				return des.EncryptEcb(data, PaddingMode.None);
+			}
+		}
+
+		/// <summary>A field the SDK sends as hex when the text was hex and as ASCII otherwise.</summary>
+		private static string FromHexOrText(string hex)
+		{
+			return hex == null ? string.Empty : hex.All(char.IsAsciiDigit) ? hex : Encoding.ASCII.GetString(Convert.FromHexString(hex));
 		}
 
 		/// <summary>Card status by mode (the SDK's mode numbers: 1 swipe, 2 insert, 3 swipe or
@@ -453,10 +734,21 @@ namespace Lorbetix.Reader
 			return i - pos;
 		}
 
-		/// <summary>Tag to value hex; an empty map when the text is not TLV.</summary>
+		/// <summary>Tag to value hex (the last of a repeated tag); an empty map when the text is not TLV.</summary>
 		public static Dictionary<string, string> ParseTlv(string hex)
 		{
 			Dictionary<string, string> map = new Dictionary<string, string>();
+			foreach (KeyValuePair<string, string> entry in ParseTlvList(hex))
+			{
+				map[entry.Key] = entry.Value;
+			}
+			return map;
+		}
+
+		/// <summary>The tag and value hex of each entry in order; empty when the text is not TLV.</summary>
+		public static List<KeyValuePair<string, string>> ParseTlvList(string hex)
+		{
+			List<KeyValuePair<string, string>> list = new List<KeyValuePair<string, string>>();
 			try
 			{
 				int pos = 0;
@@ -473,19 +765,19 @@ namespace Lorbetix.Reader
 						length = Convert.ToInt32(hex.Substring(pos, count * 2), 16);
 						pos += count * 2;
 					}
-					map[tag] = hex.Substring(pos, length * 2);
+					list.Add(new KeyValuePair<string, string>(tag, hex.Substring(pos, length * 2)));
 					pos += length * 2;
 				}
 			}
 			catch (ArgumentOutOfRangeException)
 			{
-				return new Dictionary<string, string>();
+				return new List<KeyValuePair<string, string>>();
 			}
 			catch (FormatException)
 			{
-				return new Dictionary<string, string>();
+				return new List<KeyValuePair<string, string>>();
 			}
-			return map;
+			return list;
 		}
 
 		/// <summary>A value that is a list of tags, split into the tags.</summary>

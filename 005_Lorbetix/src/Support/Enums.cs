@@ -2,9 +2,10 @@
 // callers use (the renaming tool gave one name to several original enums), numbered in order,
 // with the "none/idle" member first where the code relies on default(...) or (int)x == 0. Where
 // the two naming generations call one member by two names (ReaderKind.dij/Bluetooth,
-// ResultCode.InvalidInput/INPUT_INVALID, CardCheckMode.IccInserted/INSERTED_CARD,
-// ReaderState.Idle/SUCCESS, AccountType.Default/ENTERED and ErrorCode2.Unknown/APPROVED by their wire
-// numbers, PinEntryMethod.OnDevice/KEYPAD), the names share one value.
+// ResultCode.InvalidInput/INPUT_INVALID, CardCheckMode.IccInserted/INSERTED_CARD, TagStatus.NO_ERROR/SUCCESS,
+// ReaderState.Idle/SUCCESS, AccountType.Default/ENTERED, ErrorCode2.Unknown/APPROVED,
+// ReturnCode.Success/ENTERED and BufferSource.Keypad/..._CARD_DETECTED by their wire numbers, the public enums' order; SessionMode by the
+// settings each mode reads: GPRS, WiFi, AID; PinEntryMethod.OnDevice/KEYPAD), the names share one value.
 // Enums that copy an existing enum under another name point at it:
 global using PinEntrySourceCode = Lorbetix.ValsaVel.ClassicDesktop.PinEntrySource;
 global using ReferralResultCode = Lorbetix.ValsaVel.ClassicDesktop.ReferralResult;
@@ -133,26 +134,26 @@ internal enum BufferMode
 internal enum BufferSource
 {
 	None,
-	Bluetooth,
+	Keypad,
 	Card,
+	Host,
+	Serial,
+	Usb,
+	Bluetooth,
 	FLASH,
 	FOLLOW_STATUS,
-	HANDLER_NFC_DETECT_CARD_CARD_DETECTED,
-	HANDLER_NFC_DETECT_CARD_MULTIPLE_CARD_DETECTED,
-	HANDLER_NFC_DETECT_CARD_NOT_SUPPORTED,
-	HANDLER_NFC_DETECT_CARD_REMOVED,
-	HANDLER_NFC_DETECT_CARD_TIMEOUT,
-	HANDLER_NFC_DETECT_CARD_WAITING,
-	HANDLER_NFC_DETECT_CARD_WAITING_CARD_REMOVAL,
-	Host,
-	Keypad,
 	OFF,
 	ON,
 	ON_WITH_MULTIPLE_COLORS,
 	ON_WITH_SOLID_COLOR,
 	STATUS_SWITCHING,
-	Serial,
-	Usb
+	HANDLER_NFC_DETECT_CARD_WAITING = None,
+	HANDLER_NFC_DETECT_CARD_CARD_DETECTED = Keypad,
+	HANDLER_NFC_DETECT_CARD_WAITING_CARD_REMOVAL = Card,
+	HANDLER_NFC_DETECT_CARD_REMOVED = Host,
+	HANDLER_NFC_DETECT_CARD_TIMEOUT = Serial,
+	HANDLER_NFC_DETECT_CARD_NOT_SUPPORTED = Usb,
+	HANDLER_NFC_DETECT_CARD_MULTIPLE_CARD_DETECTED = Bluetooth
 }
 
 internal enum CardAction
@@ -1082,28 +1083,28 @@ internal enum ResultCode2
 
 internal enum ReturnCode
 {
-	BYPASS,
-	CANCEL,
+	Success,
+	Failed,
 	Canceled,
 	Completed,
-	ENTERED,
-	Failed,
-	Success,
-	TIMEOUT,
 	Timeout,
-	WRONG_LENGTH
+	ENTERED = Success,
+	TIMEOUT = Failed,
+	CANCEL = Canceled,
+	WRONG_LENGTH = Completed,
+	BYPASS = Timeout
 }
 
 internal enum SessionMode
 {
-	Basic,
 	EMVMODE_APP_SERVER,
 	EMVMODE_COMBINED,
 	EMVMODE_DEVICE,
 	EMVMODE_EXTRA_TLV,
-	Grouped,
-	Named,
-	drc
+	drc,
+	Basic = EMVMODE_APP_SERVER,
+	Grouped = EMVMODE_EXTRA_TLV,
+	Named = EMVMODE_COMBINED
 }
 
 internal enum SessionState
@@ -1162,10 +1163,10 @@ internal enum TagStatus
 	INVALID_LENGTH,
 	INVALID_TLV_FORMAT,
 	INVALID_VALUE,
-	SUCCESS,
 	TAG_NOT_ALLOWED_TO_ACCESS,
 	TAG_NOT_FOUND,
 	TAG_NOT_WRITTEN_CORRECTLY,
-	USER_DEFINED_DATA_NOT_ENALBLED
+	USER_DEFINED_DATA_NOT_ENALBLED,
+	SUCCESS = NO_ERROR
 }
 

@@ -48,7 +48,7 @@ internal static class ByteConverter
 	/// <summary>The two values as one field, each formatted as hex.</summary>
 	internal static string dgn(object first, object second) { return EncodeCombined(first, second, null, null, new int[1]); }
 
-	internal static string dgn(object first, object second, object third, object fourth, int[] result) { return EncodeCombined(first, second, third, fourth, result); }
+	internal static string dgn(object first, object second, object third, object fourth, int[] result) { return EncodeAmount(first, second, third, fourth, result); }
 
 	internal static byte[] HexToBytes(string hex)
 	{
@@ -247,6 +247,28 @@ internal static class ByteConverter
 			field += FormatAs(value, value.GetType());
 		}
 		return field;
+	}
+
+	/// <summary>The amount fields as EMV TLV: amount (9F02) and cashback (9F03) as 12 digits,
+	/// currency code (5F2A) as 4, transaction type (9C) by its number. Null when a value is not
+	/// digits (result[0] 0) or has more digits than its field (result[0] 1).</summary>
+	internal static string EncodeAmount(object amount, object cashback, object currency, object type, int[] result)
+	{
+		string field = string.Empty;
+		object[] values = { amount, cashback, currency };
+		string[] tags = { "9F02", "9F03", "5F2A" };
+		for (int i = 0; i < values.Length; i++)
+		{
+			string digits = values[i] == null ? null : values[i].ToString();
+			int size = i < 2 ? 12 : 4;
+			if (digits != null && (digits.Length == 0 || !digits.All(char.IsAsciiDigit) || digits.Length > size))
+			{
+				result[0] = digits.Length > size ? 1 : 0;
+				return null;
+			}
+			field += digits == null ? string.Empty : tags[i] + ToLengthHex(size / 2) + digits.PadLeft(size, '0');
+		}
+		return type == null ? field : field + EncodeTlv(type, "9C");
 	}
 
 	internal static string dgn(object first, object second, object third, object fourth)

@@ -1,7 +1,9 @@
 // Protocol constant tables of the reader link. The SDK files use these names; their values are
 // not in the tree, so each table gets distinct values of the shape its callers need (one-byte
 // command codes, hex TLV tags, one-byte status/flag values). Where an obfuscated name and a
-// renamed name stand for the same entry, the one points at the other.
+// renamed name stand for the same entry, the one points at the other: the tags each settings
+// read asks for are the ones its reply is read under; a cancel names the command it cancels. A
+// GeneralStatus reply names the command it answers by code and channel (two bytes).
 using System;
 
 internal static class CommandCode
@@ -76,7 +78,7 @@ internal static class CommandCode
 	internal static readonly byte[] FinalStatus = new byte[] { 0x44 };
 	internal static readonly byte[] FinishStatus = new byte[] { 0x45 };
 	internal static readonly byte[] FinishStatusReply = new byte[] { 0x46 };
-	internal static readonly byte[] GeneralRequest = new byte[] { 0x47 };
+	internal static readonly byte[] GeneralRequest = new byte[] { 0xAD, 0x00 };	// bdi on channel 0
 	internal static readonly byte[] GeneralStatus = new byte[] { 0x48 };
 	internal static readonly byte[] GetStatus = new byte[] { 0x49 };
 	internal static readonly byte[] Heartbeat = new byte[] { 0x4A };
@@ -191,7 +193,7 @@ internal static class CommandCode
 	internal static readonly byte[] beo = new byte[] { 0xB5 };
 	internal static readonly byte[] beq = new byte[] { 0xB6 };
 	internal static readonly byte[] bes = new byte[] { 0xB7 };
-	internal static readonly byte[] beu = new byte[] { 0xB8 };
+	internal static readonly byte[] beu = GetStatus;
 	internal static readonly byte[] bfe = new byte[] { 0xB9 };
 	internal static readonly byte[] bfg = new byte[] { 0xBA };
 	internal static readonly byte[] bfi = new byte[] { 0xBB };
@@ -296,7 +298,7 @@ internal static class FieldTags
 	internal const string DictionaryTag8 = "DF813B";
 	internal const string DictionaryTag9 = "DF813C";
 	internal const string DisplayIndex = "DF813D";
-	internal const string DisplayTexts = "DF813E";
+	internal const string DisplayTexts = ddh;
 	internal const string EmvKeySerial = czs;
 	internal const string EmvVersion = ddm;
 	internal const string EncryptedBlock = "DF813F";
@@ -368,15 +370,15 @@ internal static class FieldTags
 	internal const string SupportFlag = cza;
 	internal const string TagValues = "DF8177";
 	internal const string TapData = "DF8178";
-	internal const string TerminalCounter = "DF8179";
-	internal const string TerminalModel = "DF817A";
-	internal const string TerminalName = "DF817B";
+	internal const string TerminalCounter = ddl;
+	internal const string TerminalModel = ddj;
+	internal const string TerminalName = ddi;
 	internal const string TerminalSettingVersion = dam;
 	internal const string TerminalTag1 = "DF817C";
 	internal const string TerminalTag2 = "DF817D";
 	internal const string TerminalTag3 = "DF817E";
 	internal const string TerminalVerification = "DF817F";
-	internal const string TerminalVersion = "DF8201";
+	internal const string TerminalVersion = ddk;
 	internal const string TextPrimary = "DF8202";
 	internal const string TextSecondary = "DF8203";
 	internal const string TextTertiary = "DF8204";
