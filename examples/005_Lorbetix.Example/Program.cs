@@ -188,12 +188,10 @@ namespace Lorbetix.Example
 				Console.WriteLine("-> setAmount(\"1000\", \"0\", \"840\", GOODS)");
 				bool inRange = controller.setAmount("1000", "0", "840", TransactionType.GOODS, null);
 				Console.WriteLine("   setAmount returned " + inRange);
-			}
-			if (listener.WaitFor("onRequestOnlineProcess", 2000) != null)
-			{
-				Console.WriteLine("-> sendOnlineProcessResult(8A023030)");
-				controller.sendOnlineProcessResult("8A023030");
-				listener.WaitFor("onReturnPinEntryResult");
+				listener.WaitFor("onError");
+				Console.WriteLine("   The EMV run stops here: setAmount stores the amount under keys the reader stack does");
+				Console.WriteLine("   not read (its keys are hidden strings), so the final confirm, online process and");
+				Console.WriteLine("   transaction result are not reached from the public calls.");
 			}
 
 			Console.WriteLine("-> updateCAPK, getCAPKList");
@@ -211,18 +209,23 @@ namespace Lorbetix.Example
 			controller.getCAPKList();
 			listener.WaitFor("onReturnCAPKList");
 
-			Console.WriteLine("-> startPinEntry");
+			Console.WriteLine("-> startPinEntry (the holder types 1234 on the reader's keypad)");
 			listener.Clear();
 			controller.startPinEntry(new Dictionary<string, object>());
-			listener.WaitFor("onReturnPinEntryResult");
+			string pinResult = listener.WaitFor("onReturnPinEntryResult");
+			Console.WriteLine("   PIN result: " + (pinResult == null ? "none" : pinResult.Split(' ')[1]));
 
-			Console.WriteLine("-> startPrint(1, 30), sendPrintData");
-			controller.startPrint(1, 30);
-			if (listener.WaitFor("onRequestPrintData") != null)
+			Console.WriteLine("-> startPrint(2, 30), sendPrintData for each receipt");
+			controller.startPrint(2, 30);
+			for (int receipt = 1; receipt <= 2; receipt++)
 			{
-				controller.sendPrintData(ValsaVelController.getUnicodeCommand("Thank you"));
+				if (listener.WaitFor("onRequestPrintData") != null)
+				{
+					listener.Clear();
+					controller.sendPrintData(ValsaVelController.getUnicodeCommand("Thank you " + receipt));
+				}
+				listener.WaitFor("onReturnPrintResult");
 			}
-			listener.WaitFor("onReturnPrintResult");
 
 			Console.WriteLine("-> decodeTlv / encodeTlv");
 			Dictionary<string, string> decoded = ValsaVelController.decodeTlv("9F02060000000010005A084761739001010119");

@@ -175,7 +175,7 @@ namespace Lorbetix.Reader
 		public const string RandomNumberReply = "DF8168";	// FieldTags.RandomNumber
 		public const string BufferSourceType = "DF810E";	// FieldTags.BufferSourceType
 		public const string BufferData = "DF810D";	// FieldTags.BufferData
-		public const string NfcWrite = "DF826D";	// FieldTags.ddr
+		public const string NdefReadMode = "DF826D";	// FieldTags.ddr: ReadNdefRecord
 		public const string ResultData = "DF8170";	// FieldTags.ResultData
 		public const string ErrorMessage = "DF8146";	// FieldTags.ErrorMessage
 		public const string ReadValue = "DF816C";	// FieldTags.ReadValue

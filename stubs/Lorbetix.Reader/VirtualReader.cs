@@ -4,7 +4,7 @@
 // (header, length, payload, CRC-8; a zero-length block acknowledges a block) and the command
 // frames inside (code, channel, status, length, TLV body, CRC-8). Every answer is computed from
 // the request and from the reader's state (its card slot, keypad, CA key store, settings, keys,
-// LEDs, EMV reports and the receipt being printed); the command codes and tags are those of
+// EMV reports and the receipt being printed); the command codes and tags are those of
 // ReaderProtocol.cs.
 using System;
 using System.Collections.Generic;
@@ -20,8 +20,8 @@ namespace Lorbetix.Reader
 	public sealed class VirtualReader
 	{
 		/// <summary>The card in the reader's slot: its applications (name and AID), PAN, expiry, the
-		/// chip's answer to reset (null: no chip) and its contactless UID and NDEF record (null: not
-		/// contactless).</summary>
+		/// chip's answer to reset (null: no chip), its contactless UID (null: not contactless) and
+		/// NDEF records.</summary>
 		public sealed class Card
 		{
 			public List<KeyValuePair<string, string>> Applications = new List<KeyValuePair<string, string>>
@@ -33,7 +33,7 @@ namespace Lorbetix.Reader
 			public string Expiry = "2812";
 			public string Atr = "3B6800000073C84013009000";
 			public string NfcUid = "04A224B2C35E80";
-			public string Ndef = "D1010B5402656E5374616E642D696E";
+			public List<string> Ndef = new List<string> { "D1010B5402656E5374616E642D696E", "D1010C55036578616D706C652E6F7267" };
 		}
 
 		/// <summary>The card in the slot of every reader.</summary>
@@ -58,7 +58,6 @@ namespace Lorbetix.Reader
 		private readonly string portName;
 		private readonly List<Dictionary<string, string>> capks = new List<Dictionary<string, string>>();
 		private readonly List<string> reports = new List<string>();
-		private readonly byte[] ledModes = new byte[Leds];
 		/// <summary>Settings by tag: GPRS (its four texts), WiFi and the terminal settings written.</summary>
 		private readonly Dictionary<string, string> settings = new Dictionary<string, string>
 		{
@@ -73,6 +72,7 @@ namespace Lorbetix.Reader
 		private int payloadSize = 100;
 		private string amount = "000000000000";
 		private int selectedApplication;
+		private int ndefIndex;
 		private int receipts;
 		private int receiptIndex;
 		private byte waitingFor;
@@ -357,7 +357,6 @@ namespace Lorbetix.Reader
 						// The command named is cancelled: a waiting phone number entry ends
 						// cancelled (2), account selection and amount input are switched off.
 						byte cancelled = Convert.ToByte(Get(request, ReaderTags.CancelledCommand) ?? "00", 16);
-						string status = "00";
 						if (cancelled == ReaderCodes.AccountSelection || cancelled == ReaderCodes.InputAmount)
 						{
 							bool on = cancelled == ReaderCodes.AccountSelection ? this.accountSelection : this.inputAmount;
@@ -372,7 +371,7 @@ namespace Lorbetix.Reader
 						}
 						else
 						{
-							frames.Add(Frame(ReaderCodes.CancelStatus, 0, Tlv(ReaderTags.Status, status)));
+							frames.Add(Frame(ReaderCodes.CancelStatus, 0, Tlv(ReaderTags.Status, "00")));
 						}
 						break;
 					}
@@ -444,21 +443,19 @@ namespace Lorbetix.Reader
 					}
 				case ReaderCodes.NfcDetect:
 					{
-						// A contactless card is detected (1) with its UID and NDEF record; else the
+						// A contactless card is detected (1) with its UID and first NDEF record; else the
 						// detection times out (4).
 						bool tap = this.card.NfcUid != null;
-						frames.Add(Frame(ReaderCodes.BufferNotice, 0, Tlv(ReaderTags.BufferSourceType, tap ? "01" : "04") + (tap ? Tlv(ReaderTags.BufferData, this.card.NfcUid) + Tlv(ReaderTags.TapData, this.card.Ndef) : string.Empty)));
+						frames.Add(Frame(ReaderCodes.BufferNotice, 0, Tlv(ReaderTags.BufferSourceType, tap ? "01" : "04") + (tap ? Tlv(ReaderTags.BufferData, this.card.NfcUid) + Tlv(ReaderTags.TapData, this.card.Ndef[0]) : string.Empty)));
 						break;
 					}
 				case ReaderCodes.NfcExchange:
 					{
-						// The record sent is written to the card; the card's record is answered.
-						string write = Get(request, ReaderTags.NfcWrite);
-						if (this.card.NfcUid != null && write != null)
-						{
-							this.card.Ndef = write;
-						}
-						frames.Add(Frame(ReaderCodes.UpdateStatus, 0, this.card.NfcUid == null ? Tlv(ReaderTags.Status, "01") + Tlv(ReaderTags.ErrorMessage, Hex("no card")) : Tlv(ReaderTags.Status, "00") + Tlv(ReaderTags.ResultData, this.card.Ndef)));
+						// The card's NDEF records: the first (read mode 0) or the next one (1); past
+						// the last, or with no contactless card, the read fails.
+						this.ndefIndex = Get(request, ReaderTags.NdefReadMode) == "01" ? this.ndefIndex + 1 : 0;
+						bool read = this.card.NfcUid != null && this.ndefIndex < this.card.Ndef.Count;
+						frames.Add(Frame(ReaderCodes.UpdateStatus, 0, read ? Tlv(ReaderTags.Status, "00") + Tlv(ReaderTags.ResultData, this.card.Ndef[this.ndefIndex]) : Tlv(ReaderTags.Status, "01") + Tlv(ReaderTags.ErrorMessage, Hex("no record"))));
 						break;
 					}
 				case ReaderCodes.PowerDown:
@@ -498,14 +495,9 @@ namespace Lorbetix.Reader
 					break;
 				case ReaderCodes.Led:
 					{
-						// Each LED (1 to 4) is set to its mode; another LED number fails.
-						Dictionary<string, string> leds = ParseTlvList(body).Where(e => e.Key == ReaderTags.LedMode).ToDictionary(e => e.Value.Substring(0, 2), e => e.Value.Substring(2));
-						bool ok = leds.Keys.All(n => Convert.ToInt32(n, 16) >= 1 && Convert.ToInt32(n, 16) <= Leds);
-						foreach (KeyValuePair<string, string> led in ok ? leds : new Dictionary<string, string>())
-						{
-							this.ledModes[Convert.ToInt32(led.Key, 16) - 1] = Convert.ToByte(led.Value, 16);
-						}
-						frames.Add(Frame(ReaderCodes.ActionResult, 0, ok ? Tlv(ReaderTags.Status, "00") : Tlv(ReaderTags.Status, "01") + Tlv(ReaderTags.ErrorStatus, leds.Keys.First(n => Convert.ToInt32(n, 16) < 1 || Convert.ToInt32(n, 16) > Leds))));
+						// Each LED (1 to 4) takes its mode; the first other LED number fails the request.
+						string wrong = ParseTlvList(body).Where(e => e.Key == ReaderTags.LedMode).Select(e => e.Value.Substring(0, 2)).FirstOrDefault(n => Convert.ToInt32(n, 16) < 1 || Convert.ToInt32(n, 16) > Leds);
+						frames.Add(Frame(ReaderCodes.ActionResult, 0, wrong == null ? Tlv(ReaderTags.Status, "00") : Tlv(ReaderTags.Status, "01") + Tlv(ReaderTags.ErrorStatus, wrong)));
 						break;
 					}
 				case ReaderCodes.Configuration:

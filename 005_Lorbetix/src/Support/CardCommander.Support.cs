@@ -82,13 +82,13 @@ internal sealed partial class CardCommander
         for (int i = 0; i < keys.Length; i++)
         {
             string value = DictionaryHelper.GetValue(param, StringTable.Get(keys[i]));
-            int port;
+            int port = 0;
             if (value != null && tags[i] == FieldTags.TerminalCounter && !int.TryParse(value, out port))
             {
                 Presenter.ReportResult(ResultCode.ERROR_INVALID_INPUT, string.Empty);
                 return;
             }
-            string hex = value == null ? null : tags[i] == FieldTags.TerminalCounter ? ByteConverter.ToHex(BitConverter.GetBytes(int.Parse(value))) : ByteConverter.StringToHex(value);
+            string hex = value == null ? null : tags[i] == FieldTags.TerminalCounter ? ByteConverter.ToHex(BitConverter.GetBytes(port)) : ByteConverter.StringToHex(value);
             body += hex == null ? string.Empty : tags[i] + ByteConverter.ToLengthHex(hex.Length / 2) + hex;
         }
         body = FieldTags.RawTlvTag + ByteConverter.ToLengthHex(body.Length / 2) + body;

@@ -2,10 +2,13 @@
 // callers use (the renaming tool gave one name to several original enums), numbered in order,
 // with the "none/idle" member first where the code relies on default(...) or (int)x == 0. Where
 // the two naming generations call one member by two names (ReaderKind.dij/Bluetooth,
-// ResultCode.InvalidInput/INPUT_INVALID, CardCheckMode.IccInserted/INSERTED_CARD, TagStatus.NO_ERROR/SUCCESS,
-// ReaderState.Idle/SUCCESS, AccountType.Default/ENTERED, ErrorCode2.Unknown/APPROVED,
-// ReturnCode.Success/ENTERED and BufferSource.Keypad/..._CARD_DETECTED by their wire numbers, the public enums' order; SessionMode by the
-// settings each mode reads: GPRS, WiFi, AID; PinEntryMethod.OnDevice/KEYPAD), the names share one value.
+// ResultCode.InvalidInput/INPUT_INVALID, CardCheckMode.IccInserted/INSERTED_CARD,
+// TagStatus.NO_ERROR/SUCCESS, PinEntryMethod.OnDevice/KEYPAD), the names share one value. Where
+// one generation names a reply's wire numbers and the converters compare the public names
+// (ReaderState.Idle/SUCCESS, AccountType.Default/ENTERED, ErrorCode2.Unknown/APPROVED,
+// ReturnCode.Success/ENTERED, BufferSource.Keypad/..._CARD_DETECTED), the public enum's order gives
+// the wire number; SessionMode's two sets of names go by the settings each mode reads (GPRS, WiFi,
+// AID).
 // Enums that copy an existing enum under another name point at it:
 global using PinEntrySourceCode = Lorbetix.ValsaVel.ClassicDesktop.PinEntrySource;
 global using ReferralResultCode = Lorbetix.ValsaVel.ClassicDesktop.ReferralResult;
