@@ -379,7 +379,8 @@ namespace Lorbetix.Reader
 					{
 						// The chip's answer to reset, its length and the key serial; no chip fails.
 						this.iccPowered = this.card.Atr != null;
-						frames.Add(Frame(ReaderCodes.KeyStatus, 0, this.card.Atr == null ? Tlv(ReaderTags.Status, "01") : Tlv(ReaderTags.Status, "00") + Tlv(ReaderTags.KeyCheckValue, this.card.Atr) + Tlv(ReaderTags.KeyCount, (this.card.Atr.Length / 2).ToString("X2")) + Tlv(ReaderTags.TrackKeySerial, KeySerial)));
+						string atr = this.card.Atr ?? string.Empty;
+						frames.Add(Frame(ReaderCodes.KeyStatus, 0, Tlv(ReaderTags.Status, this.iccPowered ? "00" : "01") + Tlv(ReaderTags.KeyCheckValue, atr) + Tlv(ReaderTags.KeyCount, (atr.Length / 2).ToString("X2")) + Tlv(ReaderTags.TrackKeySerial, KeySerial)));
 						break;
 					}
 				case ReaderCodes.PowerOffIcc:

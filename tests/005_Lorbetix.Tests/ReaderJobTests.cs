@@ -301,6 +301,11 @@ namespace Lorbetix.Tests
 			Assert.Equal("6A82", ((Dictionary<string, object>)Call(() => controller.sendApdu(apdu), "onReturnApduResult")[1]).Values.First());
 			Assert.Equal(true, Call(controller.powerOffIcc, "onReturnPowerOffIccResult")[0]);
 			Assert.Equal(false, Call(() => controller.sendApdu(apdu), "onReturnApduResult")[0]);
+			string atr = VirtualReader.DefaultCard.Atr;
+			VirtualReader.DefaultCard.Atr = null;
+			object[] noChip = Call(() => controller.powerOnIcc(new Dictionary<string, object>()), "onReturnPowerOnIccResult");
+			VirtualReader.DefaultCard.Atr = atr;
+			Assert.Equal(false, noChip[0]);
 		}
 
 		[Fact]
