@@ -3,7 +3,12 @@
 // with the "none/idle" member first where the code relies on default(...) or (int)x == 0. Where
 // the two naming generations call one member by two names (ReaderKind.dij/Bluetooth,
 // ResultCode.InvalidInput/INPUT_INVALID, CardCheckMode.IccInserted/INSERTED_CARD,
-// ReaderState.Idle/SUCCESS by its wire number, PinEntryMethod.OnDevice/KEYPAD), the names share one value.
+// TagStatus.NO_ERROR/SUCCESS, PinEntryMethod.OnDevice/KEYPAD), the names share one value. Where
+// one generation names a reply's wire numbers and the converters compare the public names
+// (ReaderState.Idle/SUCCESS, AccountType.Default/ENTERED, ErrorCode2.Unknown/APPROVED,
+// ReturnCode.Success/ENTERED, BufferSource.Keypad/..._CARD_DETECTED), the public enum's order gives
+// the wire number; SessionMode's two sets of names go by the settings each mode reads (GPRS, WiFi,
+// AID).
 // Enums that copy an existing enum under another name point at it:
 global using PinEntrySourceCode = Lorbetix.ValsaVel.ClassicDesktop.PinEntrySource;
 global using ReferralResultCode = Lorbetix.ValsaVel.ClassicDesktop.ReferralResult;
@@ -46,21 +51,21 @@ internal enum AccountSelection
 
 internal enum AccountType
 {
-	BYPASS,
-	CANCEL,
+	Default,
 	Cheque,
 	Credit,
-	Default,
-	ENTERED,
-	INCORRECT_PIN,
-	INPUT_INVALID,
-	Investment,
-	NO_PIN,
-	Other,
-	Savings,
-	TIMEOUT,
 	Universal,
-	WRONG_PIN_LENGTH
+	Savings,
+	Investment,
+	Other,
+	INPUT_INVALID,
+	NO_PIN,
+	ENTERED = Default,
+	BYPASS = Cheque,
+	CANCEL = Credit,
+	TIMEOUT = Universal,
+	WRONG_PIN_LENGTH = Savings,
+	INCORRECT_PIN = Investment
 }
 
 internal enum ActionCode
@@ -132,26 +137,26 @@ internal enum BufferMode
 internal enum BufferSource
 {
 	None,
-	Bluetooth,
+	Keypad,
 	Card,
+	Host,
+	Serial,
+	Usb,
+	Bluetooth,
 	FLASH,
 	FOLLOW_STATUS,
-	HANDLER_NFC_DETECT_CARD_CARD_DETECTED,
-	HANDLER_NFC_DETECT_CARD_MULTIPLE_CARD_DETECTED,
-	HANDLER_NFC_DETECT_CARD_NOT_SUPPORTED,
-	HANDLER_NFC_DETECT_CARD_REMOVED,
-	HANDLER_NFC_DETECT_CARD_TIMEOUT,
-	HANDLER_NFC_DETECT_CARD_WAITING,
-	HANDLER_NFC_DETECT_CARD_WAITING_CARD_REMOVAL,
-	Host,
-	Keypad,
 	OFF,
 	ON,
 	ON_WITH_MULTIPLE_COLORS,
 	ON_WITH_SOLID_COLOR,
 	STATUS_SWITCHING,
-	Serial,
-	Usb
+	HANDLER_NFC_DETECT_CARD_WAITING = None,
+	HANDLER_NFC_DETECT_CARD_CARD_DETECTED = Keypad,
+	HANDLER_NFC_DETECT_CARD_WAITING_CARD_REMOVAL = Card,
+	HANDLER_NFC_DETECT_CARD_REMOVED = Host,
+	HANDLER_NFC_DETECT_CARD_TIMEOUT = Serial,
+	HANDLER_NFC_DETECT_CARD_NOT_SUPPORTED = Usb,
+	HANDLER_NFC_DETECT_CARD_MULTIPLE_CARD_DETECTED = Bluetooth
 }
 
 internal enum CardAction
@@ -689,51 +694,36 @@ internal enum ErrorCode
 internal enum ErrorCode2
 {
 	NO_ERROR,
-	APPLICATION_BLOCKED,
-	APPROVED,
 	BUFFER_OVERFLOW,
 	CANCELED,
-	CANCELED_OR_TIMEOUT,
-	CAPK_FAIL,
-	CARD_BLOCKED,
-	CARD_NOT_SUPPORTED,
 	CARD_TAP_ERROR,
 	CMD_ERROR,
 	CMD_TIMEOUT,
-	CONDITION_NOT_SATISFIED,
 	CONNECTION_PORBLEM,
 	CashbackNotSupported,
 	CommandNotAvailable,
 	CommunicationError,
 	CrcError,
 	DATA_ERROR,
-	DECLINED,
-	DEVICE_ERROR,
 	DEVICE_RESET,
 	DeviceBusy,
 	DeviceReset,
 	EMVCO_PROTOCOL_ERROR,
 	FAIL_TO_ERASE_APP,
 	FAIL_TO_START_CHARGING,
-	ICC_CARD_REMOVED,
 	INPUT_INVALID,
 	INVALID_FUNCTION_IN_SP_MODE,
-	INVALID_ICC_DATA,
 	InputOutOfRange,
 	InvalidFormat,
 	InvalidInput,
 	KeyInvalid,
 	KeyMissing,
 	LOW_BATTERY,
-	MISSING_MANDATORY_DATA,
 	MUTE,
-	NOT_ICC,
 	NO_EMV_APPS,
 	POWER_OFF,
 	PinEntryFailed,
-	SELECT_APP_FAIL,
 	TAMPERED,
-	TERMINATED,
 	TIMEOUT,
 	Tampered,
 	Timeout,
@@ -742,7 +732,22 @@ internal enum ErrorCode2
 	Unknown,
 	UnsupportedFunction,
 	VolumeWarning,
-	ZeroValues
+	ZeroValues,
+	APPROVED = Unknown,
+	TERMINATED = CommandNotAvailable,
+	DECLINED = Timeout,
+	CANCELED_OR_TIMEOUT = DeviceBusy,
+	CAPK_FAIL = InputOutOfRange,
+	NOT_ICC = InvalidFormat,
+	SELECT_APP_FAIL = ZeroValues,
+	DEVICE_ERROR = InvalidInput,
+	APPLICATION_BLOCKED = CashbackNotSupported,
+	ICC_CARD_REMOVED = CrcError,
+	CARD_BLOCKED = CommunicationError,
+	CARD_NOT_SUPPORTED = VolumeWarning,
+	CONDITION_NOT_SATISFIED = PinEntryFailed,
+	INVALID_ICC_DATA = Tampered,
+	MISSING_MANDATORY_DATA = UnsupportedFunction
 }
 
 internal enum FailureKind
@@ -1081,28 +1086,28 @@ internal enum ResultCode2
 
 internal enum ReturnCode
 {
-	BYPASS,
-	CANCEL,
+	Success,
+	Failed,
 	Canceled,
 	Completed,
-	ENTERED,
-	Failed,
-	Success,
-	TIMEOUT,
 	Timeout,
-	WRONG_LENGTH
+	ENTERED = Success,
+	TIMEOUT = Failed,
+	CANCEL = Canceled,
+	WRONG_LENGTH = Completed,
+	BYPASS = Timeout
 }
 
 internal enum SessionMode
 {
-	Basic,
 	EMVMODE_APP_SERVER,
 	EMVMODE_COMBINED,
 	EMVMODE_DEVICE,
 	EMVMODE_EXTRA_TLV,
-	Grouped,
-	Named,
-	drc
+	drc,
+	Basic = EMVMODE_APP_SERVER,
+	Grouped = EMVMODE_EXTRA_TLV,
+	Named = EMVMODE_COMBINED
 }
 
 internal enum SessionState
@@ -1161,10 +1166,10 @@ internal enum TagStatus
 	INVALID_LENGTH,
 	INVALID_TLV_FORMAT,
 	INVALID_VALUE,
-	SUCCESS,
 	TAG_NOT_ALLOWED_TO_ACCESS,
 	TAG_NOT_FOUND,
 	TAG_NOT_WRITTEN_CORRECTLY,
-	USER_DEFINED_DATA_NOT_ENALBLED
+	USER_DEFINED_DATA_NOT_ENALBLED,
+	SUCCESS = NO_ERROR
 }
 
