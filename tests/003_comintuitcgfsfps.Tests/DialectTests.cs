@@ -20,7 +20,9 @@ namespace Tests003
             "<FormML>" +
             "<formset id=\"Sample\">" +
             "<form id=\"FormA\"><field id=\"Name\"><value>Jane Sample</value></field><field id=\"City\"><value>Springfield</value></field></form>" +
-            "<form id=\"FormB\"><field id=\"Amount\"><value>1234.56</value></field></form>" +
+            "<form id=\"FormB\"><field id=\"Amount\"><value>1234.56</value>" +
+            "<itemization description=\"Gifts\" status=\"active por\"><item><description>Books</description><value>34.56</value></item>" +
+            "<item><description>Tools</description><value>1200.00</value></item></itemization></field></form>" +
             "</formset>" +
             "</FormML>";
 

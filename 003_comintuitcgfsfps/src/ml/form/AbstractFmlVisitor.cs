@@ -87,13 +87,13 @@ namespace com.intuit.cg.fs.fps.ml.form
 		}
 
 		[LineNumberTable(129)]
-		public virtual bool enterItem(FmlItemization.Item item)
+		public virtual bool enterItem(FmlItem item)
 		{
 			return keepVisiting();
 		}
 
 		[LineNumberTable(138)]
-		public virtual bool exitItem(FmlItemization.Item item)
+		public virtual bool exitItem(FmlItem item)
 		{
 			return keepVisiting();
 		}

@@ -43,6 +43,11 @@ namespace com.intuit.cg.fs.fps.ml.form
 			{
 				return (P)base.getProduct();
 			}
+
+			public new virtual P access()
+			{
+				return (P)base.access();
+			}
 		}
 
 		public const string ATTR_ID = "id";
@@ -125,6 +130,10 @@ namespace com.intuit.cg.fs.fps.ml.form
 		}
 
 		protected internal FmlBase(string tagName, Item.FullId identity) : base(tagName, identity)
+		{
+		}
+
+		protected internal FmlBase(string tagName, Item.FullId identity, Container children) : base(tagName, identity, children)
 		{
 		}
 

@@ -67,7 +67,7 @@ namespace com.intuit.cg.fs.fps.ml.form
 
 		public static bool isItem(FmlElement element)
 		{
-			return element != null && FmlItemization.Item.TAG.Equals(element.getTagName());
+			return element != null && FmlItem.TAG.Equals(element.getTagName());
 		}
 
 		public static FmlField asField(FmlElement element)

@@ -1,36 +1,77 @@
+using com.intuit.cg.fs.fps.api;
+using com.intuit.cg.fs.fps.identity;
+using com.intuit.cg.fs.fps.ml.common;
+using com.intuit.cg.fs.fps.util;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using System.Text;
+using Container = com.intuit.cg.fs.fps.util.Container;
+using MutableListContainer = com.intuit.cg.fs.fps.util.MutableListContainer;
+
 namespace com.intuit.cg.fs.fps.ml.form
 {
-	using AttributeCollector = com.intuit.cg.fs.fps.ml.common.AttributeCollector;
-	using AttributeSupplier = com.intuit.cg.fs.fps.ml.common.AttributeSupplier;
-	using ContentHandler = com.intuit.cg.fs.fps.ml.common.ContentHandler;
-	using ItemId = com.intuit.cg.fs.fps.identity.Item;
 
-	/// <summary>
-	/// The itemization behind a field's value: a description, status values and the items, each
-	/// item with its own description and value. The items are numbered in the order they are read,
-	/// from 1.
-	/// </summary>
+
 	public sealed class FmlItemization : FmlBase
 	{
 		public const string TAG = "itemization";
-
+		public const string ATTR_COPY = "copy";
 		public const string ATTR_DESCRIPTION = "description";
-
 		public const string ATTR_STATUS = "status";
 
+
+		// ----------------------------------------------------
+		// Data Structure
+		// ----------------------------------------------------
 		private string description;
+		/// <summary>
+		/// Holds the status values in the order they were added. Duplicates are kept, and the list
+		/// is made read-only once build() runs.
+		/// </summary>
+		private IList<string> status;
 
-		private java.util.List status;
 
-		private FmlItemization(ItemId.FullId fullId)
-			: base(TAG, fullId)
+		// ----------------------------------------------------------------------
+		// Constructor
+		// ----------------------------------------------------------------------
+		private FmlItemization(Item.FullId parentId, Container children)
+			: base(TAG, parentId, children)
 		{
-			status = new java.util.ArrayList();
+			status = new List<string>(0);
 		}
 
-		public override string getId()
+		/// <summary>
+		/// Returns true when the status values contain the given name. The name must not be null,
+		/// since Equals is called on it.
+		/// </summary>
+		public bool isStatus(string name)
 		{
-			return getFullId() == null ? null : getFullId().getValue();
+			bool isStat = false;
+
+			//Check if it's Statused
+			foreach (string s in status)
+				if (name.Equals(s))
+				{
+					isStat = true;
+					break;
+				}
+			return isStat;
+		}
+
+		public override FmlElement getParent()
+		{
+			return parent;
+		}
+
+		public static FmlItemization.Builder builder(Item.FullId parentId)
+		{
+			return new FmlItemization.Builder(parentId);
+		}
+
+		public static FmlItemization.Builder builder(Item.FullId parentId, string idValue)
+		{
+			return new FmlItemization.Builder(parentId, idValue);
 		}
 
 		public string getDescription()
@@ -38,17 +79,72 @@ namespace com.intuit.cg.fs.fps.ml.form
 			return description;
 		}
 
-		/// <summary>
-		/// The status values in the order given; duplicates are kept.
-		/// </summary>
-		public java.util.List getStatusValues()
+		public int getStatusCount()
 		{
-			return status;
+			return status.Count;
 		}
 
-		public bool isStatus(string name)
+		public java.util.List getStatusValues()
 		{
-			return status.contains(name);
+			return java.util.Arrays.asList(status.ToArray());
+		}
+
+		public bool isPor()
+		{
+			bool isStat = false;
+
+			//Check if it's Statused
+			foreach (string s in status)
+				if ("por".Equals(s))
+				{
+					isStat = true;
+					break;
+				}
+			return isStat;
+		}
+
+		public bool isActive()
+		{
+			return isStatus("active");
+		}
+
+		/// <summary>
+		/// Walks up the ancestors and returns the nearest one tagged "field", or null if none is
+		/// found. An element with that tag is assumed to be an FmlField; anything else would fail
+		/// the cast.
+		/// </summary>
+		public FmlField getParentField()
+		{
+			FmlField field = null;
+			FmlElement element = getParent();
+			while (element != null)
+			{
+				if ("field".Equals(element.getTagName()))
+				{
+					field = (FmlField)element;
+					break;
+				}
+				element = element.getParent();
+			}
+			return field;
+		}
+
+		public bool hasItems()
+		{
+			bool isItem = false;
+
+			//Check for an item
+			for (IEnumerator<FmlElement> i = getChildren().Cast<FmlElement>().GetEnumerator(); i.MoveNext();)
+			{
+				FmlElement e = i.Current;
+				if ("item".Equals(e.getTagName()))
+				{
+					isItem = true;
+					break;
+				}
+			}
+
+			return isItem;
 		}
 
 		public override bool isItemization()
@@ -56,201 +152,166 @@ namespace com.intuit.cg.fs.fps.ml.form
 			return true;
 		}
 
-		public override bool accept(FmlVisitor visitor)
+		// ----------------------------------------------------------------------
+		// Implementation: CompositeElement
+		// ----------------------------------------------------------------------
+
+		public override Container getAttributes()
 		{
-			if (visitor.enterItemization(this))
-			{
-				java.util.Iterator iterator = getChildren().iterator();
-				while (iterator.hasNext())
-				{
-					if (!((FmlElement)iterator.next()).accept(visitor))
-					{
-						break;
-					}
-				}
-			}
-			return visitor.exitItemization(this);
+			return AttributeCollection.create(this).getAttributes();
 		}
 
 		public override void collectAttributes(AttributeCollector attributes)
 		{
 			base.collectAttributes(attributes);
-			attributes.addAttributeIfNotEmpty(ATTR_DESCRIPTION, description);
-			if (!status.isEmpty())
+			attributes.addAttribute(ATTR_DESCRIPTION, description);
+			// The status attribute is written only when at least one status exists.
+			if (!status.Count.Equals(0))
 			{
-				attributes.addAttribute(ATTR_STATUS, java.lang.String.join(" ", status));
+				StringBuilder sb = new StringBuilder();
+				for (IEnumerator<string> i = status.GetEnumerator(); i.MoveNext();)
+				{
+					string stat = i.Current;
+					sb.Append(stat).Append(' ');
+				}
+				// Removes the single trailing space left by the loop. The list is non-empty here,
+				// so the buffer holds at least one character; with "active" and "por" it gives
+				// "active por".
+				sb.Length = sb.Length - 1;
+				attributes.addAttribute(ATTR_STATUS, sb.ToString());
 			}
 		}
 
+		// ----------------------------------------------------------------------
+		// Implementation: FmlVisitable
+		// ----------------------------------------------------------------------
+
+		public override bool accept(FmlVisitor visitor)
+		{
+			bool result = visitor.enterItemization(this);
+			if (result)
+			{
+				foreach (FmlElement e in getChildren())
+				{
+					// Stops visiting the remaining siblings as soon as one child returns false.
+					if (!e.accept(visitor))
+					{
+						break;
+					}
+				}
+			}
+			// exitItemization is always called, even when entry was refused or a child stopped the
+			// walk. The result of entry is passed along to it.
+			return visitor.exitItemization(this, result);
+		}
+
+		// ----------------------------------------------------------------------
+		// Builder
+		// ----------------------------------------------------------------------
+
 		public class Builder : BaseBuilder<FmlItemization>
 		{
-			private int rowCount = 1;
 
-			public Builder(ItemId.FullId parentId, string idValue)
-				: base(new FmlItemization(idValue == null ? parentId : ItemId.Type.ITEMIZATION.createId(parentId, idValue)))
+			private int rowCount;
+			public Builder(Item.FullId parentId, string idValue)
+				: base(new FmlItemization(Item.Type.ITEMIZATION.createId(parentId, idValue), new MutableListContainer()))
 			{
+				rowCount = 1;
 			}
 
-			public new virtual Builder parent(FmlElement parent)
+			public virtual Builder parent(FmlElement parent)
 			{
 				base.parent(parent);
 				return this;
 			}
 
-			/// <summary>
-			/// The parse reaches the attributes through the handler interface.
-			/// </summary>
-			public override com.intuit.cg.fs.fps.ml.common.Content.Handler __n2662c1e7c048a17f51898627(AttributeSupplier atts)
+			public Builder(Item.FullId parentId)
+				: base(new FmlItemization(parentId, new MutableListContainer()))
 			{
-				return supplyAttributes(atts);
+				rowCount = 1;
 			}
 
 			public virtual Builder supplyAttributes(AttributeSupplier atts)
 			{
-				description(atts.getValue(ATTR_DESCRIPTION));
-				string values = atts.getValue(ATTR_STATUS);
-				if (values != null)
+				if (atts.getValue(ATTR_DESCRIPTION) != null)
 				{
-					foreach (string value in java.lang.String.instancehelper_split(java.lang.String.instancehelper_trim(values), "\\s+"))
+					description(atts.getValue(ATTR_DESCRIPTION));
+				}
+				if (atts.getValue(ATTR_STATUS) != null)
+				{
+					// Splits the space-separated status list back into values. Trailing spaces are
+					// trimmed first so they add no empty values, but leading or doubled spaces
+					// still yield empty strings.
+					string[] itemStatus = atts.getValue(ATTR_STATUS).TrimEnd(' ').Split(' ');
+					foreach (string s in itemStatus)
 					{
-						if (value.Length > 0)
-						{
-							status(value);
-						}
+						status(s);
 					}
 				}
+				return this;
+			}
+
+			public Builder attributes(FmlItemization source)
+			{
+				foreach (string s in source.getStatusValues())
+				{
+					status(s);
+				}
+				description(source.getDescription());
 				return this;
 			}
 
 			public virtual Builder description(string value)
 			{
-				((FmlItemization)getProduct()).description = value;
+				access().description = value;
 				return this;
 			}
 
 			public virtual Builder status(string value)
 			{
-				((FmlItemization)getProduct()).status.add(value);
+				access().status.Add(value);
 				return this;
 			}
 
-			public virtual Item.Builder item(int rowNumber)
+			public virtual FmlItem.Builder item(int rowNumber)
 			{
-				return new Item.Builder(getFullId(), rowNumber).parent((FmlElement)getProduct());
+				return new FmlItem.Builder(getFullId(), rowNumber).parent(access());
 			}
 
 			public virtual FmlItemization build()
 			{
-				FmlItemization product = (FmlItemization)getProduct();
-				product.status = java.util.Collections.unmodifiableList(product.status);
+				// Wraps the list as read-only before building, so callers of getStatusValues
+				// cannot change it afterwards. Any later status() call on this builder would then
+				// fail on the read-only list.
+				access().status = new ReadOnlyCollection<string>(access().status);
 				return (FmlItemization)base.build();
 			}
 
-			public override com.intuit.cg.fs.fps.ml.common.Content.Handler startChildElement(string prefixNamespace, string name, AttributeSupplier atts)
+			public Builder(FmlItemization source, Depth depth)
+				: base(new FmlItemization(source.getFullId(), new MutableListContainer()))
 			{
-				if (Item.TAG.Equals(name))
+				rowCount = 1;
+				// Copies status and description from the source. Children are added only when the
+				// depth is children.
+				attributes(source);
+				if (depth == Depth.JUST_CHILDREN)
 				{
-					return item(rowCount++);
+					addAll(source.getChildren());
 				}
-				return new FmlAnyOther.Builder(name).parent((FmlElement)getProduct()).supplyAttributes(atts);
 			}
 
-			public override void endChildElement(com.intuit.cg.fs.fps.ml.common.Content.Handler childHandler)
+			public override Content.Handler startChildElement(string prefixNamespace, string name, AttributeSupplier atts)
 			{
-				add((FmlElement)childHandler.build());
-			}
-		}
-
-		/// <summary>
-		/// One item of an itemization; its "description" and "value" children hold its texts.
-		/// </summary>
-		public sealed class Item : FmlBase
-		{
-			public const string TAG = "item";
-
-			private readonly int rowNumber;
-
-			private Item(ItemId.FullId parentId, int rowNumber)
-				: base(TAG, ItemId.Type.ITEM.createId(parentId, java.lang.Integer.toString(rowNumber)))
-			{
-				this.rowNumber = rowNumber;
-			}
-
-			public int getRowNumber()
-			{
-				return rowNumber;
-			}
-
-			public override string getId()
-			{
-				return java.lang.Integer.toString(rowNumber);
-			}
-
-			public override bool isItem()
-			{
-				return true;
-			}
-
-			public override bool accept(FmlVisitor visitor)
-			{
-				if (visitor.enterItem(this))
+				Content.Handler result = null;
+				if (name.Equals("item"))
 				{
-					java.util.Iterator iterator = getChildren().iterator();
-					while (iterator.hasNext())
-					{
-						if (!((FmlElement)iterator.next()).accept(visitor))
-						{
-							break;
-						}
-					}
+					// Rows are numbered in the order item children are read, starting at 1. The
+					// counter is advanced after each use, so the first item gets row 1 and the
+					// next gets row 2.
+					result = item(rowCount++).supplyAttributes(atts);
 				}
-				return visitor.exitItem(this);
-			}
-
-			public override void collectAttributes(AttributeCollector attributes)
-			{
-			}
-
-			public class Builder : BaseBuilder<Item>
-			{
-				public Builder(ItemId.FullId parentId, int rowNumber)
-					: base(new Item(parentId, rowNumber))
-				{
-				}
-
-				public new virtual Builder parent(FmlElement parent)
-				{
-					base.parent(parent);
-					return this;
-				}
-
-				/// <summary>
-				/// The parse reaches the attributes through the handler interface.
-				/// </summary>
-				public override com.intuit.cg.fs.fps.ml.common.Content.Handler __n2662c1e7c048a17f51898627(AttributeSupplier atts)
-				{
-					return supplyAttributes(atts);
-				}
-
-				public virtual Builder supplyAttributes(AttributeSupplier atts)
-				{
-					return this;
-				}
-
-				public virtual Item build()
-				{
-					return (Item)base.build();
-				}
-
-				public override com.intuit.cg.fs.fps.ml.common.Content.Handler startChildElement(string prefixNamespace, string name, AttributeSupplier atts)
-				{
-					return new FmlAnyOther.Builder(name).parent((FmlElement)getProduct()).supplyAttributes(atts);
-				}
-
-				public override void endChildElement(com.intuit.cg.fs.fps.ml.common.Content.Handler childHandler)
-				{
-					add((FmlElement)childHandler.build());
-				}
+				// Children other than item get a null handler.
+				return result;
 			}
 		}
 	}

@@ -30,9 +30,17 @@ namespace com.intuit.cg.fs.fps.ml.form
 
 		bool exitItemization(FmlItemization itemization);
 
-		bool enterItem(FmlItemization.Item item);
+		/// <summary>
+		/// The exit an itemization calls, told whether its children were entered.
+		/// </summary>
+		bool exitItemization(FmlItemization itemization, bool entered)
+		{
+			return exitItemization(itemization);
+		}
 
-		bool exitItem(FmlItemization.Item item);
+		bool enterItem(FmlItem item);
+
+		bool exitItem(FmlItem item);
 
 		bool enterTable(FmlTable table);
 
