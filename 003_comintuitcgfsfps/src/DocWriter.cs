@@ -4,7 +4,7 @@ namespace com.intuit.cg.fs.fps
 	/// Receives the events of a print job written by PrintJob.writeDocument: the document, each
 	/// formset, each form with its renderer, its pages and tables, and statement events.
 	/// </summary>
-	public interface DocWriter
+	public interface DocWriter : FormEvents
 	{
 		void documentOpened(PrintJob printJob, com.intuit.cg.fs.fps.repository.FormsetRepository formRepo);
 
@@ -26,10 +26,6 @@ namespace com.intuit.cg.fs.fps
 
 		void pageClosed(com.intuit.cg.fs.fps.model.FormModel form);
 
-		void addFormEvent(string formId, string description);
-
-		void removeFormEvent(string formId);
-
 		void extraPageAdded(string pageId, string pageDescription, com.belvolio.text.pdf.PdfCopy pdfCopy);
 
 		void tableOpened(com.intuit.cg.fs.fps.model.TableModel table);
@@ -39,7 +35,5 @@ namespace com.intuit.cg.fs.fps
 		void smartWorksheetProcessingStarted();
 
 		void smartWorksheetProcessingCompleted();
-
-		com.intuit.cg.fs.common.Checksum getChecksum();
 	}
 }

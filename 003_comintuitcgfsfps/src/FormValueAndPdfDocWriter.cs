@@ -51,7 +51,8 @@ public class FormValueAndPdfDocWriter : global::java.lang.Object, global::com.in
         this.pdfOut = new global::java.io.ByteArrayOutputStream();
         global::com.intuit.cg.fs.fps.preview.FormValueDocWriter.aob();
         this.formValueWriter = new global::com.intuit.cg.fs.fps.preview.FormValueDocWriter(this.formValueOut);
-        this.pdfWriter = new global::com.intuit.cg.fs.fps.pdf.LegacyPdfDocWriter(this.pdfOut, new global::com.intuit.cg.fs.fps.api.PrintOptions());
+        global::com.intuit.cg.fs.fps.pdf.PdfDocWriter.alv();
+        this.pdfWriter = new global::com.intuit.cg.fs.fps.pdf.PdfDocWriter(this.pdfOut);
     }
     
     [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

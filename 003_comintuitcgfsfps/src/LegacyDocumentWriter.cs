@@ -4,7 +4,7 @@ namespace com.intuit.cg.fs.fps
 	/// Receives the events of the legacy (FormML) print path: document, formset and form opened
 	/// and closed, the renderer for each form, statements and bookmark events.
 	/// </summary>
-	public interface LegacyDocumentWriter
+	public interface LegacyDocumentWriter : FormEvents
 	{
 		void documentOpened();
 
@@ -24,13 +24,7 @@ namespace com.intuit.cg.fs.fps
 
 		void processStatements(com.intuit.cg.fs.fps.ml.common.Container statements, string description);
 
-		void addFormEvent(string formId, string description);
-
 		void extraPageAdded(string pageId, string pageDescription, com.belvolio.text.pdf.PdfCopy pdfCopy);
-
-		void removeFormEvent(string formId);
-
-		com.intuit.cg.fs.common.Checksum getChecksum();
 
 		com.intuit.cg.fs.fps.pdf.PdfReportFormWriter createReportWriter(com.intuit.cg.fs.fps.model.ReportFormModel reportForm);
 

@@ -23,6 +23,7 @@ namespace com.intuit.cg.fs.fps
     using TfmlFormset = com.intuit.cg.fs.fps.ml.templateform.TfmlFormset;
     using TfmlRoot = com.intuit.cg.fs.fps.ml.templateform.TfmlRoot;
     using ServiceImplementationVersion = com.intuit.cg.fs.fps.generated.ServiceImplementationVersion;
+    using PdfDocWriter = com.intuit.cg.fs.fps.pdf.PdfDocWriter;
     using InvalidCompatibilityVersionException = com.intuit.cg.fs.fps.exception.InvalidCompatibilityVersionException;
     using InvalidRefException = com.intuit.cg.fs.fps.exception.InvalidRefException;
     using NoSuchFormException = com.intuit.cg.fs.fps.exception.NoSuchFormException;
@@ -333,7 +334,8 @@ namespace com.intuit.cg.fs.fps
                             "</PrintJobML>";
                     PrintOptions printOptions = new PrintOptions().setPrintType(PrintType.BLANK);
                     PrintJob printJobObject = new PrintJob(null, printJob, printOptions);
-                    printJobObject.generateDocument(baos, formsetRepository);
+                    PdfDocWriter pdfWriter = new PdfDocWriter(baos);
+                    printJobObject.writeDocument(pdfWriter, formsetRepository);
                 }
             }
             catch (InvalidRefException e)
@@ -477,9 +479,10 @@ namespace com.intuit.cg.fs.fps
         {
             try
             {
+                PdfDocWriter pdfWriter = new PdfDocWriter(@out);
                 // setPreview returns the print job that is then written, so the watermark choice
                 // applies to this rendering.
-                printJob.setPreview(previewWatermark).generateDocument(@out, formsetRepository);
+                printJob.setPreview(previewWatermark).writeDocument(pdfWriter, formsetRepository);
             }
             catch (InvalidCompatibilityVersionException e)
             {

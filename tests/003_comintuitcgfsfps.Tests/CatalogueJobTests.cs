@@ -121,7 +121,7 @@ namespace Tests003
             FpsService.initialize("LocalTest", Path.Combine(Path.GetTempPath(), "runB-fps.log"), Content, Fonts);
             FpsService.refresh();
             var app = new Application("LocalTest", new java.io.File(Content), new java.io.File(Fonts));
-            Assert.Equal(2, app.getUsedFormsetPaths().Length);
+            Assert.Equal(3, app.getUsedFormsetPaths().Length);
             java.lang.Thread warmer = app.warm(app.createPrintListML("<PrintListML><formset id=\"Sample\"><form id=\"FormA\"/></formset></PrintListML>"));
             warmer.join();
             Assert.Equal("Form A", app.getEffectivePrintList("Sample").getFormsets()[0].getForms()[0].getDescription());

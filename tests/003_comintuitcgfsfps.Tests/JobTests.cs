@@ -196,6 +196,16 @@ namespace Tests003
         }
 
         [Fact]
+        public void BlankOfAnOlderVersionPrintsThatVersion()
+        {
+            Sample.Initialize();
+            var service = new Service(new ServiceFormsetRepository(new java.io.File(Sample.Content)));
+
+            Assert.Contains("version 2018.1", Sample.Text(service.generateBlankDocument("Sample", "FormA", "2018.1").toByteArray()));
+            Assert.DoesNotContain("2018.1", Sample.Text(service.generateBlankDocument("Sample", "FormA", null).toByteArray()));
+        }
+
+        [Fact]
         public void WrongFormIdNoFormsAndMissingOcrFontEndInTheEnginesErrors()
         {
             Sample.Initialize();

@@ -130,8 +130,31 @@ namespace com
 						}
 
 						/// <summary>
+						/// The password the PDF is encrypted with; null for none.
+						/// </summary>
+						public virtual string getPassword()
+						{
+							return this.printOptions.getEncyptionPassword();
+						}
+
+						public virtual bool hasPrintList()
+						{
+							return this.printList != null;
+						}
+
+						/// <summary>
+						/// The check value of the job's FormML data.
+						/// </summary>
+						public virtual string getDataCheck()
+						{
+							com.intuit.cg.fs.common.Checksum check = com.intuit.cg.fs.common.Checksum.getInstance();
+							check.update(hasFormML() ? getFormML().toXml() : null);
+							return check.getResult();
+						}
+
+						/// <summary>
 						/// Walks the FormML job's print list as the legacy path does and hands each step to
-						/// the writer: the document, each formset, and each form instance with its FormML field values, page by page,
+						/// the writer: the document, each formset, and each form instance with its FormML field values, formatted by the print format, page by page,
 						/// given to the renderer the writer makes for the form.
 						/// </summary>
 						public virtual void writeDocument(DocWriter writer, FormsetRepository formsetRepository)
@@ -147,6 +170,7 @@ namespace com
 									continue;
 								}
 								formset.context(this.legacyFormsetContext(plFormset)).options(this.getPrintOptions());
+								formset.setDocWriter(writer);
 								writer.formsetOpened(formset);
 								foreach (PlmlForm plForm in plFormset.getForms())
 								{
@@ -164,10 +188,10 @@ namespace com
 											foreach (com.intuit.cg.fs.fps.ml.form.FmlElement child in (java.lang.Iterable)form.getFml().getChildren())
 											{
 												com.intuit.cg.fs.fps.template.FieldTemplate field = com.intuit.cg.fs.fps.ml.form.FmlElement.isField(child) ? template.getFieldTemplate(child.getId()) : null;
-												com.intuit.cg.fs.fps.ml.form.FmlValue value = field == null || field.getPageNumber() != page ? null : com.intuit.cg.fs.fps.ml.form.FmlElement.asField(child).getValue();
-												if (value != null)
+												com.intuit.cg.fs.fps.format.Field value = field == null || field.getPageNumber() != page ? null : field.createLegacyField(com.intuit.cg.fs.fps.ml.form.FmlElement.asField(child));
+												if (value != null && value.getValue() != null)
 												{
-													renderer.addText(field, value.getValue(), null);
+													renderer.addText(field, value.getFormattedValue(formContext, form.getOutputContext()), null);
 												}
 											}
 											writer.pageClosed(form);

@@ -28,7 +28,7 @@ namespace com.intuit.cg.fs.fps.model
 		private Container formsNotFinal = Containers.list();
 		private Container watermarks = Containers.list();
 		private List smartWorksheets = new ArrayList();
-		private com.intuit.cg.fs.fps.pdf.LegacyPdfDocWriter docWriter;
+		private FormEvents docWriter;
 		private FormsetOutputContext outputContext;
 
 		public FormsetModel(FormsetTemplate template, PlmlFormset plFormset) : this(template, plFormset, new PrintOptions())
@@ -299,12 +299,12 @@ namespace com.intuit.cg.fs.fps.model
 			return statements;
 		}
 
-		public virtual com.intuit.cg.fs.fps.pdf.LegacyPdfDocWriter getDocWriter()
+		public virtual FormEvents getDocWriter()
 		{
 			return docWriter;
 		}
 
-		public virtual void setDocWriter(com.intuit.cg.fs.fps.pdf.LegacyPdfDocWriter docWriter)
+		public virtual void setDocWriter(FormEvents docWriter)
 		{
 			this.docWriter = docWriter;
 		}

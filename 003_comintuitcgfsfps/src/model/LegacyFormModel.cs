@@ -124,7 +124,7 @@ namespace com.intuit.cg.fs.fps.model
 		/// <summary>The checksum of the document the form is written into.</summary>
 		public virtual com.intuit.cg.fs.common.Checksum getDocumentChecksum()
 		{
-			return writer.getChecksum();
+			return getLegacyFormsetModel().getDocWriter().getChecksum();
 		}
 
 		/// <summary>The pages of the form that are written, as Integer page numbers from 1; all pages when never set.</summary>

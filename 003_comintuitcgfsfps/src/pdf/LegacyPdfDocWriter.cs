@@ -29,7 +29,7 @@ namespace com.intuit.cg.fs.fps.pdf
 	/// document-model path; the forms themselves are drawn by renderers over the iText copy
 	/// behind the writer's document.
 	/// </summary>
-	public class LegacyPdfDocWriter : PdfDocumentWriter, LegacyDocumentWriter, DocWriter
+	public class LegacyPdfDocWriter : PdfDocumentWriter, LegacyDocumentWriter
 	{
 		private readonly Checksum documentChecksum = Checksum.getInstance();
 
@@ -163,9 +163,7 @@ namespace com.intuit.cg.fs.fps.pdf
 			if (statements != null && !statements.isEmpty())
 			{
 				string description = java.lang.String.valueOf(information.get());
-				com.intuit.cg.fs.fps.ml.report.RptReport report = com.intuit.cg.fs.fps.ml.FpsAdditional.createReportWithHeaderAndIntro(com.intuit.cg.fs.fps.ml.FpsAdditional.PAGE_ONLY_HEADER, com.intuit.cg.fs.fps.ml.FpsAdditional.generateIntroductionWithInformation(com.intuit.cg.fs.fps.ml.formatter.FmtText.literal(description)));
-				PdfStatementWriter statementWriter = new PdfStatementWriter(report, com.intuit.cg.fs.fps.util.Containers.list(), null);
-				byte[] bytes = statementWriter.writeStatements(com.intuit.cg.fs.fps.util.Containers.list().addAll(statements), com.intuit.cg.fs.fps.context.InputContext.none(), com.intuit.cg.fs.fps.context.OutputContext.none());
+				byte[] bytes = StatementUtil.writeStatements(statements, description);
 				if (bytes.Length > 0)
 				{
 					addFormBookmark(new PdfBookmark("Statements", description, getCurrentPageNumber(), true));
@@ -204,23 +202,6 @@ namespace com.intuit.cg.fs.fps.pdf
 		{
 			return documentChecksum;
 		}
-
-		// The events of the DocWriter generation (FormValueAndPdfDocWriter's PDF part) are this
-		// writer's own; the forms' renderers reach it through the form.
-		void DocWriter.documentOpened(com.intuit.cg.fs.fps.PrintJob printJob, com.intuit.cg.fs.fps.repository.FormsetRepository formRepo) { documentOpened(); }
-		void DocWriter.documentClosed(com.intuit.cg.fs.fps.PrintJob printJob) { documentClosed(); }
-		void DocWriter.formsetOpened(com.intuit.cg.fs.fps.model.FormsetModel formset) { formsetOpened((LegacyFormsetModel)formset); }
-		void DocWriter.formsetClosed(com.intuit.cg.fs.fps.model.FormsetModel formset) { formsetClosed((LegacyFormsetModel)formset); }
-		RenderStrategy DocWriter.createRenderer(com.intuit.cg.fs.fps.model.FormModel form, PrintOptions printOptions) { return ((DocWriter)this).createRenderer(form, printOptions, getCopy()); }
-		RenderStrategy DocWriter.createRenderer(com.intuit.cg.fs.fps.model.FormModel form, PrintOptions printOptions, PdfCopy copy) { ((LegacyFormModel)form).setWriter(this); return createRenderer((LegacyFormModel)form, printOptions, copy); }
-		void DocWriter.formOpened(com.intuit.cg.fs.fps.model.FormModel form) { formOpened((LegacyFormModel)form); }
-		void DocWriter.formClosed(com.intuit.cg.fs.fps.model.FormModel form) { formClosed((LegacyFormModel)form); }
-		void DocWriter.pageOpened(com.intuit.cg.fs.fps.model.FormModel form) { }
-		void DocWriter.pageClosed(com.intuit.cg.fs.fps.model.FormModel form) { }
-		void DocWriter.tableOpened(com.intuit.cg.fs.fps.model.TableModel table) { }
-		void DocWriter.tableClosed(com.intuit.cg.fs.fps.model.TableModel table) { }
-		void DocWriter.smartWorksheetProcessingStarted() { }
-		void DocWriter.smartWorksheetProcessingCompleted() { }
 
 		private sealed class DescriptionSupplier : java.lang.Object, java.util.function.Supplier
 		{

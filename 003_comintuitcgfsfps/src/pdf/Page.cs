@@ -303,7 +303,7 @@ namespace com.intuit.cg.fs.fps.pdf
 		/// Adds the stamped page to the output and then the overflow statements of the page.
 		/// With addCopy the page gets a bookmark naming its copy. Returns the pages written.
 		/// </summary>
-		public virtual int appendTo(LegacyFormModel form, bool addCopy, LegacyPdfDocWriter docWriter, int nextPageNumber)
+		public virtual int appendTo(LegacyFormModel form, bool addCopy, FormEvents docWriter, int nextPageNumber)
 		{
 			if (addCopy && hasCopyNumber())
 			{
@@ -319,7 +319,7 @@ namespace com.intuit.cg.fs.fps.pdf
 				while (statements.hasNext())
 				{
 					TableOverflowPageStatement statement = (TableOverflowPageStatement)statements.next();
-					written += statement.writeTo(docWriter.getPdfDoc(), nextPageNumber + written, docWriter);
+					written += statement.writeTo(((LegacyPdfDocWriter)docWriter).getPdfDoc(), nextPageNumber + written, (LegacyPdfDocWriter)docWriter);
 				}
 			}
 			return written;

@@ -54,6 +54,12 @@ namespace com.intuit.cg.fs.fps.pdf {
 	private static FPSLogger logger = FPSLogger.getLogger(ikvm.runtime.Util.getClassFromTypeHandle(typeof(PdfDocWriter).TypeHandle));
 
 	/// <summary>
+	/// Called before first use so the class's static fields are set up.
+	/// </summary>
+	public static void alv() {
+	}
+
+	/// <summary>
 	/// Shared opening of both no-forms messages, so each says what failed before suggesting causes.
 	/// </summary>
 	private const string NO_FORMS_PREFIX = "No Forms were successfully processed within the specified Formsets. Some things you might check: ";
@@ -163,7 +169,7 @@ namespace com.intuit.cg.fs.fps.pdf {
 			java.io.ByteArrayOutputStream contentOverflowStream = new java.io.ByteArrayOutputStream();
 			Document contentOverflow = new Document(PageSize.LETTER);
 			try {
-				renderer = new SamePagOverfloweRenderer(form, printOptions, pdfWriter, contentOverflow, contentOverflowStream);
+				renderer = new SamePagOverfloweRenderer((LegacyFormModel)form, printOptions, pdfWriter, contentOverflow, contentOverflowStream);
 			} catch (DocumentException e) {
 				string message = template.getFullId().ToString() + ": " + e.Message;
 				DomainEvent evt =
@@ -172,12 +178,12 @@ namespace com.intuit.cg.fs.fps.pdf {
 						inResponse(true).
 						generate();
 				EventJournal.addEvent(evt);
-				renderer = new NonRenderer(printOptions);
+				renderer = new NonRenderer((LegacyFormModel)form);
 			}
 		} else if (template.isRenderable()) {
 			renderer = new PdfFormRenderer(form, printOptions, pdfWriter);
 		} else {
-			renderer = new NonRenderer(printOptions);
+			renderer = new NonRenderer((LegacyFormModel)form);
 		}
 		return renderer;
 	}

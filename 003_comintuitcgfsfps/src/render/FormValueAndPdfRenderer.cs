@@ -390,7 +390,7 @@ namespace com.intuit.cg.fs.fps.render
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[LineNumberTable(new byte[]{159, 170, 105})]
 		public SharePageRenderer(FormModel form, PrintOptions printOptions, PdfCopy writer)
-            : base((LegacyFormModel)form, writer)
+            : base(form, printOptions, writer)
 		{
 		}
 	}

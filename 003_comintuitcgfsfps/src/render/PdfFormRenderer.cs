@@ -277,6 +277,14 @@ namespace com.intuit.cg.fs.fps.render
 		
         [MethodImpl(MethodImplOptions.NoInlining)]
         [LineNumberTable(new byte[] { 16, 137, 113, 103, 180, 156, 103, 167, 103, 105 })]
+        /// <summary>
+        /// The form carries its print options, which the renderer reads from it.
+        /// </summary>
+        public PdfFormRenderer(FormModel form, com.intuit.cg.fs.fps.api.PrintOptions printOptions, PdfCopy pdfWriter)
+            : this((LegacyFormModel)form, pdfWriter)
+        {
+        }
+
         public PdfFormRenderer(LegacyFormModel model, PdfCopy pdfWriter)
             : base(model)
         {

@@ -11,6 +11,8 @@ internal static class MakeForms
         string content = args.Length > 0 ? args[0] : FindContent();
         Write(Path.Combine(content, "Sample", "2019.1", "FormA.pdf"), "Form A", "Name", "City");
         Write(Path.Combine(content, "Sample", "2019.1", "FormB.pdf"), "Form B", "Amount", "Note");
+        // An older version of the Sample formset, whose form says which version it is.
+        Write(Path.Combine(content, "Sample", "2018.1", "FormA.pdf"), "Form A (version 2018.1)", "Name", "City");
         // The pay stub's input bindings (PdfInfo, in the XMP metadata as fps_pdf_info): each field's
         // XPath within the employee record that the print list's documentSelector picks.
         Write(Path.Combine(content, "Payroll", "2019.1", "PayStub.pdf"), "Pay Stub", new[] { "EmployeeName", "NetPay" },

@@ -203,7 +203,8 @@ namespace com.intuit.service.fps.api
 				}
                 else
                 {
-                    printJob.generateDocument(@out, this.formRepo);
+                    com.intuit.cg.fs.fps.pdf.PdfDocWriter target3 = new com.intuit.cg.fs.fps.pdf.PdfDocWriter(@out);
+                    printJob.writeDocument(target3, this.formRepo);
                 }
 			}
 			catch (InvalidCompatibilityVersionException ex)
