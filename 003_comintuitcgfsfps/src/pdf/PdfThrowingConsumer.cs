@@ -26,6 +26,15 @@ namespace com.intuit.cg.fs.fps.pdf
         void acceptThrows(object? obj);
 #pragma warning restore CS1591
 
+        /// <summary>
+        /// The plain consumer of a throwing one: it is one already, accept being its entry point
+        /// without checked exceptions.
+        /// </summary>
+        public static global::java.util.function.Consumer wrap(PdfThrowingConsumer throwing)
+        {
+            return throwing;
+        }
+
         [global::IKVM.Attributes.HideFromJava]
         public static class __Methods
         {

@@ -26,6 +26,15 @@ namespace com.intuit.cg.fs.fps.pdf
         [global::IKVM.Attributes.Signature("(TT;)TR;")]
         object? apply(object? t);
 
+        /// <summary>
+        /// The plain function of a throwing one: it is one already, apply being its entry point
+        /// without checked exceptions.
+        /// </summary>
+        public static global::java.util.function.Function wrap(PdfThrowingFunction throwing)
+        {
+            return throwing;
+        }
+
         [global::IKVM.Attributes.HideFromJava]
         public static class __Methods
         {

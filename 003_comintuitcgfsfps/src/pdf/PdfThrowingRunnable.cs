@@ -25,6 +25,15 @@ namespace com.intuit.cg.fs.fps.pdf
         [global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Public)]
         void run();
 
+        /// <summary>
+        /// The plain runnable of a throwing one: it is one already, run being its entry point
+        /// without checked exceptions.
+        /// </summary>
+        public static global::java.lang.Runnable wrap(PdfThrowingRunnable throwing)
+        {
+            return throwing;
+        }
+
         [global::IKVM.Attributes.HideFromJava]
         public static class __Methods
         {

@@ -25,6 +25,15 @@ namespace com.intuit.cg.fs.fps.pdf
         [global::IKVM.Attributes.Signature("()TT;")]
         object? get();
 
+        /// <summary>
+        /// The plain supplier of a throwing one: it is one already, get being its entry point
+        /// without checked exceptions.
+        /// </summary>
+        public static global::java.util.function.Supplier wrap(PdfThrowingSupplier throwing)
+        {
+            return throwing;
+        }
+
         [global::IKVM.Attributes.HideFromJava]
         public static class __Methods
         {

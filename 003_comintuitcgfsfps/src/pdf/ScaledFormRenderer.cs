@@ -5,6 +5,7 @@ using com.belvolio.text.pdf;
 using com.intuit.cg.fs.fps.render;
 using com.intuit.service.fps.api;
 using com.intuit.cg.fs.fps.model;
+using PrintOptions = com.intuit.cg.fs.fps.api.PrintOptions;
 using java.io;
 
 namespace com.intuit.cg.fs.fps.pdf

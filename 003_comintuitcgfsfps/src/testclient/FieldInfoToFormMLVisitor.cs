@@ -70,13 +70,13 @@ namespace com.intuit.cg.fs.fps.testclient
                 // Excluded ids are never written, even when a fill pattern exists.
                 if (!FIELD_EXLUSIONS.contains(fieldId))
                 {
-                    FieldType type = field.getType();
-                    Formatter formatter = currentFormTemplate.getFormatter(fieldId, type.name());
+                    FieldType type = FieldType.fromString(field.getType());
+                    com.intuit.cg.fs.fps.ml.printformat.PfmlFormat format = currentFormTemplate.getFieldTemplate(fieldId).getFormatForType(type.name());
                     string value = currentFormTemplate.getFillAllPattern(fieldId, type);
                     // Fields without a fill-all pattern are left out of the markup.
                     if (value != null)
                     {
-                        string sampleVal = sampleValue.getFieldValue(type, fieldId, currentFormset.getId(), null, field, formatter, value);
+                        string sampleVal = sampleValue.getFieldValue(type.name(), fieldId, field, null, false, format, value);
                         FmlField.Builder fmlFieldBuilder = new FmlField.Builder(((Element.Builder)stack.peek()).getFullId(), fieldId);
                         fmlFieldBuilder.type(field.getType());
                         // The builder adds a built copy of itself, so the field element holds a

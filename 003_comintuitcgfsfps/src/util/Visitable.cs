@@ -21,6 +21,27 @@ namespace com.intuit.cg.fs.fps.util
 		[Signature("(TV;)Z")]
 		bool accept(object obj);
 
+		/// <summary>
+		/// A visitor for the visitables in turn: each accepts it until one refuses.
+		/// </summary>
+		public static global::java.util.function.Consumer chain(global::java.util.stream.Stream visitables)
+		{
+			return new ChainConsumer(visitables);
+		}
+
+		public static global::java.util.function.Consumer chain(params global::com.intuit.cg.fs.fps.util.Visitable[] visitables)
+		{
+			return chain(global::java.util.stream.Stream.of(visitables));
+		}
+
+		/// <summary>
+		/// A consumer already takes the visitor whole, so it is its own chain.
+		/// </summary>
+		public static global::java.util.function.Consumer chain(global::java.util.function.Consumer visitor)
+		{
+			return visitor;
+		}
+
 		[HideFromJava]
 		public static class __Methods
 		{
@@ -133,6 +154,11 @@ namespace com.intuit.cg.fs.fps.util
 			{
 				// The result is boxed because Function.apply must return an object.
 				return global::java.lang.Boolean.valueOf(visitable.accept(visitor));
+			}
+
+			internal static void ovj(global::java.util.stream.Stream visitables, object visitor)
+			{
+				visitables.map(new AcceptFunction(visitor)).filter(new EqualsPredicate(global::java.lang.Boolean.FALSE)).findFirst();
 			}
 		}
 	}

@@ -1,3 +1,4 @@
+using com.intuit.cg.fs.fps.ml.xpath;
 using System.Runtime.CompilerServices;
 
 using IKVM.Attributes;
@@ -41,7 +42,7 @@ namespace com.intuit.cg.fs.fps.xpath
 		{
 			159, 169, 144, 104, 104, 223, 7, 104, 104
 		}), MethodImpl(MethodImplOptions.NoInlining)]
-		protected internal override com.intuit.cg.fs.fps.xpath.context.EvaluationContext evaluateBinary(com.intuit.cg.fs.fps.xpath.context.EvaluationContext context, XPathExpression left, XPathExpression right)
+		protected internal override com.intuit.cg.fs.fps.ml.xpath.context.EvaluationContext evaluateBinary(com.intuit.cg.fs.fps.ml.xpath.context.EvaluationContext context, XPathExpression left, XPathExpression right)
 		{
 			// If either side is numeric, both are compared as doubles; for example, "10" > 9 is
 			// compared as 10.0 > 9.0.
@@ -63,7 +64,7 @@ namespace com.intuit.cg.fs.fps.xpath
 				// because '1' sorts before '9'.
 				flag2 = ((text != null && b != null && java.lang.String.instancehelper_compareTo(text, b) > 0) ? true : false);
 			}
-			return com.intuit.cg.fs.fps.xpath.context.BooleanLiteralEvaluationContext.valueOf(flag2);
+			return com.intuit.cg.fs.fps.ml.xpath.context.BooleanLiteralEvaluationContext.valueOf(flag2);
 		}
 
 		public override bool isBoolean()

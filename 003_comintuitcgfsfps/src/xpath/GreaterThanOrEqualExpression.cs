@@ -1,7 +1,8 @@
+using com.intuit.cg.fs.fps.ml.xpath;
 using System.Runtime.CompilerServices;
 using IKVM.Attributes;
 using java.lang;
-using com.intuit.cg.fs.fps.xpath.context;
+using com.intuit.cg.fs.fps.ml.xpath.context;
 
 namespace com.intuit.cg.fs.fps.xpath
 {

@@ -1,9 +1,10 @@
+using com.intuit.cg.fs.fps.ml.xpath;
 using System;
 
 namespace com.intuit.cg.fs.fps.xpath
 {
-	using BooleanLiteralEvaluationContext = com.intuit.cg.fs.fps.xpath.context.BooleanLiteralEvaluationContext;
-	using EvaluationContext = com.intuit.cg.fs.fps.xpath.context.EvaluationContext;
+	using BooleanLiteralEvaluationContext = com.intuit.cg.fs.fps.ml.xpath.context.BooleanLiteralEvaluationContext;
+	using EvaluationContext = com.intuit.cg.fs.fps.ml.xpath.context.EvaluationContext;
 
     public class LessThanOrEqualExpression : BinaryExpression
 	{

@@ -1,7 +1,8 @@
+using com.intuit.cg.fs.fps.ml.xpath;
 namespace com.intuit.cg.fs.fps.xpath
 {
-	using BooleanLiteralEvaluationContext = com.intuit.cg.fs.fps.xpath.context.BooleanLiteralEvaluationContext;
-	using EvaluationContext = com.intuit.cg.fs.fps.xpath.context.EvaluationContext;
+	using BooleanLiteralEvaluationContext = com.intuit.cg.fs.fps.ml.xpath.context.BooleanLiteralEvaluationContext;
+	using EvaluationContext = com.intuit.cg.fs.fps.ml.xpath.context.EvaluationContext;
 
     /// <summary>
     /// Not-equal test whose result is true only when both sides yield a value and those values

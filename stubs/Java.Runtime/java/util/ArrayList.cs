@@ -16,6 +16,8 @@ namespace java.util
 
         public ArrayList(Collection c) { items = new System.Collections.Generic.List<object>(c.toArray()); }
 
+        protected ArrayList(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : this() { }
+
         public override int size() => items.Count;
 
         public override object get(int index)
@@ -56,6 +58,14 @@ namespace java.util
         {
             object[] a = c.toArray();
             items.AddRange(a);
+            return a.Length > 0;
+        }
+
+        public virtual bool addAll(int index, Collection c)
+        {
+            Check(index, items.Count + 1);
+            object[] a = c.toArray();
+            items.InsertRange(index, a);
             return a.Length > 0;
         }
 

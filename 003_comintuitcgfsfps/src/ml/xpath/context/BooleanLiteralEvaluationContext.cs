@@ -22,6 +22,11 @@ namespace com.intuit.cg.fs.fps.ml.xpath.context
 
         private bool value;
 
+        public static BooleanLiteralEvaluationContext valueOf(bool value)
+        {
+            return new BooleanLiteralEvaluationContext(value);
+        }
+
         [LineNumberTable(new byte[] { 159, 140, 66, 104, 103 })]
         [MethodImpl(MethodImplOptions.NoInlining)]
         public BooleanLiteralEvaluationContext(bool value) : base()

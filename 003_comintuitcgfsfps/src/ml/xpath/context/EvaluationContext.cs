@@ -14,6 +14,14 @@ namespace com.intuit.cg.fs.fps.ml.xpath.context
 	{
 
 		public static SingleEvaluationContext NULL = NullEvaluationContext.getInstance();
+
+		/// <summary>
+		/// The empty result: no node, no value.
+		/// </summary>
+		public static EvaluationContext none()
+		{
+			return NULL;
+		}
 		public const int FIRST_POSITION = 1;
 
 		public abstract int getCount();
