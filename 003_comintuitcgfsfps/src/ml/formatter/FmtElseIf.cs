@@ -123,6 +123,7 @@ namespace com.intuit.cg.fs.fps.ml.formatter
         {
             return base.getAttribute(key);
         }
+#endif
 
         [HideFromJava]
         public void collectAttributes(com.intuit.cg.fs.fps.ml.common.AttributeCollector attributeCollector)
@@ -135,6 +136,8 @@ namespace com.intuit.cg.fs.fps.ml.formatter
         {
             return base.hasChildContent();
         }
+
+#if false // Java-typed forwarders of the XML element members (string, XmlElement, ml.common.Container); the base members serve instead.
 
         [HideFromJava]
         public com.intuit.cg.fs.fps.ml.common.Attribute getAttribute(com.intuit.cg.fs.fps.ml.xpath.Path path)
@@ -159,6 +162,7 @@ namespace com.intuit.cg.fs.fps.ml.formatter
         {
             return base.getChildElement(name);
         }
+#endif
 
         [HideFromJava]
         public com.intuit.cg.fs.fps.ml.common.Container getChildElements()
@@ -166,11 +170,14 @@ namespace com.intuit.cg.fs.fps.ml.formatter
             return base.getChildElements();
         }
 
+#if false // Java-typed forwarders of the XML element members (string, XmlElement, ml.common.Container); the base members serve instead.
+
         [HideFromJava]
         public string getDefaultNamespace()
         {
             return base.getDefaultNamespace();
         }
+#endif
 
         [HideFromJava]
         public com.intuit.cg.fs.fps.ml.common.Container getNamespaces()
@@ -178,11 +185,14 @@ namespace com.intuit.cg.fs.fps.ml.formatter
             return base.getNamespaces();
         }
 
+#if false // Java-typed forwarders of the XML element members (string, XmlElement, ml.common.Container); the base members serve instead.
+
         [HideFromJava]
         public com.intuit.cg.fs.fps.ml.common.ProcessingInstruction getProcessingInstruction(string name)
         {
             return base.getProcessingInstruction(name);
         }
+#endif
 
         [HideFromJava]
         public com.intuit.cg.fs.fps.ml.common.Container getProcessingInstructions()
@@ -195,7 +205,6 @@ namespace com.intuit.cg.fs.fps.ml.formatter
         {
             return base.accept(visitor);
         }
-#endif
 
         [LineNumberTable(new byte[]
 		{
