@@ -203,10 +203,8 @@ namespace com.intuit.cg.fs.fps
 		public virtual void writeDocument(LegacyDocumentWriter writer, FormsetRepository formsetRepository)
 		{
 			PlmlRoot printListMl = getPrintListMLOrDefault(formsetRepository);
-			// A writer that is not a PDF writer (the zip writer) gets no document or formset events;
-			// each form then writes its own document through startDocument and endDocument.
-			LegacyPdfDocWriter pdfDocWriter = writer as LegacyPdfDocWriter;
-			pdfDocWriter?.openDocument();
+			LegacyPdfDocWriter pdfDocWriter = (LegacyPdfDocWriter)writer;
+			pdfDocWriter.openDocument();
 
 			try
 			{
@@ -224,7 +222,7 @@ namespace com.intuit.cg.fs.fps
 				logExceptionAndStackTrace(e);
 			}
 
-			pdfDocWriter?.closeDocument();
+			pdfDocWriter.closeDocument();
 		}
 
 		public virtual void generateDocument(FormsetRepository formsetRepository, DocumentWriter writer)
@@ -291,7 +289,7 @@ namespace com.intuit.cg.fs.fps
 				{
 					formsetModel.context(this.legacyFormsetContext(plFormset));
 					formsetModel.options(this.getPrintOptions());
-					writer?.formsetOpened(formsetModel);
+					writer.formsetOpened(formsetModel);
 
 					try
 					{
@@ -304,13 +302,13 @@ namespace com.intuit.cg.fs.fps
 					{
 						// The formset is closed even when a form throws, so the writer's open and
 						// close calls stay paired.
-						writer?.formsetClosed(formsetModel);
+						writer.formsetClosed(formsetModel);
 					}
 				}
 			}
 		}
 
-		private void processDocument(FormsetRepository repo, LegacyPdfDocWriter pdfDocWriter, PlmlRoot printListMl)
+		internal void processDocument(FormsetRepository repo, LegacyPdfDocWriter pdfDocWriter, PlmlRoot printListMl)
 		{
 			FmlRoot formMl = this.getFormML();
 			bool leafFormsOnly = printListMl.isLeaformsOnly();

@@ -55,7 +55,12 @@ namespace com.intuit.cg.fs.fps
 			zipWriter.documentOpened();
 			try
 			{
-				base.writeDocument(writer, formsetRepository);
+				// The print list is walked without a document writer: each form writes its own PDF.
+				processDocument(formsetRepository, null, getPrintListMLOrDefault(formsetRepository));
+			}
+			catch (System.Exception e) when (ikvm.runtime.Util.mapException(e) is java.lang.RuntimeException)
+			{
+				logExceptionAndStackTrace(e);
 			}
 			finally
 			{
