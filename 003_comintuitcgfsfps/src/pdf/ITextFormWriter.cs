@@ -385,19 +385,19 @@ namespace com.intuit.cg.fs.fps.pdf
 
 				BaseFont baseFont = getBaseFont(fieldTemplate.getFullId(), fieldTemplate.getFontName());
 
-				com.belvolio.text.pdf.PdfChain pdfChain = new com.belvolio.text.pdf.PdfChain(maxScaleFactor, text, tops, new com.belvolio.text.Font(baseFont, fieldTemplate.getFontSize()));
+				PdfChain pdfChain = new PdfChain(text, tops, new com.intuit.cg.fs.fps.pdf.itext.ITextFont(baseFont), fieldTemplate.getFontSize(), maxScaleFactor);
 				// One scale is used for every chunk so the chained text looks the same in each
 				// region.
 				float chainScaleFactor = pdfChain.getScale();
 
-				for (int i = 0; i < regions.Length; ++i)
+				for (int i = 0; i < regions.Length && i < pdfChain.getChunkCount(); ++i)
 				{
 					Region region = regions[i];
 					Page page = (Page) pages.get(region.getPage() - 1);
 
 					page.applyFont(baseFont, fieldTemplate.getFontSize());
 
-					// Regions beyond the text get an empty chunk and are skipped; text is only
+					// Regions beyond the text's chunks, and empty chunks, are skipped; text is only
 					// reported as added if some chunk was drawn.
 					string val = pdfChain.getChunk(i);
 
