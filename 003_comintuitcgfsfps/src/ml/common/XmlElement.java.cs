@@ -215,71 +215,40 @@ namespace com.intuit.cg.fs.fps.ml.xml
 		}
 
 		// The default bodies under the names of the other decompilations.
-		public static global::java.util.Optional defaultGetDefaultNamespace(XmlElement self) { return __DefaultMethods.getDefaultNamespace(self); }
 		public static global::java.util.Optional getDefaultNamespaceDefault(XmlElement self) { return __DefaultMethods.getDefaultNamespace(self); }
 		public static global::java.util.Optional imt(XmlElement self) { return __DefaultMethods.getDefaultNamespace(self); }
-		public static string akf(XmlElement self) { return (string)__DefaultMethods.getDefaultNamespace(self).orElse(null); }
-		public static global::com.intuit.cg.fs.fps.util.Container defaultGetNamespaces(XmlElement self) { return __DefaultMethods.getNamespaces(self); }
 		public static global::com.intuit.cg.fs.fps.util.Container getNamespacesDefault(XmlElement self) { return __DefaultMethods.getNamespaces(self); }
 		public static global::com.intuit.cg.fs.fps.util.Container imu(XmlElement self) { return __DefaultMethods.getNamespaces(self); }
-		public static global::com.intuit.cg.fs.fps.util.Container akg(XmlElement self) { return __DefaultMethods.getNamespaces(self); }
-		public static global::java.util.Optional defaultGetPrefixNamespace(XmlElement self) { return __DefaultMethods.getPrefixNamespace(self); }
 		public static global::java.util.Optional getPrefixNamespaceDefault(XmlElement self) { return __DefaultMethods.getPrefixNamespace(self); }
 		public static global::java.util.Optional ims(XmlElement self) { return __DefaultMethods.getPrefixNamespace(self); }
-		public static global::com.intuit.cg.fs.fps.util.Container defaultGetProcessingInstructions(XmlElement self) { return __DefaultMethods.getProcessingInstructions(self); }
 		public static global::com.intuit.cg.fs.fps.util.Container getProcessingInstructionsDefault(XmlElement self) { return __DefaultMethods.getProcessingInstructions(self); }
 		public static global::com.intuit.cg.fs.fps.util.Container imi(XmlElement self) { return __DefaultMethods.getProcessingInstructions(self); }
-		public static global::com.intuit.cg.fs.fps.util.Container akb(XmlElement self) { return __DefaultMethods.getProcessingInstructions(self); }
-		public static ProcessingInstruction akh(XmlElement self, string target) { return null; }
-		public static global::java.util.Optional defaultGetTextContent(XmlElement self) { return __DefaultMethods.getTextContent(self); }
 		public static global::java.util.Optional getTextContentDefault(XmlElement self) { return __DefaultMethods.getTextContent(self); }
 		public static global::java.util.Optional iml(XmlElement self) { return __DefaultMethods.getTextContent(self); }
-		public static global::com.intuit.cg.fs.fps.util.Container defaultGetChildElements(XmlElement self) { return __DefaultMethods.getChildElements(self); }
 		public static global::com.intuit.cg.fs.fps.util.Container getChildElementsDefault(XmlElement self) { return __DefaultMethods.getChildElements(self); }
 		public static global::com.intuit.cg.fs.fps.util.Container img(XmlElement self) { return __DefaultMethods.getChildElements(self); }
-		public static global::com.intuit.cg.fs.fps.util.Container ake(XmlElement self) { return __DefaultMethods.getChildElements(self); }
-		public static bool defaultHasChildElements(XmlElement self) { return __DefaultMethods.hasChildElements(self); }
-		public static bool hasChildElementsDefault(XmlElement self) { return __DefaultMethods.hasChildElements(self); }
-		public static bool defaultHasChildContent(XmlElement self) { return __DefaultMethods.hasChildContent(self); }
-		public static bool aki(XmlElement self) { return __DefaultMethods.hasChildContent(self); }
-		public static global::java.util.Optional defaultGetBase(XmlElement self) { return __DefaultMethods.getBase(self); }
-		public static global::java.util.Optional getBaseDefault(XmlElement self) { return __DefaultMethods.getBase(self); }
-		public static global::java.util.Optional defaultGetChildElement(XmlElement self, string tagName) { return __DefaultMethods.getChildElement(self, tagName); }
 		public static global::java.util.Optional getChildElementDefault(XmlElement self, string tagName) { return __DefaultMethods.getChildElement(self, tagName); }
 		public static global::java.util.Optional imp(XmlElement self, string tagName) { return __DefaultMethods.getChildElement(self, tagName); }
-		public static XmlElement akd(XmlElement self, string tagName) { return (XmlElement)__DefaultMethods.getChildElement(self, tagName).orElse(null); }
-		public static XmlElement ajy(XmlElement self, com.intuit.cg.fs.fps.ml.xpath.Path path) { return __DefaultMethods.getElement(self, path); }
-		public static global::com.intuit.cg.fs.fps.util.Container ajz(XmlElement self, com.intuit.cg.fs.fps.ml.xpath.Path path) { return __DefaultMethods.getElements(self, path); }
-		public static Attribute akc(XmlElement self, com.intuit.cg.fs.fps.ml.xpath.Path path) { return __DefaultMethods.getAttribute(self, path); }
-		public static Attribute akc(XmlElement self, string name) { return (Attribute)self.getSuppliedAttribute(name).orElse(null); }
 		public static bool accept(XmlElement self, XmlVisitor visitor) { return __DefaultMethods.accept(self, visitor); }
 		public static bool acceptDefault(XmlElement self, XmlVisitor visitor) { return __DefaultMethods.accept(self, visitor); }
-		public static bool defaultAccept(XmlElement self, XmlVisitor visitor) { return __DefaultMethods.accept(self, visitor); }
 		public static bool imh(XmlElement self, XmlVisitor visitor) { return __DefaultMethods.accept(self, visitor); }
-		public static bool akj(XmlElement self, XmlVisitor visitor) { return __DefaultMethods.accept(self, visitor); }
 		public static void serialize(XmlElement self, XmlStreamHandler handler) { __DefaultMethods.serialize(self, handler); }
 		public static void serializeDefault(XmlElement self, XmlStreamHandler handler) { __DefaultMethods.serialize(self, handler); }
-		public static void defaultSerialize(XmlElement self, XmlStreamHandler handler) { __DefaultMethods.serialize(self, handler); }
 		public static void imo(XmlElement self, XmlStreamHandler handler) { __DefaultMethods.serialize(self, handler); }
 		public static void serializeTextContent(XmlElement self, XmlStreamHandler handler) { __DefaultMethods.serializeTextContent(self, handler); }
 		public static void serializeTextContentDefault(XmlElement self, XmlStreamHandler handler) { __DefaultMethods.serializeTextContent(self, handler); }
-		public static void defaultSerializeTextContent(XmlElement self, XmlStreamHandler handler) { __DefaultMethods.serializeTextContent(self, handler); }
 		public static void imj(XmlElement self, XmlStreamHandler handler) { __DefaultMethods.serializeTextContent(self, handler); }
 		public static void serializeChildren(XmlElement self, XmlStreamHandler handler) { __DefaultMethods.serializeChildren(self, handler); }
 		public static void serializeChildrenDefault(XmlElement self, XmlStreamHandler handler) { __DefaultMethods.serializeChildren(self, handler); }
-		public static void defaultSerializeChildren(XmlElement self, XmlStreamHandler handler) { __DefaultMethods.serializeChildren(self, handler); }
 		public static void imk(XmlElement self, XmlStreamHandler handler) { __DefaultMethods.serializeChildren(self, handler); }
 		public static string toXml(XmlElement self) { return __DefaultMethods.toXml(self); }
 		public static string toXmlDefault(XmlElement self) { return __DefaultMethods.toXml(self); }
-		public static string defaultToXml(XmlElement self) { return __DefaultMethods.toXml(self); }
 		public static string imv(XmlElement self) { return __DefaultMethods.toXml(self); }
 		public static void writeXml(XmlElement self, global::java.io.OutputStream output, bool indent) { __DefaultMethods.writeXml(self, output, indent); }
 		public static void writeXmlDefault(XmlElement self, global::java.io.OutputStream output, bool indent) { __DefaultMethods.writeXml(self, output, indent); }
-		public static void defaultWriteXml(XmlElement self, global::java.io.OutputStream output, bool indent) { __DefaultMethods.writeXml(self, output, indent); }
 		public static void imm(XmlElement self, global::java.io.OutputStream output, bool indent) { __DefaultMethods.writeXml(self, output, indent); }
 		public static XmlStreamHandler createWriteHandler(XmlElement self, global::java.io.OutputStream output, bool indent) { return __DefaultMethods.createWriteHandler(self, output, indent); }
 		public static XmlStreamHandler createWriteHandlerDefault(XmlElement self, global::java.io.OutputStream output, bool indent) { return __DefaultMethods.createWriteHandler(self, output, indent); }
-		public static XmlStreamHandler defaultCreateWriteHandler(XmlElement self, global::java.io.OutputStream output, bool indent) { return __DefaultMethods.createWriteHandler(self, output, indent); }
 		public static XmlStreamHandler imn(XmlElement self, global::java.io.OutputStream output, bool indent) { return __DefaultMethods.createWriteHandler(self, output, indent); }
 
 		[SourceFile("XmlElement.java")]
