@@ -154,8 +154,8 @@ namespace com
 
 						/// <summary>
 						/// Walks the FormML job's print list as the legacy path does and hands each step to
-						/// the writer: the document, each formset, and each form instance with its FormML field values, formatted by the print format, page by page,
-						/// given to the renderer the writer makes for the form.
+						/// the writer: the document, each formset, and each form instance, whose fields and
+						/// tables the form's templates draw through the renderer the writer makes for the form.
 						/// </summary>
 						public virtual void writeDocument(DocWriter writer, FormsetRepository formsetRepository)
 						{
@@ -181,22 +181,9 @@ namespace com
 										com.intuit.cg.fs.fps.context.InputContext formContext = forms.getPositionContext(i);
 										com.intuit.cg.fs.fps.model.LegacyFormModel form = com.intuit.cg.fs.fps.model.LegacyFormModel.createForm(template, formContext, this.getPrintOptions(), formset, i - 1, plForm, (com.intuit.cg.fs.fps.ml.form.FmlForm)formContext.getCurrentElement(), null);
 										writer.formOpened(form);
-										com.intuit.cg.fs.fps.render.RenderStrategy renderer = writer.createRenderer(form, this.getPrintOptions());
-										for (int page = 1; page <= template.getPageCount(); page++)
-										{
-											writer.pageOpened(form);
-											foreach (com.intuit.cg.fs.fps.ml.form.FmlElement child in (java.lang.Iterable)form.getFml().getChildren())
-											{
-												com.intuit.cg.fs.fps.template.FieldTemplate field = com.intuit.cg.fs.fps.ml.form.FmlElement.isField(child) ? template.getFieldTemplate(child.getId()) : null;
-												com.intuit.cg.fs.fps.format.Field value = field == null || field.getPageNumber() != page ? null : field.createLegacyField(com.intuit.cg.fs.fps.ml.form.FmlElement.asField(child));
-												if (value != null && value.getValue() != null)
-												{
-													renderer.addText(field, value.getFormattedValue(formContext, form.getOutputContext()), null);
-												}
-											}
-											writer.pageClosed(form);
-										}
-										renderer.close();
+										form.setRenderer(writer.createRenderer(form, this.getPrintOptions()));
+										form.fillPages();
+										form.getRenderer().close();
 										writer.formClosed(form);
 									}
 								}

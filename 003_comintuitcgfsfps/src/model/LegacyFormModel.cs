@@ -284,8 +284,16 @@ namespace com.intuit.cg.fs.fps.model
 			writeField(field, value, InputContext.none(), getOutputContext());
 		}
 
+		/// <summary>
+		/// A form written through a DocWriter has no legacy writer: its fields go to the renderer
+		/// the DocWriter made for it, which draws them or takes their values.
+		/// </summary>
 		private PageWriter getPageWriter(int pageNumber)
 		{
+			if (renderer != null && writer == null)
+			{
+				return new LegacyFormPageWriter(renderer);
+			}
 			List pageWriters = renderer == null ? null : getPageWriters();
 			int index = System.Math.Max(1, pageNumber) - 1;
 			return pageWriters == null || index >= pageWriters.size() ? null : (PageWriter)pageWriters.get(index);

@@ -9,9 +9,10 @@ namespace com.intuit.cg.fs.fps.template
 	using Field = com.intuit.cg.fs.fps.format.Field;
 
 	/// <summary>
-	/// A field whose value is drawn as a barcode of the kind its barcode settings name.
+	/// A field whose value is drawn as a barcode of the kind its barcode settings name; a text field
+	/// to the legacy writer calls, which take a barcode's field as one.
 	/// </summary>
-	public class BarcodeFieldTemplate : PhysicalFieldTemplate
+	public class BarcodeFieldTemplate : TextFieldTemplate
 	{
 		private readonly FpsBarcode barcode;
 
