@@ -69,7 +69,6 @@ namespace com.belvolio.text
 		public Font(int family, float size, int style) : this(new itx.Font(family, size, style)) { }
 
 		public virtual pdf.BaseFont getBaseFont() => f.BaseFont == null ? null : new pdf.BaseFont(f.BaseFont);
-		public virtual void setColor(java.awt.Color color) => f.Color = Bridge.ToBase(color);
 	}
 
 	public class FontFactory
@@ -89,26 +88,12 @@ namespace com.belvolio.text
 			new Font(itx.FontFactory.GetFont(fontname, encoding, embedded, size, style, Bridge.ToBase(color), cached));
 	}
 
-	public class Chunk : Element, IElementSource
-	{
-		internal readonly itx.Chunk c;
-		itx.IElement IElementSource.Element => c;
-
-		public Chunk() { c = new itx.Chunk(); }
-		public Chunk(string content) { c = new itx.Chunk(content); }
-		public Chunk(string content, Font font) { c = new itx.Chunk(content, font.f); }
-
-		public virtual void setFont(Font font) => c.Font = font.f;
-		public virtual void append(string str) => c.Append(str);
-	}
-
 	public class Phrase : Element, IElementSource
 	{
 		internal readonly itx.Phrase p;
 		itx.IElement IElementSource.Element => p;
 
 		internal Phrase(itx.Phrase p) { this.p = p; }
-		public Phrase(Chunk chunk) : this(new itx.Phrase(chunk.c)) { }
 		public Phrase(string text, Font font) : this(new itx.Phrase(text, font.f)) { }
 	}
 
@@ -117,7 +102,6 @@ namespace com.belvolio.text
 		internal itx.Paragraph para => (itx.Paragraph)p;
 
 		public Paragraph(string text, Font font) : base(new itx.Paragraph(text, font.f)) { }
-		public Paragraph(Chunk chunk) : base(new itx.Paragraph(chunk.c)) { }
 
 		public virtual void setSpacingBefore(float spacing) => para.SpacingBefore = spacing;
 		public virtual void setSpacingAfter(float spacing) => para.SpacingAfter = spacing;

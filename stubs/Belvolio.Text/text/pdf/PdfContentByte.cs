@@ -196,18 +196,9 @@ namespace com.belvolio.text.pdf
 		internal PdfPCell(it.PdfPCell c) { this.c = c; }
 		public PdfPCell() : this(new it.PdfPCell()) { }
 		public PdfPCell(Phrase phrase) : this(new it.PdfPCell(phrase.p)) { }
-		public PdfPCell(PdfPTable table) : this(new it.PdfPCell(table.t)) { }
-
-		public virtual void setBorderWidth(float width) => c.BorderWidth = width;
 		public virtual void setBorder(int border) => c.Border = border;
 		public virtual void setPadding(float padding) => c.Padding = padding;
-		public virtual void setPaddingBottom(float padding) => c.PaddingBottom = padding;
-		public virtual void setColspan(int colspan) => c.Colspan = colspan;
-		public virtual void setHorizontalAlignment(int alignment) => c.HorizontalAlignment = alignment;
-		public virtual void setVerticalAlignment(int alignment) => c.VerticalAlignment = alignment;
 		public virtual void setLeading(float fixedLeading, float multipliedLeading) => c.SetLeading(fixedLeading, multipliedLeading);
-		public virtual void setPhrase(Phrase phrase) => c.Phrase = phrase.p;
-		public virtual float getBorderWidthBottom() => c.BorderWidthBottom;
 	}
 
 	public class PdfPTable : Element, IElementSource
@@ -224,7 +215,6 @@ namespace com.belvolio.text.pdf
 		public virtual void setSpacingAfter(float spacing) => t.SpacingAfter = spacing;
 		public virtual void setWidthPercentage(float percentage) => t.WidthPercentage = percentage;
 		public virtual void setHeaderRows(int headerRows) => t.HeaderRows = headerRows;
-		public virtual PdfPCell getDefaultCell() => new PdfPCell(t.DefaultCell);
 		public virtual float writeSelectedRows(int rowStart, int rowEnd, float xPos, float yPos, PdfContentByte canvas) => t.WriteSelectedRows(rowStart, rowEnd, xPos, yPos, canvas.cb);
 	}
 

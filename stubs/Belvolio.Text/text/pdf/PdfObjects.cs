@@ -28,8 +28,6 @@ namespace com.belvolio.text.pdf
 			_ => new PdfObject(o),
 		};
 
-		internal static it.PdfObject Unwrap(PdfObject o) => o?.o;
-
 		public virtual bool isDictionary() => o.IsDictionary();
 		public virtual bool isName() => o.IsName();
 		public virtual bool isStream() => o.IsStream();

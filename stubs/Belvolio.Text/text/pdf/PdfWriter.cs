@@ -40,7 +40,6 @@ namespace com.belvolio.text.pdf
 		public virtual PdfImportedPage getImportedPage(PdfReader reader, int pageNumber) => new PdfImportedPage(Bridge.Run(() => w.GetImportedPage(reader.r, pageNumber)));
 		public virtual void freeReader(PdfReader reader) => Bridge.Run(() => w.FreeReader(reader.r));
 		public virtual PdfContentByte getDirectContent() => new PdfContentByte(w.DirectContent);
-		public virtual PdfContentByte getDirectContentUnder() => new PdfContentByte(w.DirectContentUnder);
 		public virtual PdfOutline getRootOutline() => new PdfOutline(w.RootOutline);
 		public virtual void setPageEmpty(bool pageEmpty) => w.PageEmpty = pageEmpty;
 		public virtual void flush() => Bridge.Run(() => w.Flush());

@@ -1,15 +1,12 @@
-// Replacement for java.awt.Image and java.awt.Graphics2D (AWT stand-in over SkiaSharp): an image
-// whose pixels are an SKBitmap, a scaled view of one, and drawing of one image onto another.
+// Replacement for java.awt.Image (AWT stand-in over SkiaSharp): an image whose pixels are an
+// SKBitmap, and a scaled view of one.
 using SkiaSharp;
 
 namespace java.awt
 {
     public abstract class Image : java.lang.Object
     {
-        public const int SCALE_DEFAULT = 1;
-        public const int SCALE_FAST = 2;
         public const int SCALE_SMOOTH = 4;
-        public const int SCALE_REPLICATE = 8;
         public const int SCALE_AREA_AVERAGING = 16;
 
         public abstract int getWidth(image.ImageObserver observer);
@@ -78,41 +75,6 @@ namespace java.awt
                     return scaled;
                 }
             }
-        }
-    }
-
-    /// <summary>Draws onto a BufferedImage.</summary>
-    public class Graphics2D : java.lang.Object
-    {
-        private SKCanvas canvas;
-
-        internal Graphics2D(SKBitmap target)
-        {
-            canvas = new SKCanvas(target);
-        }
-
-        public virtual bool drawImage(Image img, int x, int y, image.ImageObserver observer)
-        {
-            if (img == null)
-            {
-                return true;
-            }
-            if (canvas == null)
-            {
-                throw new java.lang.IllegalStateException("Graphics2D has been disposed");
-            }
-            using (SKImage pixels = SKImage.FromBitmap(img.Bitmap))
-            {
-                canvas.DrawImage(pixels, x, y, new SKSamplingOptions(SKFilterMode.Nearest), null);
-            }
-            canvas.Flush();
-            return true;
-        }
-
-        public virtual void dispose()
-        {
-            canvas?.Dispose();
-            canvas = null;
         }
     }
 }

@@ -20,37 +20,6 @@ namespace javax.imageio
             return bitmap == null ? null : new java.awt.image.BufferedImage(bitmap);
         }
 
-        /// <summary>False when there is no writer for the format name.</summary>
-        public static bool write(java.awt.image.RenderedImage im, string formatName, java.io.OutputStream output)
-        {
-            if (im == null || formatName == null || output == null)
-            {
-                throw new java.lang.IllegalArgumentException("argument == null!");
-            }
-            SKEncodedImageFormat format;
-            switch (formatName.ToLowerInvariant())
-            {
-                case "png":
-                    format = SKEncodedImageFormat.Png;
-                    break;
-                case "jpg":
-                case "jpeg":
-                    format = SKEncodedImageFormat.Jpeg;
-                    break;
-                default:
-                    return false;
-            }
-            SKBitmap bitmap = ((java.awt.image.BufferedImage)im).Bitmap;
-            using SKData data = bitmap.Encode(format, 90);
-            if (data == null)
-            {
-                return false;
-            }
-            byte[] bytes = data.ToArray();
-            output.write(bytes, 0, bytes.Length);
-            return true;
-        }
-
         private static byte[] readAll(java.io.InputStream input)
         {
             MemoryStream buffer = new MemoryStream();

@@ -53,9 +53,7 @@ namespace IKVM.Attributes
     public sealed class ModifiersAttribute : Attribute
     {
         public ModifiersAttribute(Modifiers modifiers) { Modifiers = modifiers; }
-        public ModifiersAttribute(Modifiers modifiers, bool isInternal) { Modifiers = modifiers; IsInternal = isInternal; }
         public Modifiers Modifiers { get; }
-        public bool IsInternal { get; }
     }
 
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true, Inherited = false)]
@@ -127,12 +125,5 @@ namespace IKVM.Attributes
     {
         public NonNestedOuterClassAttribute(string outerClassName) { OuterClassName = outerClassName; }
         public string OuterClassName { get; }
-    }
-
-    [AttributeUsage(AttributeTargets.All, AllowMultiple = true, Inherited = false)]
-    public sealed class NonNestedInnerClassAttribute : Attribute
-    {
-        public NonNestedInnerClassAttribute(string innerClassName) { InnerClassName = innerClassName; }
-        public string InnerClassName { get; }
     }
 }

@@ -53,10 +53,5 @@ namespace IKVM.Runtime
             if (d <= long.MinValue) return long.MinValue;
             return (long)d;
         }
-
-        // Marks a value as deliberately unused.
-        public static void unused<T>(T value)
-        {
-        }
     }
 }

@@ -15,11 +15,6 @@ namespace ikvm.lang
             iterator = iterable.iterator();
         }
 
-        public IterableEnumerator(java.util.Iterator iterator)
-        {
-            this.iterator = iterator;
-        }
-
         public object Current => current;
 
         public bool MoveNext()

@@ -44,7 +44,5 @@ namespace ikvm.runtime
         }
 
         public static java.lang.Class getClassFromTypeHandle(RuntimeTypeHandle handle) => java.lang.Class.of(Type.GetTypeFromHandle(handle));
-
-        public static java.lang.Class getClassFromObject(object o) => java.lang.Class.of(o.GetType());
     }
 }

@@ -9,8 +9,6 @@ namespace java.io
         public IOException() { }
         public IOException(string message) : base(message) { }
         public IOException(string message, System.Exception cause) : base(message, cause) { }
-        public IOException(System.Exception cause) : base(cause) { }
-        protected IOException(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 
     [System.Serializable]
@@ -18,7 +16,6 @@ namespace java.io
     {
         public UnsupportedEncodingException() { }
         public UnsupportedEncodingException(string message) : base(message) { }
-        protected UnsupportedEncodingException(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 
     [System.Serializable]
@@ -26,7 +23,6 @@ namespace java.io
     {
         public FileNotFoundException() { }
         public FileNotFoundException(string message) : base(message) { }
-        protected FileNotFoundException(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 
     [System.Serializable]
@@ -34,7 +30,6 @@ namespace java.io
     {
         public EOFException() { }
         public EOFException(string message) : base(message) { }
-        protected EOFException(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 
 }

@@ -9,8 +9,6 @@ namespace java.io
     {
         public static readonly char separatorChar = Path.DirectorySeparatorChar;
         public static readonly string separator = Path.DirectorySeparatorChar.ToString();
-        public static readonly char pathSeparatorChar = Path.PathSeparator;
-        public static readonly string pathSeparator = Path.PathSeparator.ToString();
 
         private readonly string path;
 
@@ -87,17 +85,9 @@ namespace java.io
             }
         }
 
-        public File getCanonicalFile() => new File(getCanonicalPath());
-
         public bool exists() => System.IO.File.Exists(path) || System.IO.Directory.Exists(path);
 
         public bool isDirectory() => System.IO.Directory.Exists(path);
-
-        public bool isFile() => System.IO.File.Exists(path);
-
-        public bool canRead() => exists();
-
-        public long length() => isFile() ? new FileInfo(path).Length : 0L;
 
         public long lastModified()
         {
@@ -106,58 +96,12 @@ namespace java.io
             return new System.DateTimeOffset(t).ToUnixTimeMilliseconds();
         }
 
-        public bool delete()
-        {
-            try
-            {
-                if (System.IO.File.Exists(path)) { System.IO.File.Delete(path); return true; }
-                if (System.IO.Directory.Exists(path)) { System.IO.Directory.Delete(path); return true; }
-            }
-            catch (System.Exception) { }
-            return false;
-        }
-
-        public bool mkdir()
-        {
-            if (exists()) return false;
-            try
-            {
-                string parent = getParent();
-                if (parent != null && !System.IO.Directory.Exists(parent)) return false;
-                System.IO.Directory.CreateDirectory(path);
-                return true;
-            }
-            catch (System.Exception) { return false; }
-        }
-
         public bool mkdirs()
         {
             if (exists()) return false;
             try
             {
                 System.IO.Directory.CreateDirectory(path);
-                return true;
-            }
-            catch (System.Exception) { return false; }
-        }
-
-        public bool createNewFile()
-        {
-            if (exists()) return false;
-            try
-            {
-                using (new FileStream(path, FileMode.CreateNew)) { }
-                return true;
-            }
-            catch (System.IO.IOException e) { throw new IOException(e.Message, e); }
-        }
-
-        public bool renameTo(File dest)
-        {
-            try
-            {
-                if (isDirectory()) System.IO.Directory.Move(path, dest.path);
-                else System.IO.File.Move(path, dest.path);
                 return true;
             }
             catch (System.Exception) { return false; }
@@ -185,8 +129,6 @@ namespace java.io
             File[] files = listFiles();
             return files?.Where(f => filter == null || filter.accept(f)).ToArray();
         }
-
-        public java.nio.file.Path toPath() => java.nio.file.Paths.get(path);
 
         public int compareTo(object o) => java.lang.String.instancehelper_compareTo(path, ((File)o).path);
 

@@ -26,8 +26,6 @@ namespace java.io
 
         public object ToObject() => value;
 
-        public static implicit operator Serializable(string s) => new Serializable { value = s };
-
         public override string ToString() => value?.ToString();
 
         public override bool Equals(object obj) => obj is Serializable s ? Equals(value, s.value) : Equals(value, obj);

@@ -8,8 +8,6 @@ namespace java.io
     {
         public abstract int read();
 
-        public virtual int read(byte[] b) => read(b, 0, b.Length);
-
         public virtual int read(byte[] b, int off, int len)
         {
             if (b == null) throw new java.lang.NullPointerException();
@@ -37,19 +35,6 @@ namespace java.io
             return ms.ToArray();
         }
 
-        public virtual long transferTo(OutputStream @out)
-        {
-            long total = 0;
-            byte[] buffer = new byte[8192];
-            int n;
-            while ((n = read(buffer, 0, buffer.Length)) > 0)
-            {
-                @out.write(buffer, 0, n);
-                total += n;
-            }
-            return total;
-        }
-
         public virtual long skip(long n)
         {
             long remaining = n;
@@ -72,12 +57,6 @@ namespace java.io
         public virtual void reset() => throw new IOException("mark/reset not supported");
 
         public virtual bool markSupported() => false;
-
-        /// <summary>A read-only System.IO.Stream over this stream (for handing to .NET APIs).</summary>
-        public Stream ToStream() => new Java.Runtime.IO.InputStreamAdapter(this);
-
-        /// <summary>A java.io.InputStream reading a System.IO.Stream.</summary>
-        public static InputStream FromStream(Stream stream) => new StreamInputStream(stream);
     }
 
     public abstract class OutputStream : java.lang.Object, Closeable, Flushable
@@ -97,39 +76,8 @@ namespace java.io
 
         public virtual void close() { }
 
-        /// <summary>A write-only System.IO.Stream over this stream (for handing to .NET APIs).</summary>
-        public Stream ToStream() => new Java.Runtime.IO.OutputStreamAdapter(this);
-
         /// <summary>A java.io.OutputStream writing to a System.IO.Stream.</summary>
         public static OutputStream FromStream(Stream stream) => new StreamOutputStream(stream);
-    }
-
-    internal sealed class StreamInputStream : InputStream
-    {
-        private readonly Stream stream;
-
-        internal StreamInputStream(Stream stream) { this.stream = stream ?? throw new java.lang.NullPointerException(); }
-
-        public override int read()
-        {
-            try { return stream.ReadByte(); }
-            catch (System.IO.IOException e) { throw new IOException(e.Message, e); }
-        }
-
-        public override int read(byte[] b, int off, int len)
-        {
-            if (len == 0) return 0;
-            try
-            {
-                int n = stream.Read(b, off, len);
-                return n == 0 ? -1 : n;
-            }
-            catch (System.IO.IOException e) { throw new IOException(e.Message, e); }
-        }
-
-        public override int available() => stream.CanSeek ? (int)System.Math.Min(int.MaxValue, stream.Length - stream.Position) : 0;
-
-        public override void close() => stream.Dispose();
     }
 
     internal sealed class StreamOutputStream : OutputStream
@@ -241,8 +189,6 @@ namespace java.io
             }
         }
 
-        public virtual void writeBytes(byte[] b) => write(b, 0, b.Length);
-
         public virtual void writeTo(OutputStream @out)
         {
             lock (this) { @out.write(buf, 0, count); }
@@ -268,16 +214,6 @@ namespace java.io
         public override string toString()
         {
             lock (this) { return System.Text.Encoding.UTF8.GetString(buf, 0, count); }
-        }
-
-        public virtual string toString(string charsetName)
-        {
-            lock (this) { return java.nio.charset.Charset.encodingFor(charsetName).GetString(buf, 0, count); }
-        }
-
-        public virtual string toString(java.nio.charset.Charset charset)
-        {
-            lock (this) { return charset.encoding().GetString(buf, 0, count); }
         }
     }
 
@@ -449,8 +385,6 @@ namespace java.io
     {
         private readonly FileStream stream;
 
-        public FileInputStream(string name) : this(new File(name)) { }
-
         public FileInputStream(File file)
         {
             try
@@ -497,8 +431,6 @@ namespace java.io
     public class FileOutputStream : OutputStream
     {
         private readonly FileStream stream;
-
-        public FileOutputStream(string name) : this(new File(name), false) { }
 
         public FileOutputStream(string name, bool append) : this(new File(name), append) { }
 

@@ -13,8 +13,6 @@ namespace java.io
 
         public abstract void write(char[] cbuf, int off, int len);
 
-        public virtual void write(char[] cbuf) => write(cbuf, 0, cbuf.Length);
-
         public virtual void write(int c) => write(new[] { (char)c }, 0, 1);
 
         public virtual void write(string str) => write(str, 0, str.Length);
@@ -24,12 +22,6 @@ namespace java.io
         public virtual Writer append(java.lang.CharSequence csq)
         {
             write(csq.ToObject() == null ? "null" : csq.toString());
-            return this;
-        }
-
-        public virtual Writer append(string csq)
-        {
-            write(csq ?? "null");
             return this;
         }
 
@@ -54,8 +46,6 @@ namespace java.io
             @lock = buf;
         }
 
-        public StringWriter(int initialSize) : this() { }
-
         public override void write(int c) => buf.append((char)c);
 
         public override void write(char[] cbuf, int off, int len) => buf.append(cbuf, off, len);
@@ -63,8 +53,6 @@ namespace java.io
         public override void write(string str) => buf.append(str);
 
         public override void write(string str, int off, int len) => buf.append(str.Substring(off, len));
-
-        public java.lang.StringBuffer getBuffer() => buf;
 
         public override string toString() => buf.toString();
 
@@ -81,16 +69,12 @@ namespace java.io
 
         public OutputStreamWriter(OutputStream @out) : this(@out, java.nio.charset.StandardCharsets.UTF_8) { }
 
-        public OutputStreamWriter(OutputStream @out, string charsetName) : this(@out, java.nio.charset.Charset.forName(charsetName)) { }
-
         public OutputStreamWriter(OutputStream @out, java.nio.charset.Charset cs) : base(@out)
         {
             this.@out = @out ?? throw new java.lang.NullPointerException();
             encoding = cs.encoding();
             encoder = encoding.GetEncoder();
         }
-
-        public virtual string getEncoding() => encoding.WebName;
 
         public override void write(char[] cbuf, int off, int len)
         {
@@ -132,12 +116,6 @@ namespace java.io
             this.autoFlush = autoFlush;
         }
 
-        public PrintWriter(OutputStream @out) : this(new OutputStreamWriter(@out), false) { }
-
-        public PrintWriter(OutputStream @out, bool autoFlush) : this(new OutputStreamWriter(@out), autoFlush) { }
-
-        public PrintWriter(string fileName) : this(new OutputStreamWriter(new FileOutputStream(fileName))) { }
-
         public PrintWriter(File file) : this(new OutputStreamWriter(new FileOutputStream(file))) { }
 
         public override void write(char[] cbuf, int off, int len)
@@ -162,58 +140,6 @@ namespace java.io
 
         public virtual void print(string s) => write(s ?? "null");
 
-        public virtual void print(object obj) => write(java.lang.String.valueOf(obj));
-
-        public virtual void print(char c) => write(c);
-
-        public virtual void print(int i) => write(java.lang.String.valueOf(i));
-
-        public virtual void print(long l) => write(java.lang.String.valueOf(l));
-
-        public virtual void print(double d) => write(java.lang.String.valueOf(d));
-
-        public virtual void print(bool b) => write(java.lang.String.valueOf(b));
-
-        public virtual void println()
-        {
-            write("\n");
-            if (autoFlush) flush();
-        }
-
-        public virtual void println(string s)
-        {
-            lock (@lock)
-            {
-                print(s);
-                println();
-            }
-        }
-
-        public virtual void println(object obj) => println(java.lang.String.valueOf(obj));
-
-        public virtual void println(int i) => println(java.lang.String.valueOf(i));
-
-        public virtual void println(long l) => println(java.lang.String.valueOf(l));
-
-        public virtual void println(double d) => println(java.lang.String.valueOf(d));
-
-        public virtual void println(bool b) => println(java.lang.String.valueOf(b));
-
-        public virtual PrintWriter printf(string format, params object[] args)
-        {
-            write(java.lang.String.format(format, args));
-            if (autoFlush) flush();
-            return this;
-        }
-
-        public virtual PrintWriter format(string format, params object[] args) => printf(format, args);
-
-        public virtual bool checkError()
-        {
-            flush();
-            return trouble;
-        }
-
         public override void flush()
         {
             try { @out.flush(); }
@@ -233,21 +159,13 @@ namespace java.io
         private readonly Encoding encoding;
         private bool trouble;
 
-        public PrintStream(OutputStream @out) : this(@out, false) { }
-
         public PrintStream(OutputStream @out, bool autoFlush) : this(@out, autoFlush, java.nio.charset.StandardCharsets.UTF_8) { }
-
-        public PrintStream(OutputStream @out, bool autoFlush, string encoding) : this(@out, autoFlush, java.nio.charset.Charset.forName(encoding)) { }
 
         public PrintStream(OutputStream @out, bool autoFlush, java.nio.charset.Charset charset) : base(@out ?? throw new java.lang.NullPointerException())
         {
             this.autoFlush = autoFlush;
             encoding = charset.encoding();
         }
-
-        public PrintStream(string fileName) : this(new FileOutputStream(fileName)) { }
-
-        public PrintStream(File file) : this(new FileOutputStream(file)) { }
 
         public override void write(int b)
         {
@@ -288,18 +206,6 @@ namespace java.io
 
         public virtual void print(string s) => WriteText(s ?? "null");
 
-        public virtual void print(object obj) => WriteText(java.lang.String.valueOf(obj));
-
-        public virtual void print(char c) => WriteText(c.ToString());
-
-        public virtual void print(int i) => WriteText(java.lang.String.valueOf(i));
-
-        public virtual void print(long l) => WriteText(java.lang.String.valueOf(l));
-
-        public virtual void print(double d) => WriteText(java.lang.String.valueOf(d));
-
-        public virtual void print(bool b) => WriteText(java.lang.String.valueOf(b));
-
         public virtual void println() => WriteText("\n");
 
         public virtual void println(string s)
@@ -309,44 +215,6 @@ namespace java.io
                 print(s);
                 println();
             }
-        }
-
-        public virtual void println(object obj) => println(java.lang.String.valueOf(obj));
-
-        public virtual void println(char c) => println(c.ToString());
-
-        public virtual void println(int i) => println(java.lang.String.valueOf(i));
-
-        public virtual void println(long l) => println(java.lang.String.valueOf(l));
-
-        public virtual void println(double d) => println(java.lang.String.valueOf(d));
-
-        public virtual void println(bool b) => println(java.lang.String.valueOf(b));
-
-        public virtual PrintStream printf(string format, params object[] args)
-        {
-            WriteText(java.lang.String.format(format, args));
-            return this;
-        }
-
-        public virtual PrintStream format(string format, params object[] args) => printf(format, args);
-
-        public virtual PrintStream append(java.lang.CharSequence csq)
-        {
-            print(csq.ToObject() == null ? "null" : csq.toString());
-            return this;
-        }
-
-        public virtual PrintStream append(char c)
-        {
-            print(c);
-            return this;
-        }
-
-        public virtual bool checkError()
-        {
-            flush();
-            return trouble;
         }
 
         public override void flush()
@@ -372,8 +240,6 @@ namespace java.io
             return read(one, 0, 1) == -1 ? -1 : one[0];
         }
 
-        public virtual int read(char[] cbuf) => read(cbuf, 0, cbuf.Length);
-
         public abstract void close();
     }
 
@@ -388,8 +254,6 @@ namespace java.io
         private bool eof;
 
         public InputStreamReader(InputStream @in) : this(@in, java.nio.charset.StandardCharsets.UTF_8) { }
-
-        public InputStreamReader(InputStream @in, string charsetName) : this(@in, java.nio.charset.Charset.forName(charsetName)) { }
 
         public InputStreamReader(InputStream @in, java.nio.charset.Charset cs)
         {
@@ -422,26 +286,6 @@ namespace java.io
         }
 
         public override void close() => @in.close();
-    }
-
-    public class StringReader : Reader
-    {
-        private readonly string str;
-        private int next;
-
-        public StringReader(string s) { str = s ?? throw new java.lang.NullPointerException(); }
-
-        public override int read(char[] cbuf, int off, int len)
-        {
-            if (len == 0) return 0;
-            if (next >= str.Length) return -1;
-            int n = System.Math.Min(str.Length - next, len);
-            str.CopyTo(next, cbuf, off, n);
-            next += n;
-            return n;
-        }
-
-        public override void close() { }
     }
 
     public class BufferedReader : Reader
@@ -497,31 +341,6 @@ namespace java.io
             System.Array.Copy(buf, pos, cbuf, off, n);
             pos += n;
             return n;
-        }
-
-        // A line ends at \n, \r or \r\n; null at the end of the stream.
-        public virtual string readLine()
-        {
-            var sb = new System.Text.StringBuilder();
-            bool any = false;
-            while (true)
-            {
-                if (pos >= count && !Fill()) return any ? sb.ToString() : null;
-                char c = buf[pos++];
-                if (skipLF)
-                {
-                    skipLF = false;
-                    if (c == '\n') continue;
-                }
-                any = true;
-                if (c == '\n') return sb.ToString();
-                if (c == '\r')
-                {
-                    skipLF = true;
-                    return sb.ToString();
-                }
-                sb.Append(c);
-            }
         }
 
         public override void close() => @in.close();

@@ -23,28 +23,15 @@ namespace java.lang
             return new CharSequence { value = obj };
         }
 
-        public static bool IsInstance(object obj) => obj is string || obj is __Interface;
-
         public object ToObject() => value;
 
         public static implicit operator CharSequence(string s) => new CharSequence { value = s };
-
-        public static implicit operator CharSequence(StringBuilder sb) => new CharSequence { value = sb };
 
         public static implicit operator CharSequence(StringBuffer sb) => new CharSequence { value = sb };
 
         private object Target => value ?? throw new NullPointerException();
 
         public int length() => Target is string s ? s.Length : ((__Interface)Target).length();
-
-        public char charAt(int index)
-        {
-            if (Target is string s)
-            {
-                return String.instancehelper_charAt(s, index);
-            }
-            return ((__Interface)Target).charAt(index);
-        }
 
         public CharSequence subSequence(int start, int end)
         {
@@ -56,8 +43,6 @@ namespace java.lang
         }
 
         public string toString() => Target is string s ? s : ((__Interface)Target).toString();
-
-        public bool isEmpty() => length() == 0;
 
         public override string ToString() => value == null ? null : toString();
 

@@ -69,8 +69,6 @@ namespace java.lang
             return tick >= 0 ? name.Substring(0, tick) : name;
         }
 
-        public string getTypeName() => getName();
-
         public bool isInstance(object obj) => obj != null && (type == typeof(Object) || type.IsInstanceOfType(obj));
 
         public object cast(object obj)
@@ -94,14 +92,6 @@ namespace java.lang
             return this;
         }
 
-        public bool isInterface() => type.IsInterface;
-
-        public bool isArray() => type.IsArray;
-
-        public bool isEnum() => typeof(Enum).IsAssignableFrom(type.BaseType) || type.BaseType == typeof(Enum);
-
-        public Class getSuperclass() => type.BaseType == null || type.IsInterface ? null : of(type.BaseType);
-
         // Java assertions are off unless enabled at launch; nothing here enables them.
         public bool desiredAssertionStatus() => false;
 
@@ -111,14 +101,6 @@ namespace java.lang
             ConstructorInfo ctor = type.GetConstructor(BindingFlags.Public | BindingFlags.Instance, null, types, null);
             if (ctor == null) throw new NoSuchMethodException(getName() + ".<init>(" + string.Join(", ", parameterTypes.Select(c => c.getName())) + ")");
             return new reflect.Constructor(ctor);
-        }
-
-        public object newInstance() => getConstructor().newInstance();
-
-        public object[] getEnumConstants()
-        {
-            if (!isEnum()) return null;
-            return Enum.constantsOf(type);
         }
 
         public override string toString() => (type.IsInterface ? "interface " : type.IsPrimitive ? "" : "class ") + getName();

@@ -11,7 +11,6 @@ namespace java.lang
         public Exception(string message, global::System.Exception cause) : base(message, cause) { }
         public Exception(global::System.Exception cause) : base(cause) { }
         protected Exception(SerializationInfo info, StreamingContext context) : base(info, context) { }
-        protected Exception(string message, global::System.Exception cause, bool enableSuppression, bool writableStackTrace) : base(message, cause, enableSuppression, writableStackTrace) { }
     }
 
     [global::System.Serializable]
@@ -22,7 +21,6 @@ namespace java.lang
         public RuntimeException(string message, global::System.Exception cause) : base(message, cause) { }
         public RuntimeException(global::System.Exception cause) : base(cause) { }
         protected RuntimeException(SerializationInfo info, StreamingContext context) : base(info, context) { }
-        protected RuntimeException(string message, global::System.Exception cause, bool enableSuppression, bool writableStackTrace) : base(message, cause, enableSuppression, writableStackTrace) { }
     }
 
     [global::System.Serializable]
@@ -31,9 +29,6 @@ namespace java.lang
         public Error() { }
         public Error(string message) : base(message) { }
         public Error(string message, global::System.Exception cause) : base(message, cause) { }
-        public Error(global::System.Exception cause) : base(cause) { }
-        protected Error(SerializationInfo info, StreamingContext context) : base(info, context) { }
-        protected Error(string message, global::System.Exception cause, bool enableSuppression, bool writableStackTrace) : base(message, cause, enableSuppression, writableStackTrace) { }
     }
 
     [global::System.Serializable]
@@ -43,7 +38,6 @@ namespace java.lang
         public IllegalStateException(string message) : base(message) { }
         public IllegalStateException(string message, global::System.Exception cause) : base(message, cause) { }
         public IllegalStateException(global::System.Exception cause) : base(cause) { }
-        protected IllegalStateException(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 
     [global::System.Serializable]
@@ -52,8 +46,6 @@ namespace java.lang
         public IllegalArgumentException() { }
         public IllegalArgumentException(string message) : base(message) { }
         public IllegalArgumentException(string message, global::System.Exception cause) : base(message, cause) { }
-        public IllegalArgumentException(global::System.Exception cause) : base(cause) { }
-        protected IllegalArgumentException(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 
     [global::System.Serializable]
@@ -61,7 +53,6 @@ namespace java.lang
     {
         public NumberFormatException() { }
         public NumberFormatException(string message) : base(message) { }
-        protected NumberFormatException(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 
     [global::System.Serializable]
@@ -70,8 +61,6 @@ namespace java.lang
         public UnsupportedOperationException() { }
         public UnsupportedOperationException(string message) : base(message) { }
         public UnsupportedOperationException(string message, global::System.Exception cause) : base(message, cause) { }
-        public UnsupportedOperationException(global::System.Exception cause) : base(cause) { }
-        protected UnsupportedOperationException(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 
     [global::System.Serializable]
@@ -79,7 +68,6 @@ namespace java.lang
     {
         public IndexOutOfBoundsException() { }
         public IndexOutOfBoundsException(string message) : base(message) { }
-        protected IndexOutOfBoundsException(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 
     [global::System.Serializable]
@@ -87,7 +75,6 @@ namespace java.lang
     {
         public ArrayIndexOutOfBoundsException() { }
         public ArrayIndexOutOfBoundsException(string message) : base(message) { }
-        protected ArrayIndexOutOfBoundsException(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 
     [global::System.Serializable]
@@ -95,7 +82,6 @@ namespace java.lang
     {
         public StringIndexOutOfBoundsException() { }
         public StringIndexOutOfBoundsException(string message) : base(message) { }
-        protected StringIndexOutOfBoundsException(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 
     [global::System.Serializable]
@@ -103,7 +89,6 @@ namespace java.lang
     {
         public NullPointerException() { }
         public NullPointerException(string message) : base(message) { }
-        protected NullPointerException(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 
     [global::System.Serializable]
@@ -111,7 +96,6 @@ namespace java.lang
     {
         public ArithmeticException() { }
         public ArithmeticException(string message) : base(message) { }
-        protected ArithmeticException(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 
     [global::System.Serializable]
@@ -119,7 +103,6 @@ namespace java.lang
     {
         public ClassCastException() { }
         public ClassCastException(string message) : base(message) { }
-        protected ClassCastException(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 
     [global::System.Serializable]
@@ -127,7 +110,6 @@ namespace java.lang
     {
         public NegativeArraySizeException() { }
         public NegativeArraySizeException(string message) : base(message) { }
-        protected NegativeArraySizeException(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 
     [global::System.Serializable]
@@ -135,7 +117,6 @@ namespace java.lang
     {
         public ArrayStoreException() { }
         public ArrayStoreException(string message) : base(message) { }
-        protected ArrayStoreException(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 
     [global::System.Serializable]
@@ -143,7 +124,6 @@ namespace java.lang
     {
         public IllegalMonitorStateException() { }
         public IllegalMonitorStateException(string message) : base(message) { }
-        protected IllegalMonitorStateException(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 
     [global::System.Serializable]
@@ -151,7 +131,6 @@ namespace java.lang
     {
         public InterruptedException() { }
         public InterruptedException(string message) : base(message) { }
-        protected InterruptedException(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 
     [global::System.Serializable]
@@ -160,8 +139,6 @@ namespace java.lang
         public ReflectiveOperationException() { }
         public ReflectiveOperationException(string message) : base(message) { }
         public ReflectiveOperationException(string message, global::System.Exception cause) : base(message, cause) { }
-        public ReflectiveOperationException(global::System.Exception cause) : base(cause) { }
-        protected ReflectiveOperationException(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 
     [global::System.Serializable]
@@ -169,52 +146,37 @@ namespace java.lang
     {
         public ClassNotFoundException() { }
         public ClassNotFoundException(string message) : base(message) { }
-        public ClassNotFoundException(string message, global::System.Exception cause) : base(message, cause) { }
-        public ClassNotFoundException(global::System.Exception cause) : base(cause) { }
-        protected ClassNotFoundException(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 
     [global::System.Serializable]
     public class AssertionError : Error
     {
         public AssertionError() { }
-        protected AssertionError(SerializationInfo info, StreamingContext context) : base(info, context) { }
         public AssertionError(object detailMessage) : base(java.lang.String.valueOf(detailMessage), detailMessage as global::System.Exception) { }
-        public AssertionError(string message, global::System.Exception cause) : base(message, cause) { }
     }
 
     [global::System.Serializable]
     public class LinkageError : Error
     {
         public LinkageError() { }
-        public LinkageError(string message) : base(message) { }
-        public LinkageError(string message, global::System.Exception cause) : base(message, cause) { }
-        public LinkageError(global::System.Exception cause) : base(cause) { }
-        protected LinkageError(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 
     [global::System.Serializable]
     public class IncompatibleClassChangeError : LinkageError
     {
         public IncompatibleClassChangeError() { }
-        public IncompatibleClassChangeError(string message) : base(message) { }
-        protected IncompatibleClassChangeError(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 
     [global::System.Serializable]
     public class AbstractMethodError : IncompatibleClassChangeError
     {
         public AbstractMethodError() { }
-        public AbstractMethodError(string message) : base(message) { }
-        protected AbstractMethodError(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 
     [global::System.Serializable]
     public class NoSuchFieldError : IncompatibleClassChangeError
     {
         public NoSuchFieldError() { }
-        public NoSuchFieldError(string message) : base(message) { }
-        protected NoSuchFieldError(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 
     [global::System.Serializable]
@@ -222,9 +184,6 @@ namespace java.lang
     {
         public VirtualMachineError() { }
         public VirtualMachineError(string message) : base(message) { }
-        public VirtualMachineError(string message, global::System.Exception cause) : base(message, cause) { }
-        public VirtualMachineError(global::System.Exception cause) : base(cause) { }
-        protected VirtualMachineError(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 
     [global::System.Serializable]
@@ -232,7 +191,6 @@ namespace java.lang
     {
         public OutOfMemoryError() { }
         public OutOfMemoryError(string message) : base(message) { }
-        protected OutOfMemoryError(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 
     [global::System.Serializable]
@@ -240,7 +198,6 @@ namespace java.lang
     {
         public StackOverflowError() { }
         public StackOverflowError(string message) : base(message) { }
-        protected StackOverflowError(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 
 }

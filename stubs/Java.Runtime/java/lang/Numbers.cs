@@ -82,12 +82,6 @@ namespace java.lang
     [global::System.Serializable]
     public sealed class Integer : Number, Comparable
     {
-        public const int MIN_VALUE = int.MinValue;
-        public const int MAX_VALUE = int.MaxValue;
-        public const int SIZE = 32;
-        public const int BYTES = 4;
-        public static readonly Class TYPE = Class.of(typeof(int));
-
         private static readonly Integer[] cache = CreateCache();
 
         private static Integer[] CreateCache()
@@ -107,13 +101,9 @@ namespace java.lang
 
         public static Integer valueOf(string s) => valueOf(parseInt(s));
 
-        public static Integer valueOf(string s, int radix) => valueOf(parseInt(s, radix));
-
         public static int parseInt(string s) => parseInt(s, 10);
 
         public static int parseInt(string s, int radix) => (int)JavaParse.ParseLong(s, radix, int.MinValue, int.MaxValue);
-
-        public static Integer getInteger(string nm) => getInteger(nm, null);
 
         public static Integer getInteger(string nm, Integer val)
         {
@@ -139,25 +129,9 @@ namespace java.lang
 
         public static string toString(int i) => i.ToString(CultureInfo.InvariantCulture);
 
-        public static string toString(int i, int radix) => Long.toString(i, radix);
-
         public static string toHexString(int i) => i.ToString("x", CultureInfo.InvariantCulture);
 
-        public static string toBinaryString(int i) => global::System.Convert.ToString(i, 2);
-
-        public static string toOctalString(int i) => global::System.Convert.ToString(i, 8);
-
         public static int compare(int x, int y) => x < y ? -1 : (x == y ? 0 : 1);
-
-        public static int signum(int i) => global::System.Math.Sign(i);
-
-        public static int sum(int a, int b) => a + b;
-
-        public static int max(int a, int b) => global::System.Math.Max(a, b);
-
-        public static int min(int a, int b) => global::System.Math.Min(a, b);
-
-        public static int hashCode(int value) => value;
 
         public override int intValue() => value;
         public override long longValue() => value;
@@ -176,42 +150,13 @@ namespace java.lang
     [global::System.Serializable]
     public sealed class Long : Number, Comparable
     {
-        public const long MIN_VALUE = long.MinValue;
-        public const long MAX_VALUE = long.MaxValue;
-
         private readonly long value;
 
         public Long(long value) { this.value = value; }
 
         public static Long valueOf(long l) => new Long(l);
 
-        public static Long valueOf(string s) => new Long(parseLong(s));
-
-        public static long parseLong(string s) => parseLong(s, 10);
-
-        public static long parseLong(string s, int radix) => JavaParse.ParseLong(s, radix, long.MinValue, long.MaxValue);
-
         public static string toString(long l) => l.ToString(CultureInfo.InvariantCulture);
-
-        public static string toString(long l, int radix)
-        {
-            if (radix < 2 || radix > 36) radix = 10;
-            if (l == 0) return "0";
-            bool negative = l < 0;
-            var chars = new global::System.Collections.Generic.List<char>();
-            decimal v = global::System.Math.Abs((decimal)l);
-            while (v > 0)
-            {
-                int d = (int)(v % radix);
-                chars.Add((char)(d < 10 ? '0' + d : 'a' + d - 10));
-                v = decimal.Truncate(v / radix);
-            }
-            if (negative) chars.Add('-');
-            chars.Reverse();
-            return new string(chars.ToArray());
-        }
-
-        public static string toHexString(long l) => l.ToString("x", CultureInfo.InvariantCulture);
 
         public static int compare(long x, long y) => x < y ? -1 : (x == y ? 0 : 1);
 
@@ -234,22 +179,13 @@ namespace java.lang
     [global::System.Serializable]
     public sealed class Short : Number, Comparable
     {
-        public const short MIN_VALUE = short.MinValue;
-        public const short MAX_VALUE = short.MaxValue;
-
         private readonly short value;
 
         public Short(short value) { this.value = value; }
 
         public static Short valueOf(short s) => new Short(s);
 
-        public static Short valueOf(string s) => new Short(parseShort(s));
-
-        public static short parseShort(string s) => (short)JavaParse.ParseLong(s, 10, short.MinValue, short.MaxValue);
-
         public static string toString(short s) => s.ToString(CultureInfo.InvariantCulture);
-
-        public static int compare(short x, short y) => x - y;
 
         public override int intValue() => value;
         public override long longValue() => value;
@@ -269,18 +205,11 @@ namespace java.lang
     [global::System.Serializable]
     public sealed class Byte : Number, Comparable
     {
-        public const byte MIN_VALUE = 0x80;
-        public const byte MAX_VALUE = 0x7f;
-
         private readonly byte value;
 
         public Byte(byte value) { this.value = value; }
 
         public static Byte valueOf(byte b) => new Byte(b);
-
-        public static Byte valueOf(string s) => new Byte(parseByte(s));
-
-        public static byte parseByte(string s) => (byte)(sbyte)JavaParse.ParseLong(s, 10, sbyte.MinValue, sbyte.MaxValue);
 
         public static string toString(byte b) => ((sbyte)b).ToString(CultureInfo.InvariantCulture);
 
@@ -302,31 +231,15 @@ namespace java.lang
     [global::System.Serializable]
     public sealed class Float : Number, Comparable
     {
-        public const float MAX_VALUE = float.MaxValue;
-        public const float MIN_VALUE = float.Epsilon;
-        public const float POSITIVE_INFINITY = float.PositiveInfinity;
-        public const float NEGATIVE_INFINITY = float.NegativeInfinity;
-        public const float NaN = float.NaN;
-
         private readonly float value;
 
         public Float(float value) { this.value = value; }
 
-        public Float(double value) { this.value = (float)value; }
-
         public static Float valueOf(float f) => new Float(f);
-
-        public static Float valueOf(string s) => new Float(parseFloat(s));
 
         public static float parseFloat(string s) => (float)JavaParse.ParseDouble(s);
 
         public static string toString(float f) => JavaText.FloatToString(f);
-
-        public static bool isNaN(float v) => float.IsNaN(v);
-
-        public static bool isInfinite(float v) => float.IsInfinity(v);
-
-        public static bool isFinite(float v) => float.IsFinite(v);
 
         // Total order as in Java: -0.0 < 0.0, and NaN above everything (equal to itself).
         public static int compare(float f1, float f2)
@@ -340,16 +253,6 @@ namespace java.lang
         public static int floatToIntBits(float value) => float.IsNaN(value) ? 0x7fc00000 : floatToRawIntBits(value);
 
         public static int floatToRawIntBits(float value) => global::System.BitConverter.SingleToInt32Bits(value);
-
-        public static float intBitsToFloat(int bits) => global::System.BitConverter.Int32BitsToSingle(bits);
-
-        public static float max(float a, float b) => global::System.Math.Max(a, b);
-
-        public static float min(float a, float b) => global::System.Math.Min(a, b);
-
-        public static int hashCode(float value) => floatToIntBits(value);
-
-        public bool isNaN() => float.IsNaN(value);
 
         public override int intValue() => ByteCodeHelperF2I(value);
         public override long longValue() => IKVM.Runtime.ByteCodeHelper.f2l(value);
@@ -370,29 +273,15 @@ namespace java.lang
     [global::System.Serializable]
     public sealed class Double : Number, Comparable
     {
-        public const double MAX_VALUE = double.MaxValue;
-        public const double MIN_VALUE = double.Epsilon;
-        public const double POSITIVE_INFINITY = double.PositiveInfinity;
-        public const double NEGATIVE_INFINITY = double.NegativeInfinity;
-        public const double NaN = double.NaN;
-
         private readonly double value;
 
         public Double(double value) { this.value = value; }
 
         public static Double valueOf(double d) => new Double(d);
 
-        public static Double valueOf(string s) => new Double(parseDouble(s));
-
         public static double parseDouble(string s) => JavaParse.ParseDouble(s);
 
         public static string toString(double d) => JavaText.DoubleToString(d);
-
-        public static bool isNaN(double v) => double.IsNaN(v);
-
-        public static bool isInfinite(double v) => double.IsInfinity(v);
-
-        public static bool isFinite(double v) => double.IsFinite(v);
 
         public static int compare(double d1, double d2)
         {
@@ -406,21 +295,11 @@ namespace java.lang
 
         public static long doubleToRawLongBits(double value) => global::System.BitConverter.DoubleToInt64Bits(value);
 
-        public static double longBitsToDouble(long bits) => global::System.BitConverter.Int64BitsToDouble(bits);
-
-        public static double sum(double a, double b) => a + b;
-
-        public static double max(double a, double b) => global::System.Math.Max(a, b);
-
-        public static double min(double a, double b) => global::System.Math.Min(a, b);
-
         public static int hashCode(double value)
         {
             long bits = doubleToLongBits(value);
             return (int)(bits ^ (long)((ulong)bits >> 32));
         }
-
-        public bool isNaN() => double.IsNaN(value);
 
         public override int intValue() => IKVM.Runtime.ByteCodeHelper.d2i(value);
         public override long longValue() => IKVM.Runtime.ByteCodeHelper.d2l(value);
@@ -441,13 +320,10 @@ namespace java.lang
     {
         public static readonly Boolean TRUE = new Boolean(true);
         public static readonly Boolean FALSE = new Boolean(false);
-        public static readonly Class TYPE = Class.of(typeof(bool));
 
         private readonly bool value;
 
         public Boolean(bool value) { this.value = value; }
-
-        public Boolean(string s) : this(parseBoolean(s)) { }
 
         public static Boolean valueOf(bool b) => b ? TRUE : FALSE;
 
@@ -460,10 +336,6 @@ namespace java.lang
         public static int compare(bool x, bool y) => x == y ? 0 : (x ? 1 : -1);
 
         public static int hashCode(bool value) => value ? 1231 : 1237;
-
-        public static bool logicalAnd(bool a, bool b) => a && b;
-
-        public static bool logicalOr(bool a, bool b) => a || b;
 
         public bool booleanValue() => value;
 
@@ -479,14 +351,9 @@ namespace java.lang
     [global::System.Serializable]
     public sealed class Character : Object, Comparable, java.io.Serializable.__Interface
     {
-        public const char MIN_VALUE = '\u0000';
-        public const char MAX_VALUE = '\uffff';
-
         private readonly char value;
 
         public Character(char value) { this.value = value; }
-
-        public static Character valueOf(char c) => new Character(c);
 
         public char charValue() => value;
 
@@ -503,19 +370,7 @@ namespace java.lang
             return cat == UnicodeCategory.SpaceSeparator || cat == UnicodeCategory.LineSeparator || cat == UnicodeCategory.ParagraphSeparator;
         }
 
-        public static bool isSpaceChar(char ch)
-        {
-            UnicodeCategory cat = CharUnicodeInfo.GetUnicodeCategory(ch);
-            return cat == UnicodeCategory.SpaceSeparator || cat == UnicodeCategory.LineSeparator || cat == UnicodeCategory.ParagraphSeparator;
-        }
-
         public static bool isDigit(char ch) => char.IsDigit(ch);
-
-        public static bool isDigit(int codePoint) => codePoint >= 0 && codePoint <= 0x10FFFF && (codePoint > 0xFFFF ? char.IsDigit(char.ConvertFromUtf32(codePoint), 0) : char.IsDigit((char)codePoint));
-
-        public static bool isLetter(char ch) => char.IsLetter(ch);
-
-        public static bool isLetterOrDigit(char ch) => char.IsLetterOrDigit(ch);
 
         public static bool isAlphabetic(int codePoint)
         {
@@ -525,27 +380,7 @@ namespace java.lang
                 || cat == UnicodeCategory.ModifierLetter || cat == UnicodeCategory.OtherLetter || cat == UnicodeCategory.LetterNumber;
         }
 
-        public static bool isUpperCase(char ch) => char.IsUpper(ch);
-
-        public static bool isLowerCase(char ch) => char.IsLower(ch);
-
-        public static char toUpperCase(char ch) => char.ToUpperInvariant(ch);
-
-        public static char toLowerCase(char ch) => char.ToLowerInvariant(ch);
-
         public static int digit(char ch, int radix) => radix < 2 || radix > 36 ? -1 : JavaParse.Digit(ch, radix);
-
-        public static int getNumericValue(char ch)
-        {
-            if (ch >= 'a' && ch <= 'z') return ch - 'a' + 10;
-            if (ch >= 'A' && ch <= 'Z') return ch - 'A' + 10;
-            double v = char.GetNumericValue(ch);
-            return v < 0 ? -1 : (v == global::System.Math.Floor(v) ? (int)v : -2);
-        }
-
-        public static string toString(char c) => c.ToString();
-
-        public static int compare(char x, char y) => x - y;
 
         public int compareTo(object other) => value - ((Character)other).value;
 

@@ -30,14 +30,6 @@ namespace java.lang
 
         public Class getClass() => Class.of(GetType());
 
-        public void wait() => instancehelper_wait(this);
-
-        public void wait(long timeout) => instancehelper_wait(this, timeout);
-
-        public void notify() => instancehelper_notify(this);
-
-        public void notifyAll() => instancehelper_notifyAll(this);
-
         // Helpers for calls made on values typed as global::System.Object (strings, boxed values, any object).
 
         public static string instancehelper_toString(object obj)
@@ -65,24 +57,10 @@ namespace java.lang
             return Class.of(obj.GetType());
         }
 
-        public static void instancehelper_wait(object obj)
-        {
-            if (obj == null) throw new NullPointerException();
-            try { Monitor.Wait(obj); }
-            catch (SynchronizationLockException) { throw new IllegalMonitorStateException(); }
-        }
-
         public static void instancehelper_wait(object obj, long timeout)
         {
             if (obj == null) throw new NullPointerException();
             try { Monitor.Wait(obj, timeout == 0 ? Timeout.Infinite : (int)global::System.Math.Min(timeout, int.MaxValue)); }
-            catch (SynchronizationLockException) { throw new IllegalMonitorStateException(); }
-        }
-
-        public static void instancehelper_notify(object obj)
-        {
-            if (obj == null) throw new NullPointerException();
-            try { Monitor.Pulse(obj); }
             catch (SynchronizationLockException) { throw new IllegalMonitorStateException(); }
         }
 

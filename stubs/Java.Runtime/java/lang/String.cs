@@ -41,8 +41,6 @@ namespace java.lang
             return s.Substring(beginIndex, endIndex - beginIndex);
         }
 
-        public static CharSequence instancehelper_subSequence(string s, int beginIndex, int endIndex) => instancehelper_substring(s, beginIndex, endIndex);
-
         public static int instancehelper_indexOf(string s, string str) => instancehelper_indexOf(s, str, 0);
 
         public static int instancehelper_indexOf(string s, string str, int fromIndex)
@@ -79,17 +77,6 @@ namespace java.lang
             return -1;
         }
 
-        public static int instancehelper_lastIndexOf(string s, int ch) => instancehelper_lastIndexOf(s, ch, Check(s).Length - 1);
-
-        public static int instancehelper_lastIndexOf(string s, int ch, int fromIndex)
-        {
-            Check(s);
-            if (fromIndex < 0) return -1;
-            if (fromIndex >= s.Length) fromIndex = s.Length - 1;
-            if (ch < char.MinValue || ch > char.MaxValue) return instancehelper_lastIndexOf(s, char.ConvertFromUtf32(ch), fromIndex);
-            return s.Length == 0 ? -1 : s.LastIndexOf((char)ch, fromIndex);
-        }
-
         public static bool instancehelper_startsWith(string s, string prefix) => Check(s).StartsWith(prefix ?? throw new NullPointerException(), global::System.StringComparison.Ordinal);
 
         public static bool instancehelper_startsWith(string s, string prefix, int offset)
@@ -103,8 +90,6 @@ namespace java.lang
         public static bool instancehelper_endsWith(string s, string suffix) => Check(s).EndsWith(suffix ?? throw new NullPointerException(), global::System.StringComparison.Ordinal);
 
         public static bool instancehelper_contains(string s, CharSequence cs) => Check(s).Contains(cs.toString(), global::System.StringComparison.Ordinal);
-
-        public static string instancehelper_replace(string s, char oldChar, char newChar) => Check(s).Replace(oldChar, newChar);
 
         public static string instancehelper_replace(string s, CharSequence target, CharSequence replacement)
         {
@@ -139,14 +124,6 @@ namespace java.lang
             return start == 0 && end == s.Length ? s : s.Substring(start, end - start);
         }
 
-        public static string instancehelper_strip(string s) => Check(s).Trim();
-
-        public static bool instancehelper_isBlank(string s)
-        {
-            foreach (char c in Check(s)) if (!char.IsWhiteSpace(c)) return false;
-            return true;
-        }
-
         public static string instancehelper_toUpperCase(string s) => Check(s).ToUpperInvariant();
 
         public static string instancehelper_toLowerCase(string s) => Check(s).ToLowerInvariant();
@@ -160,10 +137,6 @@ namespace java.lang
             return s + str;
         }
 
-        public static string instancehelper_toString(string s) => Check(s);
-
-        public static char[] instancehelper_toCharArray(string s) => Check(s).ToCharArray();
-
         public static int instancehelper_compareTo(string s, string other)
         {
             Check(s);
@@ -172,22 +145,6 @@ namespace java.lang
             for (int i = 0; i < n; i++)
             {
                 if (s[i] != other[i]) return s[i] - other[i];
-            }
-            return s.Length - other.Length;
-        }
-
-        public static int instancehelper_compareTo(string s, object other) => instancehelper_compareTo(s, (string)other);
-
-        public static int instancehelper_compareToIgnoreCase(string s, string other)
-        {
-            Check(s);
-            if (other == null) throw new NullPointerException();
-            int n = global::System.Math.Min(s.Length, other.Length);
-            for (int i = 0; i < n; i++)
-            {
-                char a = char.ToLowerInvariant(char.ToUpperInvariant(s[i]));
-                char b = char.ToLowerInvariant(char.ToUpperInvariant(other[i]));
-                if (a != b) return a - b;
             }
             return s.Length - other.Length;
         }
@@ -205,49 +162,15 @@ namespace java.lang
 
         public static byte[] instancehelper_getBytes(string s, string charsetName) => java.nio.charset.Charset.encodingFor(charsetName).GetBytes(Check(s));
 
-        public static string newhelper(byte[] bytes) => Encoding.UTF8.GetString(bytes ?? throw new NullPointerException());
-
         public static string newhelper(byte[] bytes, java.nio.charset.Charset charset) => charset.encoding().GetString(bytes ?? throw new NullPointerException());
 
         public static string newhelper(byte[] bytes, string charsetName) => java.nio.charset.Charset.encodingFor(charsetName).GetString(bytes ?? throw new NullPointerException());
-
-        public static string newhelper(byte[] bytes, int offset, int length, java.nio.charset.Charset charset) => charset.encoding().GetString(bytes, offset, length);
-
-        public static string newhelper(char[] chars) => new string(chars);
-
-        public static string newhelper(char[] chars, int offset, int count) => new string(chars, offset, count);
 
         public static string format(string format, params object[] args) => JavaText.Format(format, args);
 
         public static string valueOf(object obj) => obj is Object o ? o.toString() : obj is global::System.Exception e ? Throwable.instancehelper_toString(e) : JavaText.ToJavaString(obj);
 
-        public static string valueOf(bool b) => b ? "true" : "false";
-
-        public static string valueOf(char c) => c.ToString();
-
         public static string valueOf(int i) => i.ToString(CultureInfo.InvariantCulture);
-
-        public static string valueOf(long l) => l.ToString(CultureInfo.InvariantCulture);
-
-        public static string valueOf(float f) => JavaText.FloatToString(f);
-
-        public static string valueOf(double d) => JavaText.DoubleToString(d);
-
-        public static string valueOf(char[] data) => new string(data);
-
-        public static string copyValueOf(char[] data) => new string(data);
-
-        public static string join(CharSequence delimiter, params CharSequence[] elements)
-        {
-            var sb = new global::System.Text.StringBuilder();
-            string d = delimiter.toString();
-            for (int i = 0; i < elements.Length; i++)
-            {
-                if (i > 0) sb.Append(d);
-                sb.Append(elements[i].ToObject() == null ? "null" : elements[i].toString());
-            }
-            return sb.ToString();
-        }
 
         public static string join(CharSequence delimiter, Iterable elements)
         {

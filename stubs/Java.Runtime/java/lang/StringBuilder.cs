@@ -29,11 +29,7 @@ namespace java.lang
             return (T)this;
         }
 
-        public T append(char[] str) { sb.Append(str); return (T)this; }
-
         public T append(char[] str, int offset, int len) { sb.Append(str, offset, len); return (T)this; }
-
-        public T append(bool b) { sb.Append(b ? "true" : "false"); return (T)this; }
 
         public T append(char c) { sb.Append(c); return (T)this; }
 
@@ -52,19 +48,9 @@ namespace java.lang
             return (T)this;
         }
 
-        public T insert(int offset, object obj) => insert(offset, String.valueOf(obj));
-
         public T insert(int offset, char c) => insert(offset, c.ToString());
 
         public T insert(int offset, int i) => insert(offset, String.valueOf(i));
-
-        public T insert(int offset, long l) => insert(offset, String.valueOf(l));
-
-        public T insert(int offset, bool b) => insert(offset, String.valueOf(b));
-
-        public T insert(int offset, double d) => insert(offset, String.valueOf(d));
-
-        public T insert(int offset, CharSequence s) => insert(offset, s.ToObject() == null ? "null" : s.toString());
 
         public int length() => sb.Length;
 
@@ -117,17 +103,9 @@ namespace java.lang
 
         public int indexOf(string str, int fromIndex) => String.instancehelper_indexOf(sb.ToString(), str, fromIndex);
 
-        public int lastIndexOf(string str) => String.instancehelper_lastIndexOf(sb.ToString(), str);
-
-        public int lastIndexOf(string str, int fromIndex) => String.instancehelper_lastIndexOf(sb.ToString(), str, fromIndex);
-
-        public string substring(int start) => String.instancehelper_substring(sb.ToString(), start);
-
         public string substring(int start, int end) => String.instancehelper_substring(sb.ToString(), start, end);
 
         public CharSequence subSequence(int start, int end) => substring(start, end);
-
-        public bool isEmpty() => sb.Length == 0;
 
         public int compareTo(object another) => String.instancehelper_compareTo(sb.ToString(), ((T)another).sb.ToString());
 
@@ -142,8 +120,6 @@ namespace java.lang
         public StringBuilder(int capacity) : base(capacity) { }
 
         public StringBuilder(string str) : base(str) { }
-
-        public StringBuilder(CharSequence seq) : base(seq.toString()) { }
     }
 
     [global::System.Serializable]
@@ -151,10 +127,6 @@ namespace java.lang
     {
         public StringBuffer() : base(16) { }
 
-        public StringBuffer(int capacity) : base(capacity) { }
-
         public StringBuffer(string str) : base(str) { }
-
-        public StringBuffer(CharSequence seq) : base(seq.toString()) { }
     }
 }

@@ -33,11 +33,6 @@ namespace java.lang
             causeSet = true;
         }
 
-        protected Throwable(string message, global::System.Exception cause, bool enableSuppression, bool writableStackTrace)
-            : this(message, cause)
-        {
-        }
-
         protected Throwable(SerializationInfo info, StreamingContext context) : base(info, context)
         {
             detailMessage = base.Message;
@@ -59,8 +54,6 @@ namespace java.lang
             causeSet = true;
             return this;
         }
-
-        public virtual Throwable fillInStackTrace() => this;
 
         public void addSuppressed(global::System.Exception exception)
         {
@@ -91,8 +84,6 @@ namespace java.lang
         public override bool Equals(object obj) => equals(obj);
 
         public override int GetHashCode() => hashCode();
-
-        public virtual void printStackTrace() => printStackTrace(System.err);
 
         public virtual void printStackTrace(java.io.PrintStream s) => s.print(stackTraceText(this));
 
@@ -137,8 +128,6 @@ namespace java.lang
 
         public static string instancehelper_getMessage(global::System.Exception e) => e is Throwable t ? t.getMessage() : e.Message;
 
-        public static string instancehelper_getLocalizedMessage(global::System.Exception e) => e is Throwable t ? t.getLocalizedMessage() : e.Message;
-
         public static global::System.Exception instancehelper_getCause(global::System.Exception e) => e is Throwable t ? t.getCause() : e.InnerException;
 
         public static string instancehelper_toString(global::System.Exception e)
@@ -182,12 +171,6 @@ namespace java.lang
         {
             if (e is Throwable t) t.printStackTrace(s);
             else s.print(stackTraceText(e));
-        }
-
-        public static Throwable instancehelper_initCause(global::System.Exception e, global::System.Exception cause)
-        {
-            if (e is Throwable t) return t.initCause(cause);
-            throw new IllegalStateException("Can't overwrite cause");
         }
 
         private const string SuppressedKey = "java.lang.Throwable.suppressed";

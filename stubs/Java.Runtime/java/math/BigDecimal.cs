@@ -22,8 +22,6 @@ namespace java.math
         private RoundingMode(string name, int ordinal) : base(name, ordinal) { }
 
         public static RoundingMode[] values() => (RoundingMode[])all.Clone();
-
-        public static RoundingMode valueOf(string name) => (RoundingMode)valueOf(ikvm.@internal.ClassLiteral<RoundingMode>.Value, name);
     }
 
     [System.Serializable]
@@ -31,17 +29,7 @@ namespace java.math
     {
         public static readonly BigDecimal ZERO = new BigDecimal(BigInt.Zero, 0);
         public static readonly BigDecimal ONE = new BigDecimal(BigInt.One, 0);
-        public static readonly BigDecimal TWO = new BigDecimal(new BigInt(2), 0);
         public static readonly BigDecimal TEN = new BigDecimal(new BigInt(10), 0);
-
-        public const int ROUND_UP = 0;
-        public const int ROUND_DOWN = 1;
-        public const int ROUND_CEILING = 2;
-        public const int ROUND_FLOOR = 3;
-        public const int ROUND_HALF_UP = 4;
-        public const int ROUND_HALF_DOWN = 5;
-        public const int ROUND_HALF_EVEN = 6;
-        public const int ROUND_UNNECESSARY = 7;
 
         private readonly BigInt unscaled;
         private readonly int scale_;
@@ -54,48 +42,11 @@ namespace java.math
 
         public BigDecimal(int val) : this(new BigInt(val), 0) { }
 
-        public BigDecimal(long val) : this(new BigInt(val), 0) { }
-
-        // The exact binary value of the double, as Java's BigDecimal(double) gives it.
-        public BigDecimal(double val)
-        {
-            if (double.IsNaN(val) || double.IsInfinity(val)) throw new java.lang.NumberFormatException("Infinite or NaN");
-            long bits = System.BitConverter.DoubleToInt64Bits(val);
-            int sign = bits < 0 ? -1 : 1;
-            int exponent = (int)((bits >> 52) & 0x7ff);
-            long significand = exponent == 0 ? (bits & ((1L << 52) - 1)) << 1 : (bits & ((1L << 52) - 1)) | (1L << 52);
-            exponent -= 1075;
-            if (significand == 0)
-            {
-                unscaled = BigInt.Zero;
-                scale_ = 0;
-                return;
-            }
-            while ((significand & 1) == 0)
-            {
-                significand >>= 1;
-                exponent++;
-            }
-            BigInt value = new BigInt(sign * significand);
-            if (exponent >= 0)
-            {
-                unscaled = value * BigInt.Pow(2, exponent);
-                scale_ = 0;
-            }
-            else
-            {
-                unscaled = value * BigInt.Pow(5, -exponent);
-                scale_ = -exponent;
-            }
-        }
-
         public BigDecimal(string val)
         {
             if (val == null) throw new java.lang.NullPointerException();
             (unscaled, scale_) = Parse(val);
         }
-
-        public BigDecimal(char[] val) : this(new string(val)) { }
 
         private static (BigInt, int) Parse(string s)
         {
@@ -152,22 +103,10 @@ namespace java.math
 
         public static BigDecimal valueOf(long val) => new BigDecimal(new BigInt(val), 0);
 
-        public static BigDecimal valueOf(long unscaledVal, int scale) => new BigDecimal(new BigInt(unscaledVal), scale);
-
         // Through Double.toString, as Java does: valueOf(0.1) is 0.1, not the binary expansion.
         public static BigDecimal valueOf(double val) => new BigDecimal(java.lang.Double.toString(val));
 
-        public int scale() => scale_;
-
-        public int precision()
-        {
-            if (unscaled.IsZero) return 1;
-            return BigInt.Abs(unscaled).ToString(CultureInfo.InvariantCulture).Length;
-        }
-
         public int signum() => unscaled.Sign;
-
-        public BigInt unscaledValue() => unscaled;
 
         private static BigInt Pow10(int n) => BigInt.Pow(10, n);
 
@@ -233,25 +172,6 @@ namespace java.math
             return new BigDecimal(u, s);
         }
 
-        public BigDecimal divide(BigDecimal divisor, RoundingMode roundingMode) => divide(divisor, scale_, roundingMode);
-
-        public BigDecimal divide(BigDecimal divisor, int scale, RoundingMode roundingMode)
-        {
-            if (divisor.unscaled.IsZero)
-            {
-                throw new java.lang.ArithmeticException(unscaled.IsZero ? "Division undefined" : "Division by zero");
-            }
-            // this / divisor = (u1 / 10^s1) / (u2 / 10^s2); scaled to 'scale' digits: u1 * 10^(scale - s1 + s2) / u2
-            long shift = (long)scale - scale_ + divisor.scale_;
-            BigInt num = unscaled;
-            BigInt den = divisor.unscaled;
-            if (shift >= 0) num *= Pow10((int)shift);
-            else den *= Pow10((int)-shift);
-            return new BigDecimal(RoundDivide(num, den, roundingMode), scale);
-        }
-
-        public BigDecimal divide(BigDecimal divisor, int scale, int roundingMode) => divide(divisor, scale, RoundingMode.values()[roundingMode]);
-
         // this - divideToIntegralValue(divisor) * divisor; the sign follows the dividend.
         public BigDecimal remainder(BigDecimal divisor)
         {
@@ -288,21 +208,9 @@ namespace java.math
             return new BigDecimal(RoundDivide(unscaled, Pow10(scale_ - newScale), roundingMode), newScale);
         }
 
-        public BigDecimal setScale(int newScale, int roundingMode) => setScale(newScale, RoundingMode.values()[roundingMode]);
-
-        public BigDecimal setScale(int newScale) => setScale(newScale, RoundingMode.UNNECESSARY);
-
         public BigDecimal abs() => unscaled.Sign < 0 ? negate() : this;
 
         public BigDecimal negate() => new BigDecimal(-unscaled, scale_);
-
-        public BigDecimal plus() => this;
-
-        public BigDecimal pow(int n)
-        {
-            if (n < 0 || n > 999999999) throw new java.lang.ArithmeticException("Invalid operation");
-            return new BigDecimal(BigInt.Pow(unscaled, n), SaturateScale((long)scale_ * n));
-        }
 
         public BigDecimal movePointLeft(int n)
         {
@@ -316,17 +224,11 @@ namespace java.math
             return r.scale_ < 0 ? r.setScale(0, RoundingMode.UNNECESSARY) : r;
         }
 
-        public BigDecimal scaleByPowerOfTen(int n) => new BigDecimal(unscaled, SaturateScale((long)scale_ - n));
-
         public BigDecimal stripTrailingZeros()
         {
             if (unscaled.IsZero) return ZERO;
             return StripTo(int.MinValue);
         }
-
-        public BigDecimal max(BigDecimal val) => compareTo(val) >= 0 ? this : val;
-
-        public BigDecimal min(BigDecimal val) => compareTo(val) <= 0 ? this : val;
 
         public int compareTo(object o)
         {
@@ -369,22 +271,11 @@ namespace java.math
             return sb.ToString();
         }
 
-        public string toEngineeringString() => toString();
-
         private BigInt IntegerPart() => scale_ <= 0 ? unscaled * Pow10(-scale_) : BigInt.Divide(unscaled, Pow10(scale_));
 
         public override int intValue() => (int)(uint)(IntegerPart() & uint.MaxValue);
 
         public override long longValue() => (long)(ulong)(IntegerPart() & ulong.MaxValue);
-
-        public int intValueExact()
-        {
-            BigDecimal stripped = stripTrailingZeros();
-            if (stripped.scale_ > 0) throw new java.lang.ArithmeticException("Rounding necessary");
-            BigInt v = IntegerPart();
-            if (v < int.MinValue || v > int.MaxValue) throw new java.lang.ArithmeticException("Overflow");
-            return (int)v;
-        }
 
         public override double doubleValue() => double.Parse(toString(), NumberStyles.Float, CultureInfo.InvariantCulture);
 

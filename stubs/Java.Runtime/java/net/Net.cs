@@ -57,8 +57,6 @@ namespace java.net
             return decode(s, encoding);
         }
 
-        public static string decode(string s, java.nio.charset.Charset charset) => decode(s, charset.encoding());
-
         private static string decode(string s, System.Text.Encoding encoding)
         {
             var sb = new System.Text.StringBuilder();
@@ -98,7 +96,6 @@ namespace java.net
     public class MalformedURLException : java.io.IOException
     {
         public MalformedURLException() { }
-        public MalformedURLException(string message) : base(message) { }
     }
 
     [System.Serializable]

@@ -25,13 +25,9 @@ namespace java.security
             }
         }
 
-        public string getAlgorithm() => algorithm;
-
         public abstract void update(byte[] input, int offset, int len);
 
         public void update(byte[] input) => update(input, 0, input.Length);
-
-        public void update(byte input) => update(new[] { input }, 0, 1);
 
         public abstract byte[] digest();
 

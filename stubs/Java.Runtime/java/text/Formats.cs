@@ -100,16 +100,6 @@ namespace java.text
 
         private static string Unquote(string s) => s.Replace("''", "\u0001").Replace("'", "").Replace("\u0001", "'");
 
-        public void setRoundingMode(java.math.RoundingMode mode) => roundingMode = mode ?? throw new java.lang.NullPointerException();
-
-        public void setMinimumFractionDigits(int n) { minFrac = System.Math.Max(0, n); if (maxFrac < minFrac) maxFrac = minFrac; }
-
-        public void setMaximumFractionDigits(int n) { maxFrac = System.Math.Max(0, n); if (minFrac > maxFrac) minFrac = maxFrac; }
-
-        public void setMinimumIntegerDigits(int n) => minInt = System.Math.Max(0, n);
-
-        public void setGroupingUsed(bool used) => groupingSize = used ? (groupingSize == 0 ? 3 : groupingSize) : 0;
-
         protected override string FormatNumber(java.math.BigDecimal value, double? special)
         {
             if (special.HasValue)
@@ -188,8 +178,6 @@ namespace java.text
                     throw new java.lang.IllegalArgumentException("Illegal pattern character '" + c + "'");
             }
         }
-
-        public string toPattern() => pattern;
 
         protected override string FormatMillis(long millis)
         {

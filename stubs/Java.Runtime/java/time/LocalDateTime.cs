@@ -11,8 +11,6 @@ namespace java.time
 
         private ZoneOffset(System.TimeSpan offset) { this.offset = offset; }
 
-        public static ZoneOffset ofHours(int hours) => new ZoneOffset(System.TimeSpan.FromHours(hours));
-
         public override string toString() => offset == System.TimeSpan.Zero ? "Z" : (offset < System.TimeSpan.Zero ? "-" : "+") + offset.Duration().ToString("hh\\:mm");
 
         public override bool equals(object obj) => obj is ZoneOffset z && z.offset == offset;
@@ -26,8 +24,6 @@ namespace java.time
         private readonly System.DateTime value;
 
         private LocalDateTime(System.DateTime value) { this.value = System.DateTime.SpecifyKind(value, System.DateTimeKind.Unspecified); }
-
-        public static LocalDateTime now() => new LocalDateTime(System.DateTime.Now);
 
         public static LocalDateTime now(ZoneOffset zone) => new LocalDateTime(System.DateTime.UtcNow + zone.offset);
 
@@ -45,25 +41,12 @@ namespace java.time
             }
         }
 
-        public static LocalDateTime ofEpochSecond(long epochSecond, int nanoOfSecond, ZoneOffset offset) =>
-            new LocalDateTime(System.DateTimeOffset.FromUnixTimeSeconds(epochSecond).UtcDateTime.AddTicks(nanoOfSecond / 100) + offset.offset);
-
         public int getYear() => value.Year;
         public int getMonthValue() => value.Month;
         public int getDayOfMonth() => value.Day;
-        public int getDayOfYear() => value.DayOfYear;
         public int getHour() => value.Hour;
         public int getMinute() => value.Minute;
         public int getSecond() => value.Second;
-        public int getNano() => (int)(value.Ticks % System.TimeSpan.TicksPerSecond) * 100;
-
-        public LocalDateTime plusDays(long days) => new LocalDateTime(value.AddDays(days));
-        public LocalDateTime plusHours(long hours) => new LocalDateTime(value.AddHours(hours));
-        public LocalDateTime plusMinutes(long minutes) => new LocalDateTime(value.AddMinutes(minutes));
-        public LocalDateTime plusSeconds(long seconds) => new LocalDateTime(value.AddSeconds(seconds));
-
-        public bool isBefore(LocalDateTime other) => value < other.value;
-        public bool isAfter(LocalDateTime other) => value > other.value;
 
         public int compareTo(object other) => value.CompareTo(((LocalDateTime)other).value);
 

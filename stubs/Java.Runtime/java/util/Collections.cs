@@ -10,8 +10,6 @@ namespace java.util
 
         public static List emptyList() => EmptyList.Instance;
 
-        public static Set emptySet() => EmptySet.Instance;
-
         public static Map emptyMap() => new ReadOnlyMap(new HashMap());
 
         public static Iterator emptyIterator() => EmptyList.Instance.iterator();
@@ -38,15 +36,6 @@ namespace java.util
             public override int size() => 0;
 
             public override object get(int index) => throw new java.lang.IndexOutOfBoundsException("Index: " + index);
-        }
-
-        private sealed class EmptySet : AbstractSet
-        {
-            internal static readonly EmptySet Instance = new EmptySet();
-
-            public override int size() => 0;
-
-            public override Iterator iterator() => EmptyList.Instance.iterator();
         }
 
         /// <summary>Read-only view of a list; writes throw UnsupportedOperationException.</summary>

@@ -180,8 +180,6 @@ namespace java.util
                 this.value = value;
             }
 
-            public SimpleEntry(Map.Entry entry) : this(entry.getKey(), entry.getValue()) { }
-
             public virtual object getKey() => key;
 
             public virtual object getValue() => value;

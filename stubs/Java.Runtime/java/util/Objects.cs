@@ -11,8 +11,6 @@ namespace java.util
 
         public static int hash(params object[] values) => Arrays.hashCode(values);
 
-        public static string toString(object o) => CollectionSupport.Str(o);
-
         public static string toString(object o, string nullDefault) => o == null ? nullDefault : CollectionSupport.Str(o);
 
         public static bool nonNull(object obj) => obj != null;

@@ -45,17 +45,9 @@ namespace java.util
             return value == null ? EMPTY : (Optional)Objects.requireNonNull(mapper.apply(value));
         }
 
-        public Optional or(Supplier supplier)
-        {
-            Objects.requireNonNull(supplier);
-            return value != null ? this : (Optional)Objects.requireNonNull(supplier.get());
-        }
-
         public object orElse(object other) => value ?? other;
 
         public object orElseGet(Supplier supplier) => value ?? supplier.get();
-
-        public object orElseThrow() => get();
 
         public object orElseThrow(Supplier exceptionSupplier) => value ?? throw (System.Exception)exceptionSupplier.get();
 
@@ -109,7 +101,6 @@ namespace java.util
 
     public sealed class OptionalDouble
     {
-        private static readonly OptionalDouble EMPTY = new OptionalDouble(false, 0);
         private readonly bool present;
         private readonly double value;
 
@@ -119,15 +110,9 @@ namespace java.util
             this.value = value;
         }
 
-        public static OptionalDouble empty() => EMPTY;
-
-        public static OptionalDouble of(double value) => new OptionalDouble(true, value);
-
         public double getAsDouble() => present ? value : throw new NoSuchElementException("No value present");
 
         public bool isPresent() => present;
-
-        public double orElse(double other) => present ? value : other;
 
         public bool equals(object obj) => obj is OptionalDouble o && o.present == present && o.value.Equals(value);
 

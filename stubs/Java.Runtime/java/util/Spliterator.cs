@@ -7,11 +7,6 @@ namespace java.util
     public interface Spliterator
     {
         bool tryAdvance(Consumer action);
-
-        void forEachRemaining(Consumer action)
-        {
-            while (tryAdvance(action)) { }
-        }
     }
 
     public static class Spliterators

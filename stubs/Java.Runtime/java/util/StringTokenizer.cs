@@ -14,8 +14,6 @@ namespace java.util
             delimiters = delim;
         }
 
-        public StringTokenizer(string str) : this(str, " \t\n\r\f") { }
-
         private bool IsDelimiter(char c) => delimiters != null && delimiters.IndexOf(c) >= 0;
 
         private int SkipDelimiters(int from)
@@ -29,8 +27,6 @@ namespace java.util
             while (from < str.Length && !IsDelimiter(str[from])) from++;
             return from;
         }
-
-        public virtual bool hasMoreTokens() => SkipDelimiters(position) < str.Length;
 
         public virtual string nextToken()
         {

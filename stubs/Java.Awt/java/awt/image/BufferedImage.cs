@@ -53,12 +53,6 @@ namespace java.awt.image
 
         public override int getHeight(ImageObserver observer) => bitmap.Height;
 
-        public virtual int getRGB(int x, int y)
-        {
-            checkBounds(x, y);
-            return unchecked((int)(uint)bitmap.GetPixel(x, y));
-        }
-
         public virtual void setRGB(int x, int y, int rgb)
         {
             checkBounds(x, y);
@@ -68,11 +62,6 @@ namespace java.awt.image
                 argb |= 0xFF000000;
             }
             bitmap.SetPixel(x, y, new SKColor(argb));
-        }
-
-        public virtual Graphics2D createGraphics()
-        {
-            return new Graphics2D(bitmap);
         }
 
         private void checkBounds(int x, int y)

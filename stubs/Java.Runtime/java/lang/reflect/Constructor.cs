@@ -39,7 +39,5 @@ namespace java.lang.reflect
         {
             this.target = target;
         }
-
-        public global::System.Exception getTargetException() => target;
     }
 }

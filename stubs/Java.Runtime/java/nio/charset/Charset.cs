@@ -18,23 +18,6 @@ namespace java.nio.charset
 
         public string name() => canonicalName;
 
-        public string displayName() => canonicalName;
-
-        public static Charset defaultCharset() => StandardCharsets.UTF_8;
-
-        public static bool isSupported(string charsetName)
-        {
-            try { return Lookup(charsetName) != null; }
-            catch (java.lang.IllegalArgumentException) { return false; }
-        }
-
-        public static Charset forName(string charsetName)
-        {
-            Charset cs = Lookup(charsetName);
-            if (cs == null) throw new UnsupportedCharsetException(charsetName);
-            return cs;
-        }
-
         private static Charset Lookup(string charsetName)
         {
             if (charsetName == null) throw new java.lang.IllegalArgumentException("Null charset name");
@@ -93,18 +76,5 @@ namespace java.nio.charset
         public static readonly Charset UTF_16BE = new Charset("UTF-16BE", new UnicodeEncoding(true, false));
         public static readonly Charset UTF_16LE = new Charset("UTF-16LE", new UnicodeEncoding(false, false));
         public static readonly Charset UTF_16 = new Charset("UTF-16", new UnicodeEncoding(true, true));
-    }
-
-    [System.Serializable]
-    public class UnsupportedCharsetException : java.lang.IllegalArgumentException
-    {
-        private readonly string charsetName;
-
-        public UnsupportedCharsetException(string charsetName) : base(charsetName)
-        {
-            this.charsetName = charsetName;
-        }
-
-        public string getCharsetName() => charsetName;
     }
 }

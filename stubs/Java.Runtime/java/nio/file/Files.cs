@@ -116,24 +116,6 @@ namespace java.nio.file
                 throw new java.io.IOException(e.Message, e);
             }
         }
-
-        // The entries of a directory, as Paths under it.
-        public static java.util.stream.Stream list(Path dir)
-        {
-            string[] names = dir.toFile().list();
-            if (names == null)
-            {
-                if (!dir.toFile().exists()) throw new NoSuchFileException(dir.ToString());
-                throw new NotDirectoryException(dir.ToString());
-            }
-            object[] paths = new object[names.Length];
-            for (int i = 0; i < names.Length; i++) paths[i] = dir.resolve(names[i]);
-            return java.util.stream.Stream.of(paths);
-        }
-
-        public static bool exists(Path path, params object[] options) => path.toFile().exists();
-
-        public static bool isDirectory(Path path, params object[] options) => path.toFile().isDirectory();
     }
 
     [System.Serializable]
@@ -146,11 +128,5 @@ namespace java.nio.file
     public class NoSuchFileException : FileSystemException
     {
         public NoSuchFileException(string file) : base(file) { }
-    }
-
-    [System.Serializable]
-    public class NotDirectoryException : FileSystemException
-    {
-        public NotDirectoryException(string file) : base(file) { }
     }
 }

@@ -10,10 +10,6 @@ namespace java.util.concurrent
 
         public ConcurrentHashMap() : this(new HashMap(), true) { }
 
-        public ConcurrentHashMap(int initialCapacity) : this(new HashMap(initialCapacity), true) { }
-
-        public ConcurrentHashMap(Map m) : this(new HashMap(m), true) { }
-
         internal ConcurrentHashMap(Map wrapped, bool wrap) { map = wrapped; }
 
         public override int size() { lock (sync) return map.size(); }

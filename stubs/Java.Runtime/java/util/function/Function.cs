@@ -58,7 +58,6 @@ namespace java.util.function
 
     public interface UnaryOperator : Function
     {
-        public static new UnaryOperator identity() => new Function.Identity();
     }
 
     public interface BiFunction

@@ -81,9 +81,6 @@ namespace java.util.stream
             toMap(keyMapper, valueMapper, Lambda.B((a, b) => throw new java.lang.IllegalStateException("Duplicate key (attempted merging values " + a + " and " + b + ")")),
                 Lambda.S(() => new HashMap()));
 
-        public static Collector toMap(Function keyMapper, Function valueMapper, BinaryOperator mergeFunction) =>
-            toMap(keyMapper, valueMapper, mergeFunction, Lambda.S(() => new HashMap()));
-
         public static Collector toMap(Function keyMapper, Function valueMapper, BinaryOperator mergeFunction, Supplier mapFactory) =>
             Collector.of(mapFactory,
                 Lambda.C((m, e) => ((Map)m).merge(keyMapper.apply(e), Objects.requireNonNull(valueMapper.apply(e)), mergeFunction)),

@@ -19,10 +19,6 @@ namespace java.util.zip
 
         public string getName() => name;
 
-        public bool isDirectory() => name.EndsWith("/");
-
-        public void setTime(long time) => this.time = time;
-
         public long getTime() => time;
 
         public override string toString() => name;
@@ -36,9 +32,6 @@ namespace java.util.zip
 
     public class ZipOutputStream : java.io.FilterOutputStream
     {
-        public const int STORED = 0;
-        public const int DEFLATED = 8;
-
         private ZipArchive archive;
         private Stream entryStream;
         private readonly HashSet<string> names = new HashSet<string>();
@@ -52,18 +45,6 @@ namespace java.util.zip
         }
 
         private ZipArchive Archive => archive ??= new ZipArchive(new Java.Runtime.IO.OutputStreamAdapter(@out), ZipArchiveMode.Create, true);
-
-        public void setLevel(int level)
-        {
-            if (level < -1 || level > 9) throw new java.lang.IllegalArgumentException("invalid compression level");
-            this.level = level == 0 ? CompressionLevel.NoCompression : level == -1 || level >= 6 ? CompressionLevel.Optimal : CompressionLevel.Fastest;
-        }
-
-        public void setMethod(int method)
-        {
-            if (method != STORED && method != DEFLATED) throw new java.lang.IllegalArgumentException("invalid compression method");
-            level = method == STORED ? CompressionLevel.NoCompression : CompressionLevel.Optimal;
-        }
 
         private void EnsureOpen()
         {

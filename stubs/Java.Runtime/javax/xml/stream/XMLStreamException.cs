@@ -3,10 +3,6 @@ namespace javax.xml.stream
 {
     public class XMLStreamException : java.lang.Exception
     {
-        public XMLStreamException(string message) : base(message)
-        {
-        }
-
         public XMLStreamException(string message, System.Exception cause) : base(message, cause)
         {
         }

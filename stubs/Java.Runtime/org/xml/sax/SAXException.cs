@@ -8,10 +8,6 @@ namespace org.xml.sax
         {
         }
 
-        public SAXException(System.Exception cause) : base(cause)
-        {
-        }
-
         public SAXException(string message, System.Exception cause) : base(message, cause)
         {
         }
@@ -26,16 +22,6 @@ namespace org.xml.sax
         {
             this.lineNumber = lineNumber;
             this.columnNumber = columnNumber;
-        }
-
-        public virtual int getLineNumber()
-        {
-            return lineNumber;
-        }
-
-        public virtual int getColumnNumber()
-        {
-            return columnNumber;
         }
     }
 }
