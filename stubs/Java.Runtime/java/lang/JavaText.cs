@@ -1,5 +1,5 @@
 // Part of the Java runtime stand-in: Java's text conversions over .NET (string conversion of
-// values, Double/Float.toString, String.format).
+// values, String.format); Double/Float.toString are J2N's.
 using global::System.Globalization;
 using global::System.Text;
 
@@ -23,59 +23,9 @@ namespace java.lang
             }
         }
 
-        internal static string DoubleToString(double d) => FloatingToString(d, d.ToString("R", CultureInfo.InvariantCulture));
+        internal static string DoubleToString(double d) => global::J2N.Numerics.Double.ToString(d, CultureInfo.InvariantCulture);
 
-        internal static string FloatToString(float f) => FloatingToString(f, f.ToString("R", CultureInfo.InvariantCulture));
-
-        private static string FloatingToString(double d, string shortest)
-        {
-            if (double.IsNaN(d)) return "NaN";
-            if (double.IsPositiveInfinity(d)) return "Infinity";
-            if (double.IsNegativeInfinity(d)) return "-Infinity";
-            if (d == 0) return (1 / d) < 0 ? "-0.0" : "0.0";
-            bool negative = shortest.StartsWith("-");
-            if (negative) shortest = shortest.Substring(1);
-            int exp = 0;
-            int e = shortest.IndexOfAny(new[] { 'E', 'e' });
-            if (e >= 0)
-            {
-                exp = int.Parse(shortest.Substring(e + 1), CultureInfo.InvariantCulture);
-                shortest = shortest.Substring(0, e);
-            }
-            int dot = shortest.IndexOf('.');
-            string digits = dot >= 0 ? shortest.Remove(dot, 1) : shortest;
-            int pointPos = (dot >= 0 ? dot : shortest.Length) + exp;
-            int lead = 0;
-            while (lead < digits.Length - 1 && digits[lead] == '0') { lead++; pointPos--; }
-            digits = digits.Substring(lead).TrimEnd('0');
-            if (digits.Length == 0) digits = "0";
-            // value = 0.digits * 10^pointPos
-            double abs = global::System.Math.Abs(d);
-            var sb = new global::System.Text.StringBuilder();
-            if (negative) sb.Append('-');
-            if (abs >= 1e-3 && abs < 1e7)
-            {
-                if (pointPos <= 0)
-                {
-                    sb.Append("0.").Append('0', -pointPos).Append(digits);
-                }
-                else if (pointPos >= digits.Length)
-                {
-                    sb.Append(digits).Append('0', pointPos - digits.Length).Append(".0");
-                }
-                else
-                {
-                    sb.Append(digits, 0, pointPos).Append('.').Append(digits, pointPos, digits.Length - pointPos);
-                }
-            }
-            else
-            {
-                sb.Append(digits[0]).Append('.');
-                sb.Append(digits.Length > 1 ? digits.Substring(1) : "0");
-                sb.Append('E').Append((pointPos - 1).ToString(CultureInfo.InvariantCulture));
-            }
-            return sb.ToString();
-        }
+        internal static string FloatToString(float f) => global::J2N.Numerics.Single.ToString(f, CultureInfo.InvariantCulture);
 
         // java.util.Formatter syntax: %[index$][flags][width][.precision]conversion
         internal static string Format(string format, object[] args)
