@@ -1,6 +1,4 @@
 // Replacement for the java.io exceptions and errors that 001/003 throw and catch (Java runtime stand-in).
-using System.Runtime.Serialization;
-
 namespace java.io
 {
     [System.Serializable]
