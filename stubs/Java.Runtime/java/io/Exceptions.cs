@@ -1,6 +1,4 @@
 // Replacement for the java.io exceptions and errors that 001/003 throw and catch (Java runtime stand-in).
-using System.Runtime.Serialization;
-
 namespace java.io
 {
     [System.Serializable]
@@ -9,8 +7,6 @@ namespace java.io
         public IOException() { }
         public IOException(string message) : base(message) { }
         public IOException(string message, System.Exception cause) : base(message, cause) { }
-        public IOException(System.Exception cause) : base(cause) { }
-        protected IOException(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 
     [System.Serializable]
@@ -18,7 +14,6 @@ namespace java.io
     {
         public UnsupportedEncodingException() { }
         public UnsupportedEncodingException(string message) : base(message) { }
-        protected UnsupportedEncodingException(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 
     [System.Serializable]
@@ -26,7 +21,6 @@ namespace java.io
     {
         public FileNotFoundException() { }
         public FileNotFoundException(string message) : base(message) { }
-        protected FileNotFoundException(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 
     [System.Serializable]
@@ -34,7 +28,6 @@ namespace java.io
     {
         public EOFException() { }
         public EOFException(string message) : base(message) { }
-        protected EOFException(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 
 }
