@@ -35,28 +35,11 @@ namespace java.io
             return ms.ToArray();
         }
 
-        public virtual long skip(long n)
-        {
-            long remaining = n;
-            byte[] buffer = new byte[(int)System.Math.Min(2048, System.Math.Max(n, 1))];
-            while (remaining > 0)
-            {
-                int r = read(buffer, 0, (int)System.Math.Min(buffer.Length, remaining));
-                if (r < 0) break;
-                remaining -= r;
-            }
-            return n - remaining;
-        }
-
-        public virtual int available() => 0;
-
         public virtual void close() { }
 
         public virtual void mark(int readlimit) { }
 
         public virtual void reset() => throw new IOException("mark/reset not supported");
-
-        public virtual bool markSupported() => false;
     }
 
     public abstract class OutputStream : java.lang.Object, Closeable, Flushable
@@ -133,17 +116,6 @@ namespace java.io
             pos += n;
             return n;
         }
-
-        public override long skip(long n)
-        {
-            long k = System.Math.Max(0, System.Math.Min(n, count - pos));
-            pos += (int)k;
-            return k;
-        }
-
-        public override int available() => count - pos;
-
-        public override bool markSupported() => true;
 
         public override void mark(int readlimit) => markPos = pos;
 
@@ -244,17 +216,11 @@ namespace java.io
 
         public override int read(byte[] b, int off, int len) => @in.read(b, off, len);
 
-        public override long skip(long n) => @in.skip(n);
-
-        public override int available() => @in.available();
-
         public override void close() => @in.close();
 
         public override void mark(int readlimit) => @in.mark(readlimit);
 
         public override void reset() => @in.reset();
-
-        public override bool markSupported() => @in.markSupported();
     }
 
     public class BufferedOutputStream : FilterOutputStream
@@ -364,10 +330,6 @@ namespace java.io
             return n;
         }
 
-        public override int available() => count - pos + @in.available();
-
-        public override bool markSupported() => true;
-
         public override void mark(int readlimit)
         {
             markLimit = readlimit;
@@ -414,15 +376,6 @@ namespace java.io
                 return n == 0 ? -1 : n;
             }
             catch (System.IO.IOException e) { throw new IOException(e.Message, e); }
-        }
-
-        public override int available() => (int)System.Math.Min(int.MaxValue, stream.Length - stream.Position);
-
-        public override long skip(long n)
-        {
-            long k = System.Math.Max(0, System.Math.Min(n, stream.Length - stream.Position));
-            stream.Seek(k, SeekOrigin.Current);
-            return k;
         }
 
         public override void close() => stream.Dispose();

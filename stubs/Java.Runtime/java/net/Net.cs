@@ -95,7 +95,6 @@ namespace java.net
     [System.Serializable]
     public class MalformedURLException : java.io.IOException
     {
-        public MalformedURLException() { }
     }
 
     [System.Serializable]

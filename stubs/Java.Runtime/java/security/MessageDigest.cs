@@ -65,14 +65,12 @@ namespace java.security
     [System.Serializable]
     public class GeneralSecurityException : java.lang.Exception
     {
-        public GeneralSecurityException() { }
         public GeneralSecurityException(string message) : base(message) { }
     }
 
     [System.Serializable]
     public class NoSuchAlgorithmException : GeneralSecurityException
     {
-        public NoSuchAlgorithmException() { }
         public NoSuchAlgorithmException(string message) : base(message) { }
     }
 }
