@@ -309,14 +309,12 @@ namespace Lorbetix.Tests
 		}
 
 		[Fact]
-		public void TerminalSettingIsWrittenInsideTheWritableRange()
+		public void TerminalSettingIsWrittenThenReadBack()
 		{
 			Connect();
-			Assert.Equal(TerminalSettingStatus.SUCCESS, Call(() => controller.updateTerminalSetting("DF840102ABCD"), "onReturnUpdateTerminalSettingResult")[0]);
+			Assert.Equal(TerminalSettingStatus.SUCCESS, Call(() => controller.updateTerminalSetting("DF827E0411223344"), "onReturnUpdateTerminalSettingResult")[0]);
+			Assert.Equal(new object[] { TerminalSettingStatus.SUCCESS, "11223344" }, Call(() => controller.readTerminalSetting("DF827E"), "onReturnReadTerminalSettingResult"));
 			Assert.Equal(TerminalSettingStatus.TAG_NOT_ALLOWED_TO_ACCESS, Call(() => controller.updateTerminalSetting("DF850102ABCD"), "onReturnUpdateTerminalSettingResult")[0]);
-			// Reading is allowed for DF2000 to DF207F, which are not single BER tags, so every tag
-			// that can be named is refused.
-			Assert.Equal(TerminalSettingStatus.TAG_NOT_ALLOWED_TO_ACCESS, Call(() => controller.readTerminalSetting("DF8401"), "onReturnReadTerminalSettingResult")[0]);
 		}
 
 		[Fact]

@@ -2,7 +2,8 @@
 // not in the tree, so each table gets distinct values of the shape its callers need (one-byte
 // command codes, hex TLV tags, one-byte status/flag values). Where an obfuscated name and a
 // renamed name stand for the same entry, the one points at the other: the tags each settings
-// read asks for are the ones its reply is read under; a cancel names the command it cancels. A
+// read asks for are the ones its reply is read under, and the ones the settings write list names in
+// the same places; a cancel names the command it cancels. A
 // GeneralStatus reply names the command it answers by code and channel (two bytes).
 using System;
 
@@ -234,7 +235,7 @@ internal static class FieldTags
 	internal const string AuthorizationTag3 = "DF8108";
 	internal const string AuthorizationTag4 = "DF8109";
 	internal const string BalanceFlag = "DF810A";
-	internal const string BatchTag = "DF810B";
+	internal const string BatchTag = ddh;
 	internal const string BatteryPercentage = cyc;
 	internal const string BatteryState = "DF810C";
 	internal const string BatteryVoltageRaw = cxr;
@@ -261,9 +262,9 @@ internal static class FieldTags
 	internal const string CardholderName = "DF811B";
 	internal const string ChargingFlag = cxz;
 	internal const string CheckCardMode = "DF811C";
-	internal const string CheckedTag1 = "DF811D";
-	internal const string CheckedTag2 = "DF811E";
-	internal const string CheckedTag3 = "DF811F";
+	internal const string CheckedTag1 = dej;
+	internal const string CheckedTag2 = dek;
+	internal const string CheckedTag3 = dem;
 	internal const string ColorBlue = "DF8120";
 	internal const string ColorGreen = "DF8121";
 	internal const string ColorIndex = "DF8122";
