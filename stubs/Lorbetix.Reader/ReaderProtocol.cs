@@ -159,6 +159,7 @@ namespace Lorbetix.Reader
 		public const string NamedStatuses = "DF8158";	// FieldTags.NamedStatuses
 		public const string WriteStatus = "DF8220";	// FieldTags.WriteStatus
 		public const string RawTlvTag = "DF816A";	// FieldTags.RawTlvTag
+		public const string RawTlvListTag = "DF8169";	// FieldTags.RawTlvListTag: several settings written
 		public const string Gprs = "DF8265";	// FieldTags.ddh (DisplayTexts, BatchTag)
 		public const string WifiSsid = "DF8266";	// FieldTags.ddi (TerminalName)
 		public const string WifiPassword = "DF8267";	// FieldTags.ddj (TerminalModel)

@@ -405,15 +405,17 @@ namespace Lorbetix.Reader
 					break;
 				case ReaderCodes.RawTlv:
 					{
-						// Settings written: each is stored; the WiFi settings are reported one by one,
-						// the GPRS settings and a terminal setting by one status.
-						Dictionary<string, string> written = ParseTlv(Get(request, ReaderTags.RawTlvTag) ?? string.Empty);
+						// Settings written: each is stored; the WiFi settings and a list of settings (an
+						// AID record) are reported one by one, the GPRS settings and a terminal setting
+						// by one status.
+						string list = Get(request, ReaderTags.RawTlvListTag);
+						Dictionary<string, string> written = ParseTlv(list ?? Get(request, ReaderTags.RawTlvTag) ?? string.Empty);
 						foreach (KeyValuePair<string, string> setting in written)
 						{
 							this.settings[setting.Key] = setting.Value;
 						}
 						string statuses = string.Concat(written.Keys.Select(t => Tlv(t, "00")));
-						string answer = written.Keys.Any(IsWifi) ? Tlv(ReaderTags.Status, "00") + Tlv(ReaderTags.TagValues, statuses) : written.ContainsKey(ReaderTags.Gprs) ? Tlv(ReaderTags.Status, "00") + Tlv(ReaderTags.ReadValues, statuses) : Tlv(ReaderTags.WriteStatus, written.Count == 1 ? "00" : "04");
+						string answer = list != null || written.Keys.Any(IsWifi) ? Tlv(ReaderTags.Status, "00") + Tlv(ReaderTags.TagValues, statuses) : written.ContainsKey(ReaderTags.Gprs) ? Tlv(ReaderTags.Status, "00") + Tlv(ReaderTags.ReadValues, statuses) : Tlv(ReaderTags.WriteStatus, written.Count == 1 ? "00" : "04");
 						frames.Add(Frame(ReaderCodes.WriteTags, 0, answer));
 						break;
 					}

@@ -318,6 +318,18 @@ namespace Lorbetix.Tests
 		}
 
 		[Fact]
+		public void UpdateAidReportsEachTagWritten()
+		{
+			Connect();
+			foreach (string aid in new[] { "A0000000031010", "A0000000041010" })
+			{
+				Dictionary<string, string> record = new Dictionary<string, string> { { Key(-693129858), "00000001" }, { Key(-693129922), aid } };
+				Dictionary<string, TerminalSettingStatus> result = (Dictionary<string, TerminalSettingStatus>)Call(() => controller.updateAID(record), "onReturnUpdateAIDResult")[0];
+				Assert.Equal(new[] { TerminalSettingStatus.SUCCESS, TerminalSettingStatus.SUCCESS }, result.Values);
+			}
+		}
+
+		[Fact]
 		public void WiFiSettingsAreWrittenThenReadBack()
 		{
 			Connect();
