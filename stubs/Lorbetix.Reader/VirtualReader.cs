@@ -634,10 +634,12 @@ namespace Lorbetix.Reader
 			}
 		}
 
-		/// <summary>A field the SDK sends as hex when the text was hex and as ASCII otherwise.</summary>
+		/// <summary>A field the SDK sends as hex when the text was hex of even length and as ASCII
+		/// otherwise (so digits of odd length come as ASCII).</summary>
 		private static string FromHexOrText(string hex)
 		{
-			return hex == null ? string.Empty : hex.All(char.IsAsciiDigit) ? hex : Encoding.ASCII.GetString(Convert.FromHexString(hex));
+			string text = hex == null ? string.Empty : Encoding.ASCII.GetString(Convert.FromHexString(hex));
+			return hex != null && hex.All(char.IsAsciiDigit) && !(text.Length % 2 == 1 && text.All(char.IsAsciiDigit)) ? hex : text;
 		}
 
 		/// <summary>Card status by mode (the SDK's mode numbers: 1 swipe, 2 insert, 3 swipe or

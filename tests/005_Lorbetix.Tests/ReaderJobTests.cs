@@ -373,14 +373,19 @@ namespace Lorbetix.Tests
 		}
 
 		[Fact]
-		public void PinIsEncipheredPerPinAndRefusedWhenTooShort()
+		public void PinIsEncipheredAsItsDigitsAndRefusedWhenTooShort()
 		{
 			Connect();
+			// A session key of known value, then the ISO 9564 format 0 block of a PIN of odd length.
+			string[] keyAndCheck = { "00112233445566778899AABBCCDDEEFF", "FB0975" };
+			Call(() => controller.injectSessionKey(new Dictionary<string, string> { { Key(-693131679), "01" }, { Key(-693131418), keyAndCheck[0] }, { Key(-693131398), keyAndCheck[1] } }), "onReturnInjectSessionKeyResult");
 			Func<string, object[]> encrypt = pin => Call(() => controller.encryptPin(new Dictionary<string, object> { { Key(-693131639), pin }, { Key(-693119885), "4761739001010119" } }), "onReturnEncryptPinResult");
-			object[] first = encrypt("1234");
-			object[] second = encrypt("98765");
-			Assert.Equal(true, first[0]);
-			Assert.NotEqual(((Dictionary<string, string>)first[1]).Values.Single(), ((Dictionary<string, string>)second[1]).Values.Single());
+			byte[] block = Convert.FromHexString("0598765FFFFFFFFF").Zip(Convert.FromHexString("0000173900101011"), (a, b) => (byte)(a ^ b)).ToArray();
+			using (TripleDES des = TripleDES.Create())
+			{
+				des.Key = Convert.FromHexString(keyAndCheck[0] + keyAndCheck[0].Substring(0, 16));
+				Assert.Equal(Convert.ToHexString(des.EncryptEcb(block, PaddingMode.None)), ((Dictionary<string, string>)encrypt("98765")[1]).Values.Single());
+			}
 			Assert.Equal(false, encrypt("12")[0]);
 		}
 
