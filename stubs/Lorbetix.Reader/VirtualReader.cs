@@ -405,15 +405,17 @@ namespace Lorbetix.Reader
 					break;
 				case ReaderCodes.RawTlv:
 					{
-						// Settings written: each is stored; the WiFi settings are reported one by one,
-						// the GPRS settings and a terminal setting by one status.
-						Dictionary<string, string> written = ParseTlv(Get(request, ReaderTags.RawTlvTag) ?? string.Empty);
+						// Settings written: each is stored; the WiFi settings and a list of settings (an
+						// AID record) are reported one by one, the GPRS settings and a terminal setting
+						// by one status.
+						string list = Get(request, ReaderTags.RawTlvListTag);
+						Dictionary<string, string> written = ParseTlv(list ?? Get(request, ReaderTags.RawTlvTag) ?? string.Empty);
 						foreach (KeyValuePair<string, string> setting in written)
 						{
 							this.settings[setting.Key] = setting.Value;
 						}
 						string statuses = string.Concat(written.Keys.Select(t => Tlv(t, "00")));
-						string answer = written.Keys.Any(IsWifi) ? Tlv(ReaderTags.Status, "00") + Tlv(ReaderTags.TagValues, statuses) : written.ContainsKey(ReaderTags.Gprs) ? Tlv(ReaderTags.Status, "00") + Tlv(ReaderTags.ReadValues, statuses) : Tlv(ReaderTags.WriteStatus, written.Count == 1 ? "00" : "04");
+						string answer = list != null || written.Keys.Any(IsWifi) ? Tlv(ReaderTags.Status, "00") + Tlv(ReaderTags.TagValues, statuses) : written.ContainsKey(ReaderTags.Gprs) ? Tlv(ReaderTags.Status, "00") + Tlv(ReaderTags.ReadValues, statuses) : Tlv(ReaderTags.WriteStatus, written.Count == 1 ? "00" : "04");
 						frames.Add(Frame(ReaderCodes.WriteTags, 0, answer));
 						break;
 					}
@@ -632,10 +634,12 @@ namespace Lorbetix.Reader
 			}
 		}
 
-		/// <summary>A field the SDK sends as hex when the text was hex and as ASCII otherwise.</summary>
+		/// <summary>A field the SDK sends as hex when the text was hex of even length and as ASCII
+		/// otherwise (so digits of odd length come as ASCII).</summary>
 		private static string FromHexOrText(string hex)
 		{
-			return hex == null ? string.Empty : hex.All(char.IsAsciiDigit) ? hex : Encoding.ASCII.GetString(Convert.FromHexString(hex));
+			string text = hex == null ? string.Empty : Encoding.ASCII.GetString(Convert.FromHexString(hex));
+			return hex != null && hex.All(char.IsAsciiDigit) && !(text.Length % 2 == 1 && text.All(char.IsAsciiDigit)) ? hex : text;
 		}
 
 		/// <summary>Card status by mode (the SDK's mode numbers: 1 swipe, 2 insert, 3 swipe or
