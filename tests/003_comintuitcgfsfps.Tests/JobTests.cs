@@ -110,6 +110,21 @@ namespace Tests003
             Assert.Contains("Paid in full", text);
         }
 
+        [Fact]
+        public void BookmarksListEachFormAtItsPage()
+        {
+            Sample.Initialize();
+            var options = new PrintListOptions().setIncludeRecords(false).setRequireFormMLStatusPOR(false).setRequireFormMLStatusActive(false).setCalculateAttachments(false);
+
+            byte[] pdf = FpsService.getPrintJob(Sample.Input("sample-formml.xml"), "<PrintListML/>", options, new PrintOptions().setBookmarks(true));
+
+            using var document = UglyToad.PdfPig.PdfDocument.Open(pdf);
+            Assert.True(document.TryGetBookmarks(out var bookmarks));
+            var formset = Assert.Single(bookmarks.Roots);
+            Assert.Equal("Sample", formset.Title);
+            Assert.Equal(new[] { "Form A 1", "Form B 2" }, formset.Children.Select(form => form.Title + " " + ((UglyToad.PdfPig.Outline.DocumentBookmarkNode)form).PageNumber));
+        }
+
         // A formset for customer XML without a mapping file: each form's values are read through
         // the field bindings (PdfInfo) of its PDF, one copy per record its documentSelector picks.
         [Fact]

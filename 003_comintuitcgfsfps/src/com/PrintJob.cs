@@ -181,6 +181,8 @@ namespace com
 										com.intuit.cg.fs.fps.context.InputContext formContext = forms.getPositionContext(i);
 										com.intuit.cg.fs.fps.model.LegacyFormModel form = com.intuit.cg.fs.fps.model.LegacyFormModel.createForm(template, formContext, this.getPrintOptions(), formset, i - 1, plForm, (com.intuit.cg.fs.fps.ml.form.FmlForm)formContext.getCurrentElement(), null);
 										writer.formOpened(form);
+										if (this.getPrintOptions().isBookmarks())
+											writer.addFormEvent(form.getId(), form.generateDescription());
 										form.setRenderer(writer.createRenderer(form, this.getPrintOptions()));
 										form.fillPages();
 										form.getRenderer().close();

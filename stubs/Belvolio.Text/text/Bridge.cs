@@ -23,6 +23,7 @@ namespace com.belvolio.text
 			iTextSharp.text.BadElementException => new BadElementException(e.Message),
 			iTextSharp.text.DocumentException => new DocumentException(e.Message),
 			System.IO.IOException => new java.io.IOException(e.Message),
+			ArgumentException => new java.lang.IllegalArgumentException(e.Message),
 			_ => e,
 		};
 
