@@ -18,6 +18,8 @@ namespace com.intuit.cg.fs.fps
 
 		com.intuit.cg.fs.fps.render.RenderStrategy createRenderer(com.intuit.cg.fs.fps.model.FormModel form, com.intuit.cg.fs.fps.api.PrintOptions printOptions, com.belvolio.text.pdf.PdfCopy copy);
 
+		com.intuit.cg.fs.fps.render.RenderStrategy FormEvents.createRenderer(com.intuit.cg.fs.fps.model.LegacyFormModel form, com.intuit.cg.fs.fps.api.PrintOptions printOptions, com.belvolio.text.pdf.PdfCopy copy) => createRenderer((com.intuit.cg.fs.fps.model.FormModel)form, printOptions, copy);
+
 		void formOpened(com.intuit.cg.fs.fps.model.FormModel form);
 
 		void formClosed(com.intuit.cg.fs.fps.model.FormModel form);

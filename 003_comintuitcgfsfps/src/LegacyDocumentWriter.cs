@@ -20,7 +20,6 @@ namespace com.intuit.cg.fs.fps
 
 		com.intuit.cg.fs.fps.render.RenderStrategy createRenderer(com.intuit.cg.fs.fps.model.LegacyFormModel form, com.intuit.cg.fs.fps.api.PrintOptions printOptions);
 
-		com.intuit.cg.fs.fps.render.RenderStrategy createRenderer(com.intuit.cg.fs.fps.model.LegacyFormModel form, com.intuit.cg.fs.fps.api.PrintOptions printOptions, com.belvolio.text.pdf.PdfCopy pdfWriter);
 
 		void processStatements(com.intuit.cg.fs.fps.ml.common.Container statements, string description);
 

@@ -96,7 +96,7 @@ namespace com.intuit.cg.fs.fps.pdf
 			return createRenderer(form, printOptions, getCopy());
 		}
 
-		RenderStrategy LegacyDocumentWriter.createRenderer(LegacyFormModel form, PrintOptions printOptions, PdfCopy pdfWriter)
+		RenderStrategy FormEvents.createRenderer(LegacyFormModel form, PrintOptions printOptions, PdfCopy pdfWriter)
 		{
 			return createRenderer(form, printOptions, pdfWriter);
 		}

@@ -143,7 +143,7 @@ namespace com.intuit.cg.fs.fps.repository
 			FormsetModel formset = parentForm.getFormset();
 			TableOverflowStampFormModel result = new TableOverflowStampFormModel(this, com.intuit.cg.fs.fps.context.InputContext.none(), printOptions, (LegacyFormsetModel)formset, formCopyNumber, parentForm.getPrintListForm(), formElement, (LegacyFormModel)parentForm);
 			PrintOptions printOptions2 = new PrintOptions(printOptions).setBookmarks(false);
-			com.intuit.cg.fs.fps.render.RenderStrategy renderer = com.intuit.cg.fs.fps.pdf.LegacyPdfDocWriter.createRenderer(result, printOptions2, writer);
+			com.intuit.cg.fs.fps.render.RenderStrategy renderer = formset.getDocWriter().createRenderer(result, printOptions2, writer);
 			result.setRenderer(renderer);
 			return result;
 		}
