@@ -244,11 +244,16 @@ namespace com.belvolio.text.pdf
 							{
 								string value = pdfObject3.toString();
 								string value2 = pdfObject4.toString();
+								if (value.StartsWith("/"))
+									value = value.Substring(1);
+								if (this.fontmap.containsKey(value))
+									pdfObject2 = this.replaceFont(value, pdfDictionary2);
 							}
 						}
 					}
 				}
-				pdfObject2 = this.copyObject(pdfObject);
+				if (pdfObject2 == null)
+					pdfObject2 = this.copyObject(pdfObject);
 				pdfDictionary.put(key, pdfObject2);
 			}
 			return pdfDictionary;
