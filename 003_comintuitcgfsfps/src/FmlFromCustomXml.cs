@@ -599,10 +599,14 @@ public class FmlFromCustomXml
 	/// <summary>
 	/// Removes the dashes by position without checking them, e.g. "2021-03-15" becomes "20210315"
 	/// and "2021-03" becomes "202103"; input shorter than four characters is returned as is. A null
-	/// value throws.
+	/// value is returned as null.
 	/// </summary>
 	private static string dateTransformation(string value)
 	{
+		if (value == null)
+		{
+			return null;
+		}
 		StringBuilder stringBuilder = new StringBuilder();
 		if (value.Length >= "YYYY".Length)
 		{
@@ -625,6 +629,10 @@ public class FmlFromCustomXml
 
 	private static string yearTransformation(string value)
 	{
+		if (value == null)
+		{
+			return null;
+		}
 		StringBuilder stringBuilder = new StringBuilder();
 		if (value.Length >= "YYYY".Length)
 		{
@@ -642,6 +650,10 @@ public class FmlFromCustomXml
 	/// </summary>
 	private static string monthTransformation(string value)
 	{
+		if (value == null)
+		{
+			return null;
+		}
 		StringBuilder stringBuilder = new StringBuilder();
 		if (value.Length >= "YYYY".Length)
 		{
@@ -664,6 +676,10 @@ public class FmlFromCustomXml
 	/// </summary>
 	private static string dayTransformation(string value)
 	{
+		if (value == null)
+		{
+			return null;
+		}
 		StringBuilder stringBuilder = new StringBuilder();
 		if (value.Length >= "YYYY-MM".Length)
 		{
