@@ -153,7 +153,7 @@ namespace com.intuit.cg.fs.fps
 			int result;
 			// When only leaf forms are wanted, a copy number that differs from the definition's
 			// copy skips the form and its subtree.
-			if (plRoot.isLeaformsOnly() && plForm.getCopy() != fmlForm.getCopy())
+			if (plRoot.isLeaformsOnly() && fmlForm != null && plForm.getCopy() != fmlForm.getCopy())
 			{
 				result = 0;
 			}
