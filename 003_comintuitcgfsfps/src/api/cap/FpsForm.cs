@@ -238,10 +238,9 @@ namespace com.intuit.cg.fs.fps.api.cap
 			{
 				PlmlFormset plmlFormset = (PlmlFormset)formset.get();
 				PlmlFormset.Builder builder2 = PlmlFormset.builder(plmlFormset, Depth.SHALLOW);
-				// The form is searched for only in the first formset container, not in the formset
-				// matched by formsetId; a form found there is still added under the matched
-				// formset.
-				Optional formInPreOrderSearch = ((PlmlFormset)plRoot.getFormsetContainer().get(0)).findFormInPreOrderSearch(formId);
+				// The form is searched for in the formset matched by formsetId and added under
+				// that formset.
+				Optional formInPreOrderSearch = plmlFormset.findFormInPreOrderSearch(formId);
 				// When the form is missing, the formset is kept without any form; when the formset
 				// is missing, only the copied root is returned.
 				if (formInPreOrderSearch.isPresent())
