@@ -118,8 +118,8 @@ namespace com.intuit.cg.fs.fps.api.pdf
 				return false;
 			}
 			PdfPoint other = (PdfPoint)obj;
-			// Tolerant comparison through FloatUtil, while hashCode uses exact bits, so equal
-			// points can hash differently.
+			// Tolerant comparison through FloatUtil; hashCode is constant, so equal points
+			// always hash alike.
 			return (!com.intuit.cg.fs.fps.util.FloatUtil.areEqual((float)xPosition, (float)other.xPosition) || !com.intuit.cg.fs.fps.util.FloatUtil.areEqual((float)yPosition, (float)other.yPosition)?0:1) != 0;
 		}
 
@@ -151,7 +151,8 @@ namespace com.intuit.cg.fs.fps.api.pdf
 		[global::IKVM.Attributes.LineNumberTableAttribute((ushort)122)]
 		public override int hashCode()
 		{
-			return java.util.Objects.hash(new object[]{(object)global::java.lang.Integer.valueOf((int)global::java.lang.Float.floatToIntBits((float)xPosition)), (object)global::java.lang.Integer.valueOf((int)global::java.lang.Float.floatToIntBits((float)yPosition))});
+			// Tolerant equality is not transitive, so only a constant hash stays consistent with equals.
+			return 0;
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
