@@ -104,9 +104,9 @@ namespace com.intuit.cg.fs.fps.barcode.zxing
 				{
 					// A bar starts a wide element only when the next two modules are also set;
 					// this assumes wide bars are exactly three modules, so a run of two is drawn
-					// as two single bars. Reading num2 + 1 and num2 + 2 near the right edge relies
-					// on BitMatrix.get for columns past the width.
-					int num3 = 0 == ((!bitMatrix.get(num2 + 1, 0) || !bitMatrix.get(num2 + 2, 0)) ? 1 : 0) ? 1 : 0;
+					// as two single bars. Columns past the right edge count as unset and are
+					// never read.
+					int num3 = 0 == ((num2 + 2 >= width || !bitMatrix.get(num2 + 1, 0) || !bitMatrix.get(num2 + 2, 0)) ? 1 : 0) ? 1 : 0;
 					// Wide bars span three modules, narrow bars one.
 					int num4 = ((num3 == 0) ? 1 : 3);
 					// BLEED is taken off every bar so adjacent bars separated by one white module
