@@ -442,7 +442,7 @@ namespace com
                                 {
                                     // Unlike the other checkbox formatters, this comparison
                                     // ignores case, so "TRUE" and "True" also print "X".
-                                    if (String.instancehelper_equalsIgnoreCase(b.getValue(), "true"))
+                                    if (String.instancehelper_equalsIgnoreCase("true", b.getValue()))
                                     {
                                         b.setFormattedValue("X");
                                     }
