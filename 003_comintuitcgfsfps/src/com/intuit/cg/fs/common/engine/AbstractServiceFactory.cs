@@ -190,7 +190,7 @@ namespace com.intuit.cg.fs.common.engine {
             // builds the set again from scratch, so removed folders disappear from it.
             if (supportedVersions == null || shouldCheckForNewContent())
             {
-                supportedVersions = new TreeSet();
+                SortedSet sortedset = new TreeSet();
                 // The whole folder is rescanned on each refresh. Entries the subclass rejects are
                 // skipped, and equal versions collapse to one entry in the sorted set.
                 File[] afile = new File(getDocumentPath()).listFiles();
@@ -202,10 +202,11 @@ namespace com.intuit.cg.fs.common.engine {
                     {
                         continue;
                     }
-                    supportedVersions.add(createVersion(file));
+                    sortedset.add(createVersion(file));
                 }
                 // The timestamp is taken after the scan completes, so the interval counts from the
                 // end of the last scan.
+                supportedVersions = sortedset;
                 lastTimeCheckedContent = System.currentTimeMillis();
             }
         }
