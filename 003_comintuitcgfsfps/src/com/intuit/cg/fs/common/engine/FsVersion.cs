@@ -67,12 +67,15 @@ namespace com.intuit.cg.fs.common.engine
                 {
                     return other.isSnapshot ? 0 : 1;
                 }
-                // With the same length, a snapshot sorts before its release. The reverse case
-                // falls through to 0, so "1.2" against "1.2-SNAPSHOT" yields 0 but the opposite
-                // call yields -1.
+                // With the same length, a snapshot sorts before its release, so "1.2" against
+                // "1.2-SNAPSHOT" yields 1 and the opposite call yields -1.
                 if (this.isSnapshot && !other.isSnapshot)
                 {
                     return -1;
+                }
+                if (!this.isSnapshot && other.isSnapshot)
+                {
+                    return 1;
                 }
                 return 0;
             }
