@@ -179,15 +179,14 @@ namespace com.intuit.cg.fs.common.engine
         [IKVM.Attributes.LineNumberTable(new byte[] { 97, 159, 5, 162, 142, 114, 134, 226, 59, 230, 72 })]
         public virtual bool isCompatible(global::com.intuit.cg.fs.common.engine.SimpleContentVersion other)
         {
-            // A version with more parts than majorVersionLenth is never compatible, even with
-            // itself. With the default of 2, "2019.3" and "2019.3" match but "2019.3.1" matches
-            // nothing.
-            if (this.versionParts.Length > majorVersionLenth || other.versionParts.Length > majorVersionLenth)
+            // A version with fewer parts than majorVersionLenth is never compatible. With the
+            // default of 2, "2019.3" and "2019.3.1" match but "2019" matches nothing.
+            if (this.versionParts.Length < majorVersionLenth || other.versionParts.Length < majorVersionLenth)
             {
                 return false;
             }
-            // Both arrays must hold at least majorVersionLenth parts here or indexing throws; a
-            // shorter version is not rejected above.
+            // Both arrays hold at least majorVersionLenth parts here; only those parts are
+            // compared.
             for (int i = 0; i < majorVersionLenth; i++)
             {
                 int compare = this.versionParts[i] - other.versionParts[i];
