@@ -344,6 +344,7 @@ namespace com.intuit.service.fps.api
 			this.logger.debug("Reloading formsets from specified paths.");
 			this.contentDir = null;
 			this.formsetRepo = this.createFormsetRepository(formsetPaths);
+			this.usedFormsetPaths = formsetPaths;
 			Application.threadLocalCleanup();
 		}
 
