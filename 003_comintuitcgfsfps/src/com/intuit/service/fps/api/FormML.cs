@@ -75,9 +75,10 @@ namespace com.intuit.service.fps.api
 		private static FmlRoot parseFormML(InputStream @in)
 		{
 			FmlRoot result = null;
+			ByteArrayInputStream buffered = new ByteArrayInputStream(@in.readAllBytes());
 			try
 			{
-				result = FmlRoot.create(@in);
+				result = FmlRoot.create(buffered);
 			}
 			catch (DomainException ex)
 			{
@@ -93,12 +94,18 @@ namespace com.intuit.service.fps.api
 					throw;
 				}
 			}
+			catch (SAXException ex)
+			{
+				// The parser's own SAX failure is retried the same way.
+				DomainEvent.Generator generator = new DomainEvent.Generator(Event.Severity.WARNING).inResponse(true).loggable(true);
+				EventJournal.addEvent(generator.message(java.lang.Throwable.instancehelper_getMessage(ex) + ": Will attempt to strip bad XML characters and retry parse.").generate());
+			}
 			// A null result here means the first parse failed with a SAX cause. The retry reads
-			// the same stream again, so it relies on the stream still yielding the markup after
-			// the failed attempt.
+			// the buffered markup again from its start.
 			if (result == null)
 			{
-				string xml = PrintJob.stripBadXmlCharacters(@in);
+				buffered.reset();
+				string xml = PrintJob.stripBadXmlCharacters(buffered);
 				// A second failure on the stripped text is not caught and reaches the caller.
 				result = FmlRoot.create(new ByteArrayInputStream(java.lang.String.instancehelper_getBytes(xml)));
 			}
