@@ -84,7 +84,7 @@ namespace com.intuit.service.fps.api
 			return array;
 		}
 
-		private void loadUnknownFormsets(PlmlRoot.Builder builder, PlmlRoot template)
+		private void loadUnknownFormsets(PlmlRoot.Builder builder, PlmlRoot template, PlmlRoot after)
 		{
 			if (template != null)
 			{
@@ -110,6 +110,7 @@ namespace com.intuit.service.fps.api
 					PlmlFormset.Builder builder2 = builder.formset(plmlFormset.getId());
 					builder2.attributes(plmlFormset);
 					builder2.addAll(plmlFormset.getChildren());
+					loadAllFormsFromSelectedFormset(builder2, after, plmlFormset);
 					builder.add(builder2.build());
 				}
 			}
@@ -167,8 +168,9 @@ namespace com.intuit.service.fps.api
 				PlmlRoot.Builder builder = PlmlRoot.builder(actual, Depth.SHALLOW);
 				// Formsets that appear only in the before list are placed ahead of this list's own
 				// formsets, and those only in the after list are placed after them, so the result
-				// keeps the before, own, after order.
-				loadUnknownFormsets(builder, plmlRoot4);
+				// keeps the before, own, after order. A formset in both neighbours but not in this
+				// list is placed ahead once, with the after list's forms following its own.
+				loadUnknownFormsets(builder, plmlRoot4, plmlRoot5);
 				Iterator iterator = actual.getChildren().iterator();
 				while (iterator.hasNext())
 				{
@@ -193,7 +195,17 @@ namespace com.intuit.service.fps.api
 						builder.add(plmlFormset);
 					}
 				}
-				loadUnknownFormsets(builder, plmlRoot5);
+				PlmlRoot.Builder afterBuilder = PlmlRoot.builder(plmlRoot5, Depth.SHALLOW);
+				Iterator afterIterator = plmlRoot5.getChildren().iterator();
+				while (afterIterator.hasNext())
+				{
+					PlmlFormset afterFormset = (PlmlFormset)afterIterator.next();
+					if (!plmlRoot4.getFormset(afterFormset.getId()).isPresent())
+					{
+						afterBuilder.add(afterFormset);
+					}
+				}
+				loadUnknownFormsets(builder, afterBuilder.build(), PlmlRoot.EMPTY);
 				plmlRoot = (PlmlRoot)builder.build();
 			}
 			return new PrintListML(plmlRoot);
