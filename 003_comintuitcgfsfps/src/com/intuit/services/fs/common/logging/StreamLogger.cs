@@ -22,6 +22,22 @@ namespace com.intuit.services.fs.common.logging
 			{
 				base.println(getCurrentDateMillis() + b);
 			}
+
+			/// <summary>
+			/// Standard output is only flushed, so replacing a stream set to System.out keeps the
+			/// console open.
+			/// </summary>
+			public override void close()
+			{
+				if (this.@out == java.lang.System.@out)
+				{
+					this.flush();
+				}
+				else
+				{
+					base.close();
+				}
+			}
 		}
 
 		private const string OFF = "off";
@@ -134,13 +150,13 @@ namespace com.intuit.services.fs.common.logging
 		}
 
 		/// <summary>
-		/// Closes the previous stream first, including a file opened by FileLogger. Autoflush is
-		/// on, so each println reaches the output at once. Later createLogger calls then build
-		/// StreamLogger instances.
+		/// Closes the previous stream first, including a file opened by FileLogger, but never
+		/// System.out. Autoflush is on, so each println reaches the output at once. Later
+		/// createLogger calls then build StreamLogger instances.
 		/// </summary>
 		public static void setLogStream(OutputStream logOutputStream)
 		{
-			if (StreamLogger.logPrintStream != null)
+			if (StreamLogger.logPrintStream != null && StreamLogger.logPrintStream != java.lang.System.@out)
 			{
 				StreamLogger.logPrintStream.close();
 			}
@@ -168,16 +184,19 @@ namespace com.intuit.services.fs.common.logging
 
 		/// <summary>
 		/// Flags and stream are static, so the level and target are shared by every instance. If
-		/// logging is on and no stream is set, the first instance falls back to System.out and
+		/// no stream is set, the first instance falls back to System.out and, if logging is on,
 		/// reports it. Later instances find the stream set and stay silent.
 		/// </summary>
 		public StreamLogger(string className)
 		{
 			this.className = className;
-			if (StreamLogger.loggingEnabled && StreamLogger.logPrintStream == null)
+			if (StreamLogger.logPrintStream == null)
 			{
 				StreamLogger.logPrintStream = java.lang.System.@out;
-				StreamLogger.logPrintStream.println("#ERROR: log stream not set. Use StreamLogger.setLogStream(logOutputStream) to use the StreamLogger");
+				if (StreamLogger.loggingEnabled)
+				{
+					StreamLogger.logPrintStream.println("#ERROR: log stream not set. Use StreamLogger.setLogStream(logOutputStream) to use the StreamLogger");
+				}
 			}
 		}
 
