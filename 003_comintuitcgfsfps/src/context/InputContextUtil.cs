@@ -78,8 +78,10 @@ namespace com.intuit.cg.fs.fps.context
 					}), locationPredicatePath);
 				if ((object)currentContext == (object)InputContext.NULL)
 					break;
-				// A position beyond the count is ignored and all matches are kept. For "item[5]"
-				// with 3 items, the context for all 3 is returned.
+				// A position beyond the count resolves to nothing. For "item[5]"
+				// with 3 items, NULL is returned.
+				if (bHasPosition && position > currentContext.getCount())
+					return InputContext.NULL;
 				if (bHasPosition && position <= currentContext.getCount())
 					currentContext = currentContext.getPositionContext(position);
 			}
