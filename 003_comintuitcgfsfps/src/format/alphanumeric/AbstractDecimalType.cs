@@ -236,7 +236,7 @@ namespace com.intuit.cg.fs.fps.format.alphanumeric
 			int result;
 			if (num == -1)
 			{
-				result = 0;
+				result = String.instancehelper_contains(value, (CharSequence)"-") ? (String.instancehelper_length(value) - 1) : String.instancehelper_length(value);
 			}
 			else if (String.instancehelper_contains(value, (CharSequence)"-"))
 			{
