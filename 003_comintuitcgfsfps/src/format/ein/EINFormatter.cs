@@ -57,13 +57,12 @@ namespace com.intuit.cg.fs.fps.format.ein
         {
           java.lang.Exception exception = ex2;
           this.invalidInput(field, java.lang.Object.instancehelper_getClass((object) exception).getSimpleName());
+          return field;
         }
         else
           throw;
       }
-      // This line is reached after invalidInput returns from the catch block. If the first
-      // substring failed, left1 is still null at this point, and if only the second failed, right
-      // is still null.
+      // This line is reached only when both substrings succeeded, so left1 and right are both set.
       if (left1.isValid() && right.isValid())
         field.setFormattedValue(new StringBuilder().append(left1.getContent()).append(EINFormatter.DELIMITER.toString()).append(right.getContent()).toString());
       else
