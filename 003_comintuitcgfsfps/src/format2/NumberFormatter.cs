@@ -69,7 +69,7 @@ namespace com.intuit.cg.fs.fps.format2
             }
             string input = Object.instancehelper_toString(value.ToObject());
             int decimalIndex = String.instancehelper_indexOf(input, ".");
-            // A dot at index 0, such as ".5", skips the leading check and is accepted.
+            // A dot at index 0, such as ".5", skips the leading check.
             if (decimalIndex > 0)
             {
                 // A zero leading limit allows only an optional sign and zeros before the dot:
@@ -78,12 +78,20 @@ namespace com.intuit.cg.fs.fps.format2
                 {
                     throw new InvalidInputException("non-zero digit left of decimal");
                 }
+                if (leadingDigits > 0 && !String.instancehelper_matches(String.instancehelper_substring(input, 0, decimalIndex), "(\\+|-)?0*[0-9]{0," + leadingDigits + "}"))
+                {
+                    throw new InvalidInputException("too many digits left of decimal");
+                }
             }
             else if (decimalIndex < 0)
             {
                 // Once any limit is set, a decimal point is required, so "12" fails even though it
                 // parses.
                 throw new InvalidInputException("missing decimal point");
+            }
+            if (trailingDigits >= 0 && !String.instancehelper_matches(String.instancehelper_substring(input, decimalIndex + 1), "[0-9]{0," + trailingDigits + "}([^0-9].*)?"))
+            {
+                throw new InvalidInputException("too many digits right of decimal");
             }
         }
 
