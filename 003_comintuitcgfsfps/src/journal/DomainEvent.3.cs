@@ -83,7 +83,7 @@ namespace com.intuit.cg.fs.fps.journal
 			{
 				// Every call builds a new event from the generator's current settings, so one
 				// generator can produce several events.
-				return new global::com.intuit.cg.fs.fps.journal.DomainEvent(this, null);
+				return new global::com.intuit.cg.fs.fps.journal.DomainEvent(this, (global::com.intuit.cg.fs.fps.journal.DomainEvent.ConstructorAccess)null);
 			}
 
 			[LineNumberTable(new byte[]
