@@ -104,10 +104,10 @@ namespace com.intuit.cg.fs.fps.ml
 
 			FpsFont that = (FpsFont) aThat;
 
-			// Equality compares name, size and opacity only, so two fonts differing just in color
-			// are equal; boxing size through Float.valueOf makes the comparison follow
-			// Float.equals, where NaN equals NaN and 0.0 differs from -0.0.
-			return (!java.util.Objects.equals(name, that.name) || !java.util.Objects.equals(java.lang.Float.valueOf(size), java.lang.Float.valueOf(that.size)) || !java.util.Objects.equals(opacity, that.opacity)) ? false : true;
+			// Equality compares name, size, color and opacity; boxing size through Float.valueOf
+			// makes the comparison follow Float.equals, where NaN equals NaN and 0.0 differs from
+			// -0.0.
+			return (!java.util.Objects.equals(name, that.name) || !java.util.Objects.equals(java.lang.Float.valueOf(size), java.lang.Float.valueOf(that.size)) || !java.util.Objects.equals(color, that.color) || !java.util.Objects.equals(opacity, that.opacity)) ? false : true;
 		}
 
 		protected internal override string generateToStringRepresentation()
