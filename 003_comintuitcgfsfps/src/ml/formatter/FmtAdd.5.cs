@@ -169,9 +169,9 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public object evaluateAsObject(CharSequence cs, InputContext ic, OutputContext oc)
 		{
-			// Routes the untyped FmtExpression.evaluate to the base evaluate, so callers that hold
+			// Routes the untyped FmtExpression.evaluate to this class's evaluate, so callers that hold
 			// the raw interface get the same behaviour as typed callers.
-			return base.evaluate(cs, ic, oc);
+			return this.evaluate(cs, ic, oc);
 		}
 
 		[HideFromJava(HideFromJavaFlags.Reflection | HideFromJavaFlags.StackWalk | HideFromJavaFlags.StackTrace)]
