@@ -143,7 +143,7 @@ namespace com.intuit.cg.fs.fps.ml.formatter
             return base.apply(cs, ic, oc, sb);
         }
 
-        // Untyped entry point that returns the base evaluation as a plain object.
+        // Untyped entry point that returns this class's evaluation as a plain object.
         // FmtExpression.evaluate below goes through it.
         [Throws(new string[] {"com.intuit.cg.fs.fps.ml.formatter.FmtInputException"})]
         [LineNumberTable(15)]
@@ -152,7 +152,7 @@ namespace com.intuit.cg.fs.fps.ml.formatter
         [MethodImpl(MethodImplOptions.NoInlining)]
         public object evaluateObject(CharSequence cs, InputContext ic, OutputContext oc)
         {
-            return base.evaluate(cs, ic, oc);
+            return this.evaluate(cs, ic, oc);
         }
 
         // The members from here onward hand the content and XML queries to the static helpers on
