@@ -71,15 +71,14 @@ namespace com.intuit.cg.fs.fps.ml.formatter
             return fmtNumericValue;
         }
 
-        // The result of enter is ignored here, so the children are always visited, unlike
-        // FmtAdd.accept.
+        // The children are visited only when enter returns true.
         [LineNumberTable(new byte[] {3, 104, 159, 1, 104, 98})]
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool accept(FmtVisitor visitor)
         {
-            visitor.enter((FmtBase) this);
+            bool entered = visitor.enter((FmtBase) this);
             java.util.Iterator iterator = this.expressions.iterator();
-            while (iterator.hasNext())
+            while (entered && iterator.hasNext())
                 ((FmtExpression) iterator.next()).accept(visitor);
             return visitor.exit(this);
         }
