@@ -19,12 +19,12 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 		{
 			public FmtNumeric build()
 			{
-				FmtNumeric instance = (FmtNumeric) getProduct();
+				FmtNumeric instance = (FmtNumeric) base.build();
 				// Applies the default leading-zero preference only when a precision was set, its
-				// integer part is 0, and no leading-zero preference was chosen. This must run
-				// before base.build(), so the queued change is still applied to the product.
+				// integer part is 0, and no leading-zero preference was chosen. This runs after
+				// base.build(), so the queued changes have already been applied to the product.
 				instance.precision.map(new FunctionAnonymousInnerClassHelper2()).filter(new PredicateAnonymousInnerClassHelper2(instance)).ifPresent(new ConsumerAnonymousInnerClassHelper2(this));
-				return (FmtNumeric) base.build();
+				return instance;
 			}
 
 			private class FunctionAnonymousInnerClassHelper2 : Function
@@ -410,9 +410,9 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 
 			private void applyDefaultLeadingZeroPreference(java.lang.Integer integerPrecision)
 			{
-				// The integer precision argument is not used here. The default is queued through
-				// the public setter like any other setting.
-				leadingZeroPreference(FmtLeadingZeroPreference.DEFAULT);
+				// The integer precision argument is not used here. The default is written to the
+				// product directly, since the queued changes have already been applied.
+				applyLeadingZeroPreference(FmtLeadingZeroPreference.DEFAULT, (FmtNumeric) getProduct());
 			}
 		}
 	}
