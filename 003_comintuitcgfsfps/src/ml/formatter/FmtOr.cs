@@ -47,8 +47,8 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 		{}
 		
 		/// <summary>
-		/// True if either side is true, false if either is false, otherwise null, so a false side
-		/// outranks a null one.
+		/// True if either side is true, false if both are false, otherwise null, so a null side
+		/// outranks a false one.
 		/// </summary>
 		private static FmtBooleanResult or(Boolean b, Boolean c)
         {
@@ -57,7 +57,7 @@ namespace com.intuit.cg.fs.fps.ml.formatter
                 return FmtBooleanResult.BOOLEAN_TRUE;
             }
             else if(Boolean.FALSE.equals(b)
-                    || Boolean.FALSE.equals(c))
+                    && Boolean.FALSE.equals(c))
             {
                 return FmtBooleanResult.BOOLEAN_FALSE;
             }
