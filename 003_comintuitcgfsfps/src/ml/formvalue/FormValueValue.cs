@@ -147,9 +147,18 @@ namespace com.intuit.cg.fs.fps.ml.formvalue
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override void getAttributes(com.intuit.cg.fs.fps.ml.common.AttributeCollector attributes)
 		{
-			// Only source is written as an attribute here; status codes are held in the list and
-			// read back through getStatusValues.
+			// Source is written as an attribute, and status codes, when present, are written as one
+			// space-separated status attribute.
 			attributes.addAttribute("source", source);
+			if (status.size() > 0)
+			{
+				string joined = (string)status.get(0);
+				for (int i = 1; i < status.size(); i++)
+				{
+					joined = joined + " " + (string)status.get(i);
+				}
+				attributes.addAttribute("status", joined);
+			}
 		}
 
 		[LineNumberTable(95)]
