@@ -24,18 +24,19 @@ namespace com.intuit.cg.fs.fps.ml.printformat
 		protected internal virtual bool visitElement(PfmlElement element)
 		{
 			bool keepGoing = keepVisiting();
+			bool childrenKeepGoing = true;
 			try
 			{
 				if (keepGoing)
 				{
-					visitChildren(element);
+					childrenKeepGoing = visitChildren(element);
 				}
 			}
 			finally
 			{
-				// Set in finally so the result reflects keepVisiting() after the children, even
-				// when a child was skipped; if a child throws, the exception still propagates.
-				keepGoing = keepVisiting();
+				// Set in finally so the result reflects a stop from the children and keepVisiting()
+				// after them, even when a child was skipped; if a child throws, the exception still propagates.
+				keepGoing = childrenKeepGoing && keepVisiting();
 			}
 			return keepGoing;
 		}
