@@ -96,8 +96,11 @@ namespace com.intuit.cg.fs.fps.ml.printformat
 				// The buffer is created here so that build() applies the whitespace rule to the
 				// copied text as well. If the source text is empty or blank, the copy gets no text
 				// content unless its tag is "description".
-				textContentBuffer = new StringBuilder();
-				textContentBuffer.append(source.getTextContent());
+				if (source.getTextContent() != null)
+				{
+					textContentBuffer = new StringBuilder();
+					textContentBuffer.append(source.getTextContent());
+				}
 				Iterator iterator = source.getChildren().iterator();
 				while (iterator.hasNext())
 				{
