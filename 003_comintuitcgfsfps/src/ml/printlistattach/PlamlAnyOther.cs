@@ -184,7 +184,10 @@ namespace com.intuit.cg.fs.fps.ml.printlistattach
 				// This replaces any buffer, so the source's text comes first and later
 				// addTextContent calls append to it.
 				textContentBuffer = new StringBuilder();
-				textContentBuffer.append(source.getTextContent());
+				if (source.getTextContent() != null)
+				{
+					textContentBuffer.append(source.getTextContent());
+				}
 				// Every child of the source must be a PlmlAnyOther, or the cast below throws. Each
 				// child is copied recursively and built before it is added, so the copy keeps the
 				// source's order.
