@@ -51,16 +51,15 @@ namespace com.intuit.cg.fs.fps.ml.xpath
                 159, 188, 139, 162, 103, 114})]
         public override bool equals(object other)
         {
-            // Equality ignores the operator and the concrete class, so for example a - b can equal
-            // another BinaryExpression over the same operands; hashCode mixes in getOperation, so
-            // such equal objects can hash differently.
+            // Equality ignores the concrete class but compares the operands and getOperation, the
+            // same parts that hashCode mixes in.
             if (other == null || !(other is com.intuit.cg.fs.fps.ml.xpath.BinaryExpression))
             {
                 return false;
             }
 
             com.intuit.cg.fs.fps.ml.xpath.BinaryExpression bex = (com.intuit.cg.fs.fps.ml.xpath.BinaryExpression)other;
-            return java.util.Objects.equals(left, bex.left) && java.util.Objects.equals(right, bex.right);
+            return java.util.Objects.equals(left, bex.left) && java.util.Objects.equals(getOperation(), bex.getOperation()) && java.util.Objects.equals(right, bex.right);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
