@@ -125,7 +125,7 @@ namespace com.intuit.cg.fs.fps.ml.xpath
 				index = groupDelimiter.findStartIn(source, index) + 1;
 				groupDelimiter = GroupDelimiter.findNext(source, index, possibleEmbeddedGroups);
 			}
-			return -1;
+			return (groupDelimiter != null) ? this.findStartIn(source, index) : -1;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
