@@ -517,6 +517,7 @@ namespace com.intuit.cg.fs.fps.ml.xpath
         /// </summary>
         public static System.String resolveValue(System.String expression)
         {
+            expression = java.lang.String.instancehelper_trim(expression);
             if (java.lang.String.instancehelper_startsWith(expression, "\'"))
             {
                 System.String[] values = java.lang.String.instancehelper_split(expression, "\'");
