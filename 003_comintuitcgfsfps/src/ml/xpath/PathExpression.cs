@@ -116,11 +116,11 @@ namespace com.intuit.cg.fs.fps.ml.xpath{
 			return this.relative.isNode();
 		}
 		/// <summary>
-		/// This always reports a sequence, regardless of what the wrapped expression reports.
+		/// This reports a sequence when the wrapped expression reports one.
 		/// </summary>
 		public override bool isSequence()
 		{
-			return true;
+			return this.relative.isSequence();
 		}
 		public override bool isAbsolute()
 		{
