@@ -21,7 +21,7 @@ namespace com.intuit.cg.fs.fps.ml.xpath
 			int stepExpressionPredicateIndex = stepExpression.IndexOf(START);
 			while (stepExpressionPredicateIndex >= 0)
 			{
-				int nextStepExpressionPredicateIndex = stepExpression.IndexOf(END, stepExpressionPredicateIndex + 1);
+				int nextStepExpressionPredicateIndex = findMatchingEnd(stepExpression, stepExpressionPredicateIndex);
 				if (nextStepExpressionPredicateIndex < 0)
 				{
 					string message = "Step has unmatched predicate bracket";
@@ -54,6 +54,26 @@ namespace com.intuit.cg.fs.fps.ml.xpath
 				stepExpressionPredicateIndex = stepExpression.IndexOf(START);
 			}
 			return predicateList;
+		}
+		private static int findMatchingEnd(string expression, int startIndex)
+		{
+			int depth = 0;
+			for (int i = startIndex; i < expression.Length; i++)
+			{
+				if (expression[i] == START[0])
+				{
+					depth++;
+				}
+				else if (expression[i] == END[0])
+				{
+					depth--;
+					if (depth == 0)
+					{
+						return i;
+					}
+				}
+			}
+			return -1;
 		}
 		/// <summary>
 		/// Removes innermost "[...]" groups repeatedly until nothing changes, e.g. "a[b[c]]"
