@@ -174,12 +174,12 @@ namespace com.intuit.cg.fs.fps.ml.xpath
         }
 
         /// <summary>
-        /// Always reports a sequence, whatever the inner expression is, while the other type checks
-        /// are delegated to it.
+        /// Reports a sequence only when the inner expression is one, like the other type checks
+        /// that are delegated to it.
         /// </summary>
         public override bool isSequence()
         {
-            return true;
+            return expression.isSequence();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
