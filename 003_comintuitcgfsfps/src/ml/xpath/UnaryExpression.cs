@@ -50,16 +50,15 @@ namespace com.intuit.cg.fs.fps.ml.xpath
                 159, 185, 139, 162, 103})]
         public override bool equals(object other)
         {
-            // Equality ignores getOperation, so two different unary operators over the same
-            // operand compare equal; hashCode does include the operation, so those two objects can
-            // be equal yet hash differently.
+            // Equality compares both getOperation and the operand, matching what hashCode
+            // includes.
             if (other == null || !(other is com.intuit.cg.fs.fps.ml.xpath.UnaryExpression))
             {
                 return false;
             }
 
             com.intuit.cg.fs.fps.ml.xpath.UnaryExpression uex = (com.intuit.cg.fs.fps.ml.xpath.UnaryExpression)other;
-            return java.util.Objects.equals(expression, uex.expression);
+            return java.util.Objects.equals(getOperation(), uex.getOperation()) && java.util.Objects.equals(expression, uex.expression);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
