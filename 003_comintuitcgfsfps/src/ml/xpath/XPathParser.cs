@@ -191,18 +191,25 @@ namespace com.intuit.cg.fs.fps.ml.xpath
 		private XPathExpression parseAdditive()
 		{
 			XPathExpression left = parseMultiplicative();
-			if (consumeToken("+"))
+			while (true)
 			{
-				// The right operand is parsed recursively, so chains group to the right: "5 - 3 -
-				// 1" becomes 5 - (3 - 1) = 3, not 1. The same holds for the multiplicative
-				// operators below.
-				left = new AdditionExpression(left, parseAdditive());
-			}
-			else
-			{
-				if (consumeToken("-"))
+				if (consumeToken("+"))
 				{
-					left = new SubtractionExpression(left, parseAdditive());
+					// Operands are taken one at a time in a loop, so chains group to the left: "5 -
+					// 3 - 1" becomes (5 - 3) - 1 = 1. The same holds for the multiplicative
+					// operators below.
+					left = new AdditionExpression(left, parseMultiplicative());
+				}
+				else
+				{
+					if (consumeToken("-"))
+					{
+						left = new SubtractionExpression(left, parseMultiplicative());
+					}
+					else
+					{
+						break;
+					}
 				}
 			}
 			return left;
@@ -211,27 +218,34 @@ namespace com.intuit.cg.fs.fps.ml.xpath
 		private XPathExpression parseMultiplicative()
 		{
 			XPathExpression left = parseUnary();
-			if (consumeToken("*"))
+			while (true)
 			{
-				left = new MultiplicationExpression(left, parseMultiplicative());
-			}
-			else
-			{
-				if (consumeToken("div"))
+				if (consumeToken("*"))
 				{
-					left = new DivisionExpression(left, parseMultiplicative());
+					left = new MultiplicationExpression(left, parseUnary());
 				}
 				else
 				{
-					if (consumeToken("idiv"))
+					if (consumeToken("div"))
 					{
-						left = new IntegerDivisionExpression(left, parseMultiplicative());
+						left = new DivisionExpression(left, parseUnary());
 					}
 					else
 					{
-						if (consumeToken("mod"))
+						if (consumeToken("idiv"))
 						{
-							left = new ModuloExpression(left, parseMultiplicative());
+							left = new IntegerDivisionExpression(left, parseUnary());
+						}
+						else
+						{
+							if (consumeToken("mod"))
+							{
+								left = new ModuloExpression(left, parseUnary());
+							}
+							else
+							{
+								break;
+							}
 						}
 					}
 				}
