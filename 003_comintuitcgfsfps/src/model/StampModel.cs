@@ -154,7 +154,7 @@ namespace com.intuit.cg.fs.fps.model
 		/// </summary>
 		public virtual bool fillAllFields()
 		{
-			significantData = form.fillAllFields(formElement);
+			significantData = form != null && form.fillAllFields(formElement);
 			return hasSignificantData();
 		}
 
@@ -168,7 +168,7 @@ namespace com.intuit.cg.fs.fps.model
 			// Template regions are placed by subtracting the stamp height from each bottom
 			// coordinate.
 			float stampHeight = getHeight();
-			if (!((PdfFormModel)form).getPageModels().isEmpty())
+			if (form != null && !((PdfFormModel)form).getPageModels().isEmpty())
 			{
 				int count = 0;
 				com.intuit.cg.fs.fps.api.pdf.PdfFactory factory = com.intuit.cg.fs.fps.api.pdf.PdfFactoryProvider.getFactory();
