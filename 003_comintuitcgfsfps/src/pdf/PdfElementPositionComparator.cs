@@ -35,14 +35,9 @@ namespace com.intuit.cg.fs.fps.pdf
         {
             // The arguments are swapped, so a larger bottom (higher on the page in PDF
             // coordinates) sorts first.
-            int result = Float.compare(two, one);
-            // Bottoms less than 5 apart count as equal: 100 and 103 tie, but 100 and 106 do not.
-            // Such a tie is not transitive, since 100~104 and 104~108 while 100 vs 108 differs, so
-            // sort results can depend on input order.
-            if (result != 0 && Math.abs(one - two) < 5f)
-            {
-                result = 0;
-            }
+            int result = Double.compare(Math.floor(two / VERTICAL_ALLOWANCE), Math.floor(one / VERTICAL_ALLOWANCE));
+            // Bottoms in the same 5-point band count as equal: 100 and 103 tie, but 100 and 106 do not.
+            // Banding keeps the tie transitive, so sort results do not depend on input order.
 
             return result;
         }
