@@ -52,7 +52,8 @@ namespace com.intuit.cg.fs.fps.pdf
                             allowed = false;
                         }
                     }
-                    else if (String.instancehelper_endsWith(lowerScheme, "file"))
+                    else if (String.instancehelper_endsWith(lowerScheme, "file")
+                        || String.instancehelper_endsWith(lowerScheme, "script"))
                     {
                         allowed = false;
                     }
