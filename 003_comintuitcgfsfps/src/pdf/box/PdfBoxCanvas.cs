@@ -256,8 +256,7 @@ namespace com.intuit.cg.fs.fps.pdf.box{
             this.canvas.setLineWidth(lineWidth);
             this.canvas.curveTo2(region.getLeft(), region.getBottom(), region.getRight(), region
                                  .getTop());
-            this.canvas.fill();
-            this.canvas.stroke();
+            this.canvas.fillAndStroke();
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -435,7 +434,6 @@ namespace com.intuit.cg.fs.fps.pdf.box{
             this.canvas.addRect(region.getLeft(), region.getBottom(), region.getWidth(), region
                                 .getHeight());
             this.canvas.clip();
-            this.canvas.newLine();
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -766,9 +764,6 @@ namespace com.intuit.cg.fs.fps.pdf.box{
             Objects.requireNonNull((Object) contentStream);
             Consumer consumer = ThrowingConsumer.wrap((ThrowingConsumer) new PdfBoxCanvas.StrokeColorConsumer(contentStream), (Function) new PdfBoxCanvas.DocumentExceptionWrapper());
             consumer.accept((Object) PdfColor.getColor(nameOrRGB));
-            // This records the stroke colour name in the text-colour cache. A following applyFont
-            // with the same colour then finds it unchanged and writes no fill colour.
-            this.currentFontColor = Optional.ofNullable((Object) nameOrRGB);
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -841,7 +836,7 @@ namespace com.intuit.cg.fs.fps.pdf.box{
             // The image is redrawn into a BufferedImage of its own size so ImageIO gets a
             // RenderedImage to encode. Passing null as the observer means the size and pixels are
             // read as they are now; an image that is still loading can report -1 for its size.
-            java.awt.image.BufferedImage convertAWT = new java.awt.image.BufferedImage(image.getWidth((java.awt.image.ImageObserver) null), image.getHeight((java.awt.image.ImageObserver) null), 2);
+            java.awt.image.BufferedImage convertAWT = new java.awt.image.BufferedImage(image.getWidth((java.awt.image.ImageObserver) null), image.getHeight((java.awt.image.ImageObserver) null), java.awt.image.BufferedImage.TYPE_INT_RGB);
             java.awt.Graphics2D g2d = convertAWT.createGraphics();
             // The graphics context is disposed straight after drawing to release its resources;
             // the pixels stay in convertAWT.
