@@ -42,6 +42,7 @@ namespace com.intuit.cg.fs.fps.pdf.box
 			@out = Optional.empty();
 			usedReaders = Containers.list();
 			doc = document;
+			pages = (Container)IntStream.rangeClosed(1, document.getNumberOfPages()).mapToObj(new PageFactory(this)).collect(Containers.toList());
 			// A null stream leaves the Optional empty, so close then closes the document without
 			// saving it.
 			@out = Optional.ofNullable(os);
