@@ -147,11 +147,11 @@ namespace com.intuit.cg.fs.fps.pdf.box {
         }
 
         /// <summary>
-        /// Passes left, bottom, right, top to PDRectangle, so the third and fourth values are
-        /// corner coordinates here rather than width and height.
+        /// Passes left, bottom, width and height to PDRectangle, with width and height taken
+        /// from the corner coordinates.
         /// </summary>
         public static PDRectangle convert(PdfRegion region) {
-            return new PDRectangle(region.getLeft(), region.getBottom(), region.getRight(), region.getTop());
+            return new PDRectangle(region.getLeft(), region.getBottom(), region.getRight() - region.getLeft(), region.getTop() - region.getBottom());
         }
 
         public static PdfFactory INSTANCE {
