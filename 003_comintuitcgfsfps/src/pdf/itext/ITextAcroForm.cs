@@ -185,10 +185,15 @@ namespace com.intuit.cg.fs.fps.pdf.itext
 			{
 				builder.maxLen(pdfNumber2.intValue());
 			}
-			PdfString pdfString2 = (PdfString)PdfReader.getPdfObject(dict.get(PdfName.DV));
+			PdfObject dvObject = PdfReader.getPdfObject(dict.get(PdfName.DV));
+			PdfString pdfString2 = dvObject as PdfString;
 			if (pdfString2 != null)
 			{
 				builder.defaultValue(pdfString2.toString());
+			}
+			else if (dvObject is PdfName)
+			{
+				builder.defaultValue(PdfName.decodeName(dvObject.toString()));
 			}
 			PdfNumber pdfNumber3 = (PdfNumber)PdfReader.getPdfObject(dict.get(PdfName.F));
 			if (pdfNumber3 != null)
