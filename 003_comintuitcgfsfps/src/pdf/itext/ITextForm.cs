@@ -76,10 +76,14 @@ namespace com.intuit.cg.fs.fps.pdf.itext
 								if (asDict != null)
 								{
 									Iterator iterator2 = asDict.getKeys().iterator();
-									// Uses the first key of the normal appearance dictionary as
-									// the on value; the dictionary is assumed to hold at least one
-									// key.
+									// Uses the first key of the normal appearance dictionary that
+									// is not "Off" as the on value; the dictionary is assumed to
+									// hold at least one key.
 									string aS = PdfName.decodeName(((PdfName)iterator2.next()).ToString());
+									while (String.instancehelper_equalsIgnoreCase(aS, "off") && iterator2.hasNext())
+									{
+										aS = PdfName.decodeName(((PdfName)iterator2.next()).ToString());
+									}
 									PdfField value3 = createField(text, pdfForm, i, aS);
 									value = value.add(value3);
 								}
