@@ -11,9 +11,10 @@ namespace com.intuit.cg.fs.fps.pdf.itext
 	public sealed class ITextReportWriter : java.lang.Object
 	{
 		/// <summary>
-		/// Last page number written into a text run. It is static and shared by every call and
-		/// thread, so it carries over between reports and concurrent writes can interleave.
+		/// Last page number written into a text run. It is kept per thread and reset at the start
+		/// of each write, so it does not carry over between reports or concurrent writes.
 		/// </summary>
+		[System.ThreadStatic]
 		private static int previousPage;
 
 		/// <summary>
@@ -23,6 +24,7 @@ namespace com.intuit.cg.fs.fps.pdf.itext
 		/// </summary>
 		public static void write(RptReport reportToWrite, com.belvolio.text.pdf.PdfWriter writer, com.belvolio.text.Document document, java.util.Optional/*<Color>*/ dataFontColor)
 		{
+			previousPage = 0;
 			PhysicalDocumentDefinition physicalDocumentDefinition = new PhysicalDocumentDefinition(document);
 			PhysicalPortraitFrame frame = new PhysicalPortraitFrame(physicalDocumentDefinition.getPageWidthWithPadding());
 			ITextPhysicalReportModeler iTextPhysicalReportModeler = new ITextPhysicalReportModeler(frame, physicalDocumentDefinition);
