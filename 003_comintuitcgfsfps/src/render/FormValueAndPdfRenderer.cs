@@ -297,15 +297,16 @@ namespace com.intuit.cg.fs.fps.render
 						double horizontalExcess = java.lang.Math.max(leftShortfall + rightShortfall, 0d);
 						double verticalExcess = java.lang.Math.max(topShortfall + bottomShortfall, 0d);
 						AffineTransform transform = new AffineTransform();
-						// The translation is applied before the scale, so the art box's lower-left
-						// corner becomes the origin and is then scaled.
-						transform.translate(-artBox.getLeft(), -artBox.getBottom());
+						// The art box's lower-left corner is placed MARGIN points inside the crop
+						// box's lower-left corner, and the result is scaled about that corner.
+						transform.translate(cropLeft, cropBottom);
 						// The page dimension is shrunk by the ratio that would fit it plus the
 						// excess into the original size. Example: width 612 and excess 24 give
 						// 612/636, about 0.962.
 						double scaleX = cropWidth / (cropWidth + horizontalExcess);
 						double scaleY = cropHeight / (cropHeight + verticalExcess);
 						transform.scale(scaleX, scaleY);
+						transform.translate(MARGIN - artBox.getLeft(), MARGIN - artBox.getBottom());
 						this.transforms[pageIndex] = transform;
 						// Once one page needs scaling the flag stays set. A page whose transform
 						// was built with zero excess still gets a stored transform.
