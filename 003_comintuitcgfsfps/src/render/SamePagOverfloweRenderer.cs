@@ -64,9 +64,10 @@ namespace com.intuit.cg.fs.fps.render
 				// are incomplete.
 				stagingDocument.close();
 				java.io.ByteArrayOutputStream overflowWriterDataOutput = new java.io.ByteArrayOutputStream();
+				com.belvolio.text.Document document = null;
 				try
 				{
-					com.belvolio.text.Document document = new com.belvolio.text.Document(com.belvolio.text.PageSize.LETTER);
+					document = new com.belvolio.text.Document(com.belvolio.text.PageSize.LETTER);
 					com.belvolio.text.pdf.PdfWriter overflowWriter = com.belvolio.text.pdf.PdfWriter.getInstance(document, overflowWriterDataOutput);
 					
 					// Adds 20 points to the top and bottom margins, above and below the
@@ -106,6 +107,13 @@ namespace com.intuit.cg.fs.fps.render
 				catch (DomainException de)
 				{
 					form.getTemplate().generateDomainEvent(de, null);
+				}
+				finally
+				{
+					if (document != null && document.isOpen())
+					{
+						document.close();
+					}
 				}
 				
 				// Use the final PdfCopy to move the overflow pages

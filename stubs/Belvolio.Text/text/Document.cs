@@ -24,6 +24,7 @@ namespace com.belvolio.text
 
 		public virtual void open() => Bridge.Run(() => d.Open());
 		public virtual void close() => Bridge.Run(() => d.Close());
+		public virtual bool isOpen() => d.IsOpen();
 		public virtual bool newPage() => Bridge.Run(() => d.NewPage());
 		public virtual bool add(Element element) => Bridge.Run(() => d.Add(((IElementSource)element).Element));
 		public virtual bool addHeader(string name, string content) => d.AddHeader(name, content);
