@@ -183,10 +183,10 @@ namespace com.intuit.cg.fs.fps.report
 
 		protected internal override PhysicalSplitContainer handleSplit(float availableheight, bool allowPageOverflow)
 		{
-			// Both halves are full copies marked to repeat on a new page; the element is never cut
-			// at availableheight.
+			// Both halves are full copies, the second made as a late split copy; the element is
+			// never cut at availableheight.
 			PhysicalBarcode copyAsSplit = getCopyAsSplit();
-			PhysicalBarcode copyAsSplit2 = getCopyAsSplit();
+			PhysicalBarcode copyAsSplit2 = getCopyAsLateSplit();
 			int num = 0;
 			return new PhysicalSplitContainer(copyAsSplit, copyAsSplit2, num != 0, false);
 		}
