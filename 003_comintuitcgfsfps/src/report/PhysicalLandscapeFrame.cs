@@ -26,7 +26,7 @@ namespace com.intuit.cg.fs.fps.report
 			}
 			else
 			{
-				// The divisor is the sum of every element's getWidthOrDefault value. With widths
+				// The divisor is the sum of every element's corrected getWidthOrDefault value. With widths
 				// 1, 2 and 1 the total is 4, so with 400 available the middle child gets 400 * 2 /
 				// 4 = 200.
 				widthFactor = ((global::java.lang.Float)frame.getElements().stream().map((global::java.util.function.Function)new PhysicalLandscapeFrame.WidthOrDefaultMapper()).reduce((object)global::java.lang.Float.valueOf(0f), (global::java.util.function.BinaryOperator)new PhysicalLandscapeFrame.FloatSumOperator())).floatValue();
@@ -335,7 +335,8 @@ namespace com.intuit.cg.fs.fps.report
 		}
 		
 		/// <summary>
-		/// Reads each element's declared width for the proportional total.
+		/// Reads each element's declared width for the proportional total, counting a zero,
+		/// negative or NaN width as 1 as fixRelativeWidth does.
 		/// </summary>
 		private sealed class WidthOrDefaultMapper : global::java.util.function.Function
 		{
@@ -345,7 +346,8 @@ namespace com.intuit.cg.fs.fps.report
 			
 			public object apply(object value)
 			{
-				return ((global::com.intuit.cg.fs.fps.ml.report.RptShapeBase)value).getWidthOrDefault();
+				float declaredWidth = ((global::com.intuit.cg.fs.fps.ml.report.RptShapeBase)value).getWidthOrDefault().floatValue();
+				return global::java.lang.Float.valueOf(!(declaredWidth > 0f) ? 1f : declaredWidth);
 			}
 			
 			public global::java.util.function.Function compose(global::java.util.function.Function before)
