@@ -69,6 +69,7 @@ namespace com.intuit.cg.fs.fps.report
                 {
                     // The whole first template page is imported, with no crop region.
                     stamp = creator.importTemplate(doc, 1);
+                    stampBounds = new Region(Point.ORIGIN, stamp.getWidth(), stamp.getHeight());
                 }
                 finally
                 {
@@ -84,8 +85,8 @@ namespace com.intuit.cg.fs.fps.report
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override float getHeight()
         {
-            // Height is padding plus the visible stamp height. Only the raw PDF path sets
-            // stampBounds; on the template path it stays null, so only padding counts there.
+            // Height is padding plus the visible stamp height. Both construction paths set
+            // stampBounds from the imported stamp.
             return ensureMinimumHeight(getPaddingHeight() + (stampBounds == null ? 0f : stampBounds.getHeight()));
         }
 
@@ -157,8 +158,7 @@ namespace com.intuit.cg.fs.fps.report
         [MethodImpl(MethodImplOptions.NoInlining)]
         private Region determineAlignmentRegion(Region decoratedRegion)
         {
-            // Called only when stamp is not null; on the template path stampBounds is also null
-            // here.
+            // Called only when stamp is not null; stampBounds is then set as well.
             Region subRegion = determineDrawingRegion(alignmentVertical, decoratedRegion, stamp.getHeight());
             // Horizontal alignment uses the visible bounds width, while vertical alignment uses
             // the full stamp height, so a split stamp is placed by its full height and the clip
