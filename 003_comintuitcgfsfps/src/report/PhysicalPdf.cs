@@ -103,9 +103,11 @@ namespace com.intuit.cg.fs.fps.report
 				PdfDocument pdfDocument2 = pdfFormModel.getTemplate().getReader().open();
 				try
 				{
-					// A null region imports the template page uncropped. In this branch iar is
-					// never set, so getHeight counts only the padding.
+					// A null region imports the template page uncropped. iar then covers the
+					// whole stamp, starting at the origin.
 					stamp = creator.importTemplate(pdfDocument2, 1, null);
+					PdfRegion.gyb();
+					iar = new PdfRegion(PdfPoint.gyd, stamp.getWidth(), stamp.getHeight());
 				}
 				catch (global::System.Exception ex6)
 				{
