@@ -80,7 +80,7 @@ namespace com.intuit.cg.fs.fps.report
 				// stored.
 				physicalSplitContainer.consumeExcessSpace((float)pageDrawableHeight);
 				output = output.add(physicalSplitContainer);
-				elementToSplit = outputContainer.getPieceThatRemains();
+				elementToSplit = physicalSplitContainer.getPieceThatRemains();
 			}
 			while (!elementToSplit.isEmpty());
 			return output;
