@@ -156,11 +156,11 @@ namespace com.intuit.cg.fs.fps.repository
             }
 
             /// <summary>
-            /// Throws if the template failed to load, since preloadedTemplate is then null.
+            /// Falls back to the folder name if the template failed to load, since preloadedTemplate is then null.
             /// </summary>
             internal override String getId() 
             {
-                return preloadedTemplate.getId();
+                return preloadedTemplate != null ? preloadedTemplate.getId() : base.getId();
             }
 
         }
