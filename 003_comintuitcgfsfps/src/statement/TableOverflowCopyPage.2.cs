@@ -88,8 +88,8 @@ namespace com.intuit.cg.fs.fps.statement {
     }
 
     public override int getPageCount() {
-      // Reports every listed copy once a new one exists, otherwise zero.
-      return countPages ? formCopies.size() : 0;
+      // Reports only the newly created copies that writeTo outputs, otherwise zero.
+      return countPages ? formCopies.size() - preExistingFormCopies.size() : 0;
     }
 
     public override int writeTo(PdfDocument appender, int currentPageNumber, LegacyPdfDocWriter docWriter) {
