@@ -164,8 +164,8 @@ namespace com.intuit.cg.fs.fps.statement
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override int getPageCount()
 		{
-			// Counts every listed copy, shared ones included, once any copy of its own was made.
-			return countPages ? formCopies.size() : 0;
+			// Counts only the copies of its own that writeTo outputs, once any was made.
+			return countPages ? formCopies.size() - preExistingFormCopies.size() : 0;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -263,8 +263,8 @@ namespace com.intuit.cg.fs.fps.statement
 
 			public bool test(object b)
 			{
-				// The cast throws if a page statement is not a TableOverflowPageStatement.
-				return type.isInstance((TableOverflowPageStatement)b);
+				// Statements of any other type are filtered out.
+				return type.isInstance(b);
 			}
 
 			public java.util.function.Predicate and(java.util.function.Predicate b)
