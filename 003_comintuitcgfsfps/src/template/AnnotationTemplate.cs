@@ -268,9 +268,9 @@ namespace com.intuit.cg.fs.fps.template
             switch (d)
             {
                 case 1: 
-                    // LEFT width runs from x 0 to the field's left edge plus the horizontal
-                    // offset, e.g. left 50 and offset 5 give 55, matching the shifted start.
-                    return (float)(b.getLeft() + offset.getX());
+                    // LEFT width runs from the shifted start at the horizontal offset to the
+                    // field's left edge, e.g. left 50 and offset 5 give 45.
+                    return (float)(b.getLeft() - offset.getX());
                 case 2: 
                     // RIGHT width is what remains of the page past the field's right edge and
                     // offset, e.g. page 612, right 500, offset 5 give 107. A field or offset
