@@ -169,7 +169,7 @@ namespace com.intuit.cg.fs.fps.template
                     FmtResult fmtResult = format(value, inCtx, fieldOutputContext);
                     // A format result with no value is skipped, so a value that fails formatting
                     // leaves no mark and does not stop the remaining positions.
-                    fmtResult.ifPresent(new CheckboxValueConsumer(this, inCtx, formModel));
+                    fmtResult.ifPresent(new CheckboxValueConsumer(this, checkboxGroupInputContext, formModel));
                 }
             }
             else
