@@ -100,9 +100,9 @@ namespace com.intuit.cg.fs.fps.template
             PdfRegion margined = pageSize.offset(MARGIN, MARGIN);
             FpsAlignmentVertical verticalAlignment = (FpsAlignmentVertical)watermark.getAnchorVertical().orElse(FpsAlignmentVertical.TOP);
             int rotation = ((java.lang.Integer)watermark.getRotation().orElse(java.lang.Integer.valueOf(0))).intValue();
-            // Only ±45 gets a rotation transform; any other angle, 90 included, yields an
-            // unrotated region even though its width was still adjusted for that angle.
-            bool rotate = rotation == 45 || rotation == -45;
+            // Only ±45 and ±90 get a rotation transform; any other angle yields an unrotated
+            // region.
+            bool rotate = rotation == 45 || rotation == -45 || rotation == 90 || rotation == -90;
             float targetWidth = getMaxTextWidthForRotation(margined, rotation);
 
             float maxHeight = fontSize;
