@@ -181,11 +181,12 @@ namespace com.intuit.cg.fs.fps.testclient
 
         public override /*virtual*/ bool exitTable(FieldInfoTable table)
         {
-            if (overflow)
+            TableTemplate tableTemplate = currentFormTemplate.getTableTemplate(table.getFullId());
+            if (overflow && tableTemplate != null && !tableTemplate.isOverflowNever() && table.getChildCount() > 0)
             {
-                // With overflow on, the last visited row is visited again, giving one more row
-                // element numbered after the real rows. The extra row has the same fields and
-                // sample values as the last row.
+                // With overflow on, the last visited row of an overflow table with rows is visited
+                // again, giving one more row element numbered after the real rows. The extra row
+                // has the same fields and sample values as the last row.
                 currentRow.accept(this);
             }
             FmlTable.Builder builder = (FmlTable.Builder)stack.pop();
