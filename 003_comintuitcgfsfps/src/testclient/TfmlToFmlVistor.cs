@@ -136,9 +136,8 @@ namespace com.intuit.cg.fs.fps.testclient
 
 			string thisFormId = form.Id;
 
-			// Once formIds is non-empty this is always true, so every form in the matching formset
-			// is built, not only the listed ids.
-			if ((parentFormId != null || !formIds.isEmpty()) || formIds.contains(thisFormId))
+			// A form is built when its id is listed, or when it is nested inside a form being built.
+			if ((parentFormId != null && !formIds.isEmpty()) || formIds.contains(thisFormId))
 			{
 				// Only one parent level is saved; a form nested two deep overwrites the outer
 				// parent's state.
