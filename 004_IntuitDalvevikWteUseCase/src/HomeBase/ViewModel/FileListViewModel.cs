@@ -124,7 +124,7 @@ namespace Intuit.Dalvevik.Wte.UseCase.HomeBase.ViewModel
             ContainsExistingReturns = SavedReturns.Count > 0;
 
             // A placeholder row keeps the grid from showing empty. It has no FullFileName, so
-            // opening it passes a null path.
+            // the continue command is disabled while it is the only row.
             if (SavedReturns.Count == 0)
             {
                 var noFilesAvailable = new TRMFileInfoItem()
@@ -337,8 +337,8 @@ namespace Intuit.Dalvevik.Wte.UseCase.HomeBase.ViewModel
         {
             if (Intuit.Dalvevik.Map.Logger.Instance().IsTraceEnabled())
                 Logger.Instance().Trace(String.Format("ExecuteEnterKeyCommand"));
-            // SavedReturns always has at least the placeholder row outside design mode, so this is
-            // effectively always true and the new-return branch is rarely reached.
+            // Only real returns count here, so with just the placeholder row a new return is
+            // started.
             if (CanExecuteContinueReturn)
             {
                 // A null item means use the current selection. That path throws if nothing is
@@ -362,7 +362,7 @@ namespace Intuit.Dalvevik.Wte.UseCase.HomeBase.ViewModel
 
         private bool CanExecuteContinueReturn
         {
-            get { return IsInDesignMode || SavedReturns.Count > 0; }
+            get { return IsInDesignMode || ContainsExistingReturns; }
         }
 
         private void ExecuteContinueReturnCommand(TRMFileInfoItem item)
