@@ -1306,8 +1306,13 @@ namespace Intuit.Dalvevik.Wte.UseCase.HomeBase.ViewModel
 
                 // The visible panel decides which list is counted: the W2/1099 list when its
                 // continue panel is visible, otherwise the returns list. A null list disables the
-                // command. The empty-result placeholder counts as a row.
+                // command. The empty-result placeholder does not count as a row.
                 if (!this.ContinueW21099PanelVisibility && this.SavedReturns == null)
+                {
+                    return false;
+                }
+
+                if (this.ShowNewUser == Visibility.Visible)
                 {
                     return false;
                 }
@@ -1373,7 +1378,8 @@ namespace Intuit.Dalvevik.Wte.UseCase.HomeBase.ViewModel
                 if (this.myContinueW21099Command == null)
                 {
                     this.myContinueW21099Command = new RelayCommand<TRMFileInfoItem>(
-                        (TRMFileInfoItem item) => this.ExecuteContinueW21099Command(item));
+                        (TRMFileInfoItem item) => this.ExecuteContinueW21099Command(item),
+                        (TRMFileInfoItem item) => this.CanExecuteContinueReturn);
                 }
 
                 return this.myContinueW21099Command;
