@@ -39,8 +39,9 @@ namespace Intuit.Dalvevik.Wte.UseCase.TaxReturn.WPF.Personal
             // PopulateTransferableReturnsList appear without rebinding.
             TransferListView.ItemsSource = TaxFileCollection;
 
-            // Loaded can fire again when the control is re-added to the tree, and each call
-            // appends every return again, so rows would repeat.
+            // Loaded can fire again when the control is re-added to the tree, so the collection
+            // is cleared first to keep rows from repeating.
+            TaxFileCollection.Clear();
             PopulateTransferableReturnsList();
 
             // Capture the selected row and ensure that it is within view.
