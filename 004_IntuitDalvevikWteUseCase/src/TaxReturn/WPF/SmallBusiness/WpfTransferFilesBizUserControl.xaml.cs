@@ -32,8 +32,9 @@ namespace Intuit.Dalvevik.Wte.UseCase.TaxReturn.WPF.SmallBusiness
         internal void WpfTransferFilesBizUserControl_Loaded(object sender, RoutedEventArgs e)
         {
             TransferListView.ItemsSource = TaxFileCollection;
-            // Each Loaded call appends all returns again, so a control that is loaded twice shows
-            // every row twice.
+            // The collection is emptied on each Loaded call, so a control that is loaded twice
+            // shows each row once.
+            TaxFileCollection.Clear();
             PopulateTransferableReturnsList();
         }
 
