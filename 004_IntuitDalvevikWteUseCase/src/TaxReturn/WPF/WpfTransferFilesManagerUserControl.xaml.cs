@@ -68,7 +68,7 @@ namespace Intuit.Dalvevik.Wte.UseCase.TaxReturn.WPF
             // Auto transfer runs only when the import is led by QuickBooks and that context asked
             // for last year's return. The selected file's name and credentials go straight to the
             // view model.
-            if (importService.UseLeadByQuickBooks && importService.LeadByQBContext.TransferLastYearReturn)
+            if (importService != null && importService.UseLeadByQuickBooks && importService.LeadByQBContext.TransferLastYearReturn)
             {
                 theViewModel.PerformAutoTransfer(importService.LeadByQBContext.SelectedLastYearTaxFileInfo.FileName, importService.LeadByQBContext.SelectedLastYearTaxFileInfo.Credentials);
             }
