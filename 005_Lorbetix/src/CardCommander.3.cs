@@ -10,6 +10,7 @@ internal sealed partial class CardCommander
     internal void SendFrameWithTail(byte[] command, byte flag, byte[] data)
     {
         this.SetLabel(StringTable.dlq(-693132063));
+        CardCommander.ChunkOffset = 0;
         CardCommander.PendingCommand = new ApduCommand(command, ChannelId, flag, data);
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
     }
