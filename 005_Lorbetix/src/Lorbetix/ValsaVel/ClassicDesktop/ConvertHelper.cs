@@ -120,6 +120,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop {
                                                         }
                                                         else {
                                                             if ((value == DeviceError.DEVICE_RESET)) {
+                                                                // The public Error has no reset member, so a reset stays UNKNOWN.
                                                             }
                                                             else {
                                                                 if ((value == DeviceError.FAIL_TO_START_AUDIO)) {
@@ -407,6 +408,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop {
                                     }
                                     else {
                                         if ((value == LegacyCheckCardResult.TAP_CARD_DETECTED)) {
+                                            result = Lorbetix.ValsaVel.ClassicDesktop.CheckCardResult.TAP_CARD_DETECTED;
                                         }
                                         else {
                                             if ((value == LegacyCheckCardResult.USE_ICC_CARD)) {
