@@ -514,17 +514,16 @@ internal sealed partial class ReaderSession
 				this.CancelPending();
 				this.retryCount = 0;
 				this.currentJob = new ReaderSession.SendJob(this, wakeUp, ReaderSession.TimeoutsMs[this.mode]);
-				this.currentJob.dkg();
-				this.Transmit(wakeUp);
                 try
                 {
                     //同时进行该线程的挂起
                     Monitor.Enter(handshakeLock);
+                    this.currentJob.dkg();
+                    this.Transmit(wakeUp);
                     while (true)
                     {
                         this.LogDebug(StringTable.dlq(-693134254));
-                        // Monitor.Wait releases handshakeLock while waiting. A Pulse that arrives
-                        // before this point is lost and the thread stays blocked.
+                        // Monitor.Wait releases handshakeLock while waiting.
                         Monitor.Wait(handshakeLock);
                         this.LogDebug(StringTable.dlq(-693134307));
                         break;
@@ -610,12 +609,12 @@ internal sealed partial class ReaderSession
 		this.CancelPending();
 		this.retryCount = 0;
 		this.currentJob = new ReaderSession.SendJob(this, memoryStream.ToArray(), ReaderSession.TimeoutsMs[this.mode]);
-		this.currentJob.dkg();
-		this.Transmit(memoryStream.ToArray());
         try
         {
             //同时进行该线程的挂起
             Monitor.Enter(handshakeLock);
+            this.currentJob.dkg();
+            this.Transmit(memoryStream.ToArray());
             while (true)
             {
                 this.LogDebug(StringTable.dlq(-693134254));
@@ -924,9 +923,11 @@ internal sealed partial class ReaderSession
 											// framing, limited to the mode maximum. Example:
 											// reported 0x6A (106) gives 100.
 											this.isSecure = true;
-											// A missing size field makes Convert.ToInt32 return 0,
-											// which gives a negative block size.
-											this.blockSize = (int)Math.Min(System.Convert.ToInt32(blockSizeText, 16) - 6, ReaderSession.MaxBlockSizes[this.mode]);
+											// A missing size field keeps the current block size.
+											if (blockSizeText != null)
+											{
+												this.blockSize = (int)Math.Min(System.Convert.ToInt32(blockSizeText, 16) - 6, ReaderSession.MaxBlockSizes[this.mode]);
+											}
 											this.CancelPending();
 											lock (handshakeLock)
 											{
@@ -1142,7 +1143,7 @@ internal sealed partial class ReaderSession
 						{
 							this.SendAck(sf.ejw, lastIndex, (byte)this.incomingBlocks.Count);
 						}
-						if (index == lastIndex)
+						if (index == lastIndex && this.incomingBlocks.Count > (int)lastIndex)
 						{
 							this.CancelPending();
 							MemoryStream memoryStream = new MemoryStream();
