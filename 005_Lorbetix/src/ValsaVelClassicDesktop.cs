@@ -325,7 +325,7 @@ internal sealed class DeviceEventRelay : IDeviceCommands
         // hasLength stays false. For example, "12" gives 12, while "abc" lands in the catch.
         try
         {
-            length = System.Convert.ToInt32(DictionaryHelper3.egs(data, StringTable.dlq(-693119409)));
+            length = int.Parse(DictionaryHelper3.egs(data, StringTable.dlq(-693119409)));
             hasLength = true;
         }
         catch (System.Exception)
