@@ -531,10 +531,13 @@ namespace Interop.QuickBooks.Application
         }
 
         /// <summary>
-        /// Only suppresses finalization. Sinks still advised stay connected until each is removed.
+        /// Unadvises every sink still connected, releases the connection point and suppresses
+        /// finalization.
         /// </summary>
         public void Dispose()
         {
+            lock (this)
+                EventProviderCleanup.Run(ref m_ConnectionPoint, ref m_aEventSinkHelpers, h => ((IEmbeddedBrowserEvents_SinkHelper)h).m_dwCookie);
             System.GC.SuppressFinalize(this);
         }
 
