@@ -369,9 +369,8 @@ namespace com.intuit.cg.fs.fps.api.pdf
 		[global::IKVM.Attributes.LineNumberTableAttribute((ushort)320)]
 		public override int hashCode()
 		{
-			// Hashes exact float bits while equals compares with a tolerance, so two nearly equal
-			// regions can be equal yet hash differently.
-			return java.util.Objects.hash(new object[]{(object)origin, (object)global::java.lang.Integer.valueOf((int)global::java.lang.Float.floatToIntBits((float)height)), (object)global::java.lang.Integer.valueOf((int)global::java.lang.Float.floatToIntBits((float)width))});
+			// Tolerant equality is not transitive, so only a constant hash stays consistent with equals.
+			return 0;
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
