@@ -1,7 +1,7 @@
 namespace com.intuit.cg.fs.fps.pdf
 {
 	/// <summary>
-	/// Orders field positions on a page. Two tops closer than VERTICAL_ALLOWANCE points are on
+	/// Orders field positions on a page. Two tops in the same VERTICAL_ALLOWANCE-point band are on
 	/// the same row (0); otherwise the higher top comes first.
 	/// </summary>
 	public sealed class FieldPositionComparator : java.lang.Object
@@ -14,11 +14,7 @@ namespace com.intuit.cg.fs.fps.pdf
 
 		public static int compareVertical(float top, float otherTop)
 		{
-			if (System.Math.Abs(top - otherTop) < VERTICAL_ALLOWANCE)
-			{
-				return 0;
-			}
-			return top > otherTop ? -1 : 1;
+			return System.Math.Floor(otherTop / VERTICAL_ALLOWANCE).CompareTo(System.Math.Floor(top / VERTICAL_ALLOWANCE));
 		}
 	}
 }
