@@ -66,7 +66,14 @@ namespace com.belvolio.text.pdf
 		public virtual string[] getListOptionExport(string name) => a.GetListOptionExport(name);
 		public virtual string[] getAppearanceStates(string name) => a.GetAppearanceStates(name);
 		public virtual Item getFieldItem(string name) => a.GetFieldItem(name) is it.AcroFields.Item i ? new Item(i) : null;
-		public static object[] splitDAelements(string da) => it.AcroFields.SplitDAelements(da);
+		/// <summary>The DA entry's font name, size (as java.lang.Float, or null) and colour.</summary>
+		public static object[] splitDAelements(string da)
+		{
+			object[] elements = it.AcroFields.SplitDAelements(da);
+			if (elements[it.AcroFields.DA_SIZE] is float size)
+				elements[it.AcroFields.DA_SIZE] = java.lang.Float.valueOf(size);
+			return elements;
+		}
 
 		public class Item
 		{
