@@ -128,5 +128,20 @@ namespace Tests003
             warmer.join();
             Assert.Equal("Form A", app.getEffectivePrintList("Sample").getFormsets()[0].getForms()[0].getDescription());
         }
+
+        // An old-style version folder whose print list names no formset is skipped; the content
+        // beside it still loads.
+        [Fact]
+        public void ContentBesideAnOldStyleFolderWithoutAFormsetLoads()
+        {
+            string content = Directory.CreateTempSubdirectory("fps-oldstyle").FullName;
+            string version = Directory.CreateDirectory(Path.Combine(content, "Sample", "2019.1")).FullName;
+            foreach (string file in Directory.GetFiles(Path.Combine(Content, "Sample", "2019.1")))
+                File.Copy(file, Path.Combine(version, Path.GetFileName(file)));
+            string old = Directory.CreateDirectory(Path.Combine(content, "19v00001", "Other")).FullName;
+            File.WriteAllText(Path.Combine(old, "printList.xml"), "<PrintListML/>");
+
+            Assert.Equal(new[] { "Sample" }, new ServiceFormsetRepository(new java.io.File(content)).getFormsetIds());
+        }
     }
 }
