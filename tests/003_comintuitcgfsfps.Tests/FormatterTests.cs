@@ -50,6 +50,12 @@ namespace Tests003
         }
 
         [Fact]
+        public void OrOfBlankAndFalseIsBlank()
+        {
+            Passes("<or><boolean/><boolean operation=\"literal\" select=\"false\"/></or>", "", "");
+        }
+
+        [Fact]
         public void SwitchPicksTheMatchingCaseElseTheDefault()
         {
             Passes("<switch><case select=\"1\" substitute=\"one\"/><default substitute=\"many\"/></switch>", "1", "one", "7", "many");
