@@ -54,6 +54,14 @@ namespace Tests003
         }
 
         [Fact]
+        public void ChainedXPathOperatorsGroupFromTheLeft()
+        {
+            InputContext root = InputContext.createRoot(Parse(Data));
+            Assert.Equal(30.0, com.intuit.cg.fs.fps.xpath.XPath.parse("Person[1]/Age - Person[2]/Age - 3").evaluateAsNumber(root.getEvaluationContext()).doubleValue());
+            Assert.Equal(1.0, com.intuit.cg.fs.fps.xpath.XPath.parse("8 div 4 div 2").evaluateAsNumber(root.getEvaluationContext()).doubleValue());
+        }
+
+        [Fact]
         public void PrimarySsnChecksumComesFromThePrintHeaderForm()
         {
             string formMl = "<FormML><formset id=\"F\"><form id=\"Other\"><field id=\"PrimarySSN\"><value>999999999</value></field></form>"
