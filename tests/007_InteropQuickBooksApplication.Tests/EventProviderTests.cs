@@ -230,6 +230,20 @@ namespace InteropQuickBooksApplication.Tests
         }
 
         [Fact]
+        public void DisposeUnadvisesTheBrowserSinksLeft()
+        {
+            HostEmbeddedBrowser browser = m_App.OpenBrowser();
+            IEmbeddedBrowserEvents_EventProvider provider = new IEmbeddedBrowserEvents_EventProvider(browser);
+            IEmbeddedBrowserEvents_Event events = provider;
+            events.DocumentComplete += (ref object url) => m_Calls++;
+            events.WindowResized += () => m_Calls++;
+            provider.Dispose();
+            Assert.Equal(0, browser.ConnectionPointOf(typeof(IEmbeddedBrowserEvents)).Count);
+            browser.NavigateTo("http://localhost/a.html");
+            Assert.Equal(0, m_Calls);
+        }
+
+        [Fact]
         public void BrowserAnswersComeFromTheHandlerOrStayAsTheHostSetThem()
         {
             HostEmbeddedBrowser browser = m_App.OpenBrowser();
