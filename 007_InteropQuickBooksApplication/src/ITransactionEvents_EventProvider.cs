@@ -272,10 +272,13 @@ namespace Interop.QuickBooks.Application
         }
 
         /// <summary>
-        /// Does not unadvise remaining sinks; they stay connected until each is removed.
+        /// Unadvises every sink still connected, releases the connection point and suppresses
+        /// finalization.
         /// </summary>
         public void Dispose()
         {
+            lock (this)
+                EventProviderCleanup.Run(ref m_ConnectionPoint, ref m_aEventSinkHelpers, h => ((ITransactionEvents_SinkHelper)h).m_dwCookie);
             System.GC.SuppressFinalize(this);
         }
 
