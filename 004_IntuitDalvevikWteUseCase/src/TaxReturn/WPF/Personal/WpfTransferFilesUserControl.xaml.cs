@@ -85,6 +85,9 @@ namespace Intuit.Dalvevik.Wte.UseCase.TaxReturn.WPF.Personal
         /// </summary>
         internal void WpfTransferFilesUserControl_Loaded(object sender, RoutedEventArgs e)
         {
+            // Loaded can fire again when the control is re-added to the tree, so the collection
+            // is cleared first to keep rows from repeating.
+            TaxFileCollection.Clear();
             PopulateTransferableReturnsList();
             TaxReturnService.Instance.BeginScanForTransferableReturns(ScanForTaxReturnsHandler);
         }
