@@ -309,6 +309,17 @@ namespace Lorbetix.Tests
 		}
 
 		[Fact]
+		public void ApduResultCarriesNoLengthTheReaderDidNotSend()
+		{
+			Connect();
+			Call(() => controller.powerOnIcc(new Dictionary<string, object>()), "onReturnPowerOnIccResult");
+			Dictionary<string, object> apdu = new Dictionary<string, object> { { Key(-693119368), "00A4040007A0000000031010" } };
+			Dictionary<string, object> result = (Dictionary<string, object>)Call(() => controller.sendApdu(apdu), "onReturnApduResult")[1];
+			Call(controller.powerOffIcc, "onReturnPowerOffIccResult");
+			Assert.False(result.ContainsKey(Key(-693119409)));
+		}
+
+		[Fact]
 		public void TerminalSettingIsWrittenThenReadBack()
 		{
 			Connect();
