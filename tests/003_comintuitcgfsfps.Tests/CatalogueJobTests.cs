@@ -53,6 +53,20 @@ namespace Tests003
             Assert.Contains("<formset id=\"Sample\"><form id=\"FormA\" select=\".[true()]\"></form><form id=\"FormB\" select=\".[x]\"></form></formset><formset id=\"Payroll\">", concise);
         }
 
+        // A formset that only the neighbouring lists hold comes once, the before list's forms first.
+        [Fact]
+        public void CombineMergesAFormsetOfBothNeighbours()
+        {
+            var app = new Application("LocalTest", new java.io.File(Content), new java.io.File(Fonts));
+            PrintListML list = app.createPrintListML("<PrintListML><formset id=\"Sample\"><form id=\"FormA\"/></formset></PrintListML>");
+            PrintListML before = app.createPrintListML("<PrintListML><formset id=\"Payroll\"><form id=\"PayStub\"/></formset></PrintListML>");
+            PrintListML after = app.createPrintListML("<PrintListML><formset id=\"Payroll\"><form id=\"Summary\"/></formset></PrintListML>");
+
+            PrintListFormset[] combined = list.combine(before, after).getFormsets();
+            Assert.Equal(new[] { "Payroll", "Sample" }, System.Array.ConvertAll(combined, f => f.getId()));
+            Assert.Equal(new[] { "PayStub", "Summary" }, System.Array.ConvertAll(combined[0].getForms(), f => f.getId()));
+        }
+
         // J8: sample test data for a form, as FormML from the service and from the CAP form.
         [Fact]
         public void TestClientAndFillAll()

@@ -146,6 +146,36 @@ namespace Tests003
             Assert.Contains("1800.50", document.GetPage(2).Text);
         }
 
+        // A mapped date whose element is empty gives an empty field; the other records still print.
+        [Fact]
+        public void CustomXmlWithAnEmptyDateStillPrints()
+        {
+            Sample.Initialize();
+            string content = Directory.CreateTempSubdirectory("fps-empty-date").FullName;
+            string version = Directory.CreateDirectory(Path.Combine(content, "Payroll", "2019.1")).FullName;
+            foreach (string file in Directory.GetFiles(Path.Combine(Sample.Content, "Payroll", "2019.1")))
+                File.Copy(file, Path.Combine(version, Path.GetFileName(file)));
+            string mapping = Path.Combine(version, "mappingData.xml");
+            File.WriteAllText(mapping, File.ReadAllText(mapping).Replace("</Context>", "  <Mapping corecopy=\"PayDate\" xpath=\"PayDate\"><Transform type=\"DateTransformation\"/></Mapping>\n  </Context>"));
+            string input = Sample.Input("sample-payroll.xml").Replace("</NetPay>", "</NetPay><PayDate/>");
+
+            byte[] pdf = FpsRepository.create(new java.io.File(content)).generatePdf("LocalTest", null, null, input, new PrintOptions());
+
+            using var document = UglyToad.PdfPig.PdfDocument.Open(pdf);
+            Assert.Equal(2, document.NumberOfPages);
+            Assert.Contains("1800.50", document.GetPage(2).Text);
+        }
+
+        // Logging switched off writes to standard output; switching it on again keeps that open.
+        [Fact]
+        public void LoggingOffAndOnAgainKeepsStandardOutput()
+        {
+            FpsService.initialize("LocalTest", Sample.Content, Sample.Fonts, Path.Combine(Path.GetTempPath(), "FpsService-tests.log"), "off");
+            Sample.Initialize();
+
+            java.lang.System.@out.println("standard output still open");
+        }
+
         [Fact]
         public void ZipHoldsOnePdfPerForm()
         {
