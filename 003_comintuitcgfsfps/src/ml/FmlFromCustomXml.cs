@@ -138,6 +138,10 @@ namespace com.intuit.cg.fs.fps.ml
 
         private string dateTransformation(string value)
         {
+            if (value == null)
+            {
+                return null;
+            }
             StringBuilder builder = new StringBuilder();
             if (value.Length >= "YYYY".Length)
             {
@@ -160,6 +164,10 @@ namespace com.intuit.cg.fs.fps.ml
 
         private string dayTransformation(string value)
         {
+            if (value == null)
+            {
+                return null;
+            }
             StringBuilder builder = new StringBuilder();
             if (value.Length >= "YYYY-MM".Length)
             {
