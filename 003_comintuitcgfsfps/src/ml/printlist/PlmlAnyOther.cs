@@ -249,8 +249,11 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 			{
 				// Starting the buffer from the source text lets build apply the same blank-text
 				// rule as parsed content.
-				textContentBuffer = new StringBuilder();
-				textContentBuffer.append(source.getTextContent());
+				if (source.getTextContent() != null)
+				{
+					textContentBuffer = new StringBuilder();
+					textContentBuffer.append(source.getTextContent());
+				}
 				var iterator = source.getChildren().iterator();
 				while (true)
 				{
