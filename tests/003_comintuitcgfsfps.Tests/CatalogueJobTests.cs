@@ -53,6 +53,20 @@ namespace Tests003
             Assert.Contains("<formset id=\"Sample\"><form id=\"FormA\" select=\".[true()]\"></form><form id=\"FormB\" select=\".[x]\"></form></formset><formset id=\"Payroll\">", concise);
         }
 
+        // A formset that only the neighbouring lists hold comes once, the before list's forms first.
+        [Fact]
+        public void CombineMergesAFormsetOfBothNeighbours()
+        {
+            var app = new Application("LocalTest", new java.io.File(Content), new java.io.File(Fonts));
+            PrintListML list = app.createPrintListML("<PrintListML><formset id=\"Sample\"><form id=\"FormA\"/></formset></PrintListML>");
+            PrintListML before = app.createPrintListML("<PrintListML><formset id=\"Payroll\"><form id=\"PayStub\"/></formset></PrintListML>");
+            PrintListML after = app.createPrintListML("<PrintListML><formset id=\"Payroll\"><form id=\"Summary\"/></formset></PrintListML>");
+
+            PrintListFormset[] combined = list.combine(before, after).getFormsets();
+            Assert.Equal(new[] { "Payroll", "Sample" }, System.Array.ConvertAll(combined, f => f.getId()));
+            Assert.Equal(new[] { "PayStub", "Summary" }, System.Array.ConvertAll(combined[0].getForms(), f => f.getId()));
+        }
+
         // J8: sample test data for a form, as FormML from the service and from the CAP form.
         [Fact]
         public void TestClientAndFillAll()
@@ -127,6 +141,21 @@ namespace Tests003
             java.lang.Thread warmer = app.warm(app.createPrintListML("<PrintListML><formset id=\"Sample\"><form id=\"FormA\"/></formset></PrintListML>"));
             warmer.join();
             Assert.Equal("Form A", app.getEffectivePrintList("Sample").getFormsets()[0].getForms()[0].getDescription());
+        }
+
+        // An old-style version folder whose print list names no formset is skipped; the content
+        // beside it still loads.
+        [Fact]
+        public void ContentBesideAnOldStyleFolderWithoutAFormsetLoads()
+        {
+            string content = Directory.CreateTempSubdirectory("fps-oldstyle").FullName;
+            string version = Directory.CreateDirectory(Path.Combine(content, "Sample", "2019.1")).FullName;
+            foreach (string file in Directory.GetFiles(Path.Combine(Content, "Sample", "2019.1")))
+                File.Copy(file, Path.Combine(version, Path.GetFileName(file)));
+            string old = Directory.CreateDirectory(Path.Combine(content, "19v00001", "Other")).FullName;
+            File.WriteAllText(Path.Combine(old, "printList.xml"), "<PrintListML/>");
+
+            Assert.Equal(new[] { "Sample" }, new ServiceFormsetRepository(new java.io.File(content)).getFormsetIds());
         }
     }
 }
