@@ -80,8 +80,7 @@ namespace HostAccounting
         /// <summary>An element by its position or by its name.</summary>
         public object Item(object index)
         {
-            string name = index as string;
-            if (name != null)
+            if (index is string name)
                 return m_Elements.Find(e => e.Name == name);
             return m_Elements[Convert.ToInt32(index)];
         }
