@@ -144,7 +144,7 @@ namespace Intuit.Dalvevik.Wte.UseCase
             {
                 Control input = field == "State" || field == "Position"
                     ? new ComboBox { ItemsSource = field == "State" ? registration.StateData : registration.Positions, DisplayMemberPath = "Name", SelectedValuePath = "Value" }
-                    : (Control)new TextBox();
+                    : new TextBox();
                 input.SetBinding(input is ComboBox ? Selector.SelectedValueProperty : TextBox.TextProperty, new Binding("RegPersonalData." + field) { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
                 form.Children.Add(CreateField(field, input));
             }
@@ -356,8 +356,8 @@ namespace Intuit.Dalvevik.Wte.UseCase
         private static Button CreateButton(string text, ICommand command, object parameter = null)
         {
             Button button = new Button { Content = text, Command = command, Margin = new Thickness(4), Padding = new Thickness(8, 2, 8, 2) };
-            if (parameter is BindingBase)
-                button.SetBinding(ButtonBase.CommandParameterProperty, (BindingBase)parameter);
+            if (parameter is BindingBase binding)
+                button.SetBinding(ButtonBase.CommandParameterProperty, binding);
             else
                 button.CommandParameter = parameter;
             return button;

@@ -17,8 +17,7 @@ namespace Intuit.Dalvevik.Wte.Service.TaxDataModel
 
         public override bool Equals(object obj)
         {
-            ReturnInfo other = obj as ReturnInfo;
-            return other != null && string.Equals(FileName, other.FileName, StringComparison.OrdinalIgnoreCase);
+            return obj is ReturnInfo other && string.Equals(FileName, other.FileName, StringComparison.OrdinalIgnoreCase);
         }
 
         public override int GetHashCode()

@@ -95,7 +95,7 @@ namespace Intuit.Dalvevik.Wte.UseCase.TaxReturn.ViewModel
             args.AskUserForTransfer = askUser;
             // The progress follows only when the transfer handler accepted the file.
             object accepted = UseCaseMeditor.CommandMediator.Publish(WpfCommands.TransferTaxReturn, this, args);
-            if (accepted is bool && (bool)accepted)
+            if (accepted is true)
                 Step = TransferStep.Progress;
         }
 
