@@ -33,8 +33,8 @@ namespace Interop.QuickBooks.Application
             System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
             // Interface id of the outgoing event interface whose connection point is requested
             // from the container.
-            System.Guid tmp = new System.Guid(new byte[] { 224, 44, 48, 240, 34, 178, 210, 17, 158, 23, 0, 16, 75, 209, 144, 152 });
-            ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref tmp, out pCP);
+            System.Guid IID_IEmbeddedBrowserEvents = new System.Guid(new byte[] { 224, 44, 48, 240, 34, 178, 210, 17, 158, 23, 0, 16, 75, 209, 144, 152 });
+            ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref IID_IEmbeddedBrowserEvents, out pCP);
             // A fresh sink list is created here, so it always starts empty alongside a newly found
             // connection point.
             m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pCP;

@@ -21,8 +21,8 @@ namespace Interop.QuickBooks.Application
         {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
             // Interface id of the transaction event interface, passed to FindConnectionPoint.
-            System.Guid tmp = new System.Guid(new byte[] { 33, 234, 66, 221, 239, 248, 210, 17, 158, 98, 0, 16, 75, 209, 144, 213 });
-            ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref tmp, out pCP);
+            System.Guid IID_ITransactionEvents = new System.Guid(new byte[] { 33, 234, 66, 221, 239, 248, 210, 17, 158, 98, 0, 16, 75, 209, 144, 213 });
+            ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref IID_ITransactionEvents, out pCP);
             m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pCP;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }

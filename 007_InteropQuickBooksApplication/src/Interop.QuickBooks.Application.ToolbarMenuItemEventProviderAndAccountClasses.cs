@@ -32,12 +32,12 @@ namespace Interop.QuickBooks.Application
         /// </summary>
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp = null;
+            System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
             // Interface ID of the event source interface whose connection point is requested; it
             // is passed by ref as FindConnectionPoint requires.
-            Guid tmp2 = new Guid(new byte[] { ((byte)(1)), ((byte)(28)), ((byte)(205)), ((byte)(208)), ((byte)(54)), ((byte)(124)), ((byte)(211)), ((byte)(17)), ((byte)(162)), ((byte)(178)), ((byte)(0)), ((byte)(80)), ((byte)(4)), ((byte)(32)), ((byte)(224)), ((byte)(36)) });
-            ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref tmp2, out tmp);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmp));
+            Guid IID_IToolbarMenuItemEvents = new Guid(new byte[] { 1, 28, 205, 208, 54, 124, 211, 17, 162, 178, 0, 80, 4, 32, 224, 36 });
+            ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref IID_IToolbarMenuItemEvents, out connectionPoint);
+            m_ConnectionPoint = connectionPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
