@@ -13,7 +13,7 @@ namespace Interop.QuickBooks.Application {
     public interface IStyleFieldsList : IEnumerable {
         [DispId(0)]
         [return: MarshalAs(UnmanagedType.Struct)]
-        new object Item([In, MarshalAs(UnmanagedType.Struct)] object index);
+        object Item([In, MarshalAs(UnmanagedType.Struct)] object index);
         /// <summary>
         /// DispId -4 is the standard enumerator slot, marshalled to IEnumerator for foreach.
         /// </summary>
@@ -27,6 +27,6 @@ namespace Interop.QuickBooks.Application {
         bool Exists([In] QBStyleFieldID ID);
         [DispId(3)]
         [return: MarshalAs(UnmanagedType.Struct)]
-        new object Find([In] QBStyleFieldID ID);
+        object Find([In] QBStyleFieldID ID);
     }
 }

@@ -13,7 +13,7 @@ namespace Interop.QuickBooks.Application {
     public interface IStyleTableRowsList : IEnumerable {
         [DispId(0)]
         [return: MarshalAs(UnmanagedType.Struct)]
-        new object Item([In, MarshalAs(UnmanagedType.Struct)] object index);
+        object Item([In, MarshalAs(UnmanagedType.Struct)] object index);
         /// <summary>
         /// DispId -4 with this marshaler lets foreach walk the rows.
         /// </summary>
