@@ -161,7 +161,7 @@ internal sealed partial class ReaderSession
 			return;
 		}
 		this.watchdog = new ReaderSession.Watchdog(this);
-		this.watchdog.dkr();
+		this.watchdog.Start();
 		if (kind == ReaderKind.dij || kind == ReaderKind.dig || kind == ReaderKind.dil)
 		{
 			System.Threading.Tasks.Task.Factory.StartNew(new System.Action(this.RunHandshake));
@@ -192,11 +192,11 @@ internal sealed partial class ReaderSession
 		this.Reset();
 		if (this.watchdog != null)
 		{
-			this.watchdog.dkq();
+			this.watchdog.Stop();
 		}
 		if (this.currentJob != null)
 		{
-			this.currentJob.dkf();
+			this.currentJob.Cancel();
 		}
 		this.LogDebug(StringTable.dlq(-693137116));
 		await this.transmitter.__n14e28b91d3c116a923960b62();
@@ -399,7 +399,7 @@ internal sealed partial class ReaderSession
 				this.retryCount = 0;
 				this.CancelPending();
 				this.currentJob = new ReaderSession.SendJob(this, response, this.GetTimeout(command));
-				this.currentJob.dkg();
+				this.currentJob.Start();
 			}
 			this.Transmit(ems);
 			return;
@@ -518,7 +518,7 @@ internal sealed partial class ReaderSession
                 {
                     //同时进行该线程的挂起
                     Monitor.Enter(handshakeLock);
-                    this.currentJob.dkg();
+                    this.currentJob.Start();
                     this.Transmit(wakeUp);
                     while (true)
                     {
@@ -613,7 +613,7 @@ internal sealed partial class ReaderSession
         {
             //同时进行该线程的挂起
             Monitor.Enter(handshakeLock);
-            this.currentJob.dkg();
+            this.currentJob.Start();
             this.Transmit(memoryStream.ToArray());
             while (true)
             {
@@ -755,7 +755,7 @@ internal sealed partial class ReaderSession
 		this.CancelPending();
 		this.retryCount = 0;
 		this.currentJob = new ReaderSession.SendJob(this, memoryStream.ToArray(), ReaderSession.TimeoutsMs[this.mode]);
-		this.currentJob.dkg();
+		this.currentJob.Start();
 		this.Transmit(memoryStream.ToArray());
 	}
 
@@ -1069,7 +1069,7 @@ internal sealed partial class ReaderSession
 						}
 						this.CancelPending();
 						this.currentJob = new ReaderSession.SendJob(this, block, ReaderSession.TimeoutsMs[this.mode]);
-						this.currentJob.dkg();
+						this.currentJob.Start();
 						this.Transmit(block);
 						if (flag && this.receiveBuffer.Length > 0L)
 						{
@@ -1092,7 +1092,7 @@ internal sealed partial class ReaderSession
 								byte[] ackBlock = this.BuildBlock(true, sf.ejq);
 								this.CancelPending();
 								this.currentJob = new ReaderSession.SendJob(this, ackBlock, ReaderSession.TimeoutsMs[this.mode]);
-								this.currentJob.dkg();
+								this.currentJob.Start();
 								this.Transmit(payload);
 							}
 							if (flag && this.receiveBuffer.Length > 0L)
@@ -1284,7 +1284,7 @@ internal sealed partial class ReaderSession
 	{
 		if (this.currentJob != null)
 		{
-			this.currentJob.dkf(num);
+			this.currentJob.SetDelay(num);
 		}
 	}
 
@@ -1292,7 +1292,7 @@ internal sealed partial class ReaderSession
 	{
 		if (this.currentJob != null)
 		{
-			this.currentJob.dkf();
+			this.currentJob.Cancel();
 			this.currentJob = null;
 		}
 	}
@@ -1306,7 +1306,7 @@ internal sealed partial class ReaderSession
 		if (this.currentJob != null)
 		{
 			this.suspendedJob = new ReaderSession.SendJob(this, this.currentJob.Payload, this.currentJob.TimeoutMs);
-			this.currentJob.dkf();
+			this.currentJob.Cancel();
 			this.currentJob = null;
 		}
 	}
@@ -1316,7 +1316,7 @@ internal sealed partial class ReaderSession
 		if (this.suspendedJob != null)
 		{
             this.currentJob = new ReaderSession.SendJob(this, this.suspendedJob.Payload, this.suspendedJob.TimeoutMs);
-            this.currentJob.dkg();
+            this.currentJob.Start();
 			this.suspendedJob = null;
 		}
 	}
@@ -1325,20 +1325,20 @@ internal sealed partial class ReaderSession
 	{
 		if (this.pollTimer != null)
 		{
-			this.pollTimer.djx();
+			this.pollTimer.Stop();
 		}
 		this.pollTimer = new ReaderSession.PollTimer(this);
-		this.pollTimer.djy();
+		this.pollTimer.Start();
 	}
 
 	internal void StartKeepAlive()
 	{
 		if (this.keepAliveTimer != null)
 		{
-			this.keepAliveTimer.dkl();
+			this.keepAliveTimer.Stop();
 		}
 		this.keepAliveTimer = new ReaderSession.KeepAliveTimer(this);
-		this.keepAliveTimer.dkm();
+		this.keepAliveTimer.Start();
 	}
 
 	private void RunHandshake()

@@ -13,7 +13,7 @@ internal sealed partial class ReaderSession
 		private Timer timer;
 
 		/// <summary>Stops polling.</summary>
-		internal void djx()
+		internal void Stop()
 		{
 			this.stopped = true;
 			if (this.timer != null)
@@ -24,7 +24,7 @@ internal sealed partial class ReaderSession
 
 		/// <summary>Starts the receive timer: bytes that have not made a whole frame when it runs out
 		/// are dropped.</summary>
-		internal void djy()
+		internal void Start()
 		{
 			this.stopped = false;
 			this.timer = new Timer(_ => { if (!this.stopped) { this.owner.receiveBuffer.SetLength(0); } }, null, IntervalMs, Timeout.Infinite);
@@ -36,7 +36,7 @@ internal sealed partial class ReaderSession
 		private Timer timer;
 
 		/// <summary>Cancels the resend.</summary>
-		internal void dkf()
+		internal void Cancel()
 		{
 			this.cancelled = true;
 			if (this.timer != null)
@@ -46,7 +46,7 @@ internal sealed partial class ReaderSession
 		}
 
 		/// <summary>Moves the next resend num milliseconds away.</summary>
-		internal void dkf(int num)
+		internal void SetDelay(int num)
 		{
 			if (!this.cancelled && this.timer != null)
 			{
@@ -56,7 +56,7 @@ internal sealed partial class ReaderSession
 
 		/// <summary>Starts the resend timer: each time it runs out, the payload is sent again, up to
 		/// MaxResends times; then the command is reported as timed out.</summary>
-		internal void dkg()
+		internal void Start()
 		{
 			this.cancelled = false;
 			this.timer = new Timer(_ => this.Elapsed(), null, Math.Min(this.TimeoutMs, 15000), Timeout.Infinite);
@@ -89,7 +89,7 @@ internal sealed partial class ReaderSession
 	{
 		private Timer timer;
 
-		internal void dkl()
+		internal void Stop()
 		{
 			this.stopped = true;
 			if (this.timer != null)
@@ -98,8 +98,8 @@ internal sealed partial class ReaderSession
 			}
 		}
 
-		/// <summary>The receive timer of the USB link, as PollTimer.djy.</summary>
-		internal void dkm()
+		/// <summary>The receive timer of the USB link, as PollTimer.Start.</summary>
+		internal void Start()
 		{
 			this.stopped = false;
 			this.timer = new Timer(_ => { if (!this.stopped) { this.owner.receiveBuffer.SetLength(0); } }, null, IntervalMs, Timeout.Infinite);
@@ -109,7 +109,7 @@ internal sealed partial class ReaderSession
 	internal sealed partial class Watchdog
 	{
 		/// <summary>Stops the send thread.</summary>
-		internal void dkq()
+		internal void Stop()
 		{
 			this.stopped = true;
 			lock (this.owner.queueLock)
@@ -120,7 +120,7 @@ internal sealed partial class ReaderSession
 
 		/// <summary>Starts the send thread: it waits for queued commands and sends them one at a
 		/// time, each once the previous one has had its answer.</summary>
-		internal void dkr()
+		internal void Start()
 		{
 			this.stopped = false;
 			Thread thread = new Thread(this.Run);
