@@ -24,7 +24,7 @@ internal sealed partial class ReaderSession
 		private int blockSize = 100;
 		private ReaderKind mode;
 	private CardCommander commander;
-	private th transmitter;
+	private Transmitter transmitter;
 	private CommandHandler handler;
 	private SessionOptions options;
 	private System.Collections.Generic.List<ApduCommand> commandQueue = new System.Collections.Generic.List<ApduCommand>();
@@ -91,26 +91,26 @@ internal sealed partial class ReaderSession
 			{
 				this.handshakeAcknowledged = false;
 				this.receiveBuffer = new MemoryStream();
-				this.transmitter = new ak(owner, this, outputStream);
+				this.transmitter = new BluetoothTransmitter(owner, this, outputStream);
 				this.handler = new BluetoothResponseHandler(owner, this, inputStream);
-				this.transmitter.__n76478f7b69eda28c5b6ceeb5();
+				this.transmitter.Open();
 				this.handler.Reset();
 			}
 			else if (outputStream != null && recordStream != null)
 			{
 				this.handshakeAcknowledged = false;
 				this.receiveBuffer = new MemoryStream();
-				this.transmitter = new ak(owner, this, outputStream);
+				this.transmitter = new BluetoothTransmitter(owner, this, outputStream);
 				this.handler = new ja(owner, this, recordStream);
-				this.transmitter.__n76478f7b69eda28c5b6ceeb5();
+				this.transmitter.Open();
 				this.handler.Reset();
 			}
 			else if (bluetoothPort != null)
 			{
 				this.receiveBuffer = new MemoryStream();
-				this.transmitter = new ak(owner, this, bluetoothPort);
+				this.transmitter = new BluetoothTransmitter(owner, this, bluetoothPort);
 				this.handler = new BluetoothResponseHandler(owner, this, bluetoothPort);
-				this.transmitter.__n76478f7b69eda28c5b6ceeb5();
+				this.transmitter.Open();
 				this.handler.Reset();
 			}
 			else
@@ -124,7 +124,7 @@ internal sealed partial class ReaderSession
 		{
 			this.transmitter = new oi(owner, this, address, service, target, payloadKind);
 			this.handler = new rt(owner, this, address, service, target, payloadKind);
-			this.transmitter.__n76478f7b69eda28c5b6ceeb5();
+			this.transmitter.Open();
 			this.handler.Reset();
 			SecurityState.ekc = owner;
 			SecurityState.ekd = cardCommander;
@@ -150,8 +150,8 @@ internal sealed partial class ReaderSession
 				return;
 			}
 			this.receiveBuffer = new MemoryStream();
-			this.transmitter = new kz(this, context);
-			this.handler = new mm(this, context);
+			this.transmitter = new UsbTransmitter(this, context);
+			this.handler = new UsbReceiver(this, context);
 			this.handler.Reset();
 		}
 		else
@@ -199,12 +199,12 @@ internal sealed partial class ReaderSession
 			this.currentJob.Cancel();
 		}
 		this.LogDebug(StringTable.dlq(-693137116));
-		await this.transmitter.__n14e28b91d3c116a923960b62();
+		await this.transmitter.CloseAsync();
 		await this.handler.ExecuteAsync();
 		this.LogDebug(StringTable.dlq(-693137142));
 		if (this.mode != ReaderKind.dij && this.mode == ReaderKind.dig && this.options != null)
 		{
-			this.options.dhl();
+			this.options.Close();
 		}
 		this.mode = ReaderKind.dix;
 		return 0;
@@ -418,7 +418,7 @@ internal sealed partial class ReaderSession
 			}
 			this.controller.SetDeviceMessage(StringTable.dlq(-693109966) + ByteConverter.dgo() + StringTable.dlq(-693134190) + ByteConverter.dgn(array) + (flag ? StringTable.dlq(-693134212) : string.Empty));
 		}
-		this.transmitter.__n76478f7b69eda28c5b6ceeb5(array);
+		this.transmitter.Send(array);
 	}
 
 	/// <summary>
@@ -906,11 +906,11 @@ internal sealed partial class ReaderSession
 											{
                                                 if (this.options != null)
                                                     {
-														this.options.dhl(CardCommander.batteryLevel);
+														this.options.SetBatteryLevel(CardCommander.batteryLevel);
 													}
 													if (this.transmitter is eg)
 													{
-														((eg)this.transmitter).bsk(CardCommander.batteryLevel);
+														((eg)this.transmitter).SetBatteryLevel(CardCommander.batteryLevel);
 													}
 												}
 											}

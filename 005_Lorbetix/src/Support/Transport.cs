@@ -1,21 +1,22 @@
-// The reader stack's transport classes, which its files use and no file declares: th sends bytes
-// to the reader, CommandHandler receives them. ak sends over a Bluetooth port (or a stream), ja
-// reads recorded bytes, kz/mm are the USB pair over ExecutionContext, oi/rt the BLE-like pair.
+// The reader stack's transport classes, which its files use and no file declares: Transmitter sends
+// bytes to the reader, CommandHandler receives them. BluetoothTransmitter sends over a Bluetooth port
+// (or a stream), ja reads recorded bytes, UsbTransmitter/UsbReceiver are the USB pair over
+// ExecutionContext, oi/rt the BLE-like pair.
 using System;
 using System.IO;
 using System.Threading.Tasks;
 using LORBETIX_BLUETOOTH;
 
-internal abstract class th
+internal abstract class Transmitter
 {
 	/// <summary>Opens the link.</summary>
-	internal virtual void __n76478f7b69eda28c5b6ceeb5() { }
+	internal virtual void Open() { }
 
 	/// <summary>Sends bytes.</summary>
-	internal abstract void __n76478f7b69eda28c5b6ceeb5(byte[] data);
+	internal abstract void Send(byte[] data);
 
 	/// <summary>Closes the link.</summary>
-	internal virtual Task<int> __n14e28b91d3c116a923960b62() { return Task.FromResult(0); }
+	internal virtual Task<int> CloseAsync() { return Task.FromResult(0); }
 }
 
 internal abstract class CommandHandler
@@ -25,22 +26,22 @@ internal abstract class CommandHandler
 	internal abstract Task<int> ExecuteAsync();
 }
 
-internal class ak : th
+internal class BluetoothTransmitter : Transmitter
 {
 	private BluetoothPort port;
 	private MemoryStream stream;
 
-	internal ak(ReaderController controller, ReaderSession session, BluetoothPort port)
+	internal BluetoothTransmitter(ReaderController controller, ReaderSession session, BluetoothPort port)
 	{
 		this.port = port;
 	}
 
-	internal ak(ReaderController controller, ReaderSession session, MemoryStream stream)
+	internal BluetoothTransmitter(ReaderController controller, ReaderSession session, MemoryStream stream)
 	{
 		this.stream = stream;
 	}
 
-	internal override void __n76478f7b69eda28c5b6ceeb5(byte[] data)
+	internal override void Send(byte[] data)
 	{
 		if (this.port != null)
 		{
@@ -52,7 +53,7 @@ internal class ak : th
 		}
 	}
 
-	internal override Task<int> __n14e28b91d3c116a923960b62()
+	internal override Task<int> CloseAsync()
 	{
 		if (this.port != null)
 		{
@@ -62,14 +63,14 @@ internal class ak : th
 	}
 }
 
-/// <summary>Transmitter that also reports the battery level (bsk).</summary>
-internal class eg : ak
+/// <summary>Transmitter that also reports the battery level (SetBatteryLevel).</summary>
+internal class eg : BluetoothTransmitter
 {
 	internal int batteryLevel;
 
 	internal eg(ReaderController controller, ReaderSession session, BluetoothPort port) : base(controller, session, port) { }
 
-	internal void bsk(int level) { this.batteryLevel = level; }
+	internal void SetBatteryLevel(int level) { this.batteryLevel = level; }
 }
 
 /// <summary>Feeds recorded reader bytes into the session.</summary>
@@ -96,21 +97,21 @@ internal sealed class ja : CommandHandler
 	internal override Task<int> ExecuteAsync() { return Task.FromResult(0); }
 }
 
-internal sealed class kz : th
+internal sealed class UsbTransmitter : Transmitter
 {
 	private ExecutionContext context;
 
-	internal kz(ReaderSession session, ExecutionContext context) { this.context = context; }
+	internal UsbTransmitter(ReaderSession session, ExecutionContext context) { this.context = context; }
 
-	internal override void __n76478f7b69eda28c5b6ceeb5(byte[] data) { this.context.Write(data); }
+	internal override void Send(byte[] data) { this.context.Write(data); }
 }
 
-internal sealed class mm : CommandHandler
+internal sealed class UsbReceiver : CommandHandler
 {
 	private ReaderSession session;
 	private ExecutionContext context;
 
-	internal mm(ReaderSession session, ExecutionContext context)
+	internal UsbReceiver(ReaderSession session, ExecutionContext context)
 	{
 		this.session = session;
 		this.context = context;
@@ -122,11 +123,11 @@ internal sealed class mm : CommandHandler
 }
 
 /// <summary>BLE-like link: no such link exists on this machine, so sending reports nothing sent.</summary>
-internal sealed class oi : th
+internal sealed class oi : Transmitter
 {
 	internal oi(ReaderController controller, ReaderSession session, string address, string service, string target, PayloadKind kind) { }
 
-	internal override void __n76478f7b69eda28c5b6ceeb5(byte[] data) { }
+	internal override void Send(byte[] data) { }
 }
 
 internal sealed class rt : CommandHandler
@@ -223,10 +224,10 @@ internal sealed class SessionOptions
 	internal int batteryLevel;
 
 	/// <summary>Closes the serial link.</summary>
-	internal void dhl() { }
+	internal void Close() { }
 
 	/// <summary>Battery level reported by the reader.</summary>
-	internal void dhl(int level) { this.batteryLevel = level; }
+	internal void SetBatteryLevel(int level) { this.batteryLevel = level; }
 }
 
 internal sealed class Channel { }
