@@ -57,25 +57,25 @@ internal sealed partial class ReaderSession
 	static ReaderSession()
 	{
 		ReaderSession.TimeoutsMs = new System.Collections.Generic.Dictionary<ReaderKind, int>();
-		ReaderSession.TimeoutsMs.Add(ReaderKind.dix, 0);
+		ReaderSession.TimeoutsMs.Add(ReaderKind.None, 0);
 		ReaderSession.TimeoutsMs.Add(ReaderKind.dja, 2000);
-		ReaderSession.TimeoutsMs.Add(ReaderKind.dij, 2000);
-		ReaderSession.TimeoutsMs.Add(ReaderKind.dig, 2000);
-		ReaderSession.TimeoutsMs.Add(ReaderKind.dil, 3000);
+		ReaderSession.TimeoutsMs.Add(ReaderKind.Bluetooth, 2000);
+		ReaderSession.TimeoutsMs.Add(ReaderKind.Serial, 2000);
+		ReaderSession.TimeoutsMs.Add(ReaderKind.Usb, 3000);
 
 		ReaderSession.MaxBlockSizes = new System.Collections.Generic.Dictionary<ReaderKind, int>();
-		ReaderSession.MaxBlockSizes.Add(ReaderKind.dix, 0);
+		ReaderSession.MaxBlockSizes.Add(ReaderKind.None, 0);
 		ReaderSession.MaxBlockSizes.Add(ReaderKind.dja, 65535);
-		ReaderSession.MaxBlockSizes.Add(ReaderKind.dij, 65535);
-		ReaderSession.MaxBlockSizes.Add(ReaderKind.dig, 256);
-		ReaderSession.MaxBlockSizes.Add(ReaderKind.dil, 128);
+		ReaderSession.MaxBlockSizes.Add(ReaderKind.Bluetooth, 65535);
+		ReaderSession.MaxBlockSizes.Add(ReaderKind.Serial, 256);
+		ReaderSession.MaxBlockSizes.Add(ReaderKind.Usb, 128);
 
 		ReaderSession.MaxPayloadSizes = new System.Collections.Generic.Dictionary<ReaderKind, int>();
-		ReaderSession.MaxPayloadSizes.Add(ReaderKind.dix, 0);
+		ReaderSession.MaxPayloadSizes.Add(ReaderKind.None, 0);
 		ReaderSession.MaxPayloadSizes.Add(ReaderKind.dja, 250);
-		ReaderSession.MaxPayloadSizes.Add(ReaderKind.dij, 100);
-		ReaderSession.MaxPayloadSizes.Add(ReaderKind.dig, 100);
-		ReaderSession.MaxPayloadSizes.Add(ReaderKind.dil, 58);
+		ReaderSession.MaxPayloadSizes.Add(ReaderKind.Bluetooth, 100);
+		ReaderSession.MaxPayloadSizes.Add(ReaderKind.Serial, 100);
+		ReaderSession.MaxPayloadSizes.Add(ReaderKind.Usb, 58);
 	}
 
 	internal ReaderSession(ReaderController owner, CardCommander cardCommander, ReaderKind kind, MemoryStream outputStream, MemoryStream inputStream, MemoryStream recordStream, SessionOptions sessionOptions, Channel channel, ResponseSink sink, bool wakeUp, object state, System.Collections.Generic.Dictionary<string, string> settings, string address, string service, string target, PayloadKind payloadKind, LORBETIX_BLUETOOTH.BluetoothPort bluetoothPort, ExecutionContext context)
@@ -85,7 +85,7 @@ internal sealed partial class ReaderSession
 		this.mode = kind;
 		this.sendWakeUp = wakeUp;
 		this.isSecure = false;
-		if (kind == ReaderKind.dij)
+		if (kind == ReaderKind.Bluetooth)
 		{
 			if (outputStream != null && inputStream != null)
 			{
@@ -141,7 +141,7 @@ internal sealed partial class ReaderSession
 				this.blockSize = System.Convert.ToInt32(blockSizeText, 16) - 6;
 			}
 		}
-		else if (kind == ReaderKind.dil)
+		else if (kind == ReaderKind.Usb)
 		{
 			if (context == null)
 			{
@@ -162,7 +162,7 @@ internal sealed partial class ReaderSession
 		}
 		this.watchdog = new ReaderSession.Watchdog(this);
 		this.watchdog.Start();
-		if (kind == ReaderKind.dij || kind == ReaderKind.dig || kind == ReaderKind.dil)
+		if (kind == ReaderKind.Bluetooth || kind == ReaderKind.Serial || kind == ReaderKind.Usb)
 		{
 			System.Threading.Tasks.Task.Factory.StartNew(new System.Action(this.RunHandshake));
 		}
@@ -202,11 +202,11 @@ internal sealed partial class ReaderSession
 		await this.transmitter.CloseAsync();
 		await this.handler.ExecuteAsync();
 		this.LogDebug(StringTable.dlq(-693137142));
-		if (this.mode != ReaderKind.dij && this.mode == ReaderKind.dig && this.options != null)
+		if (this.mode != ReaderKind.Bluetooth && this.mode == ReaderKind.Serial && this.options != null)
 		{
 			this.options.Close();
 		}
-		this.mode = ReaderKind.dix;
+		this.mode = ReaderKind.None;
 		return 0;
 	}
 
@@ -423,7 +423,7 @@ internal sealed partial class ReaderSession
 
 	/// <summary>
 	/// Per-command timeout: the base value for the mode is multiplied per command code, then in dja
-	/// mode increased by the estimated transfer time, and finally capped at 15000 ms. Example: dij
+	/// mode increased by the estimated transfer time, and finally capped at 15000 ms. Example: Bluetooth
 	/// with bfu gives 2000*12 = 24000, capped to 15000.
 	/// </summary>
 	private int GetTimeout(ApduCommand command)
@@ -493,7 +493,7 @@ internal sealed partial class ReaderSession
 			{
 			}
 		}
-		else if (this.mode == ReaderKind.dil && CommandComparer.wi(command.emq(), CommandCode.bbn))
+		else if (this.mode == ReaderKind.Usb && CommandComparer.wi(command.emq(), CommandCode.bbn))
 		{
 			num *= 2;
 		}
@@ -506,7 +506,7 @@ internal sealed partial class ReaderSession
     //基本参数获取
     private void Handshake()
 	{
-		if (this.mode == ReaderKind.dij || this.mode == ReaderKind.dig)
+		if (this.mode == ReaderKind.Bluetooth || this.mode == ReaderKind.Serial)
 		{
 			if (this.sendWakeUp)
 			{
@@ -540,7 +540,7 @@ internal sealed partial class ReaderSession
                 }
 			}
 		}
-		if (this.mode == ReaderKind.dij || this.mode == ReaderKind.dig)
+		if (this.mode == ReaderKind.Bluetooth || this.mode == ReaderKind.Serial)
 		{
 			// If wake-up was requested but never acknowledged (no 0x66 reply), the handshake is
 			// abandoned and control returns to the controller.
@@ -555,7 +555,7 @@ internal sealed partial class ReaderSession
 			this.sendWakeUp = false;
 		}
 		MemoryStream memoryStream = new MemoryStream();
-		if (this.mode == ReaderKind.dil)
+		if (this.mode == ReaderKind.Usb)
 		{
 			memoryStream.WriteByte(0);
 			memoryStream.WriteByte(0);
@@ -576,7 +576,7 @@ internal sealed partial class ReaderSession
 			memoryStream.WriteByte(0);
 			memoryStream.WriteByte(3);
 			memoryStream.WriteByte(SecurityState.ekg);
-			// A mode with a zero maximum payload (dix) cannot negotiate, so an error is reported
+			// A mode with a zero maximum payload (None) cannot negotiate, so an error is reported
 			// instead of sending a frame with length 0.
 			int num = ReaderSession.MaxPayloadSizes[this.mode];
 			if (num <= 0)
@@ -588,10 +588,10 @@ internal sealed partial class ReaderSession
 			memoryStream.WriteByte((byte)(num & 255));
 			memoryStream.WriteByte(Checksum.clv(memoryStream.ToArray()));
 		}
-		// For dij/dig the frame is wrapped in 0xAA ... 0xBB, and any 0xAA, 0xBB or 0xCC inside is
+		// For Bluetooth/Serial the frame is wrapped in 0xAA ... 0xBB, and any 0xAA, 0xBB or 0xCC inside is
 		// prefixed with 0xCC so the delimiters stay unique. Example: 01 AA 02 becomes AA 01 CC AA
 		// 02 BB.
-		if (this.mode == ReaderKind.dij || this.mode == ReaderKind.dig)
+		if (this.mode == ReaderKind.Bluetooth || this.mode == ReaderKind.Serial)
 		{
 			byte[] array = memoryStream.ToArray();
 			memoryStream.SetLength(0L);
@@ -632,32 +632,32 @@ internal sealed partial class ReaderSession
             //锁释放
             Monitor.Exit(handshakeLock);
         }
-		if (this.mode == ReaderKind.dij)
+		if (this.mode == ReaderKind.Bluetooth)
 		{
 			this.isSecure = true;
 			this.controller.OnBluetoothConnected();
 			return;
 		}
-		if (this.mode == ReaderKind.dig)
+		if (this.mode == ReaderKind.Serial)
 		{
 			this.controller.RunPrintTaskAsync();
 			return;
 		}
-		if (this.mode == ReaderKind.dil)
+		if (this.mode == ReaderKind.Usb)
 		{
 			this.controller.OnUsbConnected();
 		}
 	}
 
 	/// <summary>
-	/// Builds and sends the update request frame. In dil mode an extra inner checksum over the
-	/// inner part is added before the outer checksum. Delimiting for dij/dig works as in Handshake.
+	/// Builds and sends the update request frame. In Usb mode an extra inner checksum over the
+	/// inner part is added before the outer checksum. Delimiting for Bluetooth/Serial works as in Handshake.
 	/// </summary>
 	internal void SendUpdate(string input)
 	{
 		MemoryStream memoryStream = new MemoryStream();
 		MemoryStream memoryStream2 = new MemoryStream();
-		if (this.mode == ReaderKind.dil)
+		if (this.mode == ReaderKind.Usb)
 		{
 			memoryStream.WriteByte(0);
 			memoryStream.WriteByte(0);
@@ -724,7 +724,7 @@ internal sealed partial class ReaderSession
 		{
 			this.controller.ReportResult(ResultCode.bus, string.Empty);
 		}
-		if (this.mode == ReaderKind.dil)
+		if (this.mode == ReaderKind.Usb)
 		{
 			try
 			{
@@ -737,7 +737,7 @@ internal sealed partial class ReaderSession
 			}
 		}
 		memoryStream.WriteByte(Checksum.clv(memoryStream.ToArray()));
-		if (this.mode == ReaderKind.dij || this.mode == ReaderKind.dig)
+		if (this.mode == ReaderKind.Bluetooth || this.mode == ReaderKind.Serial)
 		{
 			byte[] array4 = memoryStream.ToArray();
 			memoryStream.SetLength(0L);
@@ -771,13 +771,13 @@ internal sealed partial class ReaderSession
 		{
 			this.controller.SetDeviceMessage(StringTable.dlq(-693109966) + ByteConverter.dgo() + StringTable.dlq(-693133906) + ByteConverter.dgn(buffer));
 		}
-		if (this.mode == ReaderKind.dij || this.mode == ReaderKind.dig)
+		if (this.mode == ReaderKind.Bluetooth || this.mode == ReaderKind.Serial)
 		{
 			this.receiveBuffer.Write(buffer, 0, buffer.Length);
 			buffer = this.receiveBuffer.ToArray();
 			this.StartPolling();
 		}
-		else if (this.mode == ReaderKind.dil)
+		else if (this.mode == ReaderKind.Usb)
 		{
 			this.receiveBuffer.Write(buffer, 0, buffer.Length);
 			buffer = this.receiveBuffer.ToArray();
@@ -805,7 +805,7 @@ internal sealed partial class ReaderSession
 					{
 						byte[] frame = new byte[length + 4];
 						Array.Copy(buffer, 0, frame, 0, frame.Length);
-						if (this.mode == ReaderKind.dij || this.mode == ReaderKind.dig || this.mode == ReaderKind.dil)
+						if (this.mode == ReaderKind.Bluetooth || this.mode == ReaderKind.Serial || this.mode == ReaderKind.Usb)
 						{
 							this.receiveBuffer.SetLength(0L);
 							// Keeps only the bytes after this frame and its checksum, so the next
@@ -842,7 +842,7 @@ internal sealed partial class ReaderSession
 					{
 						byte[] frame = new byte[length + 2];
 						Array.Copy(buffer, 0, frame, 0, frame.Length);
-						if (this.mode == ReaderKind.dij || this.mode == ReaderKind.dig || this.mode == ReaderKind.dil)
+						if (this.mode == ReaderKind.Bluetooth || this.mode == ReaderKind.Serial || this.mode == ReaderKind.Usb)
 						{
 							this.receiveBuffer.SetLength(0L);
 							this.receiveBuffer.Write(buffer, frame.Length + 1, buffer.Length - frame.Length - 1);
@@ -867,7 +867,7 @@ internal sealed partial class ReaderSession
 				{
 					byte[] frame = new byte[length + 4];
 					Array.Copy(buffer, 0, frame, 0, frame.Length);
-					if (this.mode == ReaderKind.dij || this.mode == ReaderKind.dig || this.mode == ReaderKind.dil)
+					if (this.mode == ReaderKind.Bluetooth || this.mode == ReaderKind.Serial || this.mode == ReaderKind.Usb)
 					{
 						this.receiveBuffer.SetLength(0L);
 						this.receiveBuffer.Write(buffer, frame.Length + 1, buffer.Length - frame.Length - 1);
@@ -987,7 +987,7 @@ internal sealed partial class ReaderSession
 			{
 				byte[] frame = new byte[length + 4];
 				Array.Copy(buffer, 0, frame, 0, frame.Length);
-				if (this.mode == ReaderKind.dij || this.mode == ReaderKind.dig || this.mode == ReaderKind.dil)
+				if (this.mode == ReaderKind.Bluetooth || this.mode == ReaderKind.Serial || this.mode == ReaderKind.Usb)
 				{
 					this.receiveBuffer.SetLength(0L);
 					this.receiveBuffer.Write(buffer, frame.Length + 1, buffer.Length - frame.Length - 1);

@@ -1,9 +1,9 @@
 // Enums that the SDK files use and no file declares. Members are the union of the names their
 // callers use (the renaming tool gave one name to several original enums), numbered in order,
 // with the "none/idle" member first where the code relies on default(...) or (int)x == 0. Where
-// the two naming generations call one member by two names (ReaderKind.dij/Bluetooth,
-// ResultCode.InvalidInput/INPUT_INVALID, CardCheckMode.IccInserted/INSERTED_CARD,
-// TagStatus.NO_ERROR/SUCCESS, PinEntryMethod.OnDevice/KEYPAD), the names share one value. Where
+// the two naming generations call one member by two names (ResultCode.InvalidInput/INPUT_INVALID,
+// CardCheckMode.IccInserted/INSERTED_CARD, TagStatus.NO_ERROR/SUCCESS,
+// PinEntryMethod.OnDevice/KEYPAD), the names share one value. Where
 // one generation names a reply's wire numbers and the converters compare the public names
 // (ReaderState.Idle/SUCCESS, AccountType.Default/ENTERED, ErrorCode2.Unknown/APPROVED,
 // ReturnCode.Success/ENTERED, BufferSource.Keypad/..._CARD_DETECTED), the public enum's order gives
@@ -885,12 +885,8 @@ internal enum ReaderKind
 	dlc,
 	SUCCESS,
 	INTERRUPTED,
-	dix = None,
 	NONE = None,
-	dij = Bluetooth,
 	BLUETOOTH = Bluetooth,
-	dig = Serial,
-	dil = Usb,
 	USB = Usb
 }
 
