@@ -274,13 +274,13 @@ internal sealed partial class CardCommander
     }
 
     /// <summary>
-    /// Only acts when SecurityState.ekb is set. It then cancels what the channel has pending and
+    /// Only acts when SecurityState.IsChecking is set. It then cancels what the channel has pending and
     /// calls SecurityState.eku.
     /// </summary>
     internal void CloseSession()
     {
         this.SetLabel(StringTable.dlq(-693132224));
-        if (SecurityState.ekb)
+        if (SecurityState.IsChecking)
         {
             // This uses channel with no null check, unlike the senders around it.
             CardCommander.channel.CancelPending();

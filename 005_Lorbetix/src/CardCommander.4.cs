@@ -2876,7 +2876,7 @@ internal sealed partial class CardCommander
 
 
     /// <summary>
-    /// Audio-only call that goes to SecurityState directly; while ekb is set it reports DeviceBusy.
+    /// Audio-only call that goes to SecurityState directly; while IsChecking is set it reports DeviceBusy.
     /// </summary>
     internal void SendPinPrompt(string value)
     {
@@ -2911,7 +2911,7 @@ internal sealed partial class CardCommander
 
 
 
-        if (SecurityState.ekb)
+        if (SecurityState.IsChecking)
         {
 
             Presenter.ReportResult(ResultCode.DeviceBusy, String.Empty);
@@ -2980,7 +2980,7 @@ internal sealed partial class CardCommander
 
 
 
-        if (SecurityState.ekb)
+        if (SecurityState.IsChecking)
         {
 
             Presenter.ReportResult(ResultCode.DeviceBusy, String.Empty);

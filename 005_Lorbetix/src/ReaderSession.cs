@@ -126,10 +126,10 @@ internal sealed partial class ReaderSession
 			this.handler = new rt(owner, this, address, service, target, payloadKind);
 			this.transmitter.Open();
 			this.handler.Reset();
-			SecurityState.ekc = owner;
-			SecurityState.ekd = cardCommander;
-			SecurityState.eke = (oi)this.transmitter;
-			SecurityState.ekf = (rt)this.handler;
+			SecurityState.controller = owner;
+			SecurityState.commander = cardCommander;
+			SecurityState.transmitter = (oi)this.transmitter;
+			SecurityState.receiver = (rt)this.handler;
 			if (settings != null)
 			{
 				string firstSetting = settings[StringTable.dlq(-693136604)];
@@ -224,7 +224,7 @@ internal sealed partial class ReaderSession
 			return;
 		}
 		if (!CommandComparer.wi(response.emq(), CommandCode.bcb) &&
-			!response.flp() && SecurityState.ekb)
+			!response.flp() && SecurityState.IsChecking)
 		{
 			this.controller.ReportResult(ResultCode.byr, string.Empty);
 			return;
@@ -385,7 +385,7 @@ internal sealed partial class ReaderSession
 			this.blockIndex = 0;
 			// Only block 0 is sent here. Later blocks are sent from ProcessReceived, one at a
 			// time, when the reader acknowledges with a zero-length block.
-			ems = this.BuildBlock(false, sf.ejq);
+			ems = this.BuildBlock(false, BlockType.Data);
 			if (ems == null)
 			{
 				return;
@@ -395,7 +395,7 @@ internal sealed partial class ReaderSession
 			// plain block.
 			if (!command.flp())
 			{
-				byte[] response = this.BuildBlock(true, sf.ejq);
+				byte[] response = this.BuildBlock(true, BlockType.Data);
 				this.retryCount = 0;
 				this.CancelPending();
 				this.currentJob = new ReaderSession.SendJob(this, response, this.GetTimeout(command));
@@ -474,7 +474,7 @@ internal sealed partial class ReaderSession
 			try
 			{
 				int num2 = command.flr().Length;
-				if (SecurityState.ekh > 11000.0)
+				if (SecurityState.transferRate > 11000.0)
 				{
 					// Above 11000 the rate is treated as fast, and the two extra byte counts are
 					// each scaled by 3.675 and rounded up. Added time = bytes*8/rate, so 1000
@@ -487,7 +487,7 @@ internal sealed partial class ReaderSession
 				}
 				// A zero or missing rate raises an exception here, which is swallowed; the base
 				// timeout is then kept.
-				num += (int)(num2 * 8.0 / SecurityState.ekh);
+				num += (int)(num2 * 8.0 / SecurityState.transferRate);
 			}
 			catch (Exception)
 			{
@@ -1035,29 +1035,29 @@ internal sealed partial class ReaderSession
                             ReaderSession.resetNotified = true;
                         }
                     }
-					if (blockType == sf.ejt)
+					if (blockType == BlockType.ejt)
 					{
 						this.CancelPending();
 						this.controller.RaiseSend(FailureKind.dnx, string.Empty);
 						return;
 					}
-					if (blockType == sf.ejv)
+					if (blockType == BlockType.ejv)
 					{
 						this.CancelPending();
 						this.controller.ReportResult(ResultCode.byh, string.Empty);
 						return;
 					}
-					if (blockType == sf.ejx)
+					if (blockType == BlockType.ejx)
 					{
 						this.CancelPending();
 						this.controller.ReportResult(ResultCode.bup, string.Empty);
 						return;
 					}
-					else if (blockType == sf.ejw)
+					else if (blockType == BlockType.Resend)
 					{
 						this.CancelPending();
 						this.blockIndex = (int)index;
-						byte[] block = this.BuildBlock(true, sf.ejq);
+						byte[] block = this.BuildBlock(true, BlockType.Data);
 
 						if (block == null)
 						{
@@ -1077,19 +1077,19 @@ internal sealed partial class ReaderSession
 						}
 						return;
 					}
-					else if (blockType == sf.ejq)
+					else if (blockType == BlockType.Data)
 					{
 						// A zero-length normal block acknowledges the previous block, so the next
 						// one is sent, if any remain. The job holds its eot variant for retries.
-						if (blockType == sf.ejq && length == 0)
+						if (blockType == BlockType.Data && length == 0)
 						{
 							this.blockIndex++;
 							this.CancelPending();
 							if (this.outgoingBlocks != null && this.blockIndex < this.outgoingBlocks.Count)
 							{
 
-								payload = this.BuildBlock(false, sf.ejq);
-								byte[] ackBlock = this.BuildBlock(true, sf.ejq);
+								payload = this.BuildBlock(false, BlockType.Data);
+								byte[] ackBlock = this.BuildBlock(true, BlockType.Data);
 								this.CancelPending();
 								this.currentJob = new ReaderSession.SendJob(this, ackBlock, ReaderSession.TimeoutsMs[this.mode]);
 								this.currentJob.Start();
@@ -1112,7 +1112,7 @@ internal sealed partial class ReaderSession
 						}
 						else if (this.incomingBlocks == null)
 						{
-							this.SendAck(sf.ejw, lastIndex, 0);
+							this.SendAck(BlockType.Resend, lastIndex, 0);
 							if (flag && this.receiveBuffer.Length > 0L)
 							{
 								this.ProcessReceived(new byte[0]);
@@ -1128,7 +1128,7 @@ internal sealed partial class ReaderSession
 							this.incomingBlocks.Insert((int)index, payload);
 							if (lastIndex > 0)
 							{
-								this.SendAck(sf.ejq, lastIndex, index);
+								this.SendAck(BlockType.Data, lastIndex, index);
 							}
 						}
 						else if (this.incomingBlocks.Count == index)
@@ -1136,12 +1136,12 @@ internal sealed partial class ReaderSession
 							this.incomingBlocks.Add(payload);
 							if (lastIndex > 0)
 							{
-								this.SendAck(sf.ejq, lastIndex, index);
+								this.SendAck(BlockType.Data, lastIndex, index);
 							}
 						}
 						else
 						{
-							this.SendAck(sf.ejw, lastIndex, (byte)this.incomingBlocks.Count);
+							this.SendAck(BlockType.Resend, lastIndex, (byte)this.incomingBlocks.Count);
 						}
 						if (index == lastIndex && this.incomingBlocks.Count > (int)lastIndex)
 						{

@@ -8,34 +8,34 @@ using System.Threading.Tasks;
 internal static class SecurityState
 {
 	/// <summary>A link check is running: other commands wait.</summary>
-	internal static bool ekb;
-	internal static ReaderController ekc;
-	internal static CardCommander ekd;
-	internal static oi eke;
-	internal static rt ekf;
+	internal static bool checking;
+	internal static ReaderController controller;
+	internal static CardCommander commander;
+	internal static oi transmitter;
+	internal static rt receiver;
 	/// <summary>Security byte sent with the link parameters and in front of BLE blocks.</summary>
 	internal static byte ekg = 0;
 	/// <summary>Transfer rate of the BLE link (bits per millisecond); extra bytes per block.</summary>
-	internal static double ekh;
+	internal static double transferRate;
 	internal static int ekj;
 	internal static int ekk;
 	internal static bool lastResult;
 
-	internal static bool IsChecking { get { return ekb; } }
+	internal static bool IsChecking { get { return checking; } }
 
 	/// <summary>Starts a link check.</summary>
-	internal static void ekt(string value) { ekb = true; }
+	internal static void ekt(string value) { checking = true; }
 
 	/// <summary>Stops the link check.</summary>
-	internal static void eku() { ekb = false; }
+	internal static void eku() { checking = false; }
 
-	internal static void eku(bool running) { ekb = running; }
+	internal static void eku(bool running) { checking = running; }
 
 	/// <summary>Ends the link check with its result.</summary>
 	internal static void SetResult(bool ok)
 	{
 		lastResult = ok;
-		ekb = false;
+		checking = false;
 	}
 }
 

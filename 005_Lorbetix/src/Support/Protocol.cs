@@ -558,12 +558,12 @@ internal static class FrameFlag
 	internal const byte ckz = 0x02;
 }
 
-internal static class sf
+internal static class BlockType
 {
-	internal const byte ejq = 0x00;
+	internal const byte Data = 0x00;
 	internal const byte ejt = 0x01;
 	internal const byte ejv = 0x02;
-	internal const byte ejw = 0x03;
+	internal const byte Resend = 0x03;
 	internal const byte ejx = 0x04;
 }
 
