@@ -52,8 +52,8 @@ internal  sealed class BluetoothResponseHandler : CommandHandler
         }
 
         string result = string.Empty;
-        result=ByteConverter.dgn(data);
-        // The text form is produced before the bytes are forwarded. A failure in ByteConverter.dgn
+        result=ByteConverter.ToHex(data);
+        // The text form is produced before the bytes are forwarded. A failure in ByteConverter.ToHex
         // therefore stops the data from reaching the session.
         HandleText(result);
 

@@ -10,7 +10,7 @@ internal sealed partial class CardCommander
 	{
 		SetLabel(StringTable.Get(-693133578));
 		byte[] code = command.GetCode();
-		List<DeviceKey> tags = TlvParser2.fjs(ByteConverter.ToHex(command.GetData()));
+		List<DeviceKey> tags = TlvParser2.ParseEntries(ByteConverter.ToHex(command.GetData()));
 		// Only the four update frames may arrive without parseable tags, since they carry a single
 		// raw status byte. Any other untagged reply is refused with a bare NAK.
 		if (tags == null && !CommandComparer.Matches(code, CommandCode.ReplyStatusFrame) && !CommandComparer.Matches(code, CommandCode.ReplyCodeFrame) && !CommandComparer.Matches(code, CommandCode.ReplyModeFrame) && !CommandComparer.Matches(code, CommandCode.ReplyFinishFrame))

@@ -79,7 +79,7 @@ internal sealed partial class CardCommander
         String payload = string.Empty;
         // The first field carries the largest payload size for the channel's current mode, so the
         // reader learns the frame limit.
-        String sizeField = ByteConverter.dgn((Object)ReaderSession.MaxPayloadSizes[CardCommander.channel.GetMode()], FieldTags.czn);
+        String sizeField = ByteConverter.EncodeTlv((Object)ReaderSession.MaxPayloadSizes[CardCommander.channel.GetMode()], FieldTags.czn);
         payload += sizeField;
         // This is a fixed 10-byte counting pattern 0,1,...,9.
         byte[] filler = new byte[10];
@@ -87,7 +87,7 @@ internal sealed partial class CardCommander
         {
             filler[i] = (byte)(i & 0xFF);
         }
-        payload += ByteConverter.dgn((Object)filler, FieldTags.czy);
+        payload += ByteConverter.EncodeTlv((Object)filler, FieldTags.czy);
         // For the two device models named here, the channel is switched to non-secure before the
         // handshake frame is queued.
         if (CardCommander.deviceModel.Equals(StringTable.dlq(-693136789), StringComparison.OrdinalIgnoreCase) ||
@@ -98,7 +98,7 @@ internal sealed partial class CardCommander
         // Setting this back to 0 gives the new command a full resend budget. Every sender below
         // does the same before it queues.
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.bcb, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.bcb, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
         return true;
     }
@@ -116,7 +116,7 @@ internal sealed partial class CardCommander
             return false;
         }
         String payload = string.Empty;
-        String sizeField = ByteConverter.dgn((Object)ReaderSession.MaxPayloadSizes[CardCommander.channel.GetMode()], FieldTags.czn);
+        String sizeField = ByteConverter.EncodeTlv((Object)ReaderSession.MaxPayloadSizes[CardCommander.channel.GetMode()], FieldTags.czn);
         payload += sizeField;
         // payload is a hex string, so Length / 2 is its size in bytes. The filler is the maximum
         // size minus 10 minus the bytes already used. For example, a maximum of 256 with an
@@ -128,14 +128,14 @@ internal sealed partial class CardCommander
             // when the filler is longer than 256.
             filler[i] = (byte)(i & 0xFF);
         }
-        payload += ByteConverter.dgn((Object)filler, FieldTags.czy);
+        payload += ByteConverter.EncodeTlv((Object)filler, FieldTags.czy);
         if (CardCommander.deviceModel.Equals(StringTable.dlq(-693136789), StringComparison.OrdinalIgnoreCase) ||
             CardCommander.deviceModel.Equals(StringTable.dlq(-693136776), StringComparison.OrdinalIgnoreCase))
         {
             CardCommander.channel.isSecure = false;
         }
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.bcb, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.bcb, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
         return true;
     }
@@ -166,15 +166,15 @@ internal sealed partial class CardCommander
         field = code;
         // Every field is written as tag, byte-length, value. The value is hex, so its byte length
         // is Length / 2; for example, "A1B2C3" is written with length 3.
-        payload = payload + FieldTags.czh + ByteConverter.dgn(field.Length / 2) + field;
+        payload = payload + FieldTags.czh + ByteConverter.ToLengthHex(field.Length / 2) + field;
         //Tag 2
         field = serial;
-        payload = payload + FieldTags.daa + ByteConverter.dgn(field.Length / 2) + field;
+        payload = payload + FieldTags.daa + ByteConverter.ToLengthHex(field.Length / 2) + field;
         //Tag 3
         field = value;
-        payload = payload + FieldTags.cze + ByteConverter.dgn(field.Length / 2) + field;
+        payload = payload + FieldTags.cze + ByteConverter.ToLengthHex(field.Length / 2) + field;
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.beo, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.beo, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
     }
 
@@ -205,12 +205,12 @@ internal sealed partial class CardCommander
         String payload = string.Empty;
         //data
         String data = CardCommander.ExtraData[CardCommander.WriteIndex];
-        payload = payload + FieldTags.cze + ByteConverter.dgn((data.Length / 2)) + data;
+        payload = payload + FieldTags.cze + ByteConverter.ToLengthHex((data.Length / 2)) + data;
         // WriteIndex moves on as the frame is built. A resend through SendByte reuses
         // PendingCommand, so it repeats this entry and does not skip to the next one.
         CardCommander.WriteIndex++;
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.beo, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.beo, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
     }
 
@@ -235,17 +235,17 @@ internal sealed partial class CardCommander
 
         // This is the index of the last chunk, not the number of chunks. For example, 1000 bytes
         // in 256-byte chunks gives Ceiling(3.9) = 4, and 4 - 1 = 3.
-        field = ByteConverter.dgn((Object)((int)Math.Ceiling((double)CardCommander.Payload.Length / (double)CardCommander.ChunkSize) - 1), typeof(int));
-        payload = payload + FieldTags.dbc + ByteConverter.dgn(field.Length / 2) + field;
-        field = ByteConverter.dgn((Object)index, typeof(int));
-        payload = payload + FieldTags.dbb + ByteConverter.dgn(field.Length / 2) + field;
+        field = ByteConverter.FormatAs((Object)((int)Math.Ceiling((double)CardCommander.Payload.Length / (double)CardCommander.ChunkSize) - 1), typeof(int));
+        payload = payload + FieldTags.dbc + ByteConverter.ToLengthHex(field.Length / 2) + field;
+        field = ByteConverter.FormatAs((Object)index, typeof(int));
+        payload = payload + FieldTags.dbb + ByteConverter.ToLengthHex(field.Length / 2) + field;
         //data
         byte[] chunk = new byte[Math.Min(CardCommander.ChunkSize, CardCommander.Payload.Length - index * CardCommander.ChunkSize)];
         Array.Copy(CardCommander.Payload, index * CardCommander.ChunkSize, chunk, 0, chunk.Length);
-        field = ByteConverter.dgn((Object)chunk, typeof(byte[]));
-        payload = payload + FieldTags.cyr + ByteConverter.dgn(field.Length / 2) + field;
+        field = ByteConverter.FormatAs((Object)chunk, typeof(byte[]));
+        payload = payload + FieldTags.cyr + ByteConverter.ToLengthHex(field.Length / 2) + field;
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.bcs, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.bcs, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
     }
 
@@ -267,9 +267,9 @@ internal sealed partial class CardCommander
         }
         String payload = string.Empty;
         String field = string.Empty;
-        payload = payload + FieldTags.czc + ByteConverter.dgn(field.Length / 2) + field;
+        payload = payload + FieldTags.czc + ByteConverter.ToLengthHex(field.Length / 2) + field;
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.bdw, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.bdw, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
     }
 
@@ -306,10 +306,10 @@ internal sealed partial class CardCommander
             return;
         }
         String payload = string.Empty;
-        String field = ByteConverter.dgn(CommandCode.bcg);
-        payload = payload + FieldTags.dai + ByteConverter.dgn(field.Length / 2) + field;
+        String field = ByteConverter.ToHex(CommandCode.bcg);
+        payload = payload + FieldTags.dai + ByteConverter.ToLengthHex(field.Length / 2) + field;
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.bfw, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.bfw, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
     }
 
@@ -327,10 +327,10 @@ internal sealed partial class CardCommander
             return;
         }
         String payload = string.Empty;
-        String field = ByteConverter.dgn(CommandCode.beu);
-        payload = payload + FieldTags.dai + ByteConverter.dgn(field.Length / 2) + field;
+        String field = ByteConverter.ToHex(CommandCode.beu);
+        payload = payload + FieldTags.dai + ByteConverter.ToLengthHex(field.Length / 2) + field;
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.bfw, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.bfw, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
     }
 
@@ -350,17 +350,17 @@ internal sealed partial class CardCommander
         String payload = string.Empty;
         String field = string.Empty;
         // Asks about bck when the frame in progress is a bck frame, and about bdw otherwise.
-        if (CardCommander.pendingFrame != null && CommandComparer.wi(CardCommander.pendingFrame.emq(), CommandCode.bck))
+        if (CardCommander.pendingFrame != null && CommandComparer.Matches(CardCommander.pendingFrame.emq(), CommandCode.bck))
         {
-            field = ByteConverter.dgn(CommandCode.bck);
+            field = ByteConverter.ToHex(CommandCode.bck);
         }
         else
         {
-            field = ByteConverter.dgn(CommandCode.bdw);
+            field = ByteConverter.ToHex(CommandCode.bdw);
         }
-        payload = payload + FieldTags.dai + ByteConverter.dgn(field.Length / 2) + field;
+        payload = payload + FieldTags.dai + ByteConverter.ToLengthHex(field.Length / 2) + field;
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.bfw, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.bfw, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
     }
 
@@ -378,10 +378,10 @@ internal sealed partial class CardCommander
             return;
         }
         String payload = string.Empty;
-        String field = ByteConverter.dgn(CommandCode.bds);
-        payload = payload + FieldTags.dai + ByteConverter.dgn(field.Length / 2) + field;
+        String field = ByteConverter.ToHex(CommandCode.bds);
+        payload = payload + FieldTags.dai + ByteConverter.ToLengthHex(field.Length / 2) + field;
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.bfw, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.bfw, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
     }
 
@@ -399,10 +399,10 @@ internal sealed partial class CardCommander
             return;
         }
         String payload = string.Empty;
-        String field = ByteConverter.dgn(CommandCode.bdm);
-        payload = payload + FieldTags.dai + ByteConverter.dgn(field.Length / 2) + field;
+        String field = ByteConverter.ToHex(CommandCode.bdm);
+        payload = payload + FieldTags.dai + ByteConverter.ToLengthHex(field.Length / 2) + field;
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.bfw, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.bfw, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
     }
 
@@ -425,7 +425,7 @@ internal sealed partial class CardCommander
             return;
         }
         String payload = string.Empty;
-        String field = ByteConverter.dgn((Object)ReaderSession.MaxPayloadSizes[CardCommander.channel.GetMode()], FieldTags.czn);
+        String field = ByteConverter.EncodeTlv((Object)ReaderSession.MaxPayloadSizes[CardCommander.channel.GetMode()], FieldTags.czn);
         payload += field;
         if (parameters != null)
         {
@@ -436,7 +436,7 @@ internal sealed partial class CardCommander
                 Object value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693122125));
                 if (value != null)
                 {
-                    field = ByteConverter.dgn(value, FieldTags.cyg);
+                    field = ByteConverter.EncodeTlv(value, FieldTags.cyg);
                     if (field != null)
                     {
                         payload += field;
@@ -450,7 +450,7 @@ internal sealed partial class CardCommander
                 value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693122145));
                 if (value != null)
                 {
-                    field = ByteConverter.dgn(value, FieldTags.dao);
+                    field = ByteConverter.EncodeTlv(value, FieldTags.dao);
                     if (field != null)
                     {
                         payload += field;
@@ -464,7 +464,7 @@ internal sealed partial class CardCommander
                 value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693122202));
                 if (value != null)
                 {
-                    field = ByteConverter.dgn(value, FieldTags.cyw);
+                    field = ByteConverter.EncodeTlv(value, FieldTags.cyw);
                     if (field != null)
                     {
                         payload += field;
@@ -478,7 +478,7 @@ internal sealed partial class CardCommander
                 value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693122184));
                 if (value != null)
                 {
-                    field = ByteConverter.dgn(value, FieldTags.cxd);
+                    field = ByteConverter.EncodeTlv(value, FieldTags.cxd);
                     if (field != null)
                     {
                         payload += field;
@@ -492,7 +492,7 @@ internal sealed partial class CardCommander
                 value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693122233));
                 if (value != null)
                 {
-                    field = ByteConverter.dgn(value, FieldTags.dca);
+                    field = ByteConverter.EncodeTlv(value, FieldTags.dca);
                     if (field != null)
                     {
                         payload += field;
@@ -506,7 +506,7 @@ internal sealed partial class CardCommander
                 value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693122217));
                 if (value != null)
                 {
-                    field = ByteConverter.dgn(value, FieldTags.dcb);
+                    field = ByteConverter.EncodeTlv(value, FieldTags.dcb);
                     if (field != null)
                     {
                         payload += field;
@@ -520,7 +520,7 @@ internal sealed partial class CardCommander
                 value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693122268));
                 if (value != null)
                 {
-                    field = ByteConverter.dgn(value, FieldTags.dcc);
+                    field = ByteConverter.EncodeTlv(value, FieldTags.dcc);
                     if (field != null)
                     {
                         payload += field;
@@ -534,7 +534,7 @@ internal sealed partial class CardCommander
                 value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693122445));
                 if (value != null)
                 {
-                    field = ByteConverter.dgn(value, FieldTags.cwt);
+                    field = ByteConverter.EncodeTlv(value, FieldTags.cwt);
                     if (field != null)
                     {
                         payload += field;
@@ -549,7 +549,7 @@ internal sealed partial class CardCommander
                 value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693120878));
                 if (value != null)
                 {
-                    field = ByteConverter.dgn(value, FieldTags.dcx);
+                    field = ByteConverter.EncodeTlv(value, FieldTags.dcx);
                     if (field != null)
                     {
                         payload += field;
@@ -571,7 +571,7 @@ internal sealed partial class CardCommander
         // IsStarted is cleared before this command is queued.
         CardCommander.IsStarted = false;
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.bcg, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.bcg, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
     }
 
@@ -589,10 +589,10 @@ internal sealed partial class CardCommander
             return;
         }
         String payload = string.Empty;
-        String field = ByteConverter.dgn(CommandCode.bib);
-        payload = payload + FieldTags.dai + ByteConverter.dgn(field.Length / 2) + field;
+        String field = ByteConverter.ToHex(CommandCode.bib);
+        payload = payload + FieldTags.dai + ByteConverter.ToLengthHex(field.Length / 2) + field;
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.bfw, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.bfw, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
     }
 
@@ -610,10 +610,10 @@ internal sealed partial class CardCommander
             return;
         }
         String payload = string.Empty;
-        String field = ByteConverter.dgn(CommandCode.bdi);
-        payload = payload + FieldTags.dai + ByteConverter.dgn(field.Length / 2) + field;
+        String field = ByteConverter.ToHex(CommandCode.bdi);
+        payload = payload + FieldTags.dai + ByteConverter.ToLengthHex(field.Length / 2) + field;
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.bfw, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.bfw, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
     }
 
@@ -634,9 +634,9 @@ internal sealed partial class CardCommander
         // The value is taken as hex text, like every other field, so its byte length is Length /
         // 2.
         String field = StringTable.dlq(-693133632);
-        payload = payload + FieldTags.dba + ByteConverter.dgn(field.Length / 2) + field;
+        payload = payload + FieldTags.dba + ByteConverter.ToLengthHex(field.Length / 2) + field;
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.bce, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.bce, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
     }
 
@@ -663,7 +663,7 @@ internal sealed partial class CardCommander
         Object value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693131999));
         if (value != null)
         {
-            String field = ByteConverter.dgn(value, FieldTags.dfp);
+            String field = ByteConverter.EncodeTlv(value, FieldTags.dfp);
             if (field != null)
             {
                 payload += field;
@@ -682,7 +682,7 @@ internal sealed partial class CardCommander
         value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693132025));
         if (value != null)
         {
-            String field = ByteConverter.dgn(value, FieldTags.dfo);
+            String field = ByteConverter.EncodeTlv(value, FieldTags.dfo);
             if (field != null)
             {
                 payload += field;
@@ -699,7 +699,7 @@ internal sealed partial class CardCommander
             return;
         }
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.bib, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.bib, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
     }
 
@@ -724,7 +724,7 @@ internal sealed partial class CardCommander
         Object value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693122554));
         if (value != null)
         {
-            String field = ByteConverter.dgn(value, FieldTags.czj);
+            String field = ByteConverter.EncodeTlv(value, FieldTags.czj);
             if (field != null)
             {
                 payload += field;
@@ -738,7 +738,7 @@ internal sealed partial class CardCommander
         value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693122479));
         if (value != null)
         {
-            String field = ByteConverter.dgn(value, FieldTags.cwp);
+            String field = ByteConverter.EncodeTlv(value, FieldTags.cwp);
             if (field != null)
             {
                 payload += field;
@@ -757,7 +757,7 @@ internal sealed partial class CardCommander
         value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693119165));
         if (value != null)
         {
-            String field = ByteConverter.dgn(value, FieldTags.dat);
+            String field = ByteConverter.EncodeTlv(value, FieldTags.dat);
             if (field != null)
             {
                 payload += field;
@@ -769,7 +769,7 @@ internal sealed partial class CardCommander
             }
         }
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.bdi, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.bdi, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
     }
 
@@ -790,11 +790,11 @@ internal sealed partial class CardCommander
             return;
         }
         String payload = string.Empty;
-        payload += ByteConverter.dgn((Object)ReaderSession.MaxPayloadSizes[CardCommander.channel.GetMode()], FieldTags.czn);
+        payload += ByteConverter.EncodeTlv((Object)ReaderSession.MaxPayloadSizes[CardCommander.channel.GetMode()], FieldTags.czn);
         Object value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693120878));
         if (value != null)
         {
-            String field = ByteConverter.dgn(value, FieldTags.cyt);
+            String field = ByteConverter.EncodeTlv(value, FieldTags.cyt);
             if (field != null)
             {
                 payload += field;
@@ -808,7 +808,7 @@ internal sealed partial class CardCommander
         value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693122184));
         if (value != null)
         {
-            String field = ByteConverter.dgn(value, FieldTags.cxd);
+            String field = ByteConverter.EncodeTlv(value, FieldTags.cxd);
             if (field != null)
             {
                 payload += field;
@@ -828,7 +828,7 @@ internal sealed partial class CardCommander
         // null result from the encoding means bad input.
         if (first != null || second != null || third != null || fourth != null)
         {
-            String field = ByteConverter.dgn(first, second, third, fourth);
+            String field = ByteConverter.EncodeCombined(first, second, third, fourth);
             if (field == null)
             {
                 CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, string.Empty);
@@ -843,7 +843,7 @@ internal sealed partial class CardCommander
         // is.
         if (primary != null)
         {
-            String field = ByteConverter.dgn(primary, secondary);
+            String field = ByteConverter.EncodeCombined(primary, secondary);
             if (field == null)
             {
                 CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, string.Empty);
@@ -855,7 +855,7 @@ internal sealed partial class CardCommander
         value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693118467));
         if (value != null)
         {
-            String field = ByteConverter.dgn(value, FieldTags.daj);
+            String field = ByteConverter.EncodeTlv(value, FieldTags.daj);
             if (field != null)
             {
                 payload += field;
@@ -869,7 +869,7 @@ internal sealed partial class CardCommander
         value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693131602));
         if (value != null)
         {
-            String field = ByteConverter.dgn(value, FieldTags.cys);
+            String field = ByteConverter.EncodeTlv(value, FieldTags.cys);
             if (field != null)
             {
                 payload += field;
@@ -881,7 +881,7 @@ internal sealed partial class CardCommander
             }
         }
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.bcy, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.bcy, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
     }
 
@@ -911,7 +911,7 @@ internal sealed partial class CardCommander
                 Object value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693131639));
                 if (value != null)
                 {
-                    field = ByteConverter.dgn(value, FieldTags.czc);
+                    field = ByteConverter.EncodeTlv(value, FieldTags.czc);
                     if (field != null)
                     {
                         payload += field;
@@ -925,7 +925,7 @@ internal sealed partial class CardCommander
                 value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693119885));
                 if (value != null)
                 {
-                    field = ByteConverter.dgn(value, FieldTags.cxx);
+                    field = ByteConverter.EncodeTlv(value, FieldTags.cxx);
                     if (field != null)
                     {
                         payload += field;
@@ -939,7 +939,7 @@ internal sealed partial class CardCommander
                 value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693122184));
                 if (value != null)
                 {
-                    field = ByteConverter.dgn(value, FieldTags.cxd);
+                    field = ByteConverter.EncodeTlv(value, FieldTags.cxd);
                     if (field != null)
                     {
                         payload += field;
@@ -953,7 +953,7 @@ internal sealed partial class CardCommander
                 value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693122233));
                 if (value != null)
                 {
-                    field = ByteConverter.dgn(value, FieldTags.dca);
+                    field = ByteConverter.EncodeTlv(value, FieldTags.dca);
                     if (field != null)
                     {
                         payload += field;
@@ -967,7 +967,7 @@ internal sealed partial class CardCommander
                 value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693122217));
                 if (value != null)
                 {
-                    field = ByteConverter.dgn(value, FieldTags.dcb);
+                    field = ByteConverter.EncodeTlv(value, FieldTags.dcb);
                     if (field != null)
                     {
                         payload += field;
@@ -981,7 +981,7 @@ internal sealed partial class CardCommander
                 value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693122268));
                 if (value != null)
                 {
-                    field = ByteConverter.dgn(value, FieldTags.dcc);
+                    field = ByteConverter.EncodeTlv(value, FieldTags.dcc);
                     if (field != null)
                     {
                         payload += field;
@@ -1001,12 +1001,12 @@ internal sealed partial class CardCommander
             }
         }
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.beq, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.beq, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
     }
 
     /// <summary>
-    /// This overload takes string values and checks the whole dictionary with ByteConverter.dgn
+    /// This overload takes string values and checks the whole dictionary with ByteConverter.AreHex
     /// before building anything. If that check fails, the send stops with InvalidInput and a
     /// message.
     /// </summary>
@@ -1022,7 +1022,7 @@ internal sealed partial class CardCommander
             CardCommander.Presenter.RunStartTaskAsync();
             return;
         }
-        if (!ByteConverter.dgn(parameters))
+        if (!ByteConverter.AreHex(parameters))
         {
             CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, StringTable.dlq(-693131617));
             return;
@@ -1036,7 +1036,7 @@ internal sealed partial class CardCommander
                 Object value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693131669));
                 if (value != null)
                 {
-                    field = ByteConverter.dgn(value, FieldTags.dbr);
+                    field = ByteConverter.EncodeTlv(value, FieldTags.dbr);
                     if (field != null)
                     {
                         payload += field;
@@ -1050,7 +1050,7 @@ internal sealed partial class CardCommander
                 value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693131679));
                 if (value != null)
                 {
-                    field = ByteConverter.dgn(value, FieldTags.cwx);
+                    field = ByteConverter.EncodeTlv(value, FieldTags.cwx);
                     if (field != null)
                     {
                         payload += field;
@@ -1069,12 +1069,12 @@ internal sealed partial class CardCommander
             }
         }
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.bgq, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.bgq, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
     }
 
     /// <summary>
-    /// The name is checked twice: first on its own with fiv, then inside a one-entry dictionary
+    /// The name is checked twice: first on its own with IsHex, then inside a one-entry dictionary
     /// with the same check LoadKeyTable uses. Either failure stops the send.
     /// </summary>
     internal void SendUserName(String name)
@@ -1089,14 +1089,14 @@ internal sealed partial class CardCommander
             CardCommander.Presenter.RunStartTaskAsync();
             return;
         }
-        if (!ByteConverter.fiv(name))
+        if (!ByteConverter.IsHex(name))
         {
             CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, StringTable.dlq(-693131659));
             return;
         }
         Dictionary<String, String> check = new Dictionary<String, String>();
         DictionaryHelper.bsp(check, StringTable.dlq(-693131686), name);
-        if (!ByteConverter.dgn(check))
+        if (!ByteConverter.AreHex(check))
         {
             CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, StringTable.dlq(-693131731));
             return;
@@ -1104,9 +1104,9 @@ internal sealed partial class CardCommander
         String payload = string.Empty;
         String field = name;
         // name is used as hex as it stands, so its byte length is Length / 2.
-        payload = payload + FieldTags.dbq + ByteConverter.dgn((field.Length / 2)) + field;
+        payload = payload + FieldTags.dbq + ByteConverter.ToLengthHex((field.Length / 2)) + field;
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.bgo, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.bgo, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
     }
 
@@ -1132,8 +1132,8 @@ internal sealed partial class CardCommander
             readMode = 1;
             commands = null;
             String value = StringTable.dlq(-693123237);
-            String payload = FieldTags.dbq + ByteConverter.dgn((value.Length / 2)) + value;
-            CardCommander.PendingCommand = new ApduCommand(CommandCode.bgm, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+            String payload = FieldTags.dbq + ByteConverter.ToLengthHex((value.Length / 2)) + value;
+            CardCommander.PendingCommand = new ApduCommand(CommandCode.bgm, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
         }
         else
         {
@@ -1193,9 +1193,9 @@ internal sealed partial class CardCommander
         tags += FieldTags.dee;
         tags += FieldTags.deg;
         tags += FieldTags.deh;
-        payload = payload + FieldTags.cyd + ByteConverter.dgn((tags.Length / 2)) + tags;
+        payload = payload + FieldTags.cyd + ByteConverter.ToLengthHex((tags.Length / 2)) + tags;
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.bbn, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.bbn, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
         // Both key flags are cleared only after the frame is queued.
         IsKeyLoading = false;
@@ -1248,10 +1248,10 @@ internal sealed partial class CardCommander
         tags += FieldTags.ddo;
         tags += FieldTags.cyc;
         tags += FieldTags.dee;
-        payload = payload + FieldTags.cyd + ByteConverter.dgn((tags.Length / 2)) + tags;
+        payload = payload + FieldTags.cyd + ByteConverter.ToLengthHex((tags.Length / 2)) + tags;
         CardCommander.ChunkOffset = 0;
         IsKeyLoaded = true;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.bbn, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.bbn, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
         IsKeyLoading = false;
     }
@@ -1277,7 +1277,7 @@ internal sealed partial class CardCommander
                 Object value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693122145));
                 if (value != null)
                 {
-                    field = ByteConverter.dgn(value, FieldTags.dao);
+                    field = ByteConverter.EncodeTlv(value, FieldTags.dao);
                     if (field != null)
                     {
                         payload += field;
@@ -1291,7 +1291,7 @@ internal sealed partial class CardCommander
                 value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693119136));
                 if (value != null)
                 {
-                    field = ByteConverter.dgn(value, FieldTags.das);
+                    field = ByteConverter.EncodeTlv(value, FieldTags.das);
                     if (field != null)
                     {
                         payload += field;
@@ -1305,7 +1305,7 @@ internal sealed partial class CardCommander
                 value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693131749));
                 if (value != null)
                 {
-                    field = ByteConverter.dgn(value, FieldTags.cyy);
+                    field = ByteConverter.EncodeTlv(value, FieldTags.cyy);
                     if (field != null)
                     {
                         payload += field;
@@ -1325,7 +1325,7 @@ internal sealed partial class CardCommander
             }
         }
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.bga, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.bga, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
     }
 
@@ -1396,7 +1396,7 @@ internal sealed partial class CardCommander
                 Object value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693122145));
                 if (value != null)
                 {
-                    field = ByteConverter.dgn(value, FieldTags.dao);
+                    field = ByteConverter.EncodeTlv(value, FieldTags.dao);
                     if (field != null)
                     {
                         payload += field;
@@ -1410,7 +1410,7 @@ internal sealed partial class CardCommander
                 value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693119136));
                 if (value != null)
                 {
-                    field = ByteConverter.dgn(value, FieldTags.das);
+                    field = ByteConverter.EncodeTlv(value, FieldTags.das);
                     if (field != null)
                     {
                         payload += field;
@@ -1424,7 +1424,7 @@ internal sealed partial class CardCommander
                 value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693131749));
                 if (value != null)
                 {
-                    field = ByteConverter.dgn(value, FieldTags.cyy);
+                    field = ByteConverter.EncodeTlv(value, FieldTags.cyy);
                     if (field != null)
                     {
                         payload += field;
@@ -1447,7 +1447,7 @@ internal sealed partial class CardCommander
         // old list is kept.
         logLines = new List<String>();
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.bgi, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.bgi, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
     }
 
@@ -1463,18 +1463,18 @@ internal sealed partial class CardCommander
             CardCommander.Presenter.RunStartTaskAsync();
             return;
         }
-        // text must pass the same fiv check as SendUserName. It is then sent as hex, so its byte
+        // text must pass the same IsHex check as SendUserName. It is then sent as hex, so its byte
         // length is Length / 2.
-        if (!ByteConverter.fiv(text))
+        if (!ByteConverter.IsHex(text))
         {
             CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, StringTable.dlq(-693131659));
             return;
         }
         String payload = string.Empty;
         String field = text;
-        payload = payload + FieldTags.cyz + ByteConverter.dgn((field.Length / 2)) + field;
+        payload = payload + FieldTags.cyz + ByteConverter.ToLengthHex((field.Length / 2)) + field;
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.bgw, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.bgw, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
     }
 
@@ -1519,7 +1519,7 @@ internal sealed partial class CardCommander
                 Object value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693122145));
                 if (value != null)
                 {
-                    field = ByteConverter.dgn(value, FieldTags.dao);
+                    field = ByteConverter.EncodeTlv(value, FieldTags.dao);
                     if (field != null)
                     {
                         payload += field;
@@ -1533,7 +1533,7 @@ internal sealed partial class CardCommander
                 value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693119136));
                 if (value != null)
                 {
-                    field = ByteConverter.dgn(value, FieldTags.das);
+                    field = ByteConverter.EncodeTlv(value, FieldTags.das);
                     if (field != null)
                     {
                         payload += field;
@@ -1547,7 +1547,7 @@ internal sealed partial class CardCommander
                 value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693131749));
                 if (value != null)
                 {
-                    field = ByteConverter.dgn(value, FieldTags.cyy);
+                    field = ByteConverter.EncodeTlv(value, FieldTags.cyy);
                     if (field != null)
                     {
                         payload += field;
@@ -1568,7 +1568,7 @@ internal sealed partial class CardCommander
         }
         logLines = new List<String>();
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.bge, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.bge, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
     }
 
@@ -1595,9 +1595,9 @@ internal sealed partial class CardCommander
         tags += FieldTags.cyb;
         tags += FieldTags.cxp;
         tags += FieldTags.czi;
-        payload = payload + FieldTags.cyd + ByteConverter.dgn((tags.Length / 2)) + tags;
+        payload = payload + FieldTags.cyd + ByteConverter.ToLengthHex((tags.Length / 2)) + tags;
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.bes, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.bes, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
     }
 }

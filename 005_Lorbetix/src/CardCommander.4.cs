@@ -64,7 +64,7 @@ internal sealed partial class CardCommander
 
         // The size limit is looked up by the channel's current mode, so the same call can encode a
         // different value per connection type.
-        String field = ByteConverter.dgn(ReaderSession.MaxPayloadSizes[channel.GetMode()], FieldTags.czn);
+        String field = ByteConverter.EncodeTlv(ReaderSession.MaxPayloadSizes[channel.GetMode()], FieldTags.czn);
 
 
 
@@ -78,7 +78,7 @@ internal sealed partial class CardCommander
 
         // Length prefix counts bytes, not hex characters: a 2-character hex string gives a length
         // of 1.
-        payload += FieldTags.cxw + ByteConverter.dgn(str.Length / 2) + str;
+        payload += FieldTags.cxw + ByteConverter.ToLengthHex(str.Length / 2) + str;
 
 
 
@@ -87,7 +87,7 @@ internal sealed partial class CardCommander
 
             // A null result from the encoder means the value could not be encoded; it is reported
             // as InvalidInput, the same as a thrown exception.
-            field = ByteConverter.dgn(valsavel_universal.CheckCardMode.SWIPE, FieldTags.cyg);
+            field = ByteConverter.EncodeTlv(valsavel_universal.CheckCardMode.SWIPE, FieldTags.cyg);
 
 
 
@@ -128,7 +128,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bcg, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        PendingCommand = new ApduCommand(CommandCode.bcg, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
 
 
 
@@ -180,7 +180,7 @@ internal sealed partial class CardCommander
         // code that handles the response.
         ReplyData = DictionaryHelper.bsp(args, StringTable.dlq(-693135264));
 
-        payload = ByteConverter.dgn(ReplyData, typeof(byte[]));
+        payload = ByteConverter.FormatAs(ReplyData, typeof(byte[]));
 
 
 
@@ -207,7 +207,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bhe, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        PendingCommand = new ApduCommand(CommandCode.bhe, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
 
 
 
@@ -276,7 +276,7 @@ internal sealed partial class CardCommander
 
 
 
-                    field = ByteConverter.dgn(obj, FieldTags.dcs);
+                    field = ByteConverter.EncodeTlv(obj, FieldTags.dcs);
 
 
 
@@ -320,7 +320,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bho, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        PendingCommand = new ApduCommand(CommandCode.bho, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
 
 
 
@@ -387,7 +387,7 @@ internal sealed partial class CardCommander
 
 
 
-                    field = ByteConverter.dgn(obj, FieldTags.dcs);
+                    field = ByteConverter.EncodeTlv(obj, FieldTags.dcs);
 
 
 
@@ -431,7 +431,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bhm, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        PendingCommand = new ApduCommand(CommandCode.bhm, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
 
 
 
@@ -493,7 +493,7 @@ internal sealed partial class CardCommander
 
 
 
-                    field = ByteConverter.dgn(obj, FieldTags.dcz);
+                    field = ByteConverter.EncodeTlv(obj, FieldTags.dcz);
 
 
 
@@ -537,7 +537,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.biq, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        PendingCommand = new ApduCommand(CommandCode.biq, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
 
 
 
@@ -655,7 +655,7 @@ internal sealed partial class CardCommander
                     if (obj != null)
                     {
 
-                        String field = ByteConverter.dgn(obj, FieldTags.deo);
+                        String field = ByteConverter.EncodeTlv(obj, FieldTags.deo);
 
 
 
@@ -687,7 +687,7 @@ internal sealed partial class CardCommander
                     if (obj != null)
                     {
 
-                        String field = ByteConverter.dgn(obj, FieldTags.dep);
+                        String field = ByteConverter.EncodeTlv(obj, FieldTags.dep);
 
 
 
@@ -719,7 +719,7 @@ internal sealed partial class CardCommander
                     if (obj != null)
                     {
 
-                        String field = ByteConverter.dgn(obj, FieldTags.deq);
+                        String field = ByteConverter.EncodeTlv(obj, FieldTags.deq);
 
 
 
@@ -763,7 +763,7 @@ internal sealed partial class CardCommander
 
 
 
-            PendingCommand = new ApduCommand(CommandCode.bhr, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+            PendingCommand = new ApduCommand(CommandCode.bhr, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
 
 
 
@@ -794,7 +794,7 @@ internal sealed partial class CardCommander
                     if (obj != null)
                     {
 
-                        String field = ByteConverter.dgn(obj, FieldTags.dcb);
+                        String field = ByteConverter.EncodeTlv(obj, FieldTags.dcb);
 
 
 
@@ -826,7 +826,7 @@ internal sealed partial class CardCommander
                     if (obj != null)
                     {
 
-                        String field = ByteConverter.dgn(obj, FieldTags.dca);
+                        String field = ByteConverter.EncodeTlv(obj, FieldTags.dca);
 
 
 
@@ -858,7 +858,7 @@ internal sealed partial class CardCommander
                     if (obj != null)
                     {
 
-                        String field = ByteConverter.dgn(obj, FieldTags.dcc);
+                        String field = ByteConverter.EncodeTlv(obj, FieldTags.dcc);
 
 
 
@@ -890,7 +890,7 @@ internal sealed partial class CardCommander
                     if (obj != null)
                     {
 
-                        String field = ByteConverter.dgn(obj, FieldTags.dcs);
+                        String field = ByteConverter.EncodeTlv(obj, FieldTags.dcs);
 
 
 
@@ -934,7 +934,7 @@ internal sealed partial class CardCommander
 
 
 
-            PendingCommand = new ApduCommand(CommandCode.biu, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+            PendingCommand = new ApduCommand(CommandCode.biu, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
 
 
 
@@ -1053,7 +1053,7 @@ internal sealed partial class CardCommander
 
 
 
-        if (!ByteConverter.fiv(data))
+        if (!ByteConverter.IsHex(data))
         {
 
             Presenter.ReportResult(ResultCode.InvalidInput, StringTable.dlq(-693131659));
@@ -1127,7 +1127,7 @@ internal sealed partial class CardCommander
 
 
 
-        payload += FieldTags.cyd + ByteConverter.dgn(tags.Length / 2) + tags;
+        payload += FieldTags.cyd + ByteConverter.ToLengthHex(tags.Length / 2) + tags;
 
 
 
@@ -1135,7 +1135,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bbn, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        PendingCommand = new ApduCommand(CommandCode.bbn, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
 
 
 
@@ -1216,7 +1216,7 @@ internal sealed partial class CardCommander
                 if (obj != null)
                 {
 
-                    String field = ByteConverter.dgn(obj, tags[index]);
+                    String field = ByteConverter.EncodeTlv(obj, tags[index]);
 
 
 
@@ -1258,7 +1258,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bfo, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        PendingCommand = new ApduCommand(CommandCode.bfo, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
 
 
 
@@ -1411,7 +1411,7 @@ internal sealed partial class CardCommander
                 if (obj != null)
                 {
 
-                    String field = ByteConverter.dgn(obj, FieldTags.def);
+                    String field = ByteConverter.EncodeTlv(obj, FieldTags.def);
 
 
 
@@ -1453,7 +1453,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bfe, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        PendingCommand = new ApduCommand(CommandCode.bfe, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
 
 
 
@@ -1541,7 +1541,7 @@ internal sealed partial class CardCommander
 
 
 
-        if (!ByteConverter.fiv(terminalId))
+        if (!ByteConverter.IsHex(terminalId))
         {
 
             Presenter.ReportResult(ResultCode.InvalidInput, StringTable.dlq(-693131659));
@@ -1580,7 +1580,7 @@ internal sealed partial class CardCommander
 
         String payload = String.Empty;
 
-        payload += FieldTags.des + ByteConverter.dgn(value.Length / 2) + value;
+        payload += FieldTags.des + ByteConverter.ToLengthHex(value.Length / 2) + value;
 
 
 
@@ -1594,7 +1594,7 @@ internal sealed partial class CardCommander
 
 
 
-        payload += FieldTags.cyd + ByteConverter.dgn(tags.Length / 2) + tags;
+        payload += FieldTags.cyd + ByteConverter.ToLengthHex(tags.Length / 2) + tags;
 
 
 
@@ -1602,7 +1602,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bfs, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        PendingCommand = new ApduCommand(CommandCode.bfs, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
 
 
 
@@ -1657,7 +1657,7 @@ internal sealed partial class CardCommander
 
 
 
-        if (!ByteConverter.fiv(str))
+        if (!ByteConverter.IsHex(str))
         {
 
             Presenter.ReportResult(ResultCode.InvalidInput, StringTable.dlq(-693131659));
@@ -1672,7 +1672,7 @@ internal sealed partial class CardCommander
 
         // The input is split into tags so a request holding several tags can be rejected; exactly
         // one is required.
-        List<string> tagList = ByteConverter.fiy(str);
+        List<string> tagList = ByteConverter.SplitTags(str);
 
 
 
@@ -1753,7 +1753,7 @@ internal sealed partial class CardCommander
 
 
 
-        payload += FieldTags.cyd + ByteConverter.dgn(str.Length / 2) + str;
+        payload += FieldTags.cyd + ByteConverter.ToLengthHex(str.Length / 2) + str;
 
 
 
@@ -1761,7 +1761,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bfs, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        PendingCommand = new ApduCommand(CommandCode.bfs, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
 
 
 
@@ -1804,7 +1804,7 @@ internal sealed partial class CardCommander
 
 
 
-        if (!ByteConverter.fiv(tags))
+        if (!ByteConverter.IsHex(tags))
         {
 
             Presenter.ReportResult(ResultCode.InvalidInput, StringTable.dlq(-693131659));
@@ -1821,7 +1821,7 @@ internal sealed partial class CardCommander
 
 
 
-        payload += FieldTags.cyd + ByteConverter.dgn(tags.Length / 2) + tags;
+        payload += FieldTags.cyd + ByteConverter.ToLengthHex(tags.Length / 2) + tags;
 
 
 
@@ -1829,7 +1829,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bfs, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        PendingCommand = new ApduCommand(CommandCode.bfs, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
 
 
 
@@ -1886,11 +1886,11 @@ internal sealed partial class CardCommander
 
 
         // The index is hex-encoded and wrapped with a byte-count length like the other fields.
-        String indexHex = ByteConverter.dgn(index, typeof(int));
+        String indexHex = ByteConverter.FormatAs(index, typeof(int));
 
 
 
-        payload += FieldTags.cyz + ByteConverter.dgn(indexHex.Length / 2) + indexHex;
+        payload += FieldTags.cyz + ByteConverter.ToLengthHex(indexHex.Length / 2) + indexHex;
 
 
 
@@ -1898,7 +1898,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bds, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        PendingCommand = new ApduCommand(CommandCode.bds, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
 
 
 
@@ -1957,7 +1957,7 @@ internal sealed partial class CardCommander
             if (obj != null)
             {
 
-                String field = ByteConverter.dgn(obj, FieldTags.cym);
+                String field = ByteConverter.EncodeTlv(obj, FieldTags.cym);
 
 
 
@@ -2000,7 +2000,7 @@ internal sealed partial class CardCommander
             if (obj != null)
             {
 
-                String field = ByteConverter.dgn(obj, FieldTags.czx);
+                String field = ByteConverter.EncodeTlv(obj, FieldTags.czx);
 
 
 
@@ -2041,7 +2041,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bfi, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        PendingCommand = new ApduCommand(CommandCode.bfi, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
 
 
 
@@ -2110,7 +2110,7 @@ internal sealed partial class CardCommander
 
         // The flag value comes from a table string chosen by the boolean; the length is its byte
         // count.
-        payload += FieldTags.cxt + ByteConverter.dgn(flag.Length / 2) + flag;
+        payload += FieldTags.cxt + ByteConverter.ToLengthHex(flag.Length / 2) + flag;
 
 
 
@@ -2118,7 +2118,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bee, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        PendingCommand = new ApduCommand(CommandCode.bee, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
 
 
 
@@ -2185,12 +2185,12 @@ internal sealed partial class CardCommander
 
 
 
-        payload += FieldTags.cxt + ByteConverter.dgn(flag.Length / 2) + flag;
+        payload += FieldTags.cxt + ByteConverter.ToLengthHex(flag.Length / 2) + flag;
 
 
 
         // The data is validated after the flag field is built; on failure nothing is queued.
-        if (!ByteConverter.fiv(data))
+        if (!ByteConverter.IsHex(data))
         {
 
             Presenter.ReportResult(ResultCode.InvalidInput, StringTable.dlq(-693131659));
@@ -2221,7 +2221,7 @@ internal sealed partial class CardCommander
 
 
 
-            payload += FieldTags.czp + ByteConverter.dgn(data.Length / 2) + data;
+            payload += FieldTags.czp + ByteConverter.ToLengthHex(data.Length / 2) + data;
 
         }
 
@@ -2231,7 +2231,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bee, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        PendingCommand = new ApduCommand(CommandCode.bee, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
 
 
 
@@ -2284,7 +2284,7 @@ internal sealed partial class CardCommander
 
 
 
-        if (!data.Equals(String.Empty) && !ByteConverter.fiv(data))
+        if (!data.Equals(String.Empty) && !ByteConverter.IsHex(data))
         {
 
             Presenter.ReportResult(ResultCode.InvalidInput, StringTable.dlq(-693131659));
@@ -2301,7 +2301,7 @@ internal sealed partial class CardCommander
 
 
 
-        payload += FieldTags.czp + ByteConverter.dgn(data.Length / 2) + data;
+        payload += FieldTags.czp + ByteConverter.ToLengthHex(data.Length / 2) + data;
 
 
 
@@ -2309,7 +2309,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bdy, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        PendingCommand = new ApduCommand(CommandCode.bdy, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
 
 
 
@@ -2365,7 +2365,7 @@ internal sealed partial class CardCommander
 
 
 
-        if (!payload.Equals(String.Empty) && !ByteConverter.fiv(payload))
+        if (!payload.Equals(String.Empty) && !ByteConverter.IsHex(payload))
         {
 
             Presenter.ReportResult(ResultCode.InvalidInput, StringTable.dlq(-693131659));
@@ -2387,7 +2387,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bfy, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        PendingCommand = new ApduCommand(CommandCode.bfy, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
 
 
 
@@ -2468,11 +2468,11 @@ internal sealed partial class CardCommander
 
 
 
-        String hex = ByteConverter.dgn(stream.ToArray());
+        String hex = ByteConverter.ToHex(stream.ToArray());
 
 
 
-        payload += FieldTags.czc + ByteConverter.dgn(hex.Length / 2) + hex;
+        payload += FieldTags.czc + ByteConverter.ToLengthHex(hex.Length / 2) + hex;
 
 
 
@@ -2480,7 +2480,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bdw, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        PendingCommand = new ApduCommand(CommandCode.bdw, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
 
 
 
@@ -2591,11 +2591,11 @@ internal sealed partial class CardCommander
 
 
 
-        String hex = ByteConverter.dgn(bytes);
+        String hex = ByteConverter.ToHex(bytes);
 
 
 
-        payload += FieldTags.cxy + ByteConverter.dgn(hex.Length / 2) + hex;
+        payload += FieldTags.cxy + ByteConverter.ToLengthHex(hex.Length / 2) + hex;
 
 
 
@@ -2603,7 +2603,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bde, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        PendingCommand = new ApduCommand(CommandCode.bde, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
 
 
 
@@ -2670,7 +2670,7 @@ internal sealed partial class CardCommander
 
 
 
-        payload += FieldTags.cxt + ByteConverter.dgn(flag.Length / 2) + flag;
+        payload += FieldTags.cxt + ByteConverter.ToLengthHex(flag.Length / 2) + flag;
 
 
 
@@ -2678,7 +2678,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.beg, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        PendingCommand = new ApduCommand(CommandCode.beg, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
 
 
 
@@ -2750,7 +2750,7 @@ internal sealed partial class CardCommander
 
                 int[] status = new int[1];
 
-                cardData = ByteConverter.dgn(first, second, third, fourth, status);
+                cardData = ByteConverter.EncodeAmount(first, second, third, fourth, status);
 
                 if (cardData == null && status[0] == 1)
                 {
@@ -2802,7 +2802,7 @@ internal sealed partial class CardCommander
             if (mask != null)
             {
 
-                String field = ByteConverter.dgn(mask, FieldTags.czj);
+                String field = ByteConverter.EncodeTlv(mask, FieldTags.czj);
 
 
 
@@ -2848,7 +2848,7 @@ internal sealed partial class CardCommander
 
 
 
-            PendingCommand = new ApduCommand(CommandCode.bdm, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+            PendingCommand = new ApduCommand(CommandCode.bdm, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
 
 
 

@@ -235,12 +235,12 @@ internal sealed partial class CardCommander
                 // summed and compared with byte 7.
                 byte[] array = new byte[num + 5];
                 Array.Copy(frame, 0, array, 0, array.Length);
-                if (Checksum.clv(array) == frame[array.Length])
+                if (Checksum.Compute(array) == frame[array.Length])
                 {
                     ApduCommand command = new ApduCommand(frame);
                     // Any frame other than bcd that is not a reply ends the pending request. Its
                     // command code alone is kept in pendingFrame.
-                    if (!CommandComparer.wi(command.emq(), CommandCode.bcd) && !isReply)
+                    if (!CommandComparer.Matches(command.emq(), CommandCode.bcd) && !isReply)
                     {
                         if (PendingCommand != null)
                         {

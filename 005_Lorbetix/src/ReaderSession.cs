@@ -223,7 +223,7 @@ internal sealed partial class ReaderSession
 			this.controller.ReportResult(ResultCode.byr, string.Empty);
 			return;
 		}
-		if (!CommandComparer.wi(response.emq(), CommandCode.bcb) &&
+		if (!CommandComparer.Matches(response.emq(), CommandCode.bcb) &&
 			!response.flp() && SecurityState.IsChecking)
 		{
 			this.controller.ReportResult(ResultCode.byr, string.Empty);
@@ -279,7 +279,7 @@ internal sealed partial class ReaderSession
 		memoryStream.Write(array, 0, array.Length);
 		// The checksum covers the prefix byte too in dja mode, because it is computed over the
 		// whole stream written so far.
-		memoryStream.WriteByte(Checksum.clv(memoryStream.ToArray()));
+		memoryStream.WriteByte(Checksum.Compute(memoryStream.ToArray()));
 		return memoryStream.ToArray();
 	}
 
@@ -306,7 +306,7 @@ internal sealed partial class ReaderSession
 		memoryStream.Write(array, 0, array.Length);
 		memoryStream.WriteByte(0);
 		memoryStream.WriteByte(0);
-		memoryStream.WriteByte(Checksum.clv(memoryStream.ToArray()));
+		memoryStream.WriteByte(Checksum.Compute(memoryStream.ToArray()));
 		this.Transmit(memoryStream.ToArray());
 	}
 
@@ -335,13 +335,13 @@ internal sealed partial class ReaderSession
 		}
 		if (this.isSecure)
 		{
-			if (CommandComparer.wi(command.emq(), CommandCode.bfy))
+			if (CommandComparer.Matches(command.emq(), CommandCode.bfy))
 			{
 				// bfy commands get a long resend timeout: SendJob replaces the computed timeout
 				// with 9000 ms, or 90000 ms when the tag matches, so these flags must be set
 				// before any SendJob is created below.
 				ReaderSession.isLongResponse = true;
-				List<DeviceKey> request = TlvParser2.fjs(ByteConverter.dgn(command.flr()));
+				List<DeviceKey> request = TlvParser2.ParseEntries(ByteConverter.ToHex(command.flr()));
 				DeviceKey key = TlvParser2.Find(request, StringTable.dlq(-693134128));
 				if (key._label != null && key._label.Equals(StringTable.dlq(-693134169), StringComparison.OrdinalIgnoreCase))
 				{
@@ -360,18 +360,18 @@ internal sealed partial class ReaderSession
 			byte[] ems = command.ems();
 			if (ReaderSession.logPayloads)
 			{
-				this.controller.SetDeviceMessage(StringTable.dlq(-693134150) + ByteConverter.dgn(ems));
+				this.controller.SetDeviceMessage(StringTable.dlq(-693134150) + ByteConverter.ToHex(ems));
 			}
 			this.outgoingBlocks = new List<byte[]>();
 			// When encrypted, one checksum byte is appended to the plain payload before
 			// encryption, so the block count is based on the encrypted length.
 			if (ReaderSession.isEncryptedChannel && ems != null)
 			{
-				byte clv = Checksum.clv(ems);
+				byte crc = Checksum.Compute(ems);
 				byte[] array = new byte[ems.Length + 1];
 				Array.Copy(ems, 0, array, 0, ems.Length);
-				array[ems.Length] = clv;
-				ems = CryptoHelper.apr(array, ReaderSession.encryptionKey);
+				array[ems.Length] = crc;
+				ems = CryptoHelper.EncryptPayload(array, ReaderSession.encryptionKey);
 			}
 			// The payload is split into chunks of blockSize; the last chunk holds the remainder.
 			// For example, 250 bytes with blockSize 100 gives 100, 100 and 50. An empty payload
@@ -416,7 +416,7 @@ internal sealed partial class ReaderSession
 			{
 				flag = true;
 			}
-			this.controller.SetDeviceMessage(StringTable.dlq(-693109966) + ByteConverter.dgo() + StringTable.dlq(-693134190) + ByteConverter.dgn(array) + (flag ? StringTable.dlq(-693134212) : string.Empty));
+			this.controller.SetDeviceMessage(StringTable.dlq(-693109966) + ByteConverter.dgo() + StringTable.dlq(-693134190) + ByteConverter.ToHex(array) + (flag ? StringTable.dlq(-693134212) : string.Empty));
 		}
 		this.transmitter.Send(array);
 	}
@@ -429,23 +429,23 @@ internal sealed partial class ReaderSession
 	private int GetTimeout(ApduCommand command)
 	{
 		int num = ReaderSession.TimeoutsMs[this.mode];
-		if (CommandComparer.wi(command.emq(), CommandCode.bgs))
+		if (CommandComparer.Matches(command.emq(), CommandCode.bgs))
 		{
 			num *= 7;
 		}
-		else if (CommandComparer.wi(command.emq(), CommandCode.bgm))
+		else if (CommandComparer.Matches(command.emq(), CommandCode.bgm))
 		{
 			num *= 4;
 		}
-		else if (CommandComparer.wi(command.emq(), CommandCode.bgo))
+		else if (CommandComparer.Matches(command.emq(), CommandCode.bgo))
 		{
 			num *= 4;
 		}
-		else if (CommandComparer.wi(command.emq(), CommandCode.bgq))
+		else if (CommandComparer.Matches(command.emq(), CommandCode.bgq))
 		{
 			num *= 4;
 		}
-		else if (CommandComparer.wi(command.emq(), CommandCode.bfu))
+		else if (CommandComparer.Matches(command.emq(), CommandCode.bfu))
 		{
 			num *= 12;
 			if (this.controller.pendingOperation == SessionMode.drc)
@@ -453,19 +453,19 @@ internal sealed partial class ReaderSession
 				num *= 4;
 			}
 		}
-		else if (CommandComparer.wi(command.emq(), CommandCode.bgu))
+		else if (CommandComparer.Matches(command.emq(), CommandCode.bgu))
 		{
 			num *= 3;
 		}
-		else if (CommandComparer.wi(command.emq(), CommandCode.bgw))
+		else if (CommandComparer.Matches(command.emq(), CommandCode.bgw))
 		{
 			num *= 2;
 		}
-		else if (CommandComparer.wi(command.emq(), CommandCode.bhm))
+		else if (CommandComparer.Matches(command.emq(), CommandCode.bhm))
 		{
 			num *= 2;
 		}
-		else if (CommandComparer.wi(command.emq(), CommandCode.bhr))
+		else if (CommandComparer.Matches(command.emq(), CommandCode.bhr))
 		{
 			num *= 4;
 		}
@@ -493,7 +493,7 @@ internal sealed partial class ReaderSession
 			{
 			}
 		}
-		else if (this.mode == ReaderKind.Usb && CommandComparer.wi(command.emq(), CommandCode.bbn))
+		else if (this.mode == ReaderKind.Usb && CommandComparer.Matches(command.emq(), CommandCode.bbn))
 		{
 			num *= 2;
 		}
@@ -510,7 +510,7 @@ internal sealed partial class ReaderSession
 		{
 			if (this.sendWakeUp)
 			{
-				byte[] wakeUp = ByteConverter.fiu(StringTable.dlq(-693134257));
+				byte[] wakeUp = ByteConverter.HexToBytes(StringTable.dlq(-693134257));
 				this.CancelPending();
 				this.retryCount = 0;
 				this.currentJob = new ReaderSession.SendJob(this, wakeUp, ReaderSession.TimeoutsMs[this.mode]);
@@ -586,7 +586,7 @@ internal sealed partial class ReaderSession
 			}
 			memoryStream.WriteByte((byte)(num >> 8 & 255));
 			memoryStream.WriteByte((byte)(num & 255));
-			memoryStream.WriteByte(Checksum.clv(memoryStream.ToArray()));
+			memoryStream.WriteByte(Checksum.Compute(memoryStream.ToArray()));
 		}
 		// For Bluetooth/Serial the frame is wrapped in 0xAA ... 0xBB, and any 0xAA, 0xBB or 0xCC inside is
 		// prefixed with 0xCC so the delimiters stay unique. Example: 01 AA 02 becomes AA 01 CC AA
@@ -698,7 +698,7 @@ internal sealed partial class ReaderSession
 		{
 			// Failure to build the text aborts with bus before anything is sent, so no resend job
 			// is left behind.
-			string text2 = ByteConverter.dgn((object)StringTable.dlq(-693123237), FieldTags.dcw);
+			string text2 = ByteConverter.EncodeTlv((object)StringTable.dlq(-693123237), FieldTags.dcw);
 			if (text2 != null)
 			{
 				text += text2;
@@ -717,7 +717,7 @@ internal sealed partial class ReaderSession
 		this.controller.SetSessionId(input);
 		try
 		{
-			byte[] array2 = ByteConverter.fiu(text);
+			byte[] array2 = ByteConverter.HexToBytes(text);
 			memoryStream.Write(array2, 0, array2.Length);
 		}
 		catch (IOException)
@@ -728,15 +728,15 @@ internal sealed partial class ReaderSession
 		{
 			try
 			{
-				byte[] array3 = ByteConverter.fiu(text);
+				byte[] array3 = ByteConverter.HexToBytes(text);
 				memoryStream2.Write(array3, 0, array3.Length);
-				memoryStream.WriteByte(Checksum.clv(memoryStream2.ToArray()));
+				memoryStream.WriteByte(Checksum.Compute(memoryStream2.ToArray()));
 			}
 			catch (IOException)
 			{
 			}
 		}
-		memoryStream.WriteByte(Checksum.clv(memoryStream.ToArray()));
+		memoryStream.WriteByte(Checksum.Compute(memoryStream.ToArray()));
 		if (this.mode == ReaderKind.Bluetooth || this.mode == ReaderKind.Serial)
 		{
 			byte[] array4 = memoryStream.ToArray();
@@ -769,7 +769,7 @@ internal sealed partial class ReaderSession
 		this.LogDebug(StringTable.dlq(-693133882) + BitConverter.ToString(buffer));
 		if (ReaderSession.logFrames)
 		{
-			this.controller.SetDeviceMessage(StringTable.dlq(-693109966) + ByteConverter.dgo() + StringTable.dlq(-693133906) + ByteConverter.dgn(buffer));
+			this.controller.SetDeviceMessage(StringTable.dlq(-693109966) + ByteConverter.dgo() + StringTable.dlq(-693133906) + ByteConverter.ToHex(buffer));
 		}
 		if (this.mode == ReaderKind.Bluetooth || this.mode == ReaderKind.Serial)
 		{
@@ -813,7 +813,7 @@ internal sealed partial class ReaderSession
 							this.receiveBuffer.Write(buffer, frame.Length + 1, buffer.Length - frame.Length - 1);
 							flag = true;
 						}
-						if (Checksum.clv(frame) == buffer[frame.Length])
+						if (Checksum.Compute(frame) == buffer[frame.Length])
 						{
 							this.CancelPending();
 							this.controller.ReportResult(ResultCode.buq, string.Empty);
@@ -873,7 +873,7 @@ internal sealed partial class ReaderSession
 						this.receiveBuffer.Write(buffer, frame.Length + 1, buffer.Length - frame.Length - 1);
 						flag = true;
 					}
-					if (Checksum.clv(frame) == buffer[frame.Length])
+					if (Checksum.Compute(frame) == buffer[frame.Length])
 					{
 						byte[] body = new byte[length];
 						Array.Copy(buffer, 4, body, 0, body.Length);
@@ -886,11 +886,11 @@ internal sealed partial class ReaderSession
 								{
 									byte[] innerFrame = new byte[innerLength + 5];
 									Array.Copy(body, 0, innerFrame, 0, innerFrame.Length);
-									if (Checksum.clv(innerFrame) == body[innerFrame.Length])
+									if (Checksum.Compute(innerFrame) == body[innerFrame.Length])
 									{
 										byte[] content = new byte[innerLength];
 										Array.Copy(body, 5, content, 0, content.Length);
-										List<DeviceKey> request = TlvParser2.fjs(ByteConverter.dgn(content));
+										List<DeviceKey> request = TlvParser2.ParseEntries(ByteConverter.ToHex(content));
 										string modelText = TlvParser2.Find(request, FieldTags.cxo)._label;
 										string nameText = TlvParser2.Find(request, FieldTags.cxk)._label;
 										string unusedText = TlvParser2.Find(request, FieldTags.cxl)._label;
@@ -898,7 +898,7 @@ internal sealed partial class ReaderSession
 										string batteryText = TlvParser2.Find(request, FieldTags.dfm)._label;
 										string statusText = TlvParser2.Find(request, FieldTags.dfn)._label;
 										CardCommander.deviceName = ((nameText == null) ? string.Empty : nameText);
-										CardCommander.deviceModel = ByteConverter.dgo(ByteConverter.fiu(modelText));
+										CardCommander.deviceModel = ByteConverter.ToAscii(ByteConverter.HexToBytes(modelText));
 										if (batteryText != null)
 										{
 											CardCommander.batteryLevel = System.Convert.ToInt32(batteryText, 16);
@@ -952,11 +952,11 @@ internal sealed partial class ReaderSession
 								{
 									byte[] innerFrame = new byte[innerLength + 5];
 									Array.Copy(body, 0, innerFrame, 0, innerFrame.Length);
-									if (Checksum.clv(innerFrame) == body[innerFrame.Length])
+									if (Checksum.Compute(innerFrame) == body[innerFrame.Length])
 									{
 										byte[] content = new byte[innerLength];
 										Array.Copy(body, 5, content, 0, content.Length);
-										List<DeviceKey> request2 = TlvParser2.fjs(ByteConverter.dgn(content));
+										List<DeviceKey> request2 = TlvParser2.ParseEntries(ByteConverter.ToHex(content));
 										string firstValue = TlvParser2.Find(request2, FieldTags.dgg)._label;
 										string secondValue = TlvParser2.Find(request2, FieldTags.dgh)._label;
 										string thirdValue = TlvParser2.Find(request2, FieldTags.dgi)._label;
@@ -993,7 +993,7 @@ internal sealed partial class ReaderSession
 					this.receiveBuffer.Write(buffer, frame.Length + 1, buffer.Length - frame.Length - 1);
 					flag = true;
 				}
-				if (Checksum.clv(frame) == buffer[frame.Length])
+				if (Checksum.Compute(frame) == buffer[frame.Length])
 				{
 					this.errorCount = 0;
 					// Header decoding mirrors BuildBlock: bit 7 = encrypted, bit 6 = repeat flag,
@@ -1010,7 +1010,7 @@ internal sealed partial class ReaderSession
 					// A block counts as a repeat only when the reader sets the repeat flag and the
 					// payload equals the previous one; lastPayload is static, so this comparison
 					// spans sessions.
-					if (repeatFlag && ReaderSession.lastPayload != null && CommandComparer.wi(ReaderSession.lastPayload, payload))
+					if (repeatFlag && ReaderSession.lastPayload != null && CommandComparer.Matches(ReaderSession.lastPayload, payload))
 					{
 						isRepeat = true;
 					}
@@ -1176,14 +1176,14 @@ internal sealed partial class ReaderSession
 							{
 								if (ReaderSession.isEncryptedChannel && encrypted)
 								{
-									data = CryptoHelper.apv(data, ByteConverter.fiu(this.controller.GetSessionKey()));
+									data = CryptoHelper.DecryptPayload(data, ByteConverter.HexToBytes(this.controller.GetSessionKey()));
 									// The last byte gives the padding length, 0..8. A value
 									// outside that range is logged and the data is passed on
 									// undecrypted-trimmed.
 									int padding = (int)data[data.Length - 1];
 									if (padding > 8 || padding < 0)
 									{
-										decrypted = CryptoHelper.apv(data, ByteConverter.fiu(this.controller.GetSessionKey()));
+										decrypted = CryptoHelper.DecryptPayload(data, ByteConverter.HexToBytes(this.controller.GetSessionKey()));
 										throw new Exception();
 									}
 									byte[] trimmed = new byte[data.Length - padding];
@@ -1193,11 +1193,11 @@ internal sealed partial class ReaderSession
 							}
 							catch (Exception)
 							{
-								this.controller.SetDeviceMessage(StringTable.dlq(-693133985) + ByteConverter.dgn(decrypted));
+								this.controller.SetDeviceMessage(StringTable.dlq(-693133985) + ByteConverter.ToHex(decrypted));
 							}
 							if (ReaderSession.logPayloads)
 							{
-								this.controller.SetDeviceMessage(StringTable.dlq(-693134017) + ByteConverter.dgn(data));
+								this.controller.SetDeviceMessage(StringTable.dlq(-693134017) + ByteConverter.ToHex(data));
 							}
 							if (data.Length > 5)
 							{
@@ -1206,7 +1206,7 @@ internal sealed partial class ReaderSession
 								{
 									byte[] innerFrame = new byte[innerLength + 5];
 									Array.Copy(data, 0, innerFrame, 0, innerFrame.Length);
-									if (Checksum.clv(innerFrame) == data[innerFrame.Length])
+									if (Checksum.Compute(innerFrame) == data[innerFrame.Length])
 									{
 										ApduCommand reply = new ApduCommand(data);
 										// A completed reply of this kind releases the outgoing

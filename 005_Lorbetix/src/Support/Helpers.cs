@@ -35,7 +35,6 @@ internal static class ByteConverter
 		return Convert.ToHexString(data);
 	}
 
-	internal static string dgn(byte[] data) { return ToHex(data); }
 
 	/// <summary>A length field: see ToLengthHex.</summary>
 	internal static string ToHex(int length) { return ToLengthHex(length); }
@@ -43,12 +42,11 @@ internal static class ByteConverter
 	internal static string ToHex(byte value) { return value.ToString("X2"); }
 
 	/// <summary>True when every value is hex text.</summary>
-	internal static bool dgn(Dictionary<string, string> values) { return ValidationHelper.IsValid(values); }
+	internal static bool AreHex(Dictionary<string, string> values) { return ValidationHelper.IsValid(values); }
 
 	/// <summary>The two values as one field, each formatted as hex.</summary>
-	internal static string dgn(object first, object second) { return EncodeCombined(first, second, null, null, new int[1]); }
+	internal static string EncodeCombined(object first, object second) { return EncodeCombined(first, second, null, null, new int[1]); }
 
-	internal static string dgn(object first, object second, object third, object fourth, int[] result) { return EncodeAmount(first, second, third, fourth, result); }
 
 	internal static byte[] HexToBytes(string hex)
 	{
@@ -59,7 +57,6 @@ internal static class ByteConverter
 		return Convert.FromHexString(hex);
 	}
 
-	internal static byte[] fiu(string hex) { return HexToBytes(hex); }
 
 	internal static byte[] FromHex(string hex) { return HexToBytes(hex); }
 
@@ -81,7 +78,6 @@ internal static class ByteConverter
 
 	internal static bool IsHexString(string text) { return IsHex(text); }
 
-	internal static bool fiv(string text) { return IsHex(text); }
 
 	/// <summary>BER length field of a TLV entry: short form below 128, else 81/82 + length.</summary>
 	internal static string ToLengthHex(int length)
@@ -99,7 +95,6 @@ internal static class ByteConverter
 
 	internal static string IntToHex(int length) { return ToLengthHex(length); }
 
-	internal static string dgn(int length) { return ToLengthHex(length); }
 
 	/// <summary>One TLV entry: tag, length, value. Numbers become one big-endian byte per 8 bits used
 	/// (at least one), strings that are hex stay as they are, other strings are taken as ASCII.</summary>
@@ -148,14 +143,12 @@ internal static class ByteConverter
 		return tag + ToLengthHex(hex.Length / 2) + hex;
 	}
 
-	internal static string dgn(object value, string tag) { return EncodeTlv(value, tag); }
 
 	internal static string ToAscii(byte[] data)
 	{
 		return data == null ? string.Empty : Encoding.ASCII.GetString(data);
 	}
 
-	internal static string dgo(byte[] data) { return ToAscii(data); }
 
 	internal static string HexToAscii(string hex) { return ToAscii(HexToBytes(hex)); }
 
@@ -171,7 +164,7 @@ internal static class ByteConverter
 	}
 
 	/// <summary>Splits a string of concatenated hex tags into the tags (BER tag rules).</summary>
-	internal static List<string> fiy(string tags)
+	internal static List<string> SplitTags(string tags)
 	{
 		List<string> list = new List<string>();
 		int i = 0;
@@ -226,7 +219,6 @@ internal static class ByteConverter
 		return field.Substring(ToLengthHex(field.Length / 2).Length);
 	}
 
-	internal static string dgn(object value, Type type) { return FormatAs(value, type); }
 
 	/// <summary>The four values as one field, each formatted as hex; null when one of them is not a
 	/// number, byte array or text.</summary>
@@ -271,7 +263,7 @@ internal static class ByteConverter
 		return type == null ? field : field + EncodeTlv(type, "9C");
 	}
 
-	internal static string dgn(object first, object second, object third, object fourth)
+	internal static string EncodeCombined(object first, object second, object third, object fourth)
 	{
 		return EncodeCombined(first, second, third, fourth, new int[1]);
 	}
@@ -349,7 +341,7 @@ internal static class ByteConverter
 /// <summary>The link checksum: CRC-8, polynomial 0x07, initial value 0, no reflection.</summary>
 internal static class Checksum
 {
-	internal static byte clv(byte[] data)
+	internal static byte Compute(byte[] data)
 	{
 		byte crc = 0;
 		foreach (byte b in data)
@@ -366,7 +358,7 @@ internal static class Checksum
 	/// <summary>Checksum of the wake-up reply: the same CRC-8.</summary>
 	internal static byte clw(byte[] data)
 	{
-		return clv(data);
+		return Compute(data);
 	}
 }
 
@@ -381,7 +373,6 @@ internal static class CommandComparer
 		return code.SequenceEqual(expected);
 	}
 
-	internal static bool wi(byte[] code, byte[] expected) { return Matches(code, expected); }
 }
 
 /// <summary>BER-TLV parsing of the hex bodies of reader frames.</summary>
@@ -389,7 +380,7 @@ internal static class TlvParser2
 {
 	/// <summary>Parses hex TLV into entries (_serialNumber = tag, _label = value hex); null when the
 	/// text is not well-formed TLV.</summary>
-	internal static List<DeviceKey> fjs(string hex)
+	internal static List<DeviceKey> ParseEntries(string hex)
 	{
 		List<DeviceKey> list = new List<DeviceKey>();
 		if (hex == null || hex.Length % 2 != 0)
@@ -469,7 +460,7 @@ internal static class TlvParser2
 	internal static Dictionary<string, string> Parse(string hex)
 	{
 		Dictionary<string, string> result = new Dictionary<string, string>();
-		List<DeviceKey> list = fjs(hex);
+		List<DeviceKey> list = ParseEntries(hex);
 		if (list == null)
 		{
 			return result;
@@ -660,7 +651,7 @@ internal static class CryptoHelper
 
 	/// <summary>Encrypts a link payload: the data, zero padded to 8 bytes, then one byte holding
 	/// the pad length.</summary>
-	internal static byte[] apr(byte[] data, byte[] key)
+	internal static byte[] EncryptPayload(byte[] data, byte[] key)
 	{
 		byte[] padded = Pad(data);
 		using (TripleDES des = Create(ParseKey(ByteConverter.ToHex(key))))
@@ -670,8 +661,8 @@ internal static class CryptoHelper
 		}
 	}
 
-	/// <summary>Reverses apr.</summary>
-	internal static byte[] apv(byte[] data, byte[] key)
+	/// <summary>Reverses EncryptPayload.</summary>
+	internal static byte[] DecryptPayload(byte[] data, byte[] key)
 	{
 		int pad = data[data.Length - 1];
 		using (TripleDES des = Create(ParseKey(ByteConverter.ToHex(key))))

@@ -90,7 +90,7 @@ internal static class TlvParser
 	internal static List<RecordKey> ParseRecords(string hex)
 	{
 		List<RecordKey> list = new List<RecordKey>();
-		List<DeviceKey> keys = TlvParser2.fjs(hex);
+		List<DeviceKey> keys = TlvParser2.ParseEntries(hex);
 		if (keys == null)
 		{
 			return list;
@@ -127,7 +127,7 @@ internal static class ValidationHelper
 		return CryptoHelper.Encrypt("0000000000000000", CryptoHelper.ParseKey(record.MasterKey)).Substring(0, 6);
 	}
 
-	internal static List<string> ListTags(string tags) { return ByteConverter.fiy(tags); }
+	internal static List<string> ListTags(string tags) { return ByteConverter.SplitTags(tags); }
 }
 
 internal static class HexConverter

@@ -81,7 +81,7 @@ internal sealed class ApduCommand
 		Array.Copy(this.data, 0, frame, 5, this.data.Length);
 		byte[] body = new byte[frame.Length - 1];
 		Array.Copy(frame, body, body.Length);
-		frame[frame.Length - 1] = Checksum.clv(body);
+		frame[frame.Length - 1] = Checksum.Compute(body);
 		return frame;
 	}
 }
