@@ -43,8 +43,8 @@ internal sealed partial class CardCommander
                 CardCommander.ChunkOffset++;
                 // The copy gets the new flag, and PendingCommand keeps its own flag. Further
                 // resends therefore always start from the command as it was first built.
-                ApduCommand retry = CardCommander.PendingCommand.flq();
-                retry.emq(flag);
+                ApduCommand retry = CardCommander.PendingCommand.Copy();
+                retry.SetFlag(flag);
                 CardCommander.channel.Enqueue(retry);
             }
         }
@@ -350,7 +350,7 @@ internal sealed partial class CardCommander
         String payload = string.Empty;
         String field = string.Empty;
         // Asks about bck when the frame in progress is a bck frame, and about bdw otherwise.
-        if (CardCommander.pendingFrame != null && CommandComparer.Matches(CardCommander.pendingFrame.emq(), CommandCode.bck))
+        if (CardCommander.pendingFrame != null && CommandComparer.Matches(CardCommander.pendingFrame.GetCode(), CommandCode.bck))
         {
             field = ByteConverter.ToHex(CommandCode.bck);
         }
@@ -433,7 +433,7 @@ internal sealed partial class CardCommander
             // and nothing is sent.
             try
             {
-                Object value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693122125));
+                Object value = DictionaryHelper.Get(parameters, StringTable.dlq(-693122125));
                 if (value != null)
                 {
                     field = ByteConverter.EncodeTlv(value, FieldTags.cyg);
@@ -447,7 +447,7 @@ internal sealed partial class CardCommander
                         return;
                     }
                 }
-                value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693122145));
+                value = DictionaryHelper.Get(parameters, StringTable.dlq(-693122145));
                 if (value != null)
                 {
                     field = ByteConverter.EncodeTlv(value, FieldTags.dao);
@@ -461,7 +461,7 @@ internal sealed partial class CardCommander
                         return;
                     }
                 }
-                value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693122202));
+                value = DictionaryHelper.Get(parameters, StringTable.dlq(-693122202));
                 if (value != null)
                 {
                     field = ByteConverter.EncodeTlv(value, FieldTags.cyw);
@@ -475,7 +475,7 @@ internal sealed partial class CardCommander
                         return;
                     }
                 }
-                value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693122184));
+                value = DictionaryHelper.Get(parameters, StringTable.dlq(-693122184));
                 if (value != null)
                 {
                     field = ByteConverter.EncodeTlv(value, FieldTags.cxd);
@@ -489,7 +489,7 @@ internal sealed partial class CardCommander
                         return;
                     }
                 }
-                value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693122233));
+                value = DictionaryHelper.Get(parameters, StringTable.dlq(-693122233));
                 if (value != null)
                 {
                     field = ByteConverter.EncodeTlv(value, FieldTags.dca);
@@ -503,7 +503,7 @@ internal sealed partial class CardCommander
                         return;
                     }
                 }
-                value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693122217));
+                value = DictionaryHelper.Get(parameters, StringTable.dlq(-693122217));
                 if (value != null)
                 {
                     field = ByteConverter.EncodeTlv(value, FieldTags.dcb);
@@ -517,7 +517,7 @@ internal sealed partial class CardCommander
                         return;
                     }
                 }
-                value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693122268));
+                value = DictionaryHelper.Get(parameters, StringTable.dlq(-693122268));
                 if (value != null)
                 {
                     field = ByteConverter.EncodeTlv(value, FieldTags.dcc);
@@ -531,7 +531,7 @@ internal sealed partial class CardCommander
                         return;
                     }
                 }
-                value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693122445));
+                value = DictionaryHelper.Get(parameters, StringTable.dlq(-693122445));
                 if (value != null)
                 {
                     field = ByteConverter.EncodeTlv(value, FieldTags.cwt);
@@ -546,7 +546,7 @@ internal sealed partial class CardCommander
                     }
                 }
 
-                value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693120878));
+                value = DictionaryHelper.Get(parameters, StringTable.dlq(-693120878));
                 if (value != null)
                 {
                     field = ByteConverter.EncodeTlv(value, FieldTags.dcx);
@@ -658,9 +658,9 @@ internal sealed partial class CardCommander
             return;
         }
         String payload = string.Empty;
-        // With null parameters, the outcome depends on how DictionaryHelper.bsp treats null. There
+        // With null parameters, the outcome depends on how DictionaryHelper.Get treats null. There
         // is no try block here.
-        Object value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693131999));
+        Object value = DictionaryHelper.Get(parameters, StringTable.dlq(-693131999));
         if (value != null)
         {
             String field = ByteConverter.EncodeTlv(value, FieldTags.dfp);
@@ -679,7 +679,7 @@ internal sealed partial class CardCommander
             CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, string.Empty);
             return;
         }
-        value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693132025));
+        value = DictionaryHelper.Get(parameters, StringTable.dlq(-693132025));
         if (value != null)
         {
             String field = ByteConverter.EncodeTlv(value, FieldTags.dfo);
@@ -721,7 +721,7 @@ internal sealed partial class CardCommander
             return;
         }
         String payload = string.Empty;
-        Object value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693122554));
+        Object value = DictionaryHelper.Get(parameters, StringTable.dlq(-693122554));
         if (value != null)
         {
             String field = ByteConverter.EncodeTlv(value, FieldTags.czj);
@@ -735,7 +735,7 @@ internal sealed partial class CardCommander
                 return;
             }
         }
-        value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693122479));
+        value = DictionaryHelper.Get(parameters, StringTable.dlq(-693122479));
         if (value != null)
         {
             String field = ByteConverter.EncodeTlv(value, FieldTags.cwp);
@@ -754,7 +754,7 @@ internal sealed partial class CardCommander
             CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, string.Empty);
             return;
         }
-        value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693119165));
+        value = DictionaryHelper.Get(parameters, StringTable.dlq(-693119165));
         if (value != null)
         {
             String field = ByteConverter.EncodeTlv(value, FieldTags.dat);
@@ -791,7 +791,7 @@ internal sealed partial class CardCommander
         }
         String payload = string.Empty;
         payload += ByteConverter.EncodeTlv((Object)ReaderSession.MaxPayloadSizes[CardCommander.channel.GetMode()], FieldTags.czn);
-        Object value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693120878));
+        Object value = DictionaryHelper.Get(parameters, StringTable.dlq(-693120878));
         if (value != null)
         {
             String field = ByteConverter.EncodeTlv(value, FieldTags.cyt);
@@ -805,7 +805,7 @@ internal sealed partial class CardCommander
                 return;
             }
         }
-        value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693122184));
+        value = DictionaryHelper.Get(parameters, StringTable.dlq(-693122184));
         if (value != null)
         {
             String field = ByteConverter.EncodeTlv(value, FieldTags.cxd);
@@ -820,10 +820,10 @@ internal sealed partial class CardCommander
             }
         }
 
-        Object first = DictionaryHelper.bsp(parameters, StringTable.dlq(-693118934));
-        Object second = DictionaryHelper.bsp(parameters, StringTable.dlq(-693118923));
-        Object third = DictionaryHelper.bsp(parameters, StringTable.dlq(-693118949));
-        Object fourth = DictionaryHelper.bsp(parameters, StringTable.dlq(-693131532));
+        Object first = DictionaryHelper.Get(parameters, StringTable.dlq(-693118934));
+        Object second = DictionaryHelper.Get(parameters, StringTable.dlq(-693118923));
+        Object third = DictionaryHelper.Get(parameters, StringTable.dlq(-693118949));
+        Object fourth = DictionaryHelper.Get(parameters, StringTable.dlq(-693131532));
         // The four values are encoded together as one field whenever any one of them is present. A
         // null result from the encoding means bad input.
         if (first != null || second != null || third != null || fourth != null)
@@ -837,8 +837,8 @@ internal sealed partial class CardCommander
             payload += field;
         }
 
-        Object primary = DictionaryHelper.bsp(parameters, StringTable.dlq(-693137086));
-        Object secondary = DictionaryHelper.bsp(parameters, StringTable.dlq(-693131580));
+        Object primary = DictionaryHelper.Get(parameters, StringTable.dlq(-693137086));
+        Object secondary = DictionaryHelper.Get(parameters, StringTable.dlq(-693131580));
         // The pair is sent only when primary is present. secondary may be null and is passed as it
         // is.
         if (primary != null)
@@ -852,7 +852,7 @@ internal sealed partial class CardCommander
             payload += field;
         }
 
-        value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693118467));
+        value = DictionaryHelper.Get(parameters, StringTable.dlq(-693118467));
         if (value != null)
         {
             String field = ByteConverter.EncodeTlv(value, FieldTags.daj);
@@ -866,7 +866,7 @@ internal sealed partial class CardCommander
                 return;
             }
         }
-        value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693131602));
+        value = DictionaryHelper.Get(parameters, StringTable.dlq(-693131602));
         if (value != null)
         {
             String field = ByteConverter.EncodeTlv(value, FieldTags.cys);
@@ -908,7 +908,7 @@ internal sealed partial class CardCommander
             try
             {
                 String field;
-                Object value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693131639));
+                Object value = DictionaryHelper.Get(parameters, StringTable.dlq(-693131639));
                 if (value != null)
                 {
                     field = ByteConverter.EncodeTlv(value, FieldTags.czc);
@@ -922,7 +922,7 @@ internal sealed partial class CardCommander
                         return;
                     }
                 }
-                value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693119885));
+                value = DictionaryHelper.Get(parameters, StringTable.dlq(-693119885));
                 if (value != null)
                 {
                     field = ByteConverter.EncodeTlv(value, FieldTags.cxx);
@@ -936,7 +936,7 @@ internal sealed partial class CardCommander
                         return;
                     }
                 }
-                value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693122184));
+                value = DictionaryHelper.Get(parameters, StringTable.dlq(-693122184));
                 if (value != null)
                 {
                     field = ByteConverter.EncodeTlv(value, FieldTags.cxd);
@@ -950,7 +950,7 @@ internal sealed partial class CardCommander
                         return;
                     }
                 }
-                value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693122233));
+                value = DictionaryHelper.Get(parameters, StringTable.dlq(-693122233));
                 if (value != null)
                 {
                     field = ByteConverter.EncodeTlv(value, FieldTags.dca);
@@ -964,7 +964,7 @@ internal sealed partial class CardCommander
                         return;
                     }
                 }
-                value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693122217));
+                value = DictionaryHelper.Get(parameters, StringTable.dlq(-693122217));
                 if (value != null)
                 {
                     field = ByteConverter.EncodeTlv(value, FieldTags.dcb);
@@ -978,7 +978,7 @@ internal sealed partial class CardCommander
                         return;
                     }
                 }
-                value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693122268));
+                value = DictionaryHelper.Get(parameters, StringTable.dlq(-693122268));
                 if (value != null)
                 {
                     field = ByteConverter.EncodeTlv(value, FieldTags.dcc);
@@ -1033,7 +1033,7 @@ internal sealed partial class CardCommander
             try
             {
                 String field;
-                Object value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693131669));
+                Object value = DictionaryHelper.Get(parameters, StringTable.dlq(-693131669));
                 if (value != null)
                 {
                     field = ByteConverter.EncodeTlv(value, FieldTags.dbr);
@@ -1047,7 +1047,7 @@ internal sealed partial class CardCommander
                         return;
                     }
                 }
-                value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693131679));
+                value = DictionaryHelper.Get(parameters, StringTable.dlq(-693131679));
                 if (value != null)
                 {
                     field = ByteConverter.EncodeTlv(value, FieldTags.cwx);
@@ -1095,7 +1095,7 @@ internal sealed partial class CardCommander
             return;
         }
         Dictionary<String, String> check = new Dictionary<String, String>();
-        DictionaryHelper.bsp(check, StringTable.dlq(-693131686), name);
+        DictionaryHelper.Put(check, StringTable.dlq(-693131686), name);
         if (!ByteConverter.AreHex(check))
         {
             CardCommander.Presenter.ReportResult(ResultCode.InvalidInput, StringTable.dlq(-693131731));
@@ -1274,7 +1274,7 @@ internal sealed partial class CardCommander
         {
             try
             {
-                Object value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693122145));
+                Object value = DictionaryHelper.Get(parameters, StringTable.dlq(-693122145));
                 if (value != null)
                 {
                     field = ByteConverter.EncodeTlv(value, FieldTags.dao);
@@ -1288,7 +1288,7 @@ internal sealed partial class CardCommander
                         return;
                     }
                 }
-                value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693119136));
+                value = DictionaryHelper.Get(parameters, StringTable.dlq(-693119136));
                 if (value != null)
                 {
                     field = ByteConverter.EncodeTlv(value, FieldTags.das);
@@ -1302,7 +1302,7 @@ internal sealed partial class CardCommander
                         return;
                     }
                 }
-                value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693131749));
+                value = DictionaryHelper.Get(parameters, StringTable.dlq(-693131749));
                 if (value != null)
                 {
                     field = ByteConverter.EncodeTlv(value, FieldTags.cyy);
@@ -1393,7 +1393,7 @@ internal sealed partial class CardCommander
         {
             try
             {
-                Object value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693122145));
+                Object value = DictionaryHelper.Get(parameters, StringTable.dlq(-693122145));
                 if (value != null)
                 {
                     field = ByteConverter.EncodeTlv(value, FieldTags.dao);
@@ -1407,7 +1407,7 @@ internal sealed partial class CardCommander
                         return;
                     }
                 }
-                value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693119136));
+                value = DictionaryHelper.Get(parameters, StringTable.dlq(-693119136));
                 if (value != null)
                 {
                     field = ByteConverter.EncodeTlv(value, FieldTags.das);
@@ -1421,7 +1421,7 @@ internal sealed partial class CardCommander
                         return;
                     }
                 }
-                value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693131749));
+                value = DictionaryHelper.Get(parameters, StringTable.dlq(-693131749));
                 if (value != null)
                 {
                     field = ByteConverter.EncodeTlv(value, FieldTags.cyy);
@@ -1516,7 +1516,7 @@ internal sealed partial class CardCommander
         {
             try
             {
-                Object value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693122145));
+                Object value = DictionaryHelper.Get(parameters, StringTable.dlq(-693122145));
                 if (value != null)
                 {
                     field = ByteConverter.EncodeTlv(value, FieldTags.dao);
@@ -1530,7 +1530,7 @@ internal sealed partial class CardCommander
                         return;
                     }
                 }
-                value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693119136));
+                value = DictionaryHelper.Get(parameters, StringTable.dlq(-693119136));
                 if (value != null)
                 {
                     field = ByteConverter.EncodeTlv(value, FieldTags.das);
@@ -1544,7 +1544,7 @@ internal sealed partial class CardCommander
                         return;
                     }
                 }
-                value = DictionaryHelper.bsp(parameters, StringTable.dlq(-693131749));
+                value = DictionaryHelper.Get(parameters, StringTable.dlq(-693131749));
                 if (value != null)
                 {
                     field = ByteConverter.EncodeTlv(value, FieldTags.cyy);

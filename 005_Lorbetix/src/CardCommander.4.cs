@@ -178,7 +178,7 @@ internal sealed partial class CardCommander
 
         // The reply fields are stored on the instance before sending, so they stay available to
         // code that handles the response.
-        ReplyData = DictionaryHelper.bsp(args, StringTable.dlq(-693135264));
+        ReplyData = DictionaryHelper.Get(args, StringTable.dlq(-693135264));
 
         payload = ByteConverter.FormatAs(ReplyData, typeof(byte[]));
 
@@ -195,11 +195,11 @@ internal sealed partial class CardCommander
 
 
 
-        ReplyStatus = DictionaryHelper.bsp(args, StringTable.dlq(-693135242));
+        ReplyStatus = DictionaryHelper.Get(args, StringTable.dlq(-693135242));
 
-        ReplyCode = DictionaryHelper.bsp(args, StringTable.dlq(-693135283));
+        ReplyCode = DictionaryHelper.Get(args, StringTable.dlq(-693135283));
 
-        ReplyMode = DictionaryHelper.bsp(args, StringTable.dlq(-693135266));
+        ReplyMode = DictionaryHelper.Get(args, StringTable.dlq(-693135266));
 
 
 
@@ -265,7 +265,7 @@ internal sealed partial class CardCommander
 
 
 
-                obj = DictionaryHelper.bsp(args, StringTable.dlq(-693120878));
+                obj = DictionaryHelper.Get(args, StringTable.dlq(-693120878));
 
 
 
@@ -376,7 +376,7 @@ internal sealed partial class CardCommander
 
 
 
-                obj = DictionaryHelper.bsp(args, StringTable.dlq(-693120878));
+                obj = DictionaryHelper.Get(args, StringTable.dlq(-693120878));
 
 
 
@@ -482,7 +482,7 @@ internal sealed partial class CardCommander
 
 
 
-                obj = DictionaryHelper.bsp(args, StringTable.dlq(-693135683));
+                obj = DictionaryHelper.Get(args, StringTable.dlq(-693135683));
 
 
 
@@ -648,7 +648,7 @@ internal sealed partial class CardCommander
 
 
 
-                    obj = DictionaryHelper.bsp(args, StringTable.dlq(-693131679));
+                    obj = DictionaryHelper.Get(args, StringTable.dlq(-693131679));
 
 
 
@@ -680,7 +680,7 @@ internal sealed partial class CardCommander
 
 
 
-                    obj = DictionaryHelper.bsp(args, StringTable.dlq(-693131418));
+                    obj = DictionaryHelper.Get(args, StringTable.dlq(-693131418));
 
 
 
@@ -712,7 +712,7 @@ internal sealed partial class CardCommander
 
 
 
-                    obj = DictionaryHelper.bsp(args, StringTable.dlq(-693131398));
+                    obj = DictionaryHelper.Get(args, StringTable.dlq(-693131398));
 
 
 
@@ -787,7 +787,7 @@ internal sealed partial class CardCommander
 
 
 
-                    obj = DictionaryHelper.bsp(args, StringTable.dlq(-693122217));
+                    obj = DictionaryHelper.Get(args, StringTable.dlq(-693122217));
 
 
 
@@ -819,7 +819,7 @@ internal sealed partial class CardCommander
 
 
 
-                    obj = DictionaryHelper.bsp(args, StringTable.dlq(-693122233));
+                    obj = DictionaryHelper.Get(args, StringTable.dlq(-693122233));
 
 
 
@@ -851,7 +851,7 @@ internal sealed partial class CardCommander
 
 
 
-                    obj = DictionaryHelper.bsp(args, StringTable.dlq(-693122268));
+                    obj = DictionaryHelper.Get(args, StringTable.dlq(-693122268));
 
 
 
@@ -883,7 +883,7 @@ internal sealed partial class CardCommander
 
 
 
-                    obj = DictionaryHelper.bsp(args, StringTable.dlq(-693120878));
+                    obj = DictionaryHelper.Get(args, StringTable.dlq(-693120878));
 
 
 
@@ -1209,7 +1209,7 @@ internal sealed partial class CardCommander
             for (int index = 0; index < keyIds.Length; index++)
             {
 
-                Object obj = DictionaryHelper.bsp(args, StringTable.dlq(keyIds[index]));
+                Object obj = DictionaryHelper.Get(args, StringTable.dlq(keyIds[index]));
 
 
 
@@ -1404,7 +1404,7 @@ internal sealed partial class CardCommander
             try
             {
 
-                Object obj = DictionaryHelper.bsp(args, StringTable.dlq(-693132945));
+                Object obj = DictionaryHelper.Get(args, StringTable.dlq(-693132945));
 
 
 
@@ -1725,11 +1725,11 @@ internal sealed partial class CardCommander
 
 
 
-        if (!DictionaryHelper.bsp(str, StringTable.dlq(-693133053)) && !DictionaryHelper.bsp(str, StringTable.dlq(-693133034)) && !DictionaryHelper.bsp(str, StringTable.dlq(-693132563)) && !DictionaryHelper.bsp(str, StringTable.dlq(-693132576)) && !DictionaryHelper.bsp(str, StringTable.dlq(-693132553)) && !DictionaryHelper.bsp(str, StringTable.dlq(-693132598)) && !DictionaryHelper.bsp(str, StringTable.dlq(-693132607))
+        if (!DictionaryHelper.AreEqual(str, StringTable.dlq(-693133053)) && !DictionaryHelper.AreEqual(str, StringTable.dlq(-693133034)) && !DictionaryHelper.AreEqual(str, StringTable.dlq(-693132563)) && !DictionaryHelper.AreEqual(str, StringTable.dlq(-693132576)) && !DictionaryHelper.AreEqual(str, StringTable.dlq(-693132553)) && !DictionaryHelper.AreEqual(str, StringTable.dlq(-693132598)) && !DictionaryHelper.AreEqual(str, StringTable.dlq(-693132607))
 
-         && !DictionaryHelper.bsp(str, FieldTags.ddh)
+         && !DictionaryHelper.AreEqual(str, FieldTags.ddh)
 
-         && !DictionaryHelper.bsp(str, StringTable.dlq(-693132588)) && !DictionaryHelper.bsp(str, StringTable.dlq(-693132631)) && !DictionaryHelper.bsp(str, StringTable.dlq(-693132614)) && !DictionaryHelper.bsp(str, StringTable.dlq(-693132657)) && !DictionaryHelper.bsp(str, StringTable.dlq(-693132672)) && !DictionaryHelper.bsp(str, StringTable.dlq(-693132651)) && !DictionaryHelper.bsp(str, StringTable.dlq(-693132698)) && !DictionaryHelper.bsp(str, StringTable.dlq(-693132675)) && !DictionaryHelper.bsp(str, FieldTags.dej) && !DictionaryHelper.bsp(str, FieldTags.dek) && !DictionaryHelper.bsp(str, FieldTags.dem) && !DictionaryHelper.bsp(str, StringTable.dlq(-693132688)) && !DictionaryHelper.bsp(str, StringTable.dlq(-693132731)) && !DictionaryHelper.bsp(str, StringTable.dlq(-693132714)) && !DictionaryHelper.bsp(str, StringTable.dlq(-693132757)))
+         && !DictionaryHelper.AreEqual(str, StringTable.dlq(-693132588)) && !DictionaryHelper.AreEqual(str, StringTable.dlq(-693132631)) && !DictionaryHelper.AreEqual(str, StringTable.dlq(-693132614)) && !DictionaryHelper.AreEqual(str, StringTable.dlq(-693132657)) && !DictionaryHelper.AreEqual(str, StringTable.dlq(-693132672)) && !DictionaryHelper.AreEqual(str, StringTable.dlq(-693132651)) && !DictionaryHelper.AreEqual(str, StringTable.dlq(-693132698)) && !DictionaryHelper.AreEqual(str, StringTable.dlq(-693132675)) && !DictionaryHelper.AreEqual(str, FieldTags.dej) && !DictionaryHelper.AreEqual(str, FieldTags.dek) && !DictionaryHelper.AreEqual(str, FieldTags.dem) && !DictionaryHelper.AreEqual(str, StringTable.dlq(-693132688)) && !DictionaryHelper.AreEqual(str, StringTable.dlq(-693132731)) && !DictionaryHelper.AreEqual(str, StringTable.dlq(-693132714)) && !DictionaryHelper.AreEqual(str, StringTable.dlq(-693132757)))
         {
 
             // Non-whitelisted tags must fall within 0xDF2000..0xDF207F inclusive; e.g. 0xDF2080 is
@@ -1950,7 +1950,7 @@ internal sealed partial class CardCommander
 
             // The first field is required: a missing entry is reported as InvalidInput; the second
             // field is optional.
-            Object obj = DictionaryHelper.bsp(args, StringTable.dlq(-693119368));
+            Object obj = DictionaryHelper.Get(args, StringTable.dlq(-693119368));
 
 
 
@@ -1993,7 +1993,7 @@ internal sealed partial class CardCommander
 
 
 
-            obj = DictionaryHelper.bsp(args, StringTable.dlq(-693119409));
+            obj = DictionaryHelper.Get(args, StringTable.dlq(-693119409));
 
 
 
@@ -2458,7 +2458,7 @@ internal sealed partial class CardCommander
         for (int index = 0; index < digits.Length; index++)
         {
 
-            stream.WriteByte(Convert.ToByte(DictionaryHelper.bsp(digits, index, index + 1)));
+            stream.WriteByte(Convert.ToByte(DictionaryHelper.Slice(digits, index, index + 1)));
 
         }
 
@@ -2569,7 +2569,7 @@ internal sealed partial class CardCommander
             for (int index = 0; index < code.Length - 1; index += 2)
             {
 
-                bytes[index / 2] = (byte)(Convert.ToInt32(DictionaryHelper.bsp(code, index, index + 2)) & 255);
+                bytes[index / 2] = (byte)(Convert.ToInt32(DictionaryHelper.Slice(code, index, index + 2)) & 255);
 
             }
 
@@ -2733,18 +2733,18 @@ internal sealed partial class CardCommander
 
             String cardData;
 
-            Object first = DictionaryHelper.bsp(args, StringTable.dlq(-693122445));
+            Object first = DictionaryHelper.Get(args, StringTable.dlq(-693122445));
 
-            Object second = DictionaryHelper.bsp(args, StringTable.dlq(-693122492));
+            Object second = DictionaryHelper.Get(args, StringTable.dlq(-693122492));
 
             // At least one of the first two values is required; the encoder's status flag set to 1
             // marks out-of-range input rather than a bad format.
             if (first != null || second != null)
             {
 
-                Object third = DictionaryHelper.bsp(args, StringTable.dlq(-693122479));
+                Object third = DictionaryHelper.Get(args, StringTable.dlq(-693122479));
 
-                Object fourth = DictionaryHelper.bsp(args, StringTable.dlq(-693122500));
+                Object fourth = DictionaryHelper.Get(args, StringTable.dlq(-693122500));
 
 
 
@@ -2795,7 +2795,7 @@ internal sealed partial class CardCommander
 
 
 
-            Object mask = DictionaryHelper.bsp(args, StringTable.dlq(-693122554));
+            Object mask = DictionaryHelper.Get(args, StringTable.dlq(-693122554));
 
 
 

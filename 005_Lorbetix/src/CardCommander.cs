@@ -240,16 +240,16 @@ internal sealed partial class CardCommander
                     ApduCommand command = new ApduCommand(frame);
                     // Any frame other than bcd that is not a reply ends the pending request. Its
                     // command code alone is kept in pendingFrame.
-                    if (!CommandComparer.Matches(command.emq(), CommandCode.bcd) && !isReply)
+                    if (!CommandComparer.Matches(command.GetCode(), CommandCode.bcd) && !isReply)
                     {
                         if (PendingCommand != null)
                         {
-                            pendingFrame = new ApduCommand(PendingCommand.emq(), 0, 0, null);
+                            pendingFrame = new ApduCommand(PendingCommand.GetCode(), 0, 0, null);
                         }
                         PendingCommand = null;
                     }
                     // A cky frame marks the login, and handling continues.
-                    if (command.flo() == FrameFlag.cky)
+                    if (command.GetChannel() == FrameFlag.cky)
                     {
                         Presenter.RaiseSend(FlagSourceB.Enabled);
                         isLoggedIn = true;
@@ -258,7 +258,7 @@ internal sealed partial class CardCommander
                     {
                         // A ckz frame reports the flag disabled and returns before the status byte
                         // is read. isLoggedIn keeps its last value.
-                        if (command.flo() == FrameFlag.ckz)
+                        if (command.GetChannel() == FrameFlag.ckz)
                         {
                             Presenter.RaiseSend(FlagSourceB.Disabled);
                             return;
@@ -266,34 +266,34 @@ internal sealed partial class CardCommander
                         // Any frame other than cky or ckz clears the login.
                         isLoggedIn = false;
                     }
-                    if (command.emr() == Flags.clx)
+                    if (command.GetFlag() == Flags.clx)
                     {
                         this.HandleCommand(command, isReply);
                         return;
                     }
                     // When the reader sends cly, this side answers with clx and does nothing else.
-                    if (command.emr() == Flags.cly)
+                    if (command.GetFlag() == Flags.cly)
                     {
                         this.SendByte(Flags.clx);
                         return;
                     }
-                    if (command.emr() == Flags.cma)
+                    if (command.GetFlag() == Flags.cma)
                     {
                         Presenter.ReportResult(ResultCode.CommandFailed, string.Empty);
                         return;
                     }
-                    if (command.emr() == Flags.cmb)
+                    if (command.GetFlag() == Flags.cmb)
                     {
                         Presenter.ReportResult(ResultCode.DeviceBusy, string.Empty);
                         return;
                     }
-                    if (command.emr() == Flags.cmc)
+                    if (command.GetFlag() == Flags.cmc)
                     {
                         Presenter.ReportResult(ResultCode.InvalidInput, string.Empty);
                         return;
                     }
                     // A cmd status, or any status not listed here, produces no report.
-                    if (command.emr() != Flags.cmd && command.emr() == Flags.cme)
+                    if (command.GetFlag() != Flags.cmd && command.GetFlag() == Flags.cme)
                     {
                         Presenter.ReportResult(ResultCode.Unsupported, string.Empty);
                         return;

@@ -223,8 +223,8 @@ internal sealed partial class ReaderSession
 			this.controller.ReportResult(ResultCode.byr, string.Empty);
 			return;
 		}
-		if (!CommandComparer.Matches(response.emq(), CommandCode.bcb) &&
-			!response.flp() && SecurityState.IsChecking)
+		if (!CommandComparer.Matches(response.GetCode(), CommandCode.bcb) &&
+			!response.IsReply() && SecurityState.IsChecking)
 		{
 			this.controller.ReportResult(ResultCode.byr, string.Empty);
 			return;
@@ -335,13 +335,13 @@ internal sealed partial class ReaderSession
 		}
 		if (this.isSecure)
 		{
-			if (CommandComparer.Matches(command.emq(), CommandCode.bfy))
+			if (CommandComparer.Matches(command.GetCode(), CommandCode.bfy))
 			{
 				// bfy commands get a long resend timeout: SendJob replaces the computed timeout
 				// with 9000 ms, or 90000 ms when the tag matches, so these flags must be set
 				// before any SendJob is created below.
 				ReaderSession.isLongResponse = true;
-				List<DeviceKey> request = TlvParser2.ParseEntries(ByteConverter.ToHex(command.flr()));
+				List<DeviceKey> request = TlvParser2.ParseEntries(ByteConverter.ToHex(command.GetData()));
 				DeviceKey key = TlvParser2.Find(request, StringTable.dlq(-693134128));
 				if (key._label != null && key._label.Equals(StringTable.dlq(-693134169), StringComparison.OrdinalIgnoreCase))
 				{
@@ -357,43 +357,43 @@ internal sealed partial class ReaderSession
 				ReaderSession.isLongResponse = false;
 				ReaderSession.isExtendedTimeout = false;
 			}
-			byte[] ems = command.ems();
+			byte[] frame = command.ToBytes();
 			if (ReaderSession.logPayloads)
 			{
-				this.controller.SetDeviceMessage(StringTable.dlq(-693134150) + ByteConverter.ToHex(ems));
+				this.controller.SetDeviceMessage(StringTable.dlq(-693134150) + ByteConverter.ToHex(frame));
 			}
 			this.outgoingBlocks = new List<byte[]>();
 			// When encrypted, one checksum byte is appended to the plain payload before
 			// encryption, so the block count is based on the encrypted length.
-			if (ReaderSession.isEncryptedChannel && ems != null)
+			if (ReaderSession.isEncryptedChannel && frame != null)
 			{
-				byte crc = Checksum.Compute(ems);
-				byte[] array = new byte[ems.Length + 1];
-				Array.Copy(ems, 0, array, 0, ems.Length);
-				array[ems.Length] = crc;
-				ems = CryptoHelper.EncryptPayload(array, ReaderSession.encryptionKey);
+				byte crc = Checksum.Compute(frame);
+				byte[] array = new byte[frame.Length + 1];
+				Array.Copy(frame, 0, array, 0, frame.Length);
+				array[frame.Length] = crc;
+				frame = CryptoHelper.EncryptPayload(array, ReaderSession.encryptionKey);
 			}
 			// The payload is split into chunks of blockSize; the last chunk holds the remainder.
 			// For example, 250 bytes with blockSize 100 gives 100, 100 and 50. An empty payload
 			// gives no blocks, and BuildBlock then indexes an empty list.
-			for (int i = 0; i < ems.Length; i += this.blockSize)
+			for (int i = 0; i < frame.Length; i += this.blockSize)
 			{
-				byte[] array2 = new byte[Math.Min(this.blockSize, ems.Length - i)];
-				Array.Copy(ems, i, array2, 0, array2.Length);
+				byte[] array2 = new byte[Math.Min(this.blockSize, frame.Length - i)];
+				Array.Copy(frame, i, array2, 0, array2.Length);
 				this.outgoingBlocks.Add(array2);
 			}
 			this.blockIndex = 0;
 			// Only block 0 is sent here. Later blocks are sent from ProcessReceived, one at a
 			// time, when the reader acknowledges with a zero-length block.
-			ems = this.BuildBlock(false, BlockType.Data);
-			if (ems == null)
+			frame = this.BuildBlock(false, BlockType.Data);
+			if (frame == null)
 			{
 				return;
 			}
 			// Commands that expect a reply get a resend job. The job carries the eot variant of
 			// the first block, so a retry asks the reader to respond instead of repeating the
 			// plain block.
-			if (!command.flp())
+			if (!command.IsReply())
 			{
 				byte[] response = this.BuildBlock(true, BlockType.Data);
 				this.retryCount = 0;
@@ -401,7 +401,7 @@ internal sealed partial class ReaderSession
 				this.currentJob = new ReaderSession.SendJob(this, response, this.GetTimeout(command));
 				this.currentJob.Start();
 			}
-			this.Transmit(ems);
+			this.Transmit(frame);
 			return;
 		}
 	}
@@ -429,23 +429,23 @@ internal sealed partial class ReaderSession
 	private int GetTimeout(ApduCommand command)
 	{
 		int num = ReaderSession.TimeoutsMs[this.mode];
-		if (CommandComparer.Matches(command.emq(), CommandCode.bgs))
+		if (CommandComparer.Matches(command.GetCode(), CommandCode.bgs))
 		{
 			num *= 7;
 		}
-		else if (CommandComparer.Matches(command.emq(), CommandCode.bgm))
+		else if (CommandComparer.Matches(command.GetCode(), CommandCode.bgm))
 		{
 			num *= 4;
 		}
-		else if (CommandComparer.Matches(command.emq(), CommandCode.bgo))
+		else if (CommandComparer.Matches(command.GetCode(), CommandCode.bgo))
 		{
 			num *= 4;
 		}
-		else if (CommandComparer.Matches(command.emq(), CommandCode.bgq))
+		else if (CommandComparer.Matches(command.GetCode(), CommandCode.bgq))
 		{
 			num *= 4;
 		}
-		else if (CommandComparer.Matches(command.emq(), CommandCode.bfu))
+		else if (CommandComparer.Matches(command.GetCode(), CommandCode.bfu))
 		{
 			num *= 12;
 			if (this.controller.pendingOperation == SessionMode.drc)
@@ -453,19 +453,19 @@ internal sealed partial class ReaderSession
 				num *= 4;
 			}
 		}
-		else if (CommandComparer.Matches(command.emq(), CommandCode.bgu))
+		else if (CommandComparer.Matches(command.GetCode(), CommandCode.bgu))
 		{
 			num *= 3;
 		}
-		else if (CommandComparer.Matches(command.emq(), CommandCode.bgw))
+		else if (CommandComparer.Matches(command.GetCode(), CommandCode.bgw))
 		{
 			num *= 2;
 		}
-		else if (CommandComparer.Matches(command.emq(), CommandCode.bhm))
+		else if (CommandComparer.Matches(command.GetCode(), CommandCode.bhm))
 		{
 			num *= 2;
 		}
-		else if (CommandComparer.Matches(command.emq(), CommandCode.bhr))
+		else if (CommandComparer.Matches(command.GetCode(), CommandCode.bhr))
 		{
 			num *= 4;
 		}
@@ -473,7 +473,7 @@ internal sealed partial class ReaderSession
 		{
 			try
 			{
-				int num2 = command.flr().Length;
+				int num2 = command.GetData().Length;
 				if (SecurityState.transferRate > 11000.0)
 				{
 					// Above 11000 the rate is treated as fast, and the two extra byte counts are
@@ -493,7 +493,7 @@ internal sealed partial class ReaderSession
 			{
 			}
 		}
-		else if (this.mode == ReaderKind.Usb && CommandComparer.Matches(command.emq(), CommandCode.bbn))
+		else if (this.mode == ReaderKind.Usb && CommandComparer.Matches(command.GetCode(), CommandCode.bbn))
 		{
 			num *= 2;
 		}
@@ -1211,7 +1211,7 @@ internal sealed partial class ReaderSession
 										ApduCommand reply = new ApduCommand(data);
 										// A completed reply of this kind releases the outgoing
 										// blocks, so later acknowledgements find none.
-										if (reply.flp())
+										if (reply.IsReply())
 										{
 											this.outgoingBlocks = null;
 										}

@@ -316,7 +316,7 @@ internal sealed class DeviceEventRelay : IDeviceCommands
             _controller.RaiseApduResult(success, new System.Collections.Generic.Dictionary<string, object>());
             return;
         }
-        string text = DictionaryHelper3.egs(data, StringTable.dlq(-693119368));
+        string text = DictionaryHelper3.GetValue(data, StringTable.dlq(-693119368));
         // A missing text entry becomes an empty string, so the Length read below cannot hit null.
         text = text == null ? string.Empty : text;
         int length = text.Length;
@@ -325,7 +325,7 @@ internal sealed class DeviceEventRelay : IDeviceCommands
         // hasLength stays false. For example, "12" gives 12, while "abc" lands in the catch.
         try
         {
-            length = int.Parse(DictionaryHelper3.egs(data, StringTable.dlq(-693119409)));
+            length = int.Parse(DictionaryHelper3.GetValue(data, StringTable.dlq(-693119409)));
             hasLength = true;
         }
         catch (System.Exception)
@@ -334,12 +334,12 @@ internal sealed class DeviceEventRelay : IDeviceCommands
         }
 
         System.Collections.Generic.Dictionary<string, object> result = new System.Collections.Generic.Dictionary<string, object>();
-        DictionaryHelper3.egs(result, StringTable.dlq(-693119368), (object)text);
+        DictionaryHelper3.SetValue(result, StringTable.dlq(-693119368), (object)text);
         // The length key is written only when it was parsed from the input. A length computed from
         // the text itself is never forwarded.
         if (hasLength)
         {
-            DictionaryHelper3.egs(result, StringTable.dlq(-693119409), (object)length);
+            DictionaryHelper3.SetValue(result, StringTable.dlq(-693119409), (object)length);
         }
         _controller.RaiseApduResult(success, result);
     }
@@ -456,9 +456,9 @@ internal sealed class DeviceEventRelay : IDeviceCommands
     void IDeviceCommands.Enable(bool success, System.Collections.Generic.Dictionary<string, string> data)
     {
         Log(StringTable.dlq(-693140892));
-        string firstValue = DictionaryHelper3.egs(data, StringTable.dlq(-693140923));
-        int number = System.Convert.ToInt32(DictionaryHelper3.egs(data, StringTable.dlq(-693140901)));
-        string secondValue = DictionaryHelper3.egs(data, StringTable.dlq(-693140949));
+        string firstValue = DictionaryHelper3.GetValue(data, StringTable.dlq(-693140923));
+        int number = System.Convert.ToInt32(DictionaryHelper3.GetValue(data, StringTable.dlq(-693140901)));
+        string secondValue = DictionaryHelper3.GetValue(data, StringTable.dlq(-693140949));
         // The argument order differs from the read order: the third lookup goes second and the
         // first lookup goes third. Keep it matched to RaisePowerOnIccResult's parameters.
         _controller.RaisePowerOnIccResult(success, secondValue, firstValue, number);
@@ -633,9 +633,9 @@ internal sealed class DeviceEventRelay : IDeviceCommands
         keys.Sort();
         foreach (string key in keys)
         {
-            if (DictionaryHelper3.egs(data, key) is TagStatus)
+            if (DictionaryHelper3.GetValue(data, key) is TagStatus)
             {
-                DictionaryHelper3.egs(data, key, (object)ConvertHelper.wp((TagStatus)DictionaryHelper3.egs(data, key)));
+                DictionaryHelper3.SetValue(data, key, (object)ConvertHelper.wp((TagStatus)DictionaryHelper3.GetValue(data, key)));
             }
         }
 
@@ -650,9 +650,9 @@ internal sealed class DeviceEventRelay : IDeviceCommands
         keys.Sort();
         foreach (string key in keys)
         {
-            if (DictionaryHelper3.egs(data, key) is TagStatus)
+            if (DictionaryHelper3.GetValue(data, key) is TagStatus)
             {
-                DictionaryHelper3.egs(data, key, (object)ConvertHelper.wp((TagStatus)DictionaryHelper3.egs(data, key)));
+                DictionaryHelper3.SetValue(data, key, (object)ConvertHelper.wp((TagStatus)DictionaryHelper3.GetValue(data, key)));
             }
         }
 

@@ -321,6 +321,6 @@ internal sealed class EventCallbackHandler : INotifier
 	internal EventCallbackHandler(TerminalController owner) { this.owner = owner; }
 
 	void INotifier.Notify(bool result, string text) { Logger.wl("Notify, " + result + ", " + text); }
-	void INotifier.Notify(Dictionary<string, string> data) { Logger.wl("Notify, " + DictionaryHelper3.egs(data)); }
+	void INotifier.Notify(Dictionary<string, string> data) { Logger.wl("Notify, " + DictionaryHelper3.ToText(data)); }
 }
 

@@ -488,18 +488,14 @@ internal static class DictionaryHelper
 
 	internal static TValue GetValue<TKey, TValue>(Dictionary<TKey, TValue> map, TKey key) { return Get(map, key); }
 
-	internal static TValue bsp<TKey, TValue>(Dictionary<TKey, TValue> map, TKey key) { return Get(map, key); }
 
 	internal static void Put<TKey, TValue>(Dictionary<TKey, TValue> map, TKey key, TValue value)
 	{
 		map[key] = value;
 	}
 
-	internal static bool bsp(string a, string b) { return AreEqual(a, b); }
 
-	internal static string bsp(string text, int start, int end) { return Slice(text, start, end); }
 
-	internal static void bsp<TKey, TValue>(Dictionary<TKey, TValue> map, TKey key, TValue value) { map[key] = value; }
 
 	internal static bool AreEqual(object a, object b)
 	{
@@ -535,14 +531,12 @@ internal static class DictionaryHelper3
 
 	internal static void SetValue<TKey, TValue>(Dictionary<TKey, TValue> map, TKey key, TValue value) { map[key] = value; }
 
-	internal static bool egs(string a, string b) { return a != null && a.Equals(b); }
+	internal static bool Matches(string a, string b) { return a != null && a.Equals(b); }
 
-	internal static TValue egs<TKey, TValue>(Dictionary<TKey, TValue> map, TKey key) { return DictionaryHelper.Get(map, key); }
 
-	internal static void egs<TKey, TValue>(Dictionary<TKey, TValue> map, TKey key, TValue value) { map[key] = value; }
 
 	/// <summary>Log text of a dictionary: {key=value, ...}.</summary>
-	internal static string egs<TKey, TValue>(Dictionary<TKey, TValue> map)
+	internal static string ToText<TKey, TValue>(Dictionary<TKey, TValue> map)
 	{
 		if (map == null)
 		{
@@ -574,7 +568,7 @@ internal static class Logger
 
 internal static class LogSettings
 {
-	internal static void dmh(bool isEnabled)
+	internal static void SetEnabled(bool isEnabled)
 	{
 		Logger.enabled = isEnabled;
 	}

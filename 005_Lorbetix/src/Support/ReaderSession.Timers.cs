@@ -142,7 +142,7 @@ internal sealed partial class ReaderSession
 					}
 					command = this.owner.commandQueue[0];
 					this.owner.commandQueue.RemoveAt(0);
-					this.owner.awaitingResponse = !command.flp();
+					this.owner.awaitingResponse = !command.IsReply();
 				}
 				this.owner.SendCommand(command);
 			}

@@ -43,34 +43,32 @@ internal sealed class ApduCommand
 
 	internal byte[] GetCode() { return this.code; }
 
-	internal byte[] emq() { return this.code; }
 
 	/// <summary>Sets the flag byte (a resend carries a new flag).</summary>
-	internal void emq(byte flag) { this.flag = flag; }
+	internal void SetFlag(byte flag) { this.flag = flag; }
 
 	/// <summary>Status/flag byte.</summary>
-	internal byte emr() { return this.flag; }
+	internal byte GetFlag() { return this.flag; }
 
 	/// <summary>Channel byte, which carries the login flag on frames from the reader.</summary>
-	internal byte flo() { return this.channel; }
+	internal byte GetChannel() { return this.channel; }
 
 	/// <summary>True for the acknowledgements of reader requests, which get no reply.</summary>
-	internal bool flp()
+	internal bool IsReply()
 	{
 		return replyCodes.Any(c => c.SequenceEqual(this.code));
 	}
 
-	internal ApduCommand flq()
+	internal ApduCommand Copy()
 	{
 		return new ApduCommand(this.code, this.channel, this.flag, this.data);
 	}
 
 	internal byte[] GetData() { return this.data; }
 
-	internal byte[] flr() { return this.data; }
 
 	/// <summary>The frame bytes.</summary>
-	internal byte[] ems()
+	internal byte[] ToBytes()
 	{
 		byte[] frame = new byte[this.data.Length + 6];
 		frame[0] = this.code[0];

@@ -270,7 +270,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		public static void setDebugLogEnabled(bool isEnabled)
 		{
 			Logger.wl(isEnabled);
-			LogSettings.dmh(isEnabled);
+			LogSettings.SetEnabled(isEnabled);
 		}
 
 		/// <summary>
@@ -303,7 +303,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// <param name="data">TLV input in object form</param>
 		public static string encodeTlv(Dictionary<string, string> data)
 		{
-			Logger.wl("ValsaVelController.encodeTlv() " + DictionaryHelper3.egs(data));
+			Logger.wl("ValsaVelController.encodeTlv() " + DictionaryHelper3.ToText(data));
 			return ReaderController.BuildSignedPayload(data);
 		}
 
@@ -498,7 +498,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// </summary>
 		public static byte[] getBarcodeCommand(Dictionary<string, string> barcodeData)
 		{
-			Logger.wl("ValsaVelController.getBarcodeCommand() " + DictionaryHelper3.egs(barcodeData));
+			Logger.wl("ValsaVelController.getBarcodeCommand() " + DictionaryHelper3.ToText(barcodeData));
 			string binaryCode;
 			// Missing keys throw KeyNotFoundException from the indexer rather than reaching the
 			// null checks below.
@@ -959,7 +959,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 				{
 					string pid = usbPath.Substring(usbPath.IndexOf(StringTable.dlq(-693123901)) + 4, 4);
 					string vid = usbPath.Substring(usbPath.IndexOf(StringTable.dlq(-693123882)) + 4, 4);
-					if (DictionaryHelper3.egs(pid, StringTable.dlq(-693124158)) && DictionaryHelper3.egs(vid, StringTable.dlq(-693124135)) || DictionaryHelper3.egs(pid, StringTable.dlq(-693124180)) && DictionaryHelper3.egs(vid, StringTable.dlq(-693124135)))
+					if (DictionaryHelper3.Matches(pid, StringTable.dlq(-693124158)) && DictionaryHelper3.Matches(vid, StringTable.dlq(-693124135)) || DictionaryHelper3.Matches(pid, StringTable.dlq(-693124180)) && DictionaryHelper3.Matches(vid, StringTable.dlq(-693124135)))
 					{
 						if (isBluetoothStarted)
 						{
@@ -970,7 +970,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 							sessionController.cpn();
 						}
 					}
-					else if (DictionaryHelper3.egs(pid, StringTable.dlq(-693124158)) && DictionaryHelper3.egs(vid, StringTable.dlq(-693124189)) || DictionaryHelper3.egs(pid, StringTable.dlq(-693124170)) && DictionaryHelper3.egs(vid, StringTable.dlq(-693124189)))
+					else if (DictionaryHelper3.Matches(pid, StringTable.dlq(-693124158)) && DictionaryHelper3.Matches(vid, StringTable.dlq(-693124189)) || DictionaryHelper3.Matches(pid, StringTable.dlq(-693124170)) && DictionaryHelper3.Matches(vid, StringTable.dlq(-693124189)))
 					{
 						terminalController.ResumeSession();
 					}
@@ -1193,7 +1193,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// <param name="data">Set checkCardMode (CheckCardMode) and/or timeout (Integer) of checkCard</param>
 		public void checkCard(Dictionary<string, object> data)
 		{
-			Logger.wl("ValsaVelController.checkCard() " + DictionaryHelper3.egs(data));
+			Logger.wl("ValsaVelController.checkCard() " + DictionaryHelper3.ToText(data));
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -1343,7 +1343,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// <param name="data">PIN entry condition</param>
 		public void startPinEntry(Dictionary<string, object> data)
 		{
-			Logger.wl("ValsaVelController.startPinEntry() " + DictionaryHelper3.egs(data));
+			Logger.wl("ValsaVelController.startPinEntry() " + DictionaryHelper3.ToText(data));
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -1515,7 +1515,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// <param name="data">Options for powerOnIcc</param>
 		public void powerOnIcc(Dictionary<string, object> data)
 		{
-			Logger.wl("ValsaVelController.powerOnIcc() " + DictionaryHelper3.egs(data));
+			Logger.wl("ValsaVelController.powerOnIcc() " + DictionaryHelper3.ToText(data));
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -1568,7 +1568,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// <param name="data">APDU command</param>
 		public void sendApdu(Dictionary<string, object> data)
 		{
-			Logger.wl("ValsaVelController.sendApdu() " + DictionaryHelper3.egs(data));
+			Logger.wl("ValsaVelController.sendApdu() " + DictionaryHelper3.ToText(data));
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -1671,7 +1671,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// <param name="data">EMV options</param>
 		public void startEmv(Dictionary<string, object> data)
 		{
-			Logger.wl("ValsaVelController.startEmv() " + DictionaryHelper3.egs(data));
+			Logger.wl("ValsaVelController.startEmv() " + DictionaryHelper3.ToText(data));
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -1687,21 +1687,21 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 					data = new Dictionary<string, object>();
 				}
 				EmvOption emvOption;
-				if (DictionaryHelper3.egs(data, StringTable.dlq(-693119024)) == null)
+				if (DictionaryHelper3.GetValue(data, StringTable.dlq(-693119024)) == null)
 				{
 					emvOption = EmvOption.START;
 				}
-				else if (DictionaryHelper3.egs(data, StringTable.dlq(-693119024)) is EmvOption)
+				else if (DictionaryHelper3.GetValue(data, StringTable.dlq(-693119024)) is EmvOption)
 				{
-					emvOption = (EmvOption)DictionaryHelper3.egs(data, StringTable.dlq(-693119024));
+					emvOption = (EmvOption)DictionaryHelper3.GetValue(data, StringTable.dlq(-693119024));
 				}
-				else if (DictionaryHelper3.egs(data, StringTable.dlq(-693119024)) is string)
+				else if (DictionaryHelper3.GetValue(data, StringTable.dlq(-693119024)) is string)
 				{
-					if (((string)DictionaryHelper3.egs(data, StringTable.dlq(-693119024))).Equals(string.Empty, StringComparison.OrdinalIgnoreCase) || ((string)DictionaryHelper3.egs(data, StringTable.dlq(-693119024))).Equals("0", StringComparison.OrdinalIgnoreCase))
+					if (((string)DictionaryHelper3.GetValue(data, StringTable.dlq(-693119024))).Equals(string.Empty, StringComparison.OrdinalIgnoreCase) || ((string)DictionaryHelper3.GetValue(data, StringTable.dlq(-693119024))).Equals("0", StringComparison.OrdinalIgnoreCase))
 					{
 						emvOption = EmvOption.START;
 					}
-					else if (((string)DictionaryHelper3.egs(data, StringTable.dlq(-693119024))).Equals("2", StringComparison.OrdinalIgnoreCase))
+					else if (((string)DictionaryHelper3.GetValue(data, StringTable.dlq(-693119024))).Equals("2", StringComparison.OrdinalIgnoreCase))
 					{
 						emvOption = EmvOption.START_WITH_FORCE_ONLINE;
 					}
@@ -1763,21 +1763,21 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			{
 				Dictionary<string, object> unifiedData = new Dictionary<string, object>();
 				EmvOption emvOption;
-				if (DictionaryHelper3.egs(data, StringTable.dlq(-693119024)) == null)
+				if (DictionaryHelper3.GetValue(data, StringTable.dlq(-693119024)) == null)
 				{
 					emvOption = EmvOption.START;
 				}
-				else if (DictionaryHelper3.egs(data, StringTable.dlq(-693119024)) is EmvOption)
+				else if (DictionaryHelper3.GetValue(data, StringTable.dlq(-693119024)) is EmvOption)
 				{
-					emvOption = (EmvOption)DictionaryHelper3.egs(data, StringTable.dlq(-693119024));
+					emvOption = (EmvOption)DictionaryHelper3.GetValue(data, StringTable.dlq(-693119024));
 				}
-				else if (DictionaryHelper3.egs(data, StringTable.dlq(-693119024)) is string)
+				else if (DictionaryHelper3.GetValue(data, StringTable.dlq(-693119024)) is string)
 				{
-					if (((string)DictionaryHelper3.egs(data, StringTable.dlq(-693119024))).Equals(string.Empty, StringComparison.OrdinalIgnoreCase) || ((string)DictionaryHelper3.egs(data, StringTable.dlq(-693119024))).Equals("0", StringComparison.OrdinalIgnoreCase))
+					if (((string)DictionaryHelper3.GetValue(data, StringTable.dlq(-693119024))).Equals(string.Empty, StringComparison.OrdinalIgnoreCase) || ((string)DictionaryHelper3.GetValue(data, StringTable.dlq(-693119024))).Equals("0", StringComparison.OrdinalIgnoreCase))
 					{
 						emvOption = EmvOption.START;
 					}
-					else if (((string)DictionaryHelper3.egs(data, StringTable.dlq(-693119024))).Equals("2", StringComparison.OrdinalIgnoreCase))
+					else if (((string)DictionaryHelper3.GetValue(data, StringTable.dlq(-693119024))).Equals("2", StringComparison.OrdinalIgnoreCase))
 					{
 						emvOption = EmvOption.START_WITH_FORCE_ONLINE;
 					}
@@ -1961,21 +1961,21 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			{
 				Dictionary<string, object> lib = new Dictionary<string, object>();
 				EmvOption emvOption;
-				if (DictionaryHelper3.egs(data, StringTable.dlq(-693119024)) == null)
+				if (DictionaryHelper3.GetValue(data, StringTable.dlq(-693119024)) == null)
 				{
 					emvOption = EmvOption.START;
 				}
-				else if (DictionaryHelper3.egs(data, StringTable.dlq(-693119024)) is EmvOption)
+				else if (DictionaryHelper3.GetValue(data, StringTable.dlq(-693119024)) is EmvOption)
 				{
-					emvOption = (EmvOption)DictionaryHelper3.egs(data, StringTable.dlq(-693119024));
+					emvOption = (EmvOption)DictionaryHelper3.GetValue(data, StringTable.dlq(-693119024));
 				}
-				else if (DictionaryHelper3.egs(data, StringTable.dlq(-693119024)) is string)
+				else if (DictionaryHelper3.GetValue(data, StringTable.dlq(-693119024)) is string)
 				{
-					if (((string)DictionaryHelper3.egs(data, StringTable.dlq(-693119024))).Equals(string.Empty, StringComparison.OrdinalIgnoreCase) || ((string)DictionaryHelper3.egs(data, StringTable.dlq(-693119024))).Equals("0", StringComparison.OrdinalIgnoreCase))
+					if (((string)DictionaryHelper3.GetValue(data, StringTable.dlq(-693119024))).Equals(string.Empty, StringComparison.OrdinalIgnoreCase) || ((string)DictionaryHelper3.GetValue(data, StringTable.dlq(-693119024))).Equals("0", StringComparison.OrdinalIgnoreCase))
 					{
 						emvOption = EmvOption.START;
 					}
-					else if (((string)DictionaryHelper3.egs(data, StringTable.dlq(-693119024))).Equals("2", StringComparison.OrdinalIgnoreCase))
+					else if (((string)DictionaryHelper3.GetValue(data, StringTable.dlq(-693119024))).Equals("2", StringComparison.OrdinalIgnoreCase))
 					{
 						emvOption = EmvOption.START_WITH_FORCE_ONLINE;
 					}
@@ -2350,7 +2350,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// </summary>
 		public void enableAccountSelection(Dictionary<string, object> data)
 		{
-			Logger.wl("ValsaVelController.enableAccountSelection() " + DictionaryHelper3.egs(data));
+			Logger.wl("ValsaVelController.enableAccountSelection() " + DictionaryHelper3.ToText(data));
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -2425,7 +2425,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 				CurrencyCharacter[] currencyCharacters;
 				try
 				{
-					currencyCode = (string)DictionaryHelper3.egs(data, "currencyCode");
+					currencyCode = (string)DictionaryHelper3.GetValue(data, "currencyCode");
 				}
 				catch (Exception)
 				{
@@ -2434,7 +2434,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 				}
 				try
 				{
-					currencyCharacters = (CurrencyCharacter[])DictionaryHelper3.egs(data, "currencyCharacters");
+					currencyCharacters = (CurrencyCharacter[])DictionaryHelper3.GetValue(data, "currencyCharacters");
 				}
 				catch (Exception)
 				{
@@ -2515,7 +2515,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// <param name="data">AID data</param>
 		public void updateAID(Dictionary<string, string> data)
 		{
-			Logger.wl("ValsaVelController.updateAID() " + DictionaryHelper3.egs(data));
+			Logger.wl("ValsaVelController.updateAID() " + DictionaryHelper3.ToText(data));
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -2542,7 +2542,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// <param name="data">GPRS settings data</param>
 		public void updateGprsSettings(Dictionary<string, string> data)
 		{
-			Logger.wl("ValsaVelController.updateGprsSettings() " + DictionaryHelper3.egs(data));
+			Logger.wl("ValsaVelController.updateGprsSettings() " + DictionaryHelper3.ToText(data));
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -2596,7 +2596,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// <param name="data">WiFi settings data</param>
 		public void updateWiFiSettings(Dictionary<string, string> data)
 		{
-			Logger.wl("ValsaVelController.updateWiFiSettings() " + DictionaryHelper3.egs(data));
+			Logger.wl("ValsaVelController.updateWiFiSettings() " + DictionaryHelper3.ToText(data));
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -2834,7 +2834,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// <param name="data">CAPK identifiers</param>
 		public void findCAPKLocation(Dictionary<string, string> data)
 		{
-			Logger.wl("ValsaVelController.findCAPKLocation() " + DictionaryHelper3.egs(data));
+			Logger.wl("ValsaVelController.findCAPKLocation() " + DictionaryHelper3.ToText(data));
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -2940,7 +2940,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// <param name="data">Data to be encrypted</param>
 		public void encryptPin(Dictionary<string, object> data)
 		{
-			Logger.wl("ValsaVelController.encryptPin() " + DictionaryHelper3.egs(data));
+			Logger.wl("ValsaVelController.encryptPin() " + DictionaryHelper3.ToText(data));
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -2967,7 +2967,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// <param name="data">Settings and data to be encrypted</param>
 		public void encryptDataWithSettings(Dictionary<string, object> data)
 		{
-			Logger.wl("ValsaVelController.encryptDataWithSettings() " + DictionaryHelper3.egs(data));
+			Logger.wl("ValsaVelController.encryptDataWithSettings() " + DictionaryHelper3.ToText(data));
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -3136,7 +3136,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// </summary>
 		public void startNfcDetection(Dictionary<string, object> data)
 		{
-			Logger.wl("ValsaVelController.startNfcDetection() " + DictionaryHelper3.egs(data));
+			Logger.wl("ValsaVelController.startNfcDetection() " + DictionaryHelper3.ToText(data));
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -3192,7 +3192,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// </summary>
 		public void stopNfcDetection(Dictionary<string, object> data)
 		{
-			Logger.wl("ValsaVelController.stopNfcDetection() " + DictionaryHelper3.egs(data));
+			Logger.wl("ValsaVelController.stopNfcDetection() " + DictionaryHelper3.ToText(data));
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -3218,7 +3218,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// </summary>
 		public void nfcDataExchange(Dictionary<string, object> data)
 		{
-			Logger.wl("ValsaVelController.nfcDataExchange() " + DictionaryHelper3.egs(data));
+			Logger.wl("ValsaVelController.nfcDataExchange() " + DictionaryHelper3.ToText(data));
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -3304,7 +3304,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// </summary>
 		public void controlLED(Dictionary<string, object> data)
 		{
-			Logger.wl("ValsaVelController.controlLED() " + DictionaryHelper3.egs(data));
+			Logger.wl("ValsaVelController.controlLED() " + DictionaryHelper3.ToText(data));
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -3574,7 +3574,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			state.controller = this;
 			state.checkCardResult = checkCardResult;
 			state.decodeData = decodeData;
-			Logger.wl(StringTable.dlq(-693115429) + state.checkCardResult + StringTable.dlq(-693115498) + DictionaryHelper3.egs(state.decodeData));
+			Logger.wl(StringTable.dlq(-693115429) + state.checkCardResult + StringTable.dlq(-693115498) + DictionaryHelper3.ToText(state.decodeData));
 			new System.Threading.Thread(state.ezr).Start();
 		}
 
@@ -3593,7 +3593,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			state.controller = this;
 			state.isSuccess = isSuccess;
 			state.data = data;
-			Logger.wl(StringTable.dlq(-693115592) + state.isSuccess.ToString() + StringTable.dlq(-693115145) + DictionaryHelper3.egs(state.data));
+			Logger.wl(StringTable.dlq(-693115592) + state.isSuccess.ToString() + StringTable.dlq(-693115145) + DictionaryHelper3.ToText(state.data));
 			new System.Threading.Thread(state.fau).Start();
 		}
 
@@ -3603,7 +3603,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			state.controller = this;
 			state.isSuccess = isSuccess;
 			state.data = data;
-			Logger.wl(StringTable.dlq(-693115193) + state.isSuccess.ToString() + StringTable.dlq(-693115145) + DictionaryHelper3.egs(state.data));
+			Logger.wl(StringTable.dlq(-693115193) + state.isSuccess.ToString() + StringTable.dlq(-693115145) + DictionaryHelper3.ToText(state.data));
 			new System.Threading.Thread(state.fcz).Start();
 		}
 
@@ -3612,7 +3612,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			PendingDictionaryState state = new PendingDictionaryState();
 			state.controller = this;
 			state.data = data;
-			Logger.wl(StringTable.dlq(-693115261) + DictionaryHelper3.egs(state.data));
+			Logger.wl(StringTable.dlq(-693115261) + DictionaryHelper3.ToText(state.data));
 			new System.Threading.Thread(state.feb).Start();
 		}
 
@@ -3628,7 +3628,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		internal void RaiseTransactionResultWithTags(TransactionResult transactionResult, Dictionary<string, string> decodedData)
 		{
 			Logger.wl("ValsaVelController.onReturnTransactionResult() transactionResult:" +
-			transactionResult + ", " + DictionaryHelper3.egs(decodedData));
+			transactionResult + ", " + DictionaryHelper3.ToText(decodedData));
             new System.Threading.Thread(() =>
             {
                 listener.onReturnTransactionResult(transactionResult);
@@ -3675,7 +3675,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		internal void RaisePinEntryResult(PinEntryResult pinEntryResult, Dictionary<string, string> data)
 		{
 			Logger.wl("ValsaVelController.onReturnPinEntryResult() pinEntryResult=" + pinEntryResult +
-			", data=" + DictionaryHelper3.egs(data));
+			", data=" + DictionaryHelper3.ToText(data));
             new System.Threading.Thread(() =>
             {
                 listener.onReturnPinEntryResult(pinEntryResult, data);
@@ -3693,7 +3693,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaiseReturnAmount(Dictionary<string, string> data)
 		{
-			Logger.wl("ValsaVelController.onReturnAmount(): " + DictionaryHelper3.egs(data));
+			Logger.wl("ValsaVelController.onReturnAmount(): " + DictionaryHelper3.ToText(data));
             new System.Threading.Thread(() =>
             {
                 listener.onReturnAmount(data);
@@ -3702,7 +3702,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaiseUpdateAidResult(Dictionary<string, TerminalSettingStatus> status)
 		{
-			Logger.wl("ValsaVelController.onReturnUpdateAIDResult() " + DictionaryHelper3.egs(status));
+			Logger.wl("ValsaVelController.onReturnUpdateAIDResult() " + DictionaryHelper3.ToText(status));
             new System.Threading.Thread(() =>
             {
                 listener.onReturnUpdateAIDResult(status);
@@ -3711,7 +3711,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaiseUpdateGprsResult(bool isSuccess, Dictionary<string, TerminalSettingStatus> gprs)
 		{
-			Logger.wl("ValsaVelController.onReturnUpdateGprsSettingsResult() status=" + isSuccess + ", gprs=" + DictionaryHelper3.egs(gprs));
+			Logger.wl("ValsaVelController.onReturnUpdateGprsSettingsResult() status=" + isSuccess + ", gprs=" + DictionaryHelper3.ToText(gprs));
             new System.Threading.Thread(() =>
             {
                 listener.onReturnUpdateGprsSettingsResult(isSuccess, gprs);
@@ -3729,7 +3729,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaiseUpdateWiFiResult(bool isSuccess, Dictionary<string, TerminalSettingStatus> gprs)
 		{
-			Logger.wl("ValsaVelController.onReturnUpdateWiFiSettingsResult() status=" + isSuccess + ", gprs=" + DictionaryHelper3.egs(gprs));
+			Logger.wl("ValsaVelController.onReturnUpdateWiFiSettingsResult() status=" + isSuccess + ", gprs=" + DictionaryHelper3.ToText(gprs));
             new System.Threading.Thread(() =>
             {
                 listener.onReturnUpdateWiFiSettingsResult(isSuccess, gprs);
@@ -3738,7 +3738,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaiseReadAidResult(Dictionary<string, object> data)
 		{
-			Logger.wl("ValsaVelController.onReturnReadAIDResult()" + DictionaryHelper3.egs(data));
+			Logger.wl("ValsaVelController.onReturnReadAIDResult()" + DictionaryHelper3.ToText(data));
             new System.Threading.Thread(() =>
             {
                 listener.onReturnReadAIDResult(data);
@@ -3747,7 +3747,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaiseReadGprsResult(bool isSuccess, Dictionary<string, object> data)
 		{
-			Logger.wl("ValsaVelController.onReturnReadGprsSettingsResult() success:" + isSuccess + " " + DictionaryHelper3.egs(data));
+			Logger.wl("ValsaVelController.onReturnReadGprsSettingsResult() success:" + isSuccess + " " + DictionaryHelper3.ToText(data));
             new System.Threading.Thread(() =>
             {
                 listener.onReturnReadGprsSettingsResult(isSuccess, data);
@@ -3765,7 +3765,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaiseReadWiFiResult(bool isSuccess, Dictionary<string, object> data)
 		{
-			Logger.wl("ValsaVelController.onReturnReadWiFiSettingsResult() success:" + isSuccess + " " + DictionaryHelper3.egs(data));
+			Logger.wl("ValsaVelController.onReturnReadWiFiSettingsResult() success:" + isSuccess + " " + DictionaryHelper3.ToText(data));
             new System.Threading.Thread(() =>
             {
                 listener.onReturnReadWiFiSettingsResult(isSuccess, data);
@@ -3883,7 +3883,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaiseInjectKeyResult(Dictionary<string, string> emvReportList)
 		{
-			Logger.wl("ValsaVelController.onReturnEmvReportList()" + DictionaryHelper3.egs(emvReportList));
+			Logger.wl("ValsaVelController.onReturnEmvReportList()" + DictionaryHelper3.ToText(emvReportList));
             new System.Threading.Thread(() =>
             {
                 listener.onReturnEmvReportList(emvReportList);
@@ -3915,7 +3915,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void LogIntDictionary(Dictionary<int, string> data)
 		{
-			Logger.wl(StringTable.dlq(-693113024) + DictionaryHelper3.egs(data));
+			Logger.wl(StringTable.dlq(-693113024) + DictionaryHelper3.ToText(data));
 		}
 
 		internal void LogString(string text)
@@ -3952,7 +3952,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaiseApduResult(bool success, Dictionary<string, object> data)
 		{
-			Logger.wl("ValsaVelController.onReturnApduResult() success=" + success.ToString() + " data=" + DictionaryHelper3.egs(data));
+			Logger.wl("ValsaVelController.onReturnApduResult() success=" + success.ToString() + " data=" + DictionaryHelper3.ToText(data));
             new System.Threading.Thread(() =>
             {
                 listener.onReturnApduResult(success, data);
@@ -4218,7 +4218,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaiseNfcDataExchangeResult(bool isSuccess, Dictionary<string, string> data)
 		{
-			Logger.wl("ValsaVelController.onReturnNfcDataExchangeResult() isSuccess=" + isSuccess.ToString() + ", data=" + DictionaryHelper3.egs(data));
+			Logger.wl("ValsaVelController.onReturnNfcDataExchangeResult() isSuccess=" + isSuccess.ToString() + ", data=" + DictionaryHelper3.ToText(data));
             new System.Threading.Thread(() =>
             {
                 listener.onReturnNfcDataExchangeResult(isSuccess, data);
@@ -4350,7 +4350,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaiseReturnSettingDictionary(Dictionary<string, string> data)
 		{
-			Logger.wl("ValsaVelController.onInternalFunction2(): data=" + DictionaryHelper3.egs(data));
+			Logger.wl("ValsaVelController.onInternalFunction2(): data=" + DictionaryHelper3.ToText(data));
             new System.Threading.Thread(() =>
             {
                 if (internalListener2 != null)
