@@ -9,7 +9,7 @@ using System.Windows.Media.Animation;
 using Lorbetix.ValsaVel.ClassicDesktop;
 /// <summary>
 /// Adapts callbacks from the device layer to the controller's public events, converting internal
-/// enums with ConvertHelper.wp on the way. Each handler logs first and then forwards. Handlers that
+/// enums with ConvertHelper's converters on the way. Each handler logs first and then forwards. Handlers that
 /// only log drop that event; nothing reaches the controller for them.
 /// </summary>
 internal sealed class DeviceEventRelay : IDeviceCommands
@@ -99,7 +99,7 @@ internal sealed class DeviceEventRelay : IDeviceCommands
     void IDeviceCommands.Send(valsavel_universal.CheckCardMode mode)
     {
         Log(StringTable.dlq(-693140186));
-        _controller.RaiseCheckCardMode(ConvertHelper.wp(mode));
+        _controller.RaiseCheckCardMode(ConvertHelper.ToCheckCardModeFromUniversal(mode));
     }
     void IDeviceCommands.Connect()
     {
@@ -356,7 +356,7 @@ internal sealed class DeviceEventRelay : IDeviceCommands
     void IDeviceCommands.Send(CardCheckMode result, System.Collections.Generic.Dictionary<string, string> data)
     {
         Log(StringTable.dlq(-693141317));
-        _controller.RaiseCheckCardResultWithTags(ConvertHelper.wp(result), data);
+        _controller.RaiseCheckCardResultWithTags(ConvertHelper.ToCheckCardResultFromAlt(result), data);
     }
     void IDeviceCommands.Receive(System.Collections.Generic.Dictionary<string, string> data)
     {
@@ -419,7 +419,7 @@ internal sealed class DeviceEventRelay : IDeviceCommands
     void IDeviceCommands.Send(CardCheckMode result, string text)
     {
         Log(StringTable.dlq(-693141247));
-        _controller.LogCheckCardResult(ConvertHelper.wp(result), text);
+        _controller.LogCheckCardResult(ConvertHelper.ToCheckCardResultFromAlt(result), text);
     }
     void IDeviceCommands.Disable(string text)
     {
@@ -428,7 +428,7 @@ internal sealed class DeviceEventRelay : IDeviceCommands
     void IDeviceCommands.Send(ReturnCode result, string text)
     {
         Log(StringTable.dlq(-693140797));
-        _controller.RaisePhoneNumberResult(ConvertHelper.wp(result), text);
+        _controller.RaisePhoneNumberResult(ConvertHelper.ToPhoneEntryResultFromAlt(result), text);
     }
     void IDeviceCommands.Send(AccountType result, System.Collections.Generic.Dictionary<string, string> data)
     {
@@ -441,7 +441,7 @@ internal sealed class DeviceEventRelay : IDeviceCommands
         }
         else
         {
-            _controller.RaisePinEntryResult(ConvertHelper.wp(result), data);
+            _controller.RaisePinEntryResult(ConvertHelper.ToPinEntryResultFromAlt(result), data);
         }
     }
     void IDeviceCommands.Clear(bool success)
@@ -466,12 +466,12 @@ internal sealed class DeviceEventRelay : IDeviceCommands
     void IDeviceCommands.Send(ReaderState state)
     {
         Log(StringTable.dlq(-693140959));
-        _controller.RaisePrintResult(ConvertHelper.wp(state));
+        _controller.RaisePrintResult(ConvertHelper.ToPrintResultFromAlt(state));
     }
     void IDeviceCommands.Send(TagStatus status, string text)
     {
         Log(StringTable.dlq(-693140989));
-        _controller.RaiseReadTerminalSettingResult(ConvertHelper.wp(status), text);
+        _controller.RaiseReadTerminalSettingResult(ConvertHelper.ToTerminalSettingStatusFromCode(status), text);
     }
     void IDeviceCommands.Reset(string text)
     {
@@ -483,12 +483,12 @@ internal sealed class DeviceEventRelay : IDeviceCommands
         Log(StringTable.dlq(-693140518));
         // This reply carries no tags, so an empty dictionary is sent in place of null to keep
         // listeners' lookups working.
-        _controller.RaiseTransactionResultWithTags(ConvertHelper.wp(code), new System.Collections.Generic.Dictionary<string, string>());
+        _controller.RaiseTransactionResultWithTags(ConvertHelper.ToTransactionResultFromAlt(code), new System.Collections.Generic.Dictionary<string, string>());
     }
     void IDeviceCommands.Send(TagStatus status)
     {
         Log(StringTable.dlq(-693140552));
-        _controller.RaiseTerminalSettingResult(ConvertHelper.wp(status));
+        _controller.RaiseTerminalSettingResult(ConvertHelper.ToTerminalSettingStatusFromCode(status));
     }
     void IDeviceCommands.Send(System.Collections.Generic.Dictionary<int, string> data)
     {
@@ -515,7 +515,7 @@ internal sealed class DeviceEventRelay : IDeviceCommands
     void IDeviceCommands.Send(FlagSourceB status)
     {
         Log(StringTable.dlq(-693138212));
-        _controller.RaiseBatteryLow(ConvertHelper.wp(status));
+        _controller.RaiseBatteryLow(ConvertHelper.ToBatteryStatusFromAlt(status));
     }
     void IDeviceCommands.Load()
     {
@@ -537,7 +537,7 @@ internal sealed class DeviceEventRelay : IDeviceCommands
     void IDeviceCommands.Send(ResultCode code, string text)
     {
         Log(StringTable.dlq(-693138361));
-        _controller.RaiseError(ConvertHelper.wp(code), text);
+        _controller.RaiseError(ConvertHelper.ToErrorFromNumber(code), text);
     }
     void IDeviceCommands.Refresh(string text)
     {
@@ -577,7 +577,7 @@ internal sealed class DeviceEventRelay : IDeviceCommands
     void IDeviceCommands.Send(ApplicationEntry entry)
     {
         Log(StringTable.dlq(-693138049));
-        _controller.RaiseCapkDetailResult(ConvertHelper.wp(entry));
+        _controller.RaiseCapkDetailResult(ConvertHelper.ToCapkFromAlternateRecord(entry));
     }
     /// <summary>
     /// The list is converted element by element into a new CAPK list, and the caller's list is left
@@ -589,7 +589,7 @@ internal sealed class DeviceEventRelay : IDeviceCommands
         System.Collections.Generic.List<CAPK> capkList = new System.Collections.Generic.List<CAPK>();
         for (int index = 0; index < entries.Count(); index++)
         {
-            capkList.Add(ConvertHelper.wp(entries[index]));
+            capkList.Add(ConvertHelper.ToCapkFromAlternateRecord(entries[index]));
         }
 
         _controller.RaiseCapkListResult(capkList);
@@ -635,7 +635,7 @@ internal sealed class DeviceEventRelay : IDeviceCommands
         {
             if (DictionaryHelper3.GetValue(data, key) is TagStatus)
             {
-                DictionaryHelper3.SetValue(data, key, (object)ConvertHelper.wp((TagStatus)DictionaryHelper3.GetValue(data, key)));
+                DictionaryHelper3.SetValue(data, key, (object)ConvertHelper.ToTerminalSettingStatusFromCode((TagStatus)DictionaryHelper3.GetValue(data, key)));
             }
         }
 
@@ -652,7 +652,7 @@ internal sealed class DeviceEventRelay : IDeviceCommands
         {
             if (DictionaryHelper3.GetValue(data, key) is TagStatus)
             {
-                DictionaryHelper3.SetValue(data, key, (object)ConvertHelper.wp((TagStatus)DictionaryHelper3.GetValue(data, key)));
+                DictionaryHelper3.SetValue(data, key, (object)ConvertHelper.ToTerminalSettingStatusFromCode((TagStatus)DictionaryHelper3.GetValue(data, key)));
             }
         }
 
@@ -665,12 +665,12 @@ internal sealed class DeviceEventRelay : IDeviceCommands
     void IDeviceCommands.Send(bool success, System.Collections.Generic.Dictionary<string, TagStatus> data)
     {
         Log(StringTable.dlq(-693137826));
-        _controller.RaiseUpdateGprsResult(success, ConvertHelper.wp(data));
+        _controller.RaiseUpdateGprsResult(success, ConvertHelper.ToSerializableDictionary(data));
     }
     void IDeviceCommands.Receive(bool success, System.Collections.Generic.Dictionary<string, TagStatus> data)
     {
         Log(StringTable.dlq(-693137865));
-        _controller.RaiseUpdateWiFiResult(success, ConvertHelper.wp(data));
+        _controller.RaiseUpdateWiFiResult(success, ConvertHelper.ToSerializableDictionary(data));
     }
     void IDeviceCommands.__n7e3de77ecff1759c88552b9b()
     {
@@ -680,7 +680,7 @@ internal sealed class DeviceEventRelay : IDeviceCommands
     void IDeviceCommands.Send(FailureKind error, string text)
     {
         Log(StringTable.dlq(-693137423));
-        _controller.RaiseSessionError(ConvertHelper.wp(error), text);
+        _controller.RaiseSessionError(ConvertHelper.ToSessionErrorFromAlt(error), text);
     }
     void IDeviceCommands.Receive(int value)
     {
@@ -730,17 +730,17 @@ internal sealed class DeviceEventRelay : IDeviceCommands
     void IDeviceCommands.Send(BufferSource result, System.Collections.Generic.Dictionary<string, object> data)
     {
         Log(StringTable.dlq(-693139397));
-        _controller.RaiseNfcDetectCardResult(ConvertHelper.wp(result), data);
+        _controller.RaiseNfcDetectCardResult(ConvertHelper.ToNfcDetectCardResultFromLegacy(result), data);
     }
     void IDeviceCommands.Send(System.Collections.Generic.Dictionary<string, object> data)
     {
         Log(StringTable.dlq(-693139433));
-        _controller.RaiseReadAidResult(ConvertHelper.wp(data));
+        _controller.RaiseReadAidResult(ConvertHelper.ToSerializableDictionary(data));
     }
     void IDeviceCommands.Send(System.Collections.Generic.Dictionary<string, TagStatus> data)
     {
         Log(StringTable.dlq(-693138951));
-        _controller.RaiseUpdateAidResult(ConvertHelper.wp(data));
+        _controller.RaiseUpdateAidResult(ConvertHelper.ToSerializableDictionary(data));
     }
     void IDeviceCommands.Begin()
     {
@@ -765,7 +765,7 @@ internal sealed class DeviceEventRelay : IDeviceCommands
     void IDeviceCommands.Send(CardAction result, int value)
     {
         Log(StringTable.dlq(-693139084));
-        _controller.RaiseAccountSelectionResult(ConvertHelper.wp(result), value);
+        _controller.RaiseAccountSelectionResult(ConvertHelper.ToAccountSelectionResult(result), value);
     }
     void IDeviceCommands.Start(bool success)
     {
@@ -790,7 +790,7 @@ internal sealed class DeviceEventRelay : IDeviceCommands
     void IDeviceCommands.Send(ColorSource result, System.Collections.Generic.Dictionary<string, object> data)
     {
         Log(StringTable.dlq(-693138762));
-        _controller.RaiseVasResult(ConvertHelper.wp(result), data);
+        _controller.RaiseVasResult(ConvertHelper.ToVasResult(result), data);
     }
     void IDeviceCommands.Notify()
     {

@@ -181,7 +181,7 @@ namespace Lorbetix.Tests
 				{ Key(-693122445), amount },
 				{ Key(-693122492), "0" },
 				{ Key(-693122479), "840" },
-				{ Key(-693122500), ConvertHelper.ffb(TransactionType.GOODS) }
+				{ Key(-693122500), ConvertHelper.ToTransactionTypeAlt(TransactionType.GOODS) }
 			};
 			recorder.Clear();
 			Assert.True(ReaderController.GetInstance().CanRunWithPayload(amountData));

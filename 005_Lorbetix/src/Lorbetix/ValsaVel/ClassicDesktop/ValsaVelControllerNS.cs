@@ -349,7 +349,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			{
 				if (i % bitmap.PixelWidth == 0)
 				{
-					buffer = ConvertHelper.wp("71");
+					buffer = ConvertHelper.ToByteArrayFromHex("71");
 					buf.Write(buffer, 0, buffer.Length);
 					buf.WriteByte((byte)bitmap.PixelWidth); // WisePad only accepts 384 width bitmap
 					buf.WriteByte((byte)(bitmap.PixelWidth >> 8));
@@ -475,7 +475,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			// terminating 10 as the first encoding.
 			for (int j = 0; j < (bwbytearray.Length) / bitmap.PixelWidth; j++)
 			{
-				buffer = ConvertHelper.wp("71");
+				buffer = ConvertHelper.ToByteArrayFromHex("71");
 				buf.Write(buffer, 0, buffer.Length);
 				buf.WriteByte((byte)bitmap.PixelWidth); // WisePad only accepts 384 width bitmap
 				buf.WriteByte((byte)(bitmap.PixelWidth >> 8));
@@ -595,7 +595,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			binaryCode = tempCode;
 			// padRight to make last byte completed
 			for (; (binaryCode.Length % 8) != 0; binaryCode += "0") ;
-			ms.Write(ConvertHelper.wp("72"), 0, 3);
+			ms.Write(ConvertHelper.ToByteArrayFromHex("72"), 0, 3);
 			ms.WriteByte((byte)barcodeHeight);
 			ms.WriteByte((byte)binaryCode.Length);
 			ms.WriteByte((byte)(binaryCode.Length >> 8));
@@ -625,7 +625,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 				}
 				else
 				{
-					string s = ConvertHelper.wp((byte)(tmpData[i] & 0xFF));
+					string s = ConvertHelper.ToHexString((byte)(tmpData[i] & 0xFF));
 					// Pads a one-byte hex value to four digits so ASCII characters match the width
 					// of escaped characters.
 					if (s.Length == 2)
@@ -637,9 +637,9 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			int data_length = outputData.Length / 2;
 			byte b2 = (byte)((data_length) & 0xff);
 			byte b3 = (byte)((data_length >> 8) & 0xff);
-			string len = ConvertHelper.wp(b2) + ConvertHelper.wp(b3);
+			string len = ConvertHelper.ToHexString(b2) + ConvertHelper.ToHexString(b3);
 
-			return ConvertHelper.wp("8C02" + len + outputData);
+			return ConvertHelper.ToByteArrayFromHex("8C02" + len + outputData);
 		}
 
 		private static string _convert(string str)
@@ -1150,15 +1150,15 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 				data.Add("amount", amount);
 				data.Add("cashbackAmount", cashbackAmount);
 				data.Add("currencyCode", currencyCode);
-				data.Add("transactionType", ConvertHelper.ffb(transactionType));
+				data.Add("transactionType", ConvertHelper.ToTransactionTypeAlt(transactionType));
 				if (currencyCharacters != null)
 				{
-					CurrencyCharacterData[] charSet = ConvertHelper.ffc(currencyCharacters);
+					CurrencyCharacterData[] charSet = ConvertHelper.ToCurrencyCharacterCodesAlt(currencyCharacters);
 					data.Add("currencyCharacters", charSet);
 				}
 				return readerController.CanRunWithPayload(data);
 			}
-			return sessionController.cnx(amount, cashbackAmount, currencyCode, ConvertHelper.wp(transactionType), ConvertHelper.wp(currencyCharacters));
+			return sessionController.cnx(amount, cashbackAmount, currencyCode, ConvertHelper.ToTransactionTypeEnum(transactionType), ConvertHelper.ToCurrencyCharacterCodes(currencyCharacters));
 		}
 
 		/// <summary>
@@ -1248,7 +1248,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
                         this.RaiseError(Error.INPUT_INVALID, string.Empty);
 						return;
 					}
-					valsavel_universal.CheckCardMode emvCheckCardMode = ConvertHelper.ffd(checkCardMode);
+					valsavel_universal.CheckCardMode emvCheckCardMode = ConvertHelper.ToUniversalCheckCardMode(checkCardMode);
 					unifiedData[StringTable.dlq(-693122125)] = emvCheckCardMode;
 				}
 				else
@@ -1300,7 +1300,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
                         this.RaiseError(Error.INPUT_INVALID, string.Empty);
 						return;
 					}
-					wisepad_pcwd_ver1.CheckCardMode checkCardMode2 = ConvertHelper.wp(checkCardMode);
+					wisepad_pcwd_ver1.CheckCardMode checkCardMode2 = ConvertHelper.ToCheckCardModeFromUniversal(checkCardMode);
 					lib.Add(StringTable.dlq(-693122125), checkCardMode2);
 				}
 				else
@@ -1861,7 +1861,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 					object currencyCharacters = data["currencyCharacters"];
 					if (currencyCharacters is CurrencyCharacter[])
 					{
-						unifiedData["currencyCharacters"] = ConvertHelper.ffc((CurrencyCharacter[])currencyCharacters);
+						unifiedData["currencyCharacters"] = ConvertHelper.ToCurrencyCharacterCodesAlt((CurrencyCharacter[])currencyCharacters);
 					}
 					else
 					{
@@ -1893,7 +1893,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
                         this.RaiseError(Error.INPUT_INVALID, string.Empty);
 						return;
 					}
-					TransactionKind emvTransactionType = ConvertHelper.ffb(transactionType);
+					TransactionKind emvTransactionType = ConvertHelper.ToTransactionTypeAlt(transactionType);
 					unifiedData["transactionType"] = emvTransactionType;
 				}
 				if (data.ContainsKey(StringTable.dlq(-693119209)))
@@ -1912,7 +1912,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
                         this.RaiseError(Error.INPUT_INVALID, string.Empty);
 						return;
 					}
-					valsavel_universal.CheckCardMode emvCheckCardMode = ConvertHelper.ffd(checkCardMode);
+					valsavel_universal.CheckCardMode emvCheckCardMode = ConvertHelper.ToUniversalCheckCardMode(checkCardMode);
 					unifiedData[StringTable.dlq(-693122125)] = emvCheckCardMode;
 				}
 				else
@@ -2058,7 +2058,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
                         this.RaiseError(Error.INPUT_INVALID, string.Empty);
 						return;
 					}
-					wisepad_pcwd_ver1.CheckCardMode wisePadCheckCardMode = ConvertHelper.wp(checkCardMode);
+					wisepad_pcwd_ver1.CheckCardMode wisePadCheckCardMode = ConvertHelper.ToCheckCardModeFromUniversal(checkCardMode);
 					lib[StringTable.dlq(-693122125)] = wisePadCheckCardMode;
 				}
 				else
@@ -2089,7 +2089,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
                         this.RaiseError(Error.INPUT_INVALID, string.Empty);
 						return;
 					}
-					TransactionClass wisePadTransactionType = ConvertHelper.wp(transactionType);
+					TransactionClass wisePadTransactionType = ConvertHelper.ToTransactionTypeEnum(transactionType);
 					lib["transactionType"] = wisePadTransactionType;
 				}
 				if (data.ContainsKey("currencyCharacters"))
@@ -2097,7 +2097,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 					object currencyCharacters = data["currencyCharacters"];
 					if (currencyCharacters is CurrencyCharacter[])
 					{
-						lib["currencyCharacters"] = ConvertHelper.wp((CurrencyCharacter[])currencyCharacters);
+						lib["currencyCharacters"] = ConvertHelper.ToCurrencyCharacterCodes((CurrencyCharacter[])currencyCharacters);
 					}
 					else
 					{
@@ -2117,7 +2117,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
                         this.RaiseError(Error.INPUT_INVALID, string.Empty);
 						return;
 					}
-					wisepad_pcwd_ver1.CardScheme wisepadCardScheme = ConvertHelper.wp(cardScheme);
+					wisepad_pcwd_ver1.CardScheme wisepadCardScheme = ConvertHelper.ToWisepadCardScheme(cardScheme);
 					lib[StringTable.dlq(-693120980)] = wisepadCardScheme;
 				}
 
@@ -2324,7 +2324,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// <param name="data">Print Data</param>
 		public void sendPrintData(byte[] data)
 		{
-			Logger.wl("ValsaVelController.sendPrintData() " + ConvertHelper.wp(data));
+			Logger.wl("ValsaVelController.sendPrintData() " + ConvertHelper.ToHexStringFromBytes(data));
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -2462,7 +2462,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 					}
 					if (currencyCharacters != null)
 					{
-						CurrencyCharacterData[] charSet = ConvertHelper.ffc(currencyCharacters);
+						CurrencyCharacterData[] charSet = ConvertHelper.ToCurrencyCharacterCodesAlt(currencyCharacters);
 						dicts["currencyCharacters"] = charSet;
 					}
 					readerController.SendRecord(data);
@@ -2472,11 +2472,11 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 				{
 					libData = new Dictionary<string, object>();
 					libData["currencyCode"] = currencyCode;
-					CurrencyCharacterInfo[] map = ConvertHelper.wp(currencyCharacters);
+					CurrencyCharacterInfo[] map = ConvertHelper.ToCurrencyCharacterCodes(currencyCharacters);
 					libData["currencyCharacters"] = map;
 					if (data.ContainsKey(StringTable.dlq(-693117705)))
 					{
-						libData[StringTable.dlq(-693117705)] = ConvertHelper.wp((AmountInputType)data[StringTable.dlq(-693117705)]);
+						libData[StringTable.dlq(-693117705)] = ConvertHelper.ToAmountInputTypeEnum((AmountInputType)data[StringTable.dlq(-693117705)]);
 					}
 					sessionController.coa(libData);
 				}
@@ -2861,7 +2861,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// <param name="capk">ValsaVel CAPK</param>
 		public void updateCAPK(CAPK capk)
 		{
-			Logger.wl("ValsaVelController.updateCAPK() " + ConvertHelper.fff(capk));
+			Logger.wl("ValsaVelController.updateCAPK() " + ConvertHelper.DescribeCapk(capk));
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -2874,11 +2874,11 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else if (isBluetoothStarted)
 			{
-				readerController.SendCardRecord(ConvertHelper.ffe(capk));
+				readerController.SendCardRecord(ConvertHelper.ToCapkAlternateRecord(capk));
 			}
 			else
 			{
-				sessionController.cny(ConvertHelper.wp(capk));
+				sessionController.cny(ConvertHelper.ToCapkRecord(capk));
 			}
 		}
 
@@ -3010,19 +3010,19 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 				{
 					if (data.ContainsKey(StringTable.dlq(-693118934)))
 					{
-						data[StringTable.dlq(-693118934)] = ConvertHelper.wp((EncryptionMethod)data[StringTable.dlq(-693118934)]);
+						data[StringTable.dlq(-693118934)] = ConvertHelper.ToUniversalEncryptionMethod((EncryptionMethod)data[StringTable.dlq(-693118934)]);
 					}
 					if (data.ContainsKey(StringTable.dlq(-693118923)))
 					{
-						data[StringTable.dlq(-693118923)] = ConvertHelper.wp((EncryptionKeySource)data[StringTable.dlq(-693118923)]);
+						data[StringTable.dlq(-693118923)] = ConvertHelper.ToUniversalEncryptionKeySource((EncryptionKeySource)data[StringTable.dlq(-693118923)]);
 					}
 					if (data.ContainsKey(StringTable.dlq(-693118949)))
 					{
-						data[StringTable.dlq(-693118949)] = ConvertHelper.wp((EncryptionPaddingMethod)data[StringTable.dlq(-693118949)]);
+						data[StringTable.dlq(-693118949)] = ConvertHelper.ToUniversalPaddingMethod((EncryptionPaddingMethod)data[StringTable.dlq(-693118949)]);
 					}
 					if (data.ContainsKey(StringTable.dlq(-693118467)))
 					{
-						data[StringTable.dlq(-693118467)] = ConvertHelper.wp((EncryptionKeyUsage)data[StringTable.dlq(-693118467)]);
+						data[StringTable.dlq(-693118467)] = ConvertHelper.ToEncryptionKeyUsageCode((EncryptionKeyUsage)data[StringTable.dlq(-693118467)]);
 					}
 
 					readerController.SendExtendedRecord(data);
@@ -3176,7 +3176,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
                         this.RaiseError(Error.INPUT_INVALID, string.Empty);
 						return;
 					}
-					valsavel_universal.VASTerminalMode vasTerminalModeLib = ConvertHelper.wp(vasTerminalMode);
+					valsavel_universal.VASTerminalMode vasTerminalModeLib = ConvertHelper.ToUniversalVasTerminalMode(vasTerminalMode);
 					data[StringTable.dlq(-693118717)] = vasTerminalModeLib;
 				}
 				readerController.SendAuthorizationData(data);
@@ -3237,7 +3237,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			{
 				if (data.ContainsKey(StringTable.dlq(-693118331)))
 				{
-					data[StringTable.dlq(-693118331)] = ConvertHelper.wp((ReadNdefRecord)data[StringTable.dlq(-693118331)]);
+					data[StringTable.dlq(-693118331)] = ConvertHelper.ToUniversalReadNdefRecord((ReadNdefRecord)data[StringTable.dlq(-693118331)]);
 				}
 				readerController.SendCardHolderData(data);
 			}
@@ -3364,7 +3364,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
                                 this.RaiseError(Error.INPUT_INVALID, string.Empty);
 								return;
 							}
-							valsavel_universal.LEDMode ledMode2 = ConvertHelper.wp(ledMode);
+							valsavel_universal.LEDMode ledMode2 = ConvertHelper.ToUniversalLedMode(ledMode);
 							data2[StringTable.dlq(-693117958)] = ledMode2;
 							data[key] = data2;
 						}
@@ -3847,7 +3847,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaiseCapkListResult(List<CAPK> list)
 		{
-			Logger.wl("ValsaVelController.onReturnCAPKList(): " + ConvertHelper.wp(list));
+			Logger.wl("ValsaVelController.onReturnCAPKList(): " + ConvertHelper.DescribeCapkList(list));
             new System.Threading.Thread(() =>
             {
                 listener.onReturnCAPKList(list);
@@ -3856,7 +3856,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaiseCapkDetailResult(CAPK capk)
 		{
-			Logger.wl("ValsaVelController.onReturnCAPKDetail() " + ConvertHelper.fff(capk));
+			Logger.wl("ValsaVelController.onReturnCAPKDetail() " + ConvertHelper.DescribeCapk(capk));
             new System.Threading.Thread(() =>
             {
                 listener.onReturnCAPKDetail(capk);
