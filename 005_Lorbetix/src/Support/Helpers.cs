@@ -557,7 +557,7 @@ internal static class Logger
 {
 	internal static bool enabled = false;
 
-	internal static void wl(object message)
+	internal static void Log(object message)
 	{
 		if (enabled)
 		{

@@ -74,7 +74,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// </summary>
 		private ValsaVelController()
 		{
-			Logger.wl("ValsaVelController()");
+			Logger.Log("ValsaVelController()");
 			deviceEventRelay = new DeviceEventRelay(this);
 			sessionHandler = new SessionHandler(this);
 			usbEventHandler = new UsbEventHandler(this);
@@ -108,7 +108,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// <param name="listener">ValsaVelControllerListener Event listener</param>
 		public static ValsaVelController getInstance(ValsaVelControllerListener listener)
 		{
-			Logger.wl("ValsaVelController.getInstance() listener: " + listener);
+			Logger.Log("ValsaVelController.getInstance() listener: " + listener);
 			lock (obj)
 			{
 				if (controller == null)
@@ -269,7 +269,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// <param name="isEnabled">true to enable debug log</param>
 		public static void setDebugLogEnabled(bool isEnabled)
 		{
-			Logger.wl(isEnabled);
+			Logger.Log(isEnabled);
 			LogSettings.SetEnabled(isEnabled);
 		}
 
@@ -281,7 +281,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		{
 			Version version = typeof(ValsaVelController).Assembly.GetName().Version;
 			string v = version.Major.ToString() + "." + version.Minor.ToString() + "." + version.Build.ToString();
-			Logger.wl("ValsaVelController.getApiVersion() " + v);
+			Logger.Log("ValsaVelController.getApiVersion() " + v);
 			return v;
 		}
 
@@ -292,7 +292,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// <param name="tlv">TLV input</param>
 		public static Dictionary<string, string> decodeTlv(string tlv)
 		{
-			Logger.wl("ValsaVelController.decodeTlv() " + tlv);
+			Logger.Log("ValsaVelController.decodeTlv() " + tlv);
 			return ReaderController.ParseKeyValues(tlv);
 		}
 
@@ -303,7 +303,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// <param name="data">TLV input in object form</param>
 		public static string encodeTlv(Dictionary<string, string> data)
 		{
-			Logger.wl("ValsaVelController.encodeTlv() " + DictionaryHelper3.ToText(data));
+			Logger.Log("ValsaVelController.encodeTlv() " + DictionaryHelper3.ToText(data));
 			return ReaderController.BuildSignedPayload(data);
 		}
 
@@ -312,7 +312,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// </summary>
 		public static byte[] getImageCommand(BitmapImage bitmap, int threshold)
 		{
-			Logger.wl("ValsaVelController.getImageCommand() threshold=" + threshold);
+			Logger.Log("ValsaVelController.getImageCommand() threshold=" + threshold);
 
 			if (bitmap.PixelWidth > 384)
 			{
@@ -498,7 +498,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// </summary>
 		public static byte[] getBarcodeCommand(Dictionary<string, string> barcodeData)
 		{
-			Logger.wl("ValsaVelController.getBarcodeCommand() " + DictionaryHelper3.ToText(barcodeData));
+			Logger.Log("ValsaVelController.getBarcodeCommand() " + DictionaryHelper3.ToText(barcodeData));
 			string binaryCode;
 			// Missing keys throw KeyNotFoundException from the indexer rather than reaching the
 			// null checks below.
@@ -611,7 +611,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// </summary>
 		public static byte[] getUnicodeCommand(string data)
 		{
-			Logger.wl("ValsaVelController.getBarcodeCommand() data" + data);
+			Logger.Log("ValsaVelController.getBarcodeCommand() data" + data);
 			data = TextHelper.bsu(data);
 			int i;
 			string tmpData = _convert(data);
@@ -689,7 +689,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// <param name="portName"></param>
 		public void connectBT(string portName)
 		{
-			Logger.wl("ValsaVelController.connectBT() portName: " + portName);
+			Logger.Log("ValsaVelController.connectBT() portName: " + portName);
 			if (!hasListener()) { return; }
 			// The error is raised but execution continues, so the mode check below still runs.
 			if (portName == null || portName.Equals(string.Empty))
@@ -738,7 +738,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// </summary>
 		public void disconnectBT()
 		{
-			Logger.wl("ValsaVelController.disconnectBT()");
+			Logger.Log("ValsaVelController.disconnectBT()");
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.BLUETOOTH)
 			{
@@ -779,7 +779,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// </summary>
 		internal List<string> ListUsbDevicePaths()
 		{
-			Logger.wl("ValsaVelController.getPidAndVidList()");
+			Logger.Log("ValsaVelController.getPidAndVidList()");
 			List<string> pidAndVidList = new List<string>();
 			List<string> temp = usb_hid.USB_HID_Get_DevicePath(StringTable.dlq(-693124158), StringTable.dlq(-693124135));
 			for (int i = 0; i < temp.Count; i++)
@@ -810,7 +810,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// </summary>
 		public void startUsb()
 		{
-			Logger.wl("ValsaVelController.startUsb()");
+			Logger.Log("ValsaVelController.startUsb()");
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -868,7 +868,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// </summary>
 		internal void StartUsbWithTlv(string devicePath)
 		{
-			Logger.wl("ValsaVelController.startUsb()");
+			Logger.Log("ValsaVelController.startUsb()");
 			if (!hasListener()) { return; }
 			string pid = string.Empty;
 			string vid = string.Empty;
@@ -946,7 +946,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// </summary>
 		public void stopUsb()
 		{
-			Logger.wl("ValsaVelController.stopUsb()");
+			Logger.Log("ValsaVelController.stopUsb()");
 			if (GetRawConnectionMode() == ConnectionMode2.USB)
 			{
 				// Refused while a path-based start is still waiting for its connect event.
@@ -1030,7 +1030,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// </summary>
 		public void startAudio()
 		{
-			Logger.wl("ValsaVelController.startAudio()");
+			Logger.Log("ValsaVelController.startAudio()");
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
 				terminalController.SetDevice(usbEventHandler);
@@ -1066,7 +1066,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// </summary>
 		public void stopAudio()
 		{
-            Logger.wl("ValsaVelController.stopAudio()");
+            Logger.Log("ValsaVelController.stopAudio()");
             // Reads the static field directly; this is the same value GetRawConnectionMode
             // returns.
             if (connectionType == ConnectionMode2.AUDIO)
@@ -1101,7 +1101,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// </summary>
 		public void getDeviceInfo()
 		{
-			Logger.wl("ValsaVelController.getDeviceInfo()");
+			Logger.Log("ValsaVelController.getDeviceInfo()");
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -1133,7 +1133,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// <param name="currencyCharacters">Currency characters.</param>
 		public bool setAmount(string amount, string cashbackAmount, string currencyCode, TransactionType transactionType, CurrencyCharacter[] currencyCharacters)
 		{
-			Logger.wl("ValsaVelController.setAmount() amount:" + amount + " cashbackAmount:" + cashbackAmount + " currencyCode:" + currencyCode + " transactionType:" + transactionType + " currencyCharacters:" + currencyCharacters);
+			Logger.Log("ValsaVelController.setAmount() amount:" + amount + " cashbackAmount:" + cashbackAmount + " currencyCode:" + currencyCode + " transactionType:" + transactionType + " currencyCharacters:" + currencyCharacters);
 			if (!hasListener()) { return false; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -1166,7 +1166,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// </summary>
 		public void cancelSetAmount()
 		{
-			Logger.wl("ValsaVelController.cancelSetAmount()");
+			Logger.Log("ValsaVelController.cancelSetAmount()");
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -1193,7 +1193,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// <param name="data">Set checkCardMode (CheckCardMode) and/or timeout (Integer) of checkCard</param>
 		public void checkCard(Dictionary<string, object> data)
 		{
-			Logger.wl("ValsaVelController.checkCard() " + DictionaryHelper3.ToText(data));
+			Logger.Log("ValsaVelController.checkCard() " + DictionaryHelper3.ToText(data));
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -1316,7 +1316,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// </summary>
 		public void cancelCheckCard()
 		{
-			Logger.wl("ValsaVelController.cancelCheckCard()");
+			Logger.Log("ValsaVelController.cancelCheckCard()");
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -1343,7 +1343,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// <param name="data">PIN entry condition</param>
 		public void startPinEntry(Dictionary<string, object> data)
 		{
-			Logger.wl("ValsaVelController.startPinEntry() " + DictionaryHelper3.ToText(data));
+			Logger.Log("ValsaVelController.startPinEntry() " + DictionaryHelper3.ToText(data));
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -1383,7 +1383,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// </summary>
 		public void cancelPinEntry()
 		{
-			Logger.wl("ValsaVelController.cancelPinEntry()");
+			Logger.Log("ValsaVelController.cancelPinEntry()");
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -1409,7 +1409,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// </summary>
 		public void bypassPinEntry()
 		{
-			Logger.wl("ValsaVelController.bypassPinEntry()");
+			Logger.Log("ValsaVelController.bypassPinEntry()");
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -1436,7 +1436,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// <param name="pin">PIN input</param>
 		public void sendPinEntryResult(string pin)
 		{
-			Logger.wl("ValsaVelController.sendPinEntryResult()");
+			Logger.Log("ValsaVelController.sendPinEntryResult()");
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -1462,7 +1462,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// </summary>
 		public void startGetPhoneNumber()
 		{
-			Logger.wl("ValsaVelController.startGetPhoneNumber()");
+			Logger.Log("ValsaVelController.startGetPhoneNumber()");
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -1488,7 +1488,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// </summary>
 		public void cancelGetPhoneNumber()
 		{
-			Logger.wl("ValsaVelController.cancelGetPhoneNumber()");
+			Logger.Log("ValsaVelController.cancelGetPhoneNumber()");
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -1515,7 +1515,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// <param name="data">Options for powerOnIcc</param>
 		public void powerOnIcc(Dictionary<string, object> data)
 		{
-			Logger.wl("ValsaVelController.powerOnIcc() " + DictionaryHelper3.ToText(data));
+			Logger.Log("ValsaVelController.powerOnIcc() " + DictionaryHelper3.ToText(data));
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -1541,7 +1541,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// </summary>
 		public void powerOffIcc()
 		{
-			Logger.wl("ValsaVelController.powerOffIcc()");
+			Logger.Log("ValsaVelController.powerOffIcc()");
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -1568,7 +1568,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// <param name="data">APDU command</param>
 		public void sendApdu(Dictionary<string, object> data)
 		{
-			Logger.wl("ValsaVelController.sendApdu() " + DictionaryHelper3.ToText(data));
+			Logger.Log("ValsaVelController.sendApdu() " + DictionaryHelper3.ToText(data));
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -1644,7 +1644,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// <param name="data">Session key options</param>
 		public void injectSessionKey(Dictionary<string, string> data)
 		{
-			Logger.wl("ValsaVelController.injectSessionKey()");
+			Logger.Log("ValsaVelController.injectSessionKey()");
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -1671,7 +1671,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// <param name="data">EMV options</param>
 		public void startEmv(Dictionary<string, object> data)
 		{
-			Logger.wl("ValsaVelController.startEmv() " + DictionaryHelper3.ToText(data));
+			Logger.Log("ValsaVelController.startEmv() " + DictionaryHelper3.ToText(data));
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -2131,7 +2131,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// </summary>
 		public void selectApplication(int index)
 		{
-			Logger.wl("ValsaVelController.selectApplication() " + index);
+			Logger.Log("ValsaVelController.selectApplication() " + index);
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -2157,7 +2157,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// </summary>
 		public void cancelSelectApplication()
 		{
-			Logger.wl("ValsaVelController.cancelSelectApplication()");
+			Logger.Log("ValsaVelController.cancelSelectApplication()");
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -2184,7 +2184,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// <param name="tlv">Cardholder authorization response</param>
 		public void sendOnlineProcessResult(string tlv)
 		{
-			Logger.wl("ValsaVelController.sendOnlineProcessResult() " + tlv);
+			Logger.Log("ValsaVelController.sendOnlineProcessResult() " + tlv);
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -2211,7 +2211,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// <param name="terminalTime">Terminal time.</param>
 		public void sendTerminalTime(string terminalTime)
 		{
-			Logger.wl(StringTable.dlq(-693120622) + terminalTime);
+			Logger.Log(StringTable.dlq(-693120622) + terminalTime);
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -2238,7 +2238,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// <param name="isConfirmed">true if the transaction is confirmed, false otherwise</param>
 		public void sendFinalConfirmResult(bool isConfirmed)
 		{
-			Logger.wl("ValsaVelController.sendFinalConfirmResult() isConfirmed=" + isConfirmed.ToString());
+			Logger.Log("ValsaVelController.sendFinalConfirmResult() isConfirmed=" + isConfirmed.ToString());
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -2266,7 +2266,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// <param name="tlv">TLV</param>
 		public void sendFinalConfirmResult(bool isConfirmed, string tlv)
 		{
-			Logger.wl("ValsaVelController.sendFinalConfirmResult() isConfirmed=" + isConfirmed.ToString() + ", tlv=" + tlv);
+			Logger.Log("ValsaVelController.sendFinalConfirmResult() isConfirmed=" + isConfirmed.ToString() + ", tlv=" + tlv);
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -2294,7 +2294,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// <param name="reprintOrPrintNextTimeout">Timeout on reprint or look for last txn with print nextreceipt</param>
 		public void startPrint(int numOfReceipt, int reprintOrPrintNextTimeout)
 		{
-			Logger.wl("ValsaVelController.startPrint() numOfReceipt=" + numOfReceipt + " reprintOrPrintNextTimeout=" + reprintOrPrintNextTimeout);
+			Logger.Log("ValsaVelController.startPrint() numOfReceipt=" + numOfReceipt + " reprintOrPrintNextTimeout=" + reprintOrPrintNextTimeout);
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -2324,7 +2324,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// <param name="data">Print Data</param>
 		public void sendPrintData(byte[] data)
 		{
-			Logger.wl("ValsaVelController.sendPrintData() " + ConvertHelper.ToHexStringFromBytes(data));
+			Logger.Log("ValsaVelController.sendPrintData() " + ConvertHelper.ToHexStringFromBytes(data));
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -2350,7 +2350,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// </summary>
 		public void enableAccountSelection(Dictionary<string, object> data)
 		{
-			Logger.wl("ValsaVelController.enableAccountSelection() " + DictionaryHelper3.ToText(data));
+			Logger.Log("ValsaVelController.enableAccountSelection() " + DictionaryHelper3.ToText(data));
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -2377,7 +2377,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// </summary>
 		public void disableAccountSelection()
 		{
-			Logger.wl("ValsaVelController.disableAccountSelection()");
+			Logger.Log("ValsaVelController.disableAccountSelection()");
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -2404,7 +2404,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// <param name="data">Options for enabling input amount</param>
 		public void enableInputAmount(Dictionary<string, object> data)
 		{
-			Logger.wl("ValsaVelController.enableInputAmount() " + data);
+			Logger.Log("ValsaVelController.enableInputAmount() " + data);
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -2488,7 +2488,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// </summary>
 		public void disableInputAmount()
 		{
-			Logger.wl("ValsaVelController.disableInputAmount()");
+			Logger.Log("ValsaVelController.disableInputAmount()");
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -2515,7 +2515,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// <param name="data">AID data</param>
 		public void updateAID(Dictionary<string, string> data)
 		{
-			Logger.wl("ValsaVelController.updateAID() " + DictionaryHelper3.ToText(data));
+			Logger.Log("ValsaVelController.updateAID() " + DictionaryHelper3.ToText(data));
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -2542,7 +2542,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// <param name="data">GPRS settings data</param>
 		public void updateGprsSettings(Dictionary<string, string> data)
 		{
-			Logger.wl("ValsaVelController.updateGprsSettings() " + DictionaryHelper3.ToText(data));
+			Logger.Log("ValsaVelController.updateGprsSettings() " + DictionaryHelper3.ToText(data));
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -2569,7 +2569,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// <param name="tlv">Setting to be updated</param>
 		public void updateTerminalSetting(string tlv)
 		{
-			Logger.wl("ValsaVelController.updateTerminalSetting() " + tlv);
+			Logger.Log("ValsaVelController.updateTerminalSetting() " + tlv);
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -2596,7 +2596,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// <param name="data">WiFi settings data</param>
 		public void updateWiFiSettings(Dictionary<string, string> data)
 		{
-			Logger.wl("ValsaVelController.updateWiFiSettings() " + DictionaryHelper3.ToText(data));
+			Logger.Log("ValsaVelController.updateWiFiSettings() " + DictionaryHelper3.ToText(data));
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -2623,7 +2623,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// <param name="appIndex">AID index</param>
 		public void readAID(string appIndex)
 		{
-			Logger.wl("ValsaVelController.readAID() " + appIndex);
+			Logger.Log("ValsaVelController.readAID() " + appIndex);
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -2649,7 +2649,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// </summary>
 		public void readGprsSettings()
 		{
-			Logger.wl("ValsaVelController.readGprsSettings()");
+			Logger.Log("ValsaVelController.readGprsSettings()");
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -2676,7 +2676,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// <param name="tag">Setting to be read</param>
 		public void readTerminalSetting(string tag)
 		{
-			Logger.wl("ValsaVelController.readTerminalSetting() " + tag);
+			Logger.Log("ValsaVelController.readTerminalSetting() " + tag);
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -2702,7 +2702,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// </summary>
 		public void readWiFiSettings()
 		{
-			Logger.wl("ValsaVelController.readWiFiSettings()");
+			Logger.Log("ValsaVelController.readWiFiSettings()");
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -2728,7 +2728,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// </summary>
 		public void getEmvCardData()
 		{
-			Logger.wl("ValsaVelController.getEmvCardData()");
+			Logger.Log("ValsaVelController.getEmvCardData()");
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -2754,7 +2754,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// </summary>
 		public void getEmvCardNumber()
 		{
-			Logger.wl("ValsaVelController.getEmvCardNumber()");
+			Logger.Log("ValsaVelController.getEmvCardNumber()");
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -2780,7 +2780,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// </summary>
 		public void getCAPKList()
 		{
-			Logger.wl("ValsaVelController.getCAPKList()");
+			Logger.Log("ValsaVelController.getCAPKList()");
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -2807,7 +2807,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// <param name="location">CAPK location</param>
 		public void getCAPKDetail(string location)
 		{
-			Logger.wl("ValsaVelController.getCAPKDetail() location:" + location);
+			Logger.Log("ValsaVelController.getCAPKDetail() location:" + location);
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -2834,7 +2834,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// <param name="data">CAPK identifiers</param>
 		public void findCAPKLocation(Dictionary<string, string> data)
 		{
-			Logger.wl("ValsaVelController.findCAPKLocation() " + DictionaryHelper3.ToText(data));
+			Logger.Log("ValsaVelController.findCAPKLocation() " + DictionaryHelper3.ToText(data));
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -2861,7 +2861,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// <param name="capk">ValsaVel CAPK</param>
 		public void updateCAPK(CAPK capk)
 		{
-			Logger.wl("ValsaVelController.updateCAPK() " + ConvertHelper.DescribeCapk(capk));
+			Logger.Log("ValsaVelController.updateCAPK() " + ConvertHelper.DescribeCapk(capk));
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -2887,7 +2887,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// </summary>
 		public void getEmvReportList()
 		{
-			Logger.wl("ValsaVelController.getEmvReportList()");
+			Logger.Log("ValsaVelController.getEmvReportList()");
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -2913,7 +2913,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// </summary>
 		public void getEmvReport(string applicationIndex)
 		{
-			Logger.wl("ValsaVelController.getEmvReport() " + applicationIndex);
+			Logger.Log("ValsaVelController.getEmvReport() " + applicationIndex);
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -2940,7 +2940,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// <param name="data">Data to be encrypted</param>
 		public void encryptPin(Dictionary<string, object> data)
 		{
-			Logger.wl("ValsaVelController.encryptPin() " + DictionaryHelper3.ToText(data));
+			Logger.Log("ValsaVelController.encryptPin() " + DictionaryHelper3.ToText(data));
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -2967,7 +2967,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// <param name="data">Settings and data to be encrypted</param>
 		public void encryptDataWithSettings(Dictionary<string, object> data)
 		{
-			Logger.wl("ValsaVelController.encryptDataWithSettings() " + DictionaryHelper3.ToText(data));
+			Logger.Log("ValsaVelController.encryptDataWithSettings() " + DictionaryHelper3.ToText(data));
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -3067,7 +3067,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// <param name="vendorToken">Vendor Token</param>
 		public void initSession(string vendorToken)
 		{
-			Logger.wl("ValsaVelController.initSession()");
+			Logger.Log("ValsaVelController.initSession()");
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -3094,7 +3094,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// <returns>true, if session initialized, false otherwise.</returns>
 		public bool isSessionInitialized()
 		{
-			Logger.wl("ValsaVelController.isSessionInitialized()");
+			Logger.Log("ValsaVelController.isSessionInitialized()");
 			if (!hasListener()) { return false; }
 			if (this.IsAudioOrUsbCommand())
 			{
@@ -3115,7 +3115,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// </summary>
 		public void resetSession()
 		{
-			Logger.wl("ValsaVelController.resetSession()");
+			Logger.Log("ValsaVelController.resetSession()");
 			if (!hasListener()) { return; }
 			if (this.IsAudioOrUsbCommand())
 			{
@@ -3136,7 +3136,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// </summary>
 		public void startNfcDetection(Dictionary<string, object> data)
 		{
-			Logger.wl("ValsaVelController.startNfcDetection() " + DictionaryHelper3.ToText(data));
+			Logger.Log("ValsaVelController.startNfcDetection() " + DictionaryHelper3.ToText(data));
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -3192,7 +3192,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// </summary>
 		public void stopNfcDetection(Dictionary<string, object> data)
 		{
-			Logger.wl("ValsaVelController.stopNfcDetection() " + DictionaryHelper3.ToText(data));
+			Logger.Log("ValsaVelController.stopNfcDetection() " + DictionaryHelper3.ToText(data));
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -3218,7 +3218,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// </summary>
 		public void nfcDataExchange(Dictionary<string, object> data)
 		{
-			Logger.wl("ValsaVelController.nfcDataExchange() " + DictionaryHelper3.ToText(data));
+			Logger.Log("ValsaVelController.nfcDataExchange() " + DictionaryHelper3.ToText(data));
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -3252,7 +3252,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// </summary>
 		public void powerDown()
 		{
-			Logger.wl("ValsaVelController.powerDown()");
+			Logger.Log("ValsaVelController.powerDown()");
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -3278,7 +3278,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// </summary>
 		public void enterStandbyMode()
 		{
-			Logger.wl("ValsaVelController.enterStandbyMode()");
+			Logger.Log("ValsaVelController.enterStandbyMode()");
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -3304,7 +3304,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// </summary>
 		public void controlLED(Dictionary<string, object> data)
 		{
-			Logger.wl("ValsaVelController.controlLED() " + DictionaryHelper3.ToText(data));
+			Logger.Log("ValsaVelController.controlLED() " + DictionaryHelper3.ToText(data));
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -3383,7 +3383,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// </summary>
 		public void isDeviceHere()
 		{
-			Logger.wl("ValsaVelController.isDeviceHere()");
+			Logger.Log("ValsaVelController.isDeviceHere()");
 			if (!hasListener()) { return; }
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
@@ -3409,7 +3409,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// </summary>
 		public void internalFunction3(string command)
 		{
-			Logger.wl("ValsaVelController.internalFunction3()" + command);
+			Logger.Log("ValsaVelController.internalFunction3()" + command);
 			if (!hasListener()) { return; }
 			if (this.IsAudioOrUsbCommand())
 			{
@@ -3430,7 +3430,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// </summary>
 		public void internalFunction4()
 		{
-			Logger.wl("ValsaVelController.internalFunction4()");
+			Logger.Log("ValsaVelController.internalFunction4()");
 			if (!hasListener()) { return; }
 			if (this.IsAudioOrUsbCommand())
 			{
@@ -3452,7 +3452,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// </summary>
 		internal void RaiseBtConnectRequest()
 		{
-			Logger.wl("ValsaVelController.onBTConnected()");
+			Logger.Log("ValsaVelController.onBTConnected()");
             new System.Threading.Thread(() =>
             {
                 listener.onBTConnected();
@@ -3477,7 +3477,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaiseBtDisconnected()
 		{
-			Logger.wl("ValsaVelController.onBTDisconnected()");
+			Logger.Log("ValsaVelController.onBTDisconnected()");
 			if (internalListener2 != null)
             {
                 new System.Threading.Thread(() =>
@@ -3504,17 +3504,17 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void OnUsbAttachEvent()
 		{
-			Logger.wl(StringTable.dlq(-693115675));
+			Logger.Log(StringTable.dlq(-693115675));
 		}
 
 		internal void OnUsbDetachEvent()
 		{
-			Logger.wl(StringTable.dlq(-693115689));
+			Logger.Log(StringTable.dlq(-693115689));
 		}
 
 		internal void RaiseUsbConnected()
 		{
-			Logger.wl("ValsaVelController.onUsbConnected()");
+			Logger.Log("ValsaVelController.onUsbConnected()");
 			SetSessionState(SessionState.Connected);
             new System.Threading.Thread(() =>
             {
@@ -3528,7 +3528,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// </summary>
 		internal void RaiseUsbDisconnected()
 		{
-			Logger.wl("ValsaVelController.onUsbDisconnected()");
+			Logger.Log("ValsaVelController.onUsbDisconnected()");
 			SetSessionState(SessionState.Idle);
 			isBluetoothStarted = false;
 			if (internalListener2 != null)
@@ -3550,13 +3550,13 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			CheckCardCallbackState state = new CheckCardCallbackState();
 			state.controller = this;
 			state.checkCardMode = checkCardMode;
-			Logger.wl(StringTable.dlq(-693115861) + state.checkCardMode);
+			Logger.Log(StringTable.dlq(-693115861) + state.checkCardMode);
 			new System.Threading.Thread(state.exp).Start();
 		}
 
 		internal void OnCheckCardStart()
 		{
-			Logger.wl(StringTable.dlq(-693115414));
+			Logger.Log(StringTable.dlq(-693115414));
 		}
 
 		internal void RaiseCheckCardResult(CheckCardResult checkCardResult)
@@ -3564,7 +3564,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			CheckCardResultCallbackState state = new CheckCardResultCallbackState();
 			state.controller = this;
 			state.checkCardResult = checkCardResult;
-			Logger.wl(StringTable.dlq(-693115429) + state.checkCardResult);
+			Logger.Log(StringTable.dlq(-693115429) + state.checkCardResult);
 			new System.Threading.Thread(state.eyp).Start();
 		}
 
@@ -3574,7 +3574,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			state.controller = this;
 			state.checkCardResult = checkCardResult;
 			state.decodeData = decodeData;
-			Logger.wl(StringTable.dlq(-693115429) + state.checkCardResult + StringTable.dlq(-693115498) + DictionaryHelper3.ToText(state.decodeData));
+			Logger.Log(StringTable.dlq(-693115429) + state.checkCardResult + StringTable.dlq(-693115498) + DictionaryHelper3.ToText(state.decodeData));
 			new System.Threading.Thread(state.ezr).Start();
 		}
 
@@ -3583,7 +3583,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			SessionCallbackState state = new SessionCallbackState();
 			state.controller = this;
 			state.isConfirmed = isConfirmed;
-			Logger.wl(StringTable.dlq(-693115552) + state.isConfirmed.ToString());
+			Logger.Log(StringTable.dlq(-693115552) + state.isConfirmed.ToString());
 			new System.Threading.Thread(state.fby).Start();
 		}
 
@@ -3593,7 +3593,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			state.controller = this;
 			state.isSuccess = isSuccess;
 			state.data = data;
-			Logger.wl(StringTable.dlq(-693115592) + state.isSuccess.ToString() + StringTable.dlq(-693115145) + DictionaryHelper3.ToText(state.data));
+			Logger.Log(StringTable.dlq(-693115592) + state.isSuccess.ToString() + StringTable.dlq(-693115145) + DictionaryHelper3.ToText(state.data));
 			new System.Threading.Thread(state.fau).Start();
 		}
 
@@ -3603,7 +3603,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			state.controller = this;
 			state.isSuccess = isSuccess;
 			state.data = data;
-			Logger.wl(StringTable.dlq(-693115193) + state.isSuccess.ToString() + StringTable.dlq(-693115145) + DictionaryHelper3.ToText(state.data));
+			Logger.Log(StringTable.dlq(-693115193) + state.isSuccess.ToString() + StringTable.dlq(-693115145) + DictionaryHelper3.ToText(state.data));
 			new System.Threading.Thread(state.fcz).Start();
 		}
 
@@ -3612,13 +3612,13 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			PendingDictionaryState state = new PendingDictionaryState();
 			state.controller = this;
 			state.data = data;
-			Logger.wl(StringTable.dlq(-693115261) + DictionaryHelper3.ToText(state.data));
+			Logger.Log(StringTable.dlq(-693115261) + DictionaryHelper3.ToText(state.data));
 			new System.Threading.Thread(state.feb).Start();
 		}
 
 		internal void RaiseTransactionResult(TransactionResult transactionResult)
 		{
-			Logger.wl("ValsaVelController.onReturnTransactionResult() transactionResult:" + transactionResult);
+			Logger.Log("ValsaVelController.onReturnTransactionResult() transactionResult:" + transactionResult);
             new System.Threading.Thread(() =>
             {
                 listener.onReturnTransactionResult(transactionResult);
@@ -3627,7 +3627,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaiseTransactionResultWithTags(TransactionResult transactionResult, Dictionary<string, string> decodedData)
 		{
-			Logger.wl("ValsaVelController.onReturnTransactionResult() transactionResult:" +
+			Logger.Log("ValsaVelController.onReturnTransactionResult() transactionResult:" +
 			transactionResult + ", " + DictionaryHelper3.ToText(decodedData));
             new System.Threading.Thread(() =>
             {
@@ -3637,7 +3637,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaiseBatchData(string tlv)
 		{
-			Logger.wl("ValsaVelController.onReturnBatchData() tlv=" + tlv);
+			Logger.Log("ValsaVelController.onReturnBatchData() tlv=" + tlv);
             new System.Threading.Thread(() =>
             {
                 listener.onReturnBatchData(tlv);
@@ -3646,12 +3646,12 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void LogReversalData(string tlv)
 		{
-			Logger.wl("ValsaVelController.onReturnReversalData() tlv=" + tlv);
+			Logger.Log("ValsaVelController.onReturnReversalData() tlv=" + tlv);
 		}
 
 		internal void RaiseReversalData(string tlv)
 		{
-			Logger.wl(StringTable.dlq(-693114977) + tlv);
+			Logger.Log(StringTable.dlq(-693114977) + tlv);
             new System.Threading.Thread(() =>
             {
                 listener.onReturnReversalData(tlv);
@@ -3664,7 +3664,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// </summary>
 		internal void RaiseAmountConfirmDelayed(bool isConfirmed)
 		{
-			Logger.wl(StringTable.dlq(-693115071) + isConfirmed.ToString());
+			Logger.Log(StringTable.dlq(-693115071) + isConfirmed.ToString());
             new System.Threading.Thread(() =>
             {
                 System.Threading.Thread.Sleep(100);
@@ -3674,7 +3674,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaisePinEntryResult(PinEntryResult pinEntryResult, Dictionary<string, string> data)
 		{
-			Logger.wl("ValsaVelController.onReturnPinEntryResult() pinEntryResult=" + pinEntryResult +
+			Logger.Log("ValsaVelController.onReturnPinEntryResult() pinEntryResult=" + pinEntryResult +
 			", data=" + DictionaryHelper3.ToText(data));
             new System.Threading.Thread(() =>
             {
@@ -3684,7 +3684,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaisePrintResult(PrintResult printResult)
 		{
-			Logger.wl("ValsaVelController.onReturnPrintResult(): " + printResult);
+			Logger.Log("ValsaVelController.onReturnPrintResult(): " + printResult);
             new System.Threading.Thread(() =>
             {
                 listener.onReturnPrintResult(printResult);
@@ -3693,7 +3693,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaiseReturnAmount(Dictionary<string, string> data)
 		{
-			Logger.wl("ValsaVelController.onReturnAmount(): " + DictionaryHelper3.ToText(data));
+			Logger.Log("ValsaVelController.onReturnAmount(): " + DictionaryHelper3.ToText(data));
             new System.Threading.Thread(() =>
             {
                 listener.onReturnAmount(data);
@@ -3702,7 +3702,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaiseUpdateAidResult(Dictionary<string, TerminalSettingStatus> status)
 		{
-			Logger.wl("ValsaVelController.onReturnUpdateAIDResult() " + DictionaryHelper3.ToText(status));
+			Logger.Log("ValsaVelController.onReturnUpdateAIDResult() " + DictionaryHelper3.ToText(status));
             new System.Threading.Thread(() =>
             {
                 listener.onReturnUpdateAIDResult(status);
@@ -3711,7 +3711,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaiseUpdateGprsResult(bool isSuccess, Dictionary<string, TerminalSettingStatus> gprs)
 		{
-			Logger.wl("ValsaVelController.onReturnUpdateGprsSettingsResult() status=" + isSuccess + ", gprs=" + DictionaryHelper3.ToText(gprs));
+			Logger.Log("ValsaVelController.onReturnUpdateGprsSettingsResult() status=" + isSuccess + ", gprs=" + DictionaryHelper3.ToText(gprs));
             new System.Threading.Thread(() =>
             {
                 listener.onReturnUpdateGprsSettingsResult(isSuccess, gprs);
@@ -3720,7 +3720,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaiseTerminalSettingResult(TerminalSettingStatus status)
 		{
-			Logger.wl("ValsaVelController.onReturnUpdateTerminalSettingResult status=" + status);
+			Logger.Log("ValsaVelController.onReturnUpdateTerminalSettingResult status=" + status);
             new System.Threading.Thread(() =>
             {
                 listener.onReturnUpdateTerminalSettingResult(status);
@@ -3729,7 +3729,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaiseUpdateWiFiResult(bool isSuccess, Dictionary<string, TerminalSettingStatus> gprs)
 		{
-			Logger.wl("ValsaVelController.onReturnUpdateWiFiSettingsResult() status=" + isSuccess + ", gprs=" + DictionaryHelper3.ToText(gprs));
+			Logger.Log("ValsaVelController.onReturnUpdateWiFiSettingsResult() status=" + isSuccess + ", gprs=" + DictionaryHelper3.ToText(gprs));
             new System.Threading.Thread(() =>
             {
                 listener.onReturnUpdateWiFiSettingsResult(isSuccess, gprs);
@@ -3738,7 +3738,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaiseReadAidResult(Dictionary<string, object> data)
 		{
-			Logger.wl("ValsaVelController.onReturnReadAIDResult()" + DictionaryHelper3.ToText(data));
+			Logger.Log("ValsaVelController.onReturnReadAIDResult()" + DictionaryHelper3.ToText(data));
             new System.Threading.Thread(() =>
             {
                 listener.onReturnReadAIDResult(data);
@@ -3747,7 +3747,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaiseReadGprsResult(bool isSuccess, Dictionary<string, object> data)
 		{
-			Logger.wl("ValsaVelController.onReturnReadGprsSettingsResult() success:" + isSuccess + " " + DictionaryHelper3.ToText(data));
+			Logger.Log("ValsaVelController.onReturnReadGprsSettingsResult() success:" + isSuccess + " " + DictionaryHelper3.ToText(data));
             new System.Threading.Thread(() =>
             {
                 listener.onReturnReadGprsSettingsResult(isSuccess, data);
@@ -3756,7 +3756,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaiseReadTerminalSettingResult(TerminalSettingStatus status, string data)
 		{
-			Logger.wl("ValsaVelController.onReturnReadTerminalSettingResult(): TerminalSettingStatus=" + status + ", data=" + data);
+			Logger.Log("ValsaVelController.onReturnReadTerminalSettingResult(): TerminalSettingStatus=" + status + ", data=" + data);
             new System.Threading.Thread(() =>
             {
                 listener.onReturnReadTerminalSettingResult(status, data);
@@ -3765,7 +3765,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaiseReadWiFiResult(bool isSuccess, Dictionary<string, object> data)
 		{
-			Logger.wl("ValsaVelController.onReturnReadWiFiSettingsResult() success:" + isSuccess + " " + DictionaryHelper3.ToText(data));
+			Logger.Log("ValsaVelController.onReturnReadWiFiSettingsResult() success:" + isSuccess + " " + DictionaryHelper3.ToText(data));
             new System.Threading.Thread(() =>
             {
                 listener.onReturnReadWiFiSettingsResult(isSuccess, data);
@@ -3774,7 +3774,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaiseEmvCardDataResult(bool isSuccess)
 		{
-			Logger.wl(StringTable.dlq(-693115912) + isSuccess.ToString());
+			Logger.Log(StringTable.dlq(-693115912) + isSuccess.ToString());
             new System.Threading.Thread(() =>
             {
                 listener.onReturnEnableAccountSelectionResult(isSuccess);
@@ -3783,7 +3783,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaiseDisableAccountResult(bool isSuccess)
 		{
-			Logger.wl(StringTable.dlq(-693116021) + isSuccess.ToString());
+			Logger.Log(StringTable.dlq(-693116021) + isSuccess.ToString());
             new System.Threading.Thread(() =>
             {
                 listener.onReturnDisableAccountSelectionResult(isSuccess);
@@ -3792,7 +3792,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaiseAccountSelectionResult(AccountSelectionResult accountSelectionResult, int selectedAccountType)
 		{
-			Logger.wl(StringTable.dlq(-693116069) + accountSelectionResult + StringTable.dlq(-693113627) + selectedAccountType);
+			Logger.Log(StringTable.dlq(-693116069) + accountSelectionResult + StringTable.dlq(-693113627) + selectedAccountType);
             new System.Threading.Thread(() =>
             {
                 listener.onReturnAccountSelectionResult(accountSelectionResult, selectedAccountType);
@@ -3801,7 +3801,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaiseEnableInputAmountResult(bool isSuccess)
 		{
-			Logger.wl(StringTable.dlq(-693113660) + isSuccess.ToString());
+			Logger.Log(StringTable.dlq(-693113660) + isSuccess.ToString());
             new System.Threading.Thread(() =>
             {
                 listener.onReturnEnableInputAmountResult(isSuccess);
@@ -3810,7 +3810,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaiseDisableInputAmountResult(bool isSuccess)
 		{
-			Logger.wl(StringTable.dlq(-693113702) + isSuccess.ToString());
+			Logger.Log(StringTable.dlq(-693113702) + isSuccess.ToString());
             new System.Threading.Thread(() =>
             {
                 listener.onReturnDisableInputAmountResult(isSuccess);
@@ -3819,7 +3819,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaisePhoneNumberResult(PhoneEntryResult phoneEntryResult, string phoneNumber)
 		{
-			Logger.wl("ValsaVelController.onReturnPhoneNumber() phoneEntryResult=" + phoneEntryResult + ", phoneNumber=" + phoneNumber);
+			Logger.Log("ValsaVelController.onReturnPhoneNumber() phoneEntryResult=" + phoneEntryResult + ", phoneNumber=" + phoneNumber);
             new System.Threading.Thread(() =>
             {
                 listener.onReturnPhoneNumber(phoneEntryResult, phoneNumber);
@@ -3828,7 +3828,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaiseEmvCardNumberResult(bool isSuccess, string cardData)
 		{
-			Logger.wl("ValsaVelController.onReturnEmvCardDataResult() isSuccess = " + isSuccess.ToString() +
+			Logger.Log("ValsaVelController.onReturnEmvCardDataResult() isSuccess = " + isSuccess.ToString() +
 			", cardData = " + cardData);
             new System.Threading.Thread(() =>
             {
@@ -3838,7 +3838,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaiseEmvReportResult(bool isSuccess, string cardNumber)
 		{
-			Logger.wl("ValsaVelController.onReturnEmvCardNumber() isSuccess=" + isSuccess.ToString() + " cardNumber=" + cardNumber);
+			Logger.Log("ValsaVelController.onReturnEmvCardNumber() isSuccess=" + isSuccess.ToString() + " cardNumber=" + cardNumber);
             new System.Threading.Thread(() =>
             {
                 listener.onReturnEmvCardNumber(isSuccess, cardNumber);
@@ -3847,7 +3847,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaiseCapkListResult(List<CAPK> list)
 		{
-			Logger.wl("ValsaVelController.onReturnCAPKList(): " + ConvertHelper.DescribeCapkList(list));
+			Logger.Log("ValsaVelController.onReturnCAPKList(): " + ConvertHelper.DescribeCapkList(list));
             new System.Threading.Thread(() =>
             {
                 listener.onReturnCAPKList(list);
@@ -3856,7 +3856,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaiseCapkDetailResult(CAPK capk)
 		{
-			Logger.wl("ValsaVelController.onReturnCAPKDetail() " + ConvertHelper.DescribeCapk(capk));
+			Logger.Log("ValsaVelController.onReturnCAPKDetail() " + ConvertHelper.DescribeCapk(capk));
             new System.Threading.Thread(() =>
             {
                 listener.onReturnCAPKDetail(capk);
@@ -3865,7 +3865,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaiseCapkLocationResult(string tlv)
 		{
-			Logger.wl("ValsaVelController.onReturnCAPKLocation() tlv:" + tlv);
+			Logger.Log("ValsaVelController.onReturnCAPKLocation() tlv:" + tlv);
             new System.Threading.Thread(() =>
             {
                 listener.onReturnCAPKLocation(tlv);
@@ -3874,7 +3874,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaiseUpdateCapkResult(bool isSuccess)
 		{
-			Logger.wl("ValsaVelController.onReturnUpdateCAPKResult() isSuccess=" + isSuccess.ToString());
+			Logger.Log("ValsaVelController.onReturnUpdateCAPKResult() isSuccess=" + isSuccess.ToString());
             new System.Threading.Thread(() =>
             {
                 listener.onReturnUpdateCAPKResult(isSuccess);
@@ -3883,7 +3883,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaiseInjectKeyResult(Dictionary<string, string> emvReportList)
 		{
-			Logger.wl("ValsaVelController.onReturnEmvReportList()" + DictionaryHelper3.ToText(emvReportList));
+			Logger.Log("ValsaVelController.onReturnEmvReportList()" + DictionaryHelper3.ToText(emvReportList));
             new System.Threading.Thread(() =>
             {
                 listener.onReturnEmvReportList(emvReportList);
@@ -3892,7 +3892,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaiseReturnEmvReport(string emvReport)
 		{
-			Logger.wl(StringTable.dlq(-693113331) + emvReport);
+			Logger.Log(StringTable.dlq(-693113331) + emvReport);
             new System.Threading.Thread(() =>
             {
                 listener.onReturnEmvReport(emvReport);
@@ -3901,12 +3901,12 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void LogCheckCardResult(CheckCardResult checkCardResult, string text)
 		{
-			Logger.wl(StringTable.dlq(-693112841) + checkCardResult + StringTable.dlq(-693113487) + text);
+			Logger.Log(StringTable.dlq(-693112841) + checkCardResult + StringTable.dlq(-693113487) + text);
 		}
 
 		internal void RaiseInjectSessionKeyResult(bool isSuccess, Dictionary<string, string> data)
 		{
-			Logger.wl("ValsaVelController.onReturnInjectSessionKeyResult() isSuccess = " + isSuccess.ToString() + ", data = " + data);
+			Logger.Log("ValsaVelController.onReturnInjectSessionKeyResult() isSuccess = " + isSuccess.ToString() + ", data = " + data);
             new System.Threading.Thread(() =>
             {
                 listener.onReturnInjectSessionKeyResult(isSuccess, data);
@@ -3915,17 +3915,17 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void LogIntDictionary(Dictionary<int, string> data)
 		{
-			Logger.wl(StringTable.dlq(-693113024) + DictionaryHelper3.ToText(data));
+			Logger.Log(StringTable.dlq(-693113024) + DictionaryHelper3.ToText(data));
 		}
 
 		internal void LogString(string text)
 		{
-			Logger.wl(StringTable.dlq(-693113066) + text);
+			Logger.Log(StringTable.dlq(-693113066) + text);
 		}
 
 		internal void RaiseSelectApplication(List<string> appList)
 		{
-			Logger.wl(StringTable.dlq(-693114669) + string.Join(StringTable.dlq(-693114770), appList.ToArray()));
+			Logger.Log(StringTable.dlq(-693114669) + string.Join(StringTable.dlq(-693114770), appList.ToArray()));
             new System.Threading.Thread(() =>
             {
                 listener.onRequestSelectApplication(appList);
@@ -3934,7 +3934,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaisePowerOnIccResult(bool isSuccess, string atrString, string atr, int atrLength)
 		{
-			Logger.wl("ValsaVelController.onReturnPowerOnIccResult(): isSuccess=" + isSuccess.ToString() + ", atrString=" + atrString + ", atr=" + atr + ", atrLength=" + atrLength);
+			Logger.Log("ValsaVelController.onReturnPowerOnIccResult(): isSuccess=" + isSuccess.ToString() + ", atrString=" + atrString + ", atr=" + atr + ", atrLength=" + atrLength);
             new System.Threading.Thread(() =>
             {
                 listener.onReturnPowerOnIccResult(isSuccess, atrString, atr, atrLength);
@@ -3943,7 +3943,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaisePowerOffIccResult(bool isSuccess)
 		{
-			Logger.wl("ValsaVelController.onReturnPowerOffIccResult() isSuccess=" + isSuccess.ToString());
+			Logger.Log("ValsaVelController.onReturnPowerOffIccResult() isSuccess=" + isSuccess.ToString());
             new System.Threading.Thread(() =>
             {
                 listener.onReturnPowerOffIccResult(isSuccess);
@@ -3952,7 +3952,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaiseApduResult(bool success, Dictionary<string, object> data)
 		{
-			Logger.wl("ValsaVelController.onReturnApduResult() success=" + success.ToString() + " data=" + DictionaryHelper3.ToText(data));
+			Logger.Log("ValsaVelController.onReturnApduResult() success=" + success.ToString() + " data=" + DictionaryHelper3.ToText(data));
             new System.Threading.Thread(() =>
             {
                 listener.onReturnApduResult(success, data);
@@ -3961,7 +3961,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaiseRequestSetAmount()
 		{
-			Logger.wl("ValsaVelController.onRequestSetAmount()");
+			Logger.Log("ValsaVelController.onRequestSetAmount()");
             new System.Threading.Thread(() =>
             {
                 listener.onRequestSetAmount();
@@ -3970,7 +3970,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaisePinEntrySource(PinEntrySource pinEntrySource)
 		{
-			Logger.wl(StringTable.dlq(-693114559) + pinEntrySource);
+			Logger.Log(StringTable.dlq(-693114559) + pinEntrySource);
             new System.Threading.Thread(() =>
             {
                 listener.onRequestPinEntry(pinEntrySource);
@@ -3979,7 +3979,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaiseRequestPinEntryPhone()
 		{
-			Logger.wl("ValsaVelController.onRequestPinEntry()");
+			Logger.Log("ValsaVelController.onRequestPinEntry()");
             new System.Threading.Thread(() =>
             {
                 listener.onRequestPinEntry(PinEntrySource.PHONE);
@@ -3988,7 +3988,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaiseRequestOnlineProcess(string tlv)
 		{
-			Logger.wl("ValsaVelController.onRequestOnlineProcess() tlv=" + tlv);
+			Logger.Log("ValsaVelController.onRequestOnlineProcess() tlv=" + tlv);
             new System.Threading.Thread(() =>
             {
                 listener.onRequestOnlineProcess(tlv);
@@ -3997,7 +3997,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaiseRequestTerminalTime()
 		{
-			Logger.wl(StringTable.dlq(-693114188));
+			Logger.Log(StringTable.dlq(-693114188));
             new System.Threading.Thread(() =>
             {
                 listener.onRequestTerminalTime();
@@ -4006,7 +4006,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaiseDisplayText(DisplayText displayText)
 		{
-			Logger.wl(StringTable.dlq(-693114269) + displayText);
+			Logger.Log(StringTable.dlq(-693114269) + displayText);
             new System.Threading.Thread(() =>
             {
                 listener.onRequestDisplayText(displayText);
@@ -4015,12 +4015,12 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void LogInt(int value)
 		{
-			Logger.wl(StringTable.dlq(-693114336) + value);
+			Logger.Log(StringTable.dlq(-693114336) + value);
 		}
 
 		internal void RaiseRequestClearDisplay()
 		{
-			Logger.wl("ValsaVelController.onRequestClearDisplay()");
+			Logger.Log("ValsaVelController.onRequestClearDisplay()");
             new System.Threading.Thread(() =>
             {
                 listener.onRequestClearDisplay();
@@ -4029,17 +4029,17 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void LogTextA(string text)
 		{
-			Logger.wl(StringTable.dlq(-693113946) + text);
+			Logger.Log(StringTable.dlq(-693113946) + text);
 		}
 
 		internal void LogTextB(string text)
 		{
-			Logger.wl(StringTable.dlq(-693114004) + text);
+			Logger.Log(StringTable.dlq(-693114004) + text);
 		}
 
 		internal void RaiseRequestFinalConfirm()
 		{
-			Logger.wl("ValsaVelController.onRequestFinalConfirm()");
+			Logger.Log("ValsaVelController.onRequestFinalConfirm()");
             new System.Threading.Thread(() =>
             {
                 listener.onRequestFinalConfirm();
@@ -4048,12 +4048,12 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void LogTextC(string text)
 		{
-			Logger.wl(StringTable.dlq(-693114082) + text);
+			Logger.Log(StringTable.dlq(-693114082) + text);
 		}
 
 		internal void RaisePrintDataRequest(int index, bool isReprint)
 		{
-			Logger.wl(StringTable.dlq(-693111608) + index + StringTable.dlq(-693111631) + isReprint.ToString());
+			Logger.Log(StringTable.dlq(-693111608) + index + StringTable.dlq(-693111631) + isReprint.ToString());
             new System.Threading.Thread(() =>
             {
                 listener.onRequestPrintData(index, isReprint);
@@ -4062,7 +4062,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaiseBatteryLow(BatteryStatus batteryStatus)
 		{
-			Logger.wl("ValsaVelController.onBatteryLow(): " + batteryStatus);
+			Logger.Log("ValsaVelController.onBatteryLow(): " + batteryStatus);
             new System.Threading.Thread(() =>
             {
                 listener.onBatteryLow(batteryStatus);
@@ -4076,7 +4076,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// </summary>
 		internal void RaiseError(Error err, string msg)
 		{
-			Logger.wl("ValsaVelController.onError(): " + err + ": " + msg);
+			Logger.Log("ValsaVelController.onError(): " + err + ": " + msg);
 			if (internalListener2 != null)
 			{
                 new System.Threading.Thread(() =>
@@ -4139,7 +4139,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaisePrintDataCancelled()
 		{
-			Logger.wl("ValsaVelController.onPrintDataCancelled()");
+			Logger.Log("ValsaVelController.onPrintDataCancelled()");
             new System.Threading.Thread(() =>
             {
                 listener.onPrintDataCancelled();
@@ -4148,7 +4148,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaisePrintDataEnd()
 		{
-			Logger.wl("ValsaVelController.onPrintDataEnd()");
+			Logger.Log("ValsaVelController.onPrintDataEnd()");
             new System.Threading.Thread(() =>
             {
                 listener.onPrintDataEnd();
@@ -4157,7 +4157,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
         internal void RaiseWaitingReprint()
         {
-            Logger.wl("ValsaVelController.onWaitingReprintOrPrintNext()");
+            Logger.Log("ValsaVelController.onWaitingReprintOrPrintNext()");
             new System.Threading.Thread(() =>
             {
                 listener.onWaitingReprintOrPrintNext();
@@ -4166,7 +4166,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaiseSessionInitialized()
 		{
-			Logger.wl("ValsaVelController.onSessionInitialized()");
+			Logger.Log("ValsaVelController.onSessionInitialized()");
             new System.Threading.Thread(() =>
             {
                 listener.onSessionInitialized();
@@ -4175,7 +4175,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaiseSessionError(SessionError err, string msg)
 		{
-			Logger.wl("ValsaVelController.onSessionError(): err=" + err + ", msg=" + msg);
+			Logger.Log("ValsaVelController.onSessionError(): err=" + err + ", msg=" + msg);
 			if (internalListener2 != null)
 			{
                 new System.Threading.Thread(() =>
@@ -4209,7 +4209,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaiseDeviceHere(bool isHere)
 		{
-			Logger.wl("ValsaVelController.onDeviceHere()" + isHere.ToString());
+			Logger.Log("ValsaVelController.onDeviceHere()" + isHere.ToString());
             new System.Threading.Thread(() =>
             {
                 listener.onDeviceHere(isHere);
@@ -4218,7 +4218,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaiseNfcDataExchangeResult(bool isSuccess, Dictionary<string, string> data)
 		{
-			Logger.wl("ValsaVelController.onReturnNfcDataExchangeResult() isSuccess=" + isSuccess.ToString() + ", data=" + DictionaryHelper3.ToText(data));
+			Logger.Log("ValsaVelController.onReturnNfcDataExchangeResult() isSuccess=" + isSuccess.ToString() + ", data=" + DictionaryHelper3.ToText(data));
             new System.Threading.Thread(() =>
             {
                 listener.onReturnNfcDataExchangeResult(isSuccess, data);
@@ -4227,7 +4227,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaiseNfcDetectCardResult(NfcDetectCardResult nfcDetectCardResult, Dictionary<string, object> data)
 		{
-			Logger.wl("ValsaVelController.onReturnNfcDetectCardResult():" + nfcDetectCardResult + ", " + data);
+			Logger.Log("ValsaVelController.onReturnNfcDetectCardResult():" + nfcDetectCardResult + ", " + data);
             new System.Threading.Thread(() =>
             {
                 listener.onReturnNfcDetectCardResult(nfcDetectCardResult, data);
@@ -4236,7 +4236,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaiseReturnControlLed(bool isSuccess, string tlv)
 		{
-			Logger.wl("ValsaVelController.onReturnControlLEDResult() isSuccess=" + isSuccess.ToString() + " tlv=" + tlv);
+			Logger.Log("ValsaVelController.onReturnControlLEDResult() isSuccess=" + isSuccess.ToString() + " tlv=" + tlv);
             new System.Threading.Thread(() =>
             {
                 listener.onReturnControlLEDResult(isSuccess, tlv);
@@ -4245,7 +4245,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaiseVasResult(VASResult vasResult, Dictionary<string, object> dicts)
 		{
-			Logger.wl("ValsaVelController.onReturnVasResult(): vasResult=" + vasResult + " data=" + dicts);
+			Logger.Log("ValsaVelController.onReturnVasResult(): vasResult=" + vasResult + " data=" + dicts);
             new System.Threading.Thread(() =>
             {
                 listener.onReturnVasResult(vasResult, dicts);
@@ -4254,7 +4254,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaiseRequestStartEmv()
 		{
-			Logger.wl("ValsaVelController.onRequestStartEmv()");
+			Logger.Log("ValsaVelController.onRequestStartEmv()");
             new System.Threading.Thread(() =>
             {
                 listener.onRequestStartEmv();
@@ -4263,7 +4263,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaisePowerDown()
 		{
-			Logger.wl("ValsaVelController.onPowerDown()");
+			Logger.Log("ValsaVelController.onPowerDown()");
             new System.Threading.Thread(() =>
             {
                 listener.onPowerDown();
@@ -4272,7 +4272,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaisePowerButtonPressed()
 		{
-			Logger.wl("ValsaVelController.onPowerButtonPressed()");
+			Logger.Log("ValsaVelController.onPowerButtonPressed()");
             new System.Threading.Thread(() =>
             {
                 listener.onPowerButtonPressed();
@@ -4281,7 +4281,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaiseDeviceReset()
 		{
-			Logger.wl("ValsaVelController.onDeviceReset()");
+			Logger.Log("ValsaVelController.onDeviceReset()");
             new System.Threading.Thread(() =>
             {
                 listener.onDeviceReset();
@@ -4290,7 +4290,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaiseEnterStandby()
 		{
-			Logger.wl("ValsaVelController.onEnterStandbyMode()");
+			Logger.Log("ValsaVelController.onEnterStandbyMode()");
             new System.Threading.Thread(() =>
             {
                 listener.onEnterStandbyMode();
@@ -4303,7 +4303,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// </summary>
 		internal void RaiseStopCurrentMode()
 		{
-			Logger.wl(StringTable.dlq(-693112661));
+			Logger.Log(StringTable.dlq(-693112661));
             new System.Threading.Thread(() =>
             {
                 if (GetRawConnectionMode() == ConnectionMode2.BLUETOOTH)
@@ -4338,7 +4338,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 		/// </summary>
 		internal void RaiseReturnSettingString(bool success, string result)
 		{
-			Logger.wl("ValsaVelController.onInternalFunction1(): success=" + success.ToString() + ", result=" + result);
+			Logger.Log("ValsaVelController.onInternalFunction1(): success=" + success.ToString() + ", result=" + result);
             new System.Threading.Thread(() =>
             {
                 if (internalListener2 != null)
@@ -4350,7 +4350,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 
 		internal void RaiseReturnSettingDictionary(Dictionary<string, string> data)
 		{
-			Logger.wl("ValsaVelController.onInternalFunction2(): data=" + DictionaryHelper3.ToText(data));
+			Logger.Log("ValsaVelController.onInternalFunction2(): data=" + DictionaryHelper3.ToText(data));
             new System.Threading.Thread(() =>
             {
                 if (internalListener2 != null)
