@@ -128,7 +128,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bcg, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
+        PendingCommand = new ApduCommand(CommandCode.bcg, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
 
 
 
@@ -207,7 +207,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bhe, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
+        PendingCommand = new ApduCommand(CommandCode.bhe, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
 
 
 
@@ -320,7 +320,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bho, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
+        PendingCommand = new ApduCommand(CommandCode.bho, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
 
 
 
@@ -431,7 +431,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bhm, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
+        PendingCommand = new ApduCommand(CommandCode.bhm, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
 
 
 
@@ -537,7 +537,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.biq, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
+        PendingCommand = new ApduCommand(CommandCode.biq, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
 
 
 
@@ -583,7 +583,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bis, ChannelId, Flags.clx, null);
+        PendingCommand = new ApduCommand(CommandCode.bis, ChannelId, Flags.Ack, null);
 
 
 
@@ -763,7 +763,7 @@ internal sealed partial class CardCommander
 
 
 
-            PendingCommand = new ApduCommand(CommandCode.bhr, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
+            PendingCommand = new ApduCommand(CommandCode.bhr, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
 
 
 
@@ -934,7 +934,7 @@ internal sealed partial class CardCommander
 
 
 
-            PendingCommand = new ApduCommand(CommandCode.biu, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
+            PendingCommand = new ApduCommand(CommandCode.biu, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
 
 
 
@@ -979,7 +979,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bja, ChannelId, Flags.clx, null);
+        PendingCommand = new ApduCommand(CommandCode.bja, ChannelId, Flags.Ack, null);
 
 
 
@@ -1135,7 +1135,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bbn, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
+        PendingCommand = new ApduCommand(CommandCode.bbn, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
 
 
 
@@ -1258,7 +1258,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bfo, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
+        PendingCommand = new ApduCommand(CommandCode.bfo, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
 
 
 
@@ -1305,7 +1305,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bfg, ChannelId, Flags.clx, null);
+        PendingCommand = new ApduCommand(CommandCode.bfg, ChannelId, Flags.Ack, null);
 
 
 
@@ -1352,7 +1352,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bfe, ChannelId, Flags.clx, null);
+        PendingCommand = new ApduCommand(CommandCode.bfe, ChannelId, Flags.Ack, null);
 
 
 
@@ -1453,7 +1453,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bfe, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
+        PendingCommand = new ApduCommand(CommandCode.bfe, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
 
 
 
@@ -1602,7 +1602,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bfs, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
+        PendingCommand = new ApduCommand(CommandCode.bfs, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
 
 
 
@@ -1761,7 +1761,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bfs, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
+        PendingCommand = new ApduCommand(CommandCode.bfs, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
 
 
 
@@ -1829,7 +1829,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bfs, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
+        PendingCommand = new ApduCommand(CommandCode.bfs, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
 
 
 
@@ -1898,7 +1898,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bds, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
+        PendingCommand = new ApduCommand(CommandCode.bds, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
 
 
 
@@ -2041,7 +2041,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bfi, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
+        PendingCommand = new ApduCommand(CommandCode.bfi, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
 
 
 
@@ -2118,7 +2118,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bee, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
+        PendingCommand = new ApduCommand(CommandCode.bee, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
 
 
 
@@ -2231,7 +2231,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bee, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
+        PendingCommand = new ApduCommand(CommandCode.bee, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
 
 
 
@@ -2309,7 +2309,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bdy, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
+        PendingCommand = new ApduCommand(CommandCode.bdy, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
 
 
 
@@ -2387,7 +2387,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bfy, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
+        PendingCommand = new ApduCommand(CommandCode.bfy, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
 
 
 
@@ -2480,7 +2480,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bdw, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
+        PendingCommand = new ApduCommand(CommandCode.bdw, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
 
 
 
@@ -2603,7 +2603,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bde, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
+        PendingCommand = new ApduCommand(CommandCode.bde, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
 
 
 
@@ -2678,7 +2678,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.beg, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
+        PendingCommand = new ApduCommand(CommandCode.beg, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
 
 
 
@@ -2848,7 +2848,7 @@ internal sealed partial class CardCommander
 
 
 
-            PendingCommand = new ApduCommand(CommandCode.bdm, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
+            PendingCommand = new ApduCommand(CommandCode.bdm, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
 
 
 

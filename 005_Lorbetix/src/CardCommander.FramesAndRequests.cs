@@ -50,9 +50,9 @@ internal sealed partial class CardCommander
         }
         else
         {
-            // An exhausted budget under flag clx or cly is reported as a timeout. Any other flag
+            // An exhausted budget under flag Ack or Nak is reported as a timeout. Any other flag
             // is reported as a plain command failure.
-            if (flag == Flags.clx || flag == Flags.cly)
+            if (flag == Flags.Ack || flag == Flags.Nak)
             {
                 CardCommander.Presenter.ReportResult(ResultCode.CommandTimeout, string.Empty);
             }
@@ -98,7 +98,7 @@ internal sealed partial class CardCommander
         // Setting this back to 0 gives the new command a full resend budget. Every sender below
         // does the same before it queues.
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.bcb, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.bcb, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
         return true;
     }
@@ -135,7 +135,7 @@ internal sealed partial class CardCommander
             CardCommander.channel.isSecure = false;
         }
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.bcb, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.bcb, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
         return true;
     }
@@ -174,7 +174,7 @@ internal sealed partial class CardCommander
         field = value;
         payload = payload + FieldTags.cze + ByteConverter.ToLengthHex(field.Length / 2) + field;
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.beo, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.beo, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
     }
 
@@ -210,7 +210,7 @@ internal sealed partial class CardCommander
         // PendingCommand, so it repeats this entry and does not skip to the next one.
         CardCommander.WriteIndex++;
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.beo, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.beo, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
     }
 
@@ -245,7 +245,7 @@ internal sealed partial class CardCommander
         field = ByteConverter.FormatAs((Object)chunk, typeof(byte[]));
         payload = payload + FieldTags.cyr + ByteConverter.ToLengthHex(field.Length / 2) + field;
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.bcs, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.bcs, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
     }
 
@@ -269,7 +269,7 @@ internal sealed partial class CardCommander
         String field = string.Empty;
         payload = payload + FieldTags.czc + ByteConverter.ToLengthHex(field.Length / 2) + field;
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.bdw, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.bdw, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
     }
 
@@ -309,7 +309,7 @@ internal sealed partial class CardCommander
         String field = ByteConverter.ToHex(CommandCode.bcg);
         payload = payload + FieldTags.dai + ByteConverter.ToLengthHex(field.Length / 2) + field;
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.bfw, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.bfw, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
     }
 
@@ -330,7 +330,7 @@ internal sealed partial class CardCommander
         String field = ByteConverter.ToHex(CommandCode.beu);
         payload = payload + FieldTags.dai + ByteConverter.ToLengthHex(field.Length / 2) + field;
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.bfw, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.bfw, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
     }
 
@@ -360,7 +360,7 @@ internal sealed partial class CardCommander
         }
         payload = payload + FieldTags.dai + ByteConverter.ToLengthHex(field.Length / 2) + field;
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.bfw, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.bfw, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
     }
 
@@ -381,7 +381,7 @@ internal sealed partial class CardCommander
         String field = ByteConverter.ToHex(CommandCode.bds);
         payload = payload + FieldTags.dai + ByteConverter.ToLengthHex(field.Length / 2) + field;
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.bfw, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.bfw, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
     }
 
@@ -402,7 +402,7 @@ internal sealed partial class CardCommander
         String field = ByteConverter.ToHex(CommandCode.bdm);
         payload = payload + FieldTags.dai + ByteConverter.ToLengthHex(field.Length / 2) + field;
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.bfw, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.bfw, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
     }
 
@@ -571,7 +571,7 @@ internal sealed partial class CardCommander
         // IsStarted is cleared before this command is queued.
         CardCommander.IsStarted = false;
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.bcg, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.bcg, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
     }
 
@@ -592,7 +592,7 @@ internal sealed partial class CardCommander
         String field = ByteConverter.ToHex(CommandCode.bib);
         payload = payload + FieldTags.dai + ByteConverter.ToLengthHex(field.Length / 2) + field;
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.bfw, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.bfw, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
     }
 
@@ -613,7 +613,7 @@ internal sealed partial class CardCommander
         String field = ByteConverter.ToHex(CommandCode.bdi);
         payload = payload + FieldTags.dai + ByteConverter.ToLengthHex(field.Length / 2) + field;
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.bfw, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.bfw, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
     }
 
@@ -636,7 +636,7 @@ internal sealed partial class CardCommander
         String field = StringTable.dlq(-693133632);
         payload = payload + FieldTags.dba + ByteConverter.ToLengthHex(field.Length / 2) + field;
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.bce, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.bce, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
     }
 
@@ -699,7 +699,7 @@ internal sealed partial class CardCommander
             return;
         }
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.bib, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.bib, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
     }
 
@@ -769,7 +769,7 @@ internal sealed partial class CardCommander
             }
         }
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.bdi, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.bdi, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
     }
 
@@ -881,7 +881,7 @@ internal sealed partial class CardCommander
             }
         }
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.bcy, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.bcy, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
     }
 
@@ -1001,7 +1001,7 @@ internal sealed partial class CardCommander
             }
         }
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.beq, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.beq, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
     }
 
@@ -1069,7 +1069,7 @@ internal sealed partial class CardCommander
             }
         }
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.bgq, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.bgq, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
     }
 
@@ -1106,7 +1106,7 @@ internal sealed partial class CardCommander
         // name is used as hex as it stands, so its byte length is Length / 2.
         payload = payload + FieldTags.dbq + ByteConverter.ToLengthHex((field.Length / 2)) + field;
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.bgo, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.bgo, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
     }
 
@@ -1133,13 +1133,13 @@ internal sealed partial class CardCommander
             commands = null;
             String value = StringTable.dlq(-693123237);
             String payload = FieldTags.dbq + ByteConverter.ToLengthHex((value.Length / 2)) + value;
-            CardCommander.PendingCommand = new ApduCommand(CommandCode.bgm, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
+            CardCommander.PendingCommand = new ApduCommand(CommandCode.bgm, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
         }
         else
         {
             readMode = 0;
             commands = null;
-            CardCommander.PendingCommand = new ApduCommand(CommandCode.bgm, ChannelId, Flags.clx, (byte[])null);
+            CardCommander.PendingCommand = new ApduCommand(CommandCode.bgm, ChannelId, Flags.Ack, (byte[])null);
         }
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
     }
@@ -1195,7 +1195,7 @@ internal sealed partial class CardCommander
         tags += FieldTags.deh;
         payload = payload + FieldTags.cyd + ByteConverter.ToLengthHex((tags.Length / 2)) + tags;
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.bbn, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.bbn, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
         // Both key flags are cleared only after the frame is queued.
         IsKeyLoading = false;
@@ -1251,7 +1251,7 @@ internal sealed partial class CardCommander
         payload = payload + FieldTags.cyd + ByteConverter.ToLengthHex((tags.Length / 2)) + tags;
         CardCommander.ChunkOffset = 0;
         IsKeyLoaded = true;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.bbn, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.bbn, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
         IsKeyLoading = false;
     }
@@ -1325,7 +1325,7 @@ internal sealed partial class CardCommander
             }
         }
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.bga, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.bga, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
     }
 
@@ -1348,7 +1348,7 @@ internal sealed partial class CardCommander
         }
         IsStarted = false;
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.bei, ChannelId, Flags.clx, (byte[])null);
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.bei, ChannelId, Flags.Ack, (byte[])null);
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
     }
 
@@ -1367,7 +1367,7 @@ internal sealed partial class CardCommander
         }
         IsStarted = true;
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.bei, ChannelId, Flags.clx, (byte[])null);
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.bei, ChannelId, Flags.Ack, (byte[])null);
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
     }
 
@@ -1447,7 +1447,7 @@ internal sealed partial class CardCommander
         // old list is kept.
         logLines = new List<String>();
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.bgi, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.bgi, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
     }
 
@@ -1474,7 +1474,7 @@ internal sealed partial class CardCommander
         String field = text;
         payload = payload + FieldTags.cyz + ByteConverter.ToLengthHex((field.Length / 2)) + field;
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.bgw, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.bgw, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
     }
 
@@ -1491,7 +1491,7 @@ internal sealed partial class CardCommander
             return;
         }
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.bgu, ChannelId, Flags.clx, (byte[])null);
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.bgu, ChannelId, Flags.Ack, (byte[])null);
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
     }
 
@@ -1568,7 +1568,7 @@ internal sealed partial class CardCommander
         }
         logLines = new List<String>();
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.bge, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.bge, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
     }
 
@@ -1597,7 +1597,7 @@ internal sealed partial class CardCommander
         tags += FieldTags.czi;
         payload = payload + FieldTags.cyd + ByteConverter.ToLengthHex((tags.Length / 2)) + tags;
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.bes, ChannelId, Flags.clx, ByteConverter.HexToBytes(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.bes, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
     }
 }

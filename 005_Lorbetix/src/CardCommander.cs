@@ -217,7 +217,7 @@ internal sealed partial class CardCommander
     }
     /// <summary>
     /// If the frame is too short, its length does not fit, or its checksum fails, the reader is
-    /// answered with cly and nothing else happens.
+    /// answered with Nak and nothing else happens.
     /// </summary>
     internal void HandleFrame(byte[] frame, bool isReply)
     {
@@ -228,7 +228,7 @@ internal sealed partial class CardCommander
             // that many body bytes and one checksum byte, so a body of 2 needs at least 8 bytes.
             int num = (int)(frame[3] & byte.MaxValue) << 8 | (int)(frame[4] & byte.MaxValue);
             // Bytes past the checksum are ignored. A frame shorter than header, body and checksum
-            // is answered with cly.
+            // is answered with Nak.
             if (frame.Length >= num + 6)
             {
                 // The checksum covers the header and body only. With a body of 2, bytes 0 to 6 are
@@ -266,34 +266,34 @@ internal sealed partial class CardCommander
                         // Any frame other than cky or ckz clears the login.
                         isLoggedIn = false;
                     }
-                    if (command.GetFlag() == Flags.clx)
+                    if (command.GetFlag() == Flags.Ack)
                     {
                         this.HandleCommand(command, isReply);
                         return;
                     }
-                    // When the reader sends cly, this side answers with clx and does nothing else.
-                    if (command.GetFlag() == Flags.cly)
+                    // When the reader sends Nak, this side answers with Ack and does nothing else.
+                    if (command.GetFlag() == Flags.Nak)
                     {
-                        this.SendByte(Flags.clx);
+                        this.SendByte(Flags.Ack);
                         return;
                     }
-                    if (command.GetFlag() == Flags.cma)
+                    if (command.GetFlag() == Flags.CommandFailed)
                     {
                         Presenter.ReportResult(ResultCode.CommandFailed, string.Empty);
                         return;
                     }
-                    if (command.GetFlag() == Flags.cmb)
+                    if (command.GetFlag() == Flags.DeviceBusy)
                     {
                         Presenter.ReportResult(ResultCode.DeviceBusy, string.Empty);
                         return;
                     }
-                    if (command.GetFlag() == Flags.cmc)
+                    if (command.GetFlag() == Flags.InvalidInput)
                     {
                         Presenter.ReportResult(ResultCode.InvalidInput, string.Empty);
                         return;
                     }
                     // A cmd status, or any status not listed here, produces no report.
-                    if (command.GetFlag() != Flags.cmd && command.GetFlag() == Flags.cme)
+                    if (command.GetFlag() != Flags.cmd && command.GetFlag() == Flags.Unsupported)
                     {
                         Presenter.ReportResult(ResultCode.Unsupported, string.Empty);
                         return;
@@ -301,18 +301,18 @@ internal sealed partial class CardCommander
                 }
                 else
                 {
-                    this.SendByte(Flags.cly);
+                    this.SendByte(Flags.Nak);
                 }
             }
             else
             {
-                this.SendByte(Flags.cly);
+                this.SendByte(Flags.Nak);
                 return;
             }
         }
         else
         {
-            this.SendByte(Flags.cly);
+            this.SendByte(Flags.Nak);
         }
     }
 }

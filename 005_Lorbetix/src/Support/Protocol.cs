@@ -540,16 +540,14 @@ internal static class FieldTags
 
 internal static class Flags
 {
-	internal const byte clx = 0x00;
-	internal const byte cly = 0x15;
-	internal const byte cma = 0x01;
-	internal const byte cmb = 0x02;
-	internal const byte cmc = 0x03;
+	internal const byte Ack = 0x00;
+	internal const byte Nak = 0x15;
+	internal const byte CommandFailed = 0x01;
+	internal const byte DeviceBusy = 0x02;
+	internal const byte InvalidInput = 0x03;
 	internal const byte cmd = 0x04;
-	internal const byte cme = 0x05;
-	internal const byte Ack = clx;
-	internal const byte Nak = cly;
-	internal const byte PlainData = clx;
+	internal const byte Unsupported = 0x05;
+	internal const byte PlainData = Ack;
 }
 
 internal static class FrameFlag
