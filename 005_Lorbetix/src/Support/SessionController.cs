@@ -34,17 +34,17 @@ internal sealed class SessionController
 		internal BluetoothPort port;
 
 		/// <summary>Releases the port from the session: from now on the reader stack owns it.</summary>
-		internal void aqr()
+		internal void Release()
 		{
 		}
 
-		internal object aqo()
+		internal object GetPort()
 		{
 			return this.port;
 		}
 	}
 
-	internal static SessionController cnx()
+	internal static SessionController GetInstance()
 	{
 		lock (instanceLock)
 		{
@@ -56,14 +56,14 @@ internal sealed class SessionController
 		}
 	}
 
-	internal void cnx(IWisepadControl control) { this.control = control; }
+	internal void SetListener(IWisepadControl control) { this.control = control; }
 
-	internal void cnx(ILogSink sink) { this.logSink = sink; }
+	internal void SetLogSink(ILogSink sink) { this.logSink = sink; }
 
-	internal PortSession fii() { return this.session; }
+	internal PortSession GetSession() { return this.session; }
 
 	/// <summary>Opens the Bluetooth port with this name.</summary>
-	internal void cos(string portName)
+	internal void Connect(string portName)
 	{
 		BluetoothPort port = new BluetoothPort(portName);
 		if (!port.Open())
@@ -77,7 +77,7 @@ internal sealed class SessionController
 	}
 
 	/// <summary>Closes the session's port.</summary>
-	internal void cpl()
+	internal void Disconnect()
 	{
 		if (this.session != null)
 		{
@@ -88,50 +88,50 @@ internal sealed class SessionController
 	}
 
 	/// <summary>USB session start: the reader stack takes over at once.</summary>
-	internal void cpm() { this.control.OnPortOpened(); }
+	internal void StartUsb() { this.control.OnPortOpened(); }
 
-	internal void cpn() { }
+	internal void StopUsb() { }
 
-	internal void cot() { this.control.OnPortOpened(); }
+	internal void CancelCheckCard() { this.control.OnPortOpened(); }
 
-	internal void cot(string devicePath) { this.control.OnPortOpened(); }
+	internal void StartUsb(string devicePath) { this.control.OnPortOpened(); }
 
 	private void Refuse()
 	{
 		this.control.OnSessionError(string.Empty);
 	}
 
-	internal bool cnx(string amount, string cashbackAmount, string currencyCode, object transactionType, object currencyCharacters) { Refuse(); return false; }
+	internal bool SetAmount(string amount, string cashbackAmount, string currencyCode, object transactionType, object currencyCharacters) { Refuse(); return false; }
 	internal void cnx(object data) { Refuse(); }
 	internal void cny(object data) { Refuse(); }
-	internal void cnz(object data) { Refuse(); }
-	internal void coa(object data) { Refuse(); }
-	internal void cob(object data) { Refuse(); }
+	internal void StartEmv(object data) { Refuse(); }
+	internal void EnableInputAmount(object data) { Refuse(); }
+	internal void InjectSessionKey(object data) { Refuse(); }
 	internal void coc() { Refuse(); }
-	internal void coc(object data) { Refuse(); }
-	internal void coe(bool isConfirmed) { Refuse(); }
-	internal void coh(object data) { Refuse(); }
-	internal void coj(string tlv) { Refuse(); }
-	internal void cok(string terminalTime) { Refuse(); }
-	internal void col(string tlv) { Refuse(); }
-	internal void com(string tag) { Refuse(); }
-	internal void con(string location) { Refuse(); }
-	internal void coo(string applicationIndex) { Refuse(); }
-	internal void cop() { Refuse(); }
-	internal void cop(string vendorToken) { Refuse(); }
-	internal void coq() { Refuse(); }
-	internal void cov() { Refuse(); }
-	internal void cow() { Refuse(); }
-	internal void cox() { Refuse(); }
-	internal void coy() { Refuse(); }
-	internal void coz() { Refuse(); }
-	internal void cpa() { Refuse(); }
-	internal void cpb() { Refuse(); }
-	internal void cpd() { Refuse(); }
-	internal void cpe() { Refuse(); }
-	internal void cpf() { Refuse(); }
-	internal void cpg() { Refuse(); }
-	internal void cph() { Refuse(); }
-	internal void cpi() { Refuse(); }
-	internal bool fim() { return false; }
+	internal void FindCapkLocation(object data) { Refuse(); }
+	internal void SendFinalConfirmResult(bool isConfirmed) { Refuse(); }
+	internal void EncryptDataWithSettings(object data) { Refuse(); }
+	internal void SendOnlineProcessResult(string tlv) { Refuse(); }
+	internal void SendTerminalTime(string terminalTime) { Refuse(); }
+	internal void UpdateTerminalSetting(string tlv) { Refuse(); }
+	internal void ReadTerminalSetting(string tag) { Refuse(); }
+	internal void GetCapkDetail(string location) { Refuse(); }
+	internal void GetEmvReport(string applicationIndex) { Refuse(); }
+	internal void GetDeviceInfo() { Refuse(); }
+	internal void InitSession(string vendorToken) { Refuse(); }
+	internal void CancelSetAmount() { Refuse(); }
+	internal void CancelPinEntry() { Refuse(); }
+	internal void BypassPinEntry() { Refuse(); }
+	internal void StartGetPhoneNumber() { Refuse(); }
+	internal void CancelGetPhoneNumber() { Refuse(); }
+	internal void PowerOnIcc() { Refuse(); }
+	internal void PowerOffIcc() { Refuse(); }
+	internal void CancelSelectApplication() { Refuse(); }
+	internal void DisableInputAmount() { Refuse(); }
+	internal void GetEmvCardData() { Refuse(); }
+	internal void GetEmvCardNumber() { Refuse(); }
+	internal void GetCapkList() { Refuse(); }
+	internal void GetEmvReportList() { Refuse(); }
+	internal void ResetSession() { Refuse(); }
+	internal bool IsSessionInitialized() { return false; }
 }

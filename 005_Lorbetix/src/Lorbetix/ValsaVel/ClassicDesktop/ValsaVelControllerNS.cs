@@ -90,9 +90,9 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			readerController.SetBusy(false);
 			readerController.SetListener(btConnectionHandler);
 
-			sessionController = SessionController.cnx();
-			sessionController.cnx((IWisepadControl)sessionHandler);
-			sessionController.cnx((ILogSink)sessionEventHandler);
+			sessionController = SessionController.GetInstance();
+			sessionController.SetListener((IWisepadControl)sessionHandler);
+			sessionController.SetLogSink((ILogSink)sessionEventHandler);
 
 			terminalController = TerminalController.GetInstance();
 			terminalController.SetDevice(usbEventHandler);
@@ -150,12 +150,12 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 				{
 					if (GetRawConnectionMode() == ConnectionMode2.BLUETOOTH)
 					{
-						sessionController.fii().aqr();
-						readerController.ConnectAccessory((object)sessionController.fii().aqo());
+						sessionController.GetSession().Release();
+						readerController.ConnectAccessory((object)sessionController.GetSession().GetPort());
 					}
 					else if (GetRawConnectionMode() == ConnectionMode2.USB)
 					{
-						sessionController.cpn();
+						sessionController.StopUsb();
 						if (!usbPath.Equals(string.Empty))
 							readerController.StartUsbConnection(usbPath);
 						else
@@ -699,13 +699,13 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			if (GetRawConnectionMode() == ConnectionMode2.NONE)
 			{
 				readerController.SetDevice(deviceEventRelay);
-				sessionController.cnx((IWisepadControl)sessionHandler);
+				sessionController.SetListener((IWisepadControl)sessionHandler);
 				readerController.SetListener(btConnectionHandler);
-				sessionController.cnx((ILogSink)sessionEventHandler);
+				sessionController.SetLogSink((ILogSink)sessionEventHandler);
 
 				SetConnectionMode(ConnectionMode2.BLUETOOTH);
 				serialPortName = portName;
-				sessionController.cos(portName);
+				sessionController.Connect(portName);
 			}
 			else if (GetRawConnectionMode() == ConnectionMode2.AUDIO)
 			{
@@ -748,7 +748,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 				}
 				else
 				{
-					sessionController.cpl();
+					sessionController.Disconnect();
 				}
 			}
 			else if (GetRawConnectionMode() == ConnectionMode2.BLUETOOTH_BLE)
@@ -817,13 +817,13 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 				if (usb_hid.USB_HID_Detect(StringTable.dlq(-693124158), StringTable.dlq(-693124135)) || usb_hid.USB_HID_Detect(StringTable.dlq(-693124180), StringTable.dlq(-693124135)))
 				{
 					readerController.SetDevice(deviceEventRelay);
-					sessionController.cnx((IWisepadControl)sessionHandler);
+					sessionController.SetListener((IWisepadControl)sessionHandler);
 					readerController.SetListener(btConnectionHandler);
-					sessionController.cnx((ILogSink)sessionEventHandler);
+					sessionController.SetLogSink((ILogSink)sessionEventHandler);
 					SetConnectionMode(ConnectionMode2.USB);
 					isUsbType2 = false;
 					usbPath = string.Empty;
-					sessionController.cpm();
+					sessionController.StartUsb();
 				}
 				else if (usb_hid.USB_HID_Detect(StringTable.dlq(-693124158), StringTable.dlq(-693124189)) || usb_hid.USB_HID_Detect(StringTable.dlq(-693124170), StringTable.dlq(-693124189)))
 				{
@@ -891,16 +891,16 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 					if (pid.Equals(StringTable.dlq(-693124158), StringComparison.OrdinalIgnoreCase) && vid.Equals(StringTable.dlq(-693124135), StringComparison.OrdinalIgnoreCase) || pid.Equals(StringTable.dlq(-693124180), StringComparison.OrdinalIgnoreCase) && vid.Equals(StringTable.dlq(-693124135), StringComparison.OrdinalIgnoreCase))
 					{
 						readerController.SetDevice(deviceEventRelay);
-						sessionController.cnx((IWisepadControl)sessionHandler);
+						sessionController.SetListener((IWisepadControl)sessionHandler);
 						readerController.SetListener(btConnectionHandler);
-						sessionController.cnx((ILogSink)sessionEventHandler);
+						sessionController.SetLogSink((ILogSink)sessionEventHandler);
 						SetConnectionMode(ConnectionMode2.USB);
 						// Selection marks the device busy until a USB connected or disconnected
 						// event resets it. stopUsb refuses to run while it is set.
 						SetSessionState(SessionState.Selection);
 						isUsbType2 = false;
 						usbPath = devicePath;
-						sessionController.cot(devicePath);
+						sessionController.StartUsb(devicePath);
 						return;
 					}
 				}
@@ -967,7 +967,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 						}
 						else
 						{
-							sessionController.cpn();
+							sessionController.StopUsb();
 						}
 					}
 					else if (DictionaryHelper3.Matches(pid, StringTable.dlq(-693124158)) && DictionaryHelper3.Matches(vid, StringTable.dlq(-693124189)) || DictionaryHelper3.Matches(pid, StringTable.dlq(-693124170)) && DictionaryHelper3.Matches(vid, StringTable.dlq(-693124189)))
@@ -989,7 +989,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 						}
 						else
 						{
-							sessionController.cpn();
+							sessionController.StopUsb();
 						}
 					}
 					else if (usb_hid.USB_HID_Detect(StringTable.dlq(-693124158), StringTable.dlq(-693124189)) || usb_hid.USB_HID_Detect(StringTable.dlq(-693124170), StringTable.dlq(-693124189)))
@@ -1118,7 +1118,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else
 			{
-				sessionController.cop();
+				sessionController.GetDeviceInfo();
 			}
 		}
 
@@ -1158,7 +1158,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 				}
 				return readerController.CanRunWithPayload(data);
 			}
-			return sessionController.cnx(amount, cashbackAmount, currencyCode, ConvertHelper.ToTransactionTypeEnum(transactionType), ConvertHelper.ToCurrencyCharacterCodes(currencyCharacters));
+			return sessionController.SetAmount(amount, cashbackAmount, currencyCode, ConvertHelper.ToTransactionTypeEnum(transactionType), ConvertHelper.ToCurrencyCharacterCodes(currencyCharacters));
 		}
 
 		/// <summary>
@@ -1183,7 +1183,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else
 			{
-				sessionController.coq();
+				sessionController.CancelSetAmount();
 			}
 		}
 
@@ -1333,7 +1333,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else
 			{
-				sessionController.cot();
+				sessionController.CancelCheckCard();
 			}
 		}
 
@@ -1400,7 +1400,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else
 			{
-				sessionController.cov();
+				sessionController.CancelPinEntry();
 			}
 		}
 
@@ -1426,7 +1426,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else
 			{
-				sessionController.cow();
+				sessionController.BypassPinEntry();
 			}
 		}
 
@@ -1479,7 +1479,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else
 			{
-				sessionController.cox();
+				sessionController.StartGetPhoneNumber();
 			}
 		}
 
@@ -1505,7 +1505,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else
 			{
-				sessionController.coy();
+				sessionController.CancelGetPhoneNumber();
 			}
 		}
 
@@ -1532,7 +1532,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else
 			{
-				sessionController.coz();
+				sessionController.PowerOnIcc();
 			}
 		}
 
@@ -1558,7 +1558,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else
 			{
-				sessionController.cpa();
+				sessionController.PowerOffIcc();
 			}
 		}
 
@@ -1661,7 +1661,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else
 			{
-				sessionController.cob(data);
+				sessionController.InjectSessionKey(data);
 			}
 		}
 
@@ -2121,7 +2121,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 					lib[StringTable.dlq(-693120980)] = wisepadCardScheme;
 				}
 
-				sessionController.cnz(lib);
+				sessionController.StartEmv(lib);
 			}
 
 		}
@@ -2174,7 +2174,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else
 			{
-				sessionController.cpb();
+				sessionController.CancelSelectApplication();
 			}
 		}
 
@@ -2201,7 +2201,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else
 			{
-				sessionController.coj(tlv);
+				sessionController.SendOnlineProcessResult(tlv);
 			}
 		}
 
@@ -2228,7 +2228,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else
 			{
-				sessionController.cok(terminalTime);
+				sessionController.SendTerminalTime(terminalTime);
 			}
 		}
 
@@ -2255,7 +2255,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else
 			{
-				sessionController.coe(isConfirmed);
+				sessionController.SendFinalConfirmResult(isConfirmed);
 			}
 		}
 
@@ -2283,7 +2283,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else
 			{
-				sessionController.coe(isConfirmed);
+				sessionController.SendFinalConfirmResult(isConfirmed);
 			}
 		}
 
@@ -2478,7 +2478,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 					{
 						libData[StringTable.dlq(-693117705)] = ConvertHelper.ToAmountInputTypeEnum((AmountInputType)data[StringTable.dlq(-693117705)]);
 					}
-					sessionController.coa(libData);
+					sessionController.EnableInputAmount(libData);
 				}
 			}
 		}
@@ -2505,7 +2505,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else
 			{
-				sessionController.cpd();
+				sessionController.DisableInputAmount();
 			}
 		}
 
@@ -2586,7 +2586,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else
 			{
-				sessionController.col(tlv);
+				sessionController.UpdateTerminalSetting(tlv);
 			}
 		}
 
@@ -2693,7 +2693,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else
 			{
-				sessionController.com(tag);
+				sessionController.ReadTerminalSetting(tag);
 			}
 		}
 
@@ -2745,7 +2745,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else
 			{
-				sessionController.cpe();
+				sessionController.GetEmvCardData();
 			}
 		}
 
@@ -2771,7 +2771,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else
 			{
-				sessionController.cpf();
+				sessionController.GetEmvCardNumber();
 			}
 		}
 
@@ -2797,7 +2797,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else
 			{
-				sessionController.cpg();
+				sessionController.GetCapkList();
 			}
 		}
 
@@ -2824,7 +2824,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else
 			{
-				sessionController.con(location);
+				sessionController.GetCapkDetail(location);
 			}
 		}
 
@@ -2851,7 +2851,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else
 			{
-				sessionController.coc(data);
+				sessionController.FindCapkLocation(data);
 			}
 		}
 
@@ -2904,7 +2904,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else
 			{
-				sessionController.cph();
+				sessionController.GetEmvReportList();
 			}
 		}
 
@@ -2930,7 +2930,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else
 			{
-				sessionController.coo(applicationIndex);
+				sessionController.GetEmvReport(applicationIndex);
 			}
 		}
 
@@ -3056,7 +3056,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
                     this.RaiseError(Error.INPUT_INVALID, string.Empty);
 					return;
 				}
-				sessionController.coh(clearData);
+				sessionController.EncryptDataWithSettings(clearData);
 			}
 		}
 
@@ -3084,7 +3084,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else
 			{
-				sessionController.cop(vendorToken);
+				sessionController.InitSession(vendorToken);
 			}
 		}
 
@@ -3106,7 +3106,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else
 			{
-				return sessionController.fim();
+				return sessionController.IsSessionInitialized();
 			}
 		}
 
@@ -3127,7 +3127,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else
 			{
-				sessionController.cpi();
+				sessionController.ResetSession();
 			}
 		}
 
@@ -3470,7 +3470,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 				isBluetoothStarted = false;
                 new System.Threading.Thread(() =>
                 {
-                    sessionController.cpl();
+                    sessionController.Disconnect();
                 }).Start();
 			}
 		}
