@@ -2993,7 +2993,7 @@ internal sealed partial class CardCommander
 
 
 
-        Task.Factory.StartNew(Callbacks.OnCompleted ?? (Callbacks.OnCompleted = new Action(Callbacks.Instance.afp)));
+        Task.Factory.StartNew(Callbacks.OnCompleted ?? (Callbacks.OnCompleted = new Action(Callbacks.Instance.Run)));
 
     }
 

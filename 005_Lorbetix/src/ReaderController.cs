@@ -662,7 +662,7 @@ internal sealed partial class ReaderController
 
     internal void RaiseAttach(bool result)
     {
-        new Task(() => GetDevice().__nf4f4cb1adddad187a6c9d5ac(result)).Start();
+        new Task(() => GetDevice().Attach(result)).Start();
     }
 
     internal void RaiseStop(bool result, Dictionary<string, string> data)
@@ -672,7 +672,7 @@ internal sealed partial class ReaderController
 
     internal void RaiseDetach(bool result)
     {
-        new Task(() => GetDevice().__ne0bb7b0de2b18068c06abdd3(result)).Start();
+        new Task(() => GetDevice().Detach(result)).Start();
     }
 
     internal void RaiseStop(Dictionary<string, string> data)
@@ -2195,12 +2195,12 @@ internal sealed partial class ReaderController
 
     private void NotifyAttach()
     {
-        GetDevice().__nf4f4cb1adddad187a6c9d5ac();
+        GetDevice().Attach();
     }
 
     private void NotifyDetach()
     {
-        GetDevice().__ne0bb7b0de2b18068c06abdd3();
+        GetDevice().Detach();
     }
 
     private void NotifyConnect()

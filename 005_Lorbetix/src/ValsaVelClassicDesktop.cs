@@ -86,12 +86,12 @@ internal sealed class DeviceEventRelay : IDeviceCommands
     {
         Log(StringTable.dlq(-693140077));
     }
-    void IDeviceCommands.__nf4f4cb1adddad187a6c9d5ac()
+    void IDeviceCommands.Attach()
     {
         Log(StringTable.dlq(-693140103));
         _controller.RaiseUsbConnected();
     }
-    void IDeviceCommands.__ne0bb7b0de2b18068c06abdd3()
+    void IDeviceCommands.Detach()
     {
         Log(StringTable.dlq(-693140160));
         _controller.RaiseUsbDisconnected();
@@ -504,7 +504,7 @@ internal sealed class DeviceEventRelay : IDeviceCommands
     {
         Log(StringTable.dlq(-693140679));
     }
-    void IDeviceCommands.Send(bv value)
+    void IDeviceCommands.Send(EmvResult value)
     {
         Log(StringTable.dlq(-693140709));
     }
@@ -698,11 +698,11 @@ internal sealed class DeviceEventRelay : IDeviceCommands
     {
         Log(StringTable.dlq(-693137579));
     }
-    void IDeviceCommands.__nf4f4cb1adddad187a6c9d5ac(bool success)
+    void IDeviceCommands.Attach(bool success)
     {
         Log(StringTable.dlq(-693137613));
     }
-    void IDeviceCommands.__ne0bb7b0de2b18068c06abdd3(bool success)
+    void IDeviceCommands.Detach(bool success)
     {
         Log(StringTable.dlq(-693139222));
     }

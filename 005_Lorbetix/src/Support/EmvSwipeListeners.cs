@@ -209,8 +209,8 @@ internal sealed class NativeCallbackListener : IDeviceCommands
 	void IDeviceCommands.Refresh() { Logger.Log("Refresh"); }
 	void IDeviceCommands.Show() { Logger.Log("Show"); }
 	void IDeviceCommands.Hide() { Logger.Log("Hide"); }
-	void IDeviceCommands.__nf4f4cb1adddad187a6c9d5ac() { Logger.Log("__nf4f4cb1adddad187a6c9d5ac"); }
-	void IDeviceCommands.__ne0bb7b0de2b18068c06abdd3() { Logger.Log("__ne0bb7b0de2b18068c06abdd3"); }
+	void IDeviceCommands.Attach() { Logger.Log("Attach"); }
+	void IDeviceCommands.Detach() { Logger.Log("Detach"); }
 	void IDeviceCommands.Send(valsavel_universal.CheckCardMode mode) { Logger.Log("Send" + ", " + mode); }
 	void IDeviceCommands.Connect() { Logger.Log("Connect"); }
 	void IDeviceCommands.Disconnect() { Logger.Log("Disconnect"); }
@@ -258,7 +258,7 @@ internal sealed class NativeCallbackListener : IDeviceCommands
 	void IDeviceCommands.Send(System.Collections.Generic.Dictionary<int, string> data) { Logger.Log("Send" + ", " + data); }
 	void IDeviceCommands.Clear(string text) { Logger.Log("Clear" + ", " + text); }
 	void IDeviceCommands.Stop(bool success, string text) { Logger.Log("Stop" + ", " + success + ", " + text); }
-	void IDeviceCommands.Send(bv value) { Logger.Log("Send" + ", " + value); }
+	void IDeviceCommands.Send(EmvResult value) { Logger.Log("Send" + ", " + value); }
 	void IDeviceCommands.Send(double value) { Logger.Log("Send" + ", " + value); }
 	void IDeviceCommands.Send(FlagSourceB status) { Logger.Log("Send" + ", " + status); }
 	void IDeviceCommands.Load() { Logger.Log("Load"); }
@@ -291,8 +291,8 @@ internal sealed class NativeCallbackListener : IDeviceCommands
 	void IDeviceCommands.Hide(bool success) { Logger.Log("Hide" + ", " + success); }
 	void IDeviceCommands.Disable(bool success, System.Collections.Generic.Dictionary<string, string> data) { Logger.Log("Disable" + ", " + success + ", " + data); }
 	void IDeviceCommands.Reset(bool success, System.Collections.Generic.Dictionary<string, string> data) { Logger.Log("Reset" + ", " + success + ", " + data); }
-	void IDeviceCommands.__nf4f4cb1adddad187a6c9d5ac(bool success) { Logger.Log("__nf4f4cb1adddad187a6c9d5ac" + ", " + success); }
-	void IDeviceCommands.__ne0bb7b0de2b18068c06abdd3(bool success) { Logger.Log("__ne0bb7b0de2b18068c06abdd3" + ", " + success); }
+	void IDeviceCommands.Attach(bool success) { Logger.Log("Attach" + ", " + success); }
+	void IDeviceCommands.Detach(bool success) { Logger.Log("Detach" + ", " + success); }
 	void IDeviceCommands.Connect(bool success) { Logger.Log("Connect" + ", " + success); }
 	void IDeviceCommands.Enable(System.Collections.Generic.Dictionary<string, string> data) { Logger.Log("Enable" + ", " + data); }
 	void IDeviceCommands.Disconnect(bool success) { Logger.Log("Disconnect" + ", " + success); }

@@ -1,7 +1,5 @@
 // The callbacks the reader stacks raise towards ValsaVelController; DeviceEventRelay implements
-// every member explicitly, and these are the signatures it implements. Its Send(bv) is the
-// obfuscated name of the EmvResult that ReaderController.RaiseSend(EmvResult) passes.
-global using bv = EmvResult;
+// every member explicitly, and these are the signatures it implements.
 
 internal interface IDeviceCommands
 {
@@ -18,8 +16,8 @@ internal interface IDeviceCommands
     void Refresh();
     void Show();
     void Hide();
-    void __nf4f4cb1adddad187a6c9d5ac();
-    void __ne0bb7b0de2b18068c06abdd3();
+    void Attach();
+    void Detach();
     void Send(valsavel_universal.CheckCardMode mode);
     void Connect();
     void Disconnect();
@@ -67,7 +65,7 @@ internal interface IDeviceCommands
     void Send(System.Collections.Generic.Dictionary<int, string> data);
     void Clear(string text);
     void Stop(bool success, string text);
-    void Send(bv value);
+    void Send(EmvResult value);
     void Send(double value);
     void Send(FlagSourceB status);
     void Load();
@@ -100,8 +98,8 @@ internal interface IDeviceCommands
     void Hide(bool success);
     void Disable(bool success, System.Collections.Generic.Dictionary<string, string> data);
     void Reset(bool success, System.Collections.Generic.Dictionary<string, string> data);
-    void __nf4f4cb1adddad187a6c9d5ac(bool success);
-    void __ne0bb7b0de2b18068c06abdd3(bool success);
+    void Attach(bool success);
+    void Detach(bool success);
     void Connect(bool success);
     void Enable(System.Collections.Generic.Dictionary<string, string> data);
     void Disconnect(bool success);

@@ -45,7 +45,7 @@ internal sealed class Callbacks
 	internal static readonly Callbacks Instance = new Callbacks();
 	internal static Action OnCompleted;
 
-	internal void afp() { }
+	internal void Run() { }
 }
 
 /// <summary>Card data of a magnetic-stripe read: TLV entries of the decrypted block.</summary>
@@ -72,10 +72,10 @@ internal static class TextHelper
 /// <summary>Barcode symbol tables (Code 39 and Code 128) for getBarcodeCommand.</summary>
 internal static class BarcodeTables
 {
-	internal static readonly Dictionary<char, int> dml = new Dictionary<char, int>();
-	internal static readonly Dictionary<int, string> dmn = new Dictionary<int, string>();
-	internal static readonly Dictionary<char, int> dmm = new Dictionary<char, int>();
-	internal static readonly Dictionary<int, string> dmo = new Dictionary<int, string>();
+	internal static readonly Dictionary<char, int> Code39Values = new Dictionary<char, int>();
+	internal static readonly Dictionary<int, string> Code39Patterns = new Dictionary<int, string>();
+	internal static readonly Dictionary<char, int> Code128Values = new Dictionary<char, int>();
+	internal static readonly Dictionary<int, string> Code128Patterns = new Dictionary<int, string>();
 }
 
 /// <summary>EmvSwipeApi TLV helpers.</summary>

@@ -160,8 +160,8 @@ internal sealed class KeyRecord
 	internal string dns { get { return TransitKey; } set { TransitKey = value; } }
 }
 
-/// <summary>Transaction result passed to ReaderController.RaiseSend(EmvResult); DeviceEventRelay
-/// receives it under its obfuscated name bv.</summary>
+/// <summary>Transaction result passed to ReaderController.RaiseSend(EmvResult), which
+/// DeviceEventRelay receives.</summary>
 internal enum EmvResult
 {
 	None

@@ -6,37 +6,37 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 	{
 		private sealed partial class CheckCardCallbackState
 		{
-			internal void exp() { controller.listener.onWaitingForCard(checkCardMode); }
+			internal void Run() { controller.listener.onWaitingForCard(checkCardMode); }
 		}
 
 		private sealed partial class CheckCardResultCallbackState
 		{
-			internal void eyp() { controller.listener.onReturnCheckCardResult(checkCardResult, null); }
+			internal void Run() { controller.listener.onReturnCheckCardResult(checkCardResult, null); }
 		}
 
 		private sealed partial class CheckCardResultWithTagsState
 		{
-			internal void ezr() { controller.listener.onReturnCheckCardResult(checkCardResult, decodeData); }
+			internal void Run() { controller.listener.onReturnCheckCardResult(checkCardResult, decodeData); }
 		}
 
 		private sealed partial class SessionCallbackState
 		{
-			internal void fby() { controller.listener.onReturnCancelCheckCardResult(isConfirmed); }
+			internal void Run() { controller.listener.onReturnCancelCheckCardResult(isConfirmed); }
 		}
 
 		private sealed partial class ReadGprsNoCallbackState
 		{
-			internal void fau() { controller.listener.onReturnEncryptPinResult(isSuccess, data); }
+			internal void Run() { controller.listener.onReturnEncryptPinResult(isSuccess, data); }
 		}
 
 		private sealed partial class ConfirmDictCallbackState
 		{
-			internal void fcz() { controller.listener.onReturnEncryptDataResult(isSuccess, data); }
+			internal void Run() { controller.listener.onReturnEncryptDataResult(isSuccess, data); }
 		}
 
 		private sealed partial class PendingDictionaryState
 		{
-			internal void feb() { controller.listener.onReturnDeviceInfo(data); }
+			internal void Run() { controller.listener.onReturnDeviceInfo(data); }
 		}
 	}
 }

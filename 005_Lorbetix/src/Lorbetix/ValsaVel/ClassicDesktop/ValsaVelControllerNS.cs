@@ -522,14 +522,14 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 				for (var i = 0; i < data.Length; i++)
 				{
 					var c = data[i];
-					if (BarcodeTables.dml.ContainsKey(c) == false)
+					if (BarcodeTables.Code39Values.ContainsKey(c) == false)
 					{
 						return null;
 					}
 					else
 					{
-						var charValue = BarcodeTables.dml[c];
-						var charBinCode = BarcodeTables.dmn[charValue];
+						var charValue = BarcodeTables.Code39Values[c];
+						var charBinCode = BarcodeTables.Code39Patterns[charValue];
 						binaryCode = binaryCode + charBinCode + "0";
 					}
 				}
@@ -548,20 +548,20 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 				for (var i = 0; i < data.Length; i++)
 				{
 					var c = data[i];
-					if (BarcodeTables.dmm.ContainsKey(c) == false)
+					if (BarcodeTables.Code128Values.ContainsKey(c) == false)
 					{
 						return null;
 					}
 					else
 					{
-						var charValue = BarcodeTables.dmm[c];
-						var charBinCode = BarcodeTables.dmo[charValue];
+						var charValue = BarcodeTables.Code128Values[c];
+						var charBinCode = BarcodeTables.Code128Patterns[charValue];
 						binaryCode = binaryCode + charBinCode;
 						checksum = checksum + charValue * (i + 1);
 					}
 				}
 				checksum = checksum % 103;
-				binaryCode = binaryCode + BarcodeTables.dmo[checksum];
+				binaryCode = binaryCode + BarcodeTables.Code128Patterns[checksum];
 				binaryCode = binaryCode + StringTable.dlq(-693123149);
 				if (binaryCode.Length > 384) { return null; }
 				return _createBarcode(binaryCode, barcodeHeight);
@@ -3551,7 +3551,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			state.controller = this;
 			state.checkCardMode = checkCardMode;
 			Logger.Log(StringTable.dlq(-693115861) + state.checkCardMode);
-			new System.Threading.Thread(state.exp).Start();
+			new System.Threading.Thread(state.Run).Start();
 		}
 
 		internal void OnCheckCardStart()
@@ -3565,7 +3565,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			state.controller = this;
 			state.checkCardResult = checkCardResult;
 			Logger.Log(StringTable.dlq(-693115429) + state.checkCardResult);
-			new System.Threading.Thread(state.eyp).Start();
+			new System.Threading.Thread(state.Run).Start();
 		}
 
 		internal void RaiseCheckCardResultWithTags(CheckCardResult checkCardResult, Dictionary<string, string> decodeData)
@@ -3575,7 +3575,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			state.checkCardResult = checkCardResult;
 			state.decodeData = decodeData;
 			Logger.Log(StringTable.dlq(-693115429) + state.checkCardResult + StringTable.dlq(-693115498) + DictionaryHelper3.ToText(state.decodeData));
-			new System.Threading.Thread(state.ezr).Start();
+			new System.Threading.Thread(state.Run).Start();
 		}
 
 		internal void RaiseAmountConfirm(bool isConfirmed)
@@ -3584,7 +3584,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			state.controller = this;
 			state.isConfirmed = isConfirmed;
 			Logger.Log(StringTable.dlq(-693115552) + state.isConfirmed.ToString());
-			new System.Threading.Thread(state.fby).Start();
+			new System.Threading.Thread(state.Run).Start();
 		}
 
 		internal void RaiseFlaggedDataResult(bool isSuccess, Dictionary<string, string> data)
@@ -3594,7 +3594,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			state.isSuccess = isSuccess;
 			state.data = data;
 			Logger.Log(StringTable.dlq(-693115592) + state.isSuccess.ToString() + StringTable.dlq(-693115145) + DictionaryHelper3.ToText(state.data));
-			new System.Threading.Thread(state.fau).Start();
+			new System.Threading.Thread(state.Run).Start();
 		}
 
 		internal void RaiseDisableInputResult(bool isSuccess, Dictionary<string, string> data)
@@ -3604,7 +3604,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			state.isSuccess = isSuccess;
 			state.data = data;
 			Logger.Log(StringTable.dlq(-693115193) + state.isSuccess.ToString() + StringTable.dlq(-693115145) + DictionaryHelper3.ToText(state.data));
-			new System.Threading.Thread(state.fcz).Start();
+			new System.Threading.Thread(state.Run).Start();
 		}
 
 		internal void RaisePendingDictionary(Dictionary<string, string> data)
@@ -3613,7 +3613,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			state.controller = this;
 			state.data = data;
 			Logger.Log(StringTable.dlq(-693115261) + DictionaryHelper3.ToText(state.data));
-			new System.Threading.Thread(state.feb).Start();
+			new System.Threading.Thread(state.Run).Start();
 		}
 
 		internal void RaiseTransactionResult(TransactionResult transactionResult)
