@@ -313,7 +313,7 @@ internal sealed partial class ReaderController
         // bound if both stay active.
         while (activeResponse != null && activeRequest != null && activeResponse.IsActive() && activeRequest.IsActive())
         {
-            await TaskEx.Delay(50);
+            await Task.Delay(50);
         }
         // StopAudioAsync runs its own checks with only the device and state flags set, so it still
         // proceeds while the state is STOPPING.

@@ -8,7 +8,6 @@ using System.Globalization;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
-using System.Threading.Tasks;
 
 internal static class ByteConverter
 {
@@ -571,15 +570,6 @@ internal static class LogSettings
 	internal static void SetEnabled(bool isEnabled)
 	{
 		Logger.enabled = isEnabled;
-	}
-}
-
-/// <summary>Microsoft.Bcl.Async's TaskEx: on this runtime Task.Delay does the work.</summary>
-internal static class TaskEx
-{
-	internal static Task Delay(int milliseconds)
-	{
-		return Task.Delay(milliseconds);
 	}
 }
 
