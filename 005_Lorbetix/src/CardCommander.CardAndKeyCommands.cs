@@ -1135,7 +1135,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bbn, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
+        PendingCommand = new ApduCommand(CommandCode.DeviceInfo, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
 
 
 

@@ -1195,7 +1195,7 @@ internal sealed partial class CardCommander
         tags += FieldTags.deh;
         payload = payload + FieldTags.cyd + ByteConverter.ToLengthHex((tags.Length / 2)) + tags;
         CardCommander.ChunkOffset = 0;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.bbn, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.DeviceInfo, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
         // Both key flags are cleared only after the frame is queued.
         IsKeyLoading = false;
@@ -1251,7 +1251,7 @@ internal sealed partial class CardCommander
         payload = payload + FieldTags.cyd + ByteConverter.ToLengthHex((tags.Length / 2)) + tags;
         CardCommander.ChunkOffset = 0;
         IsKeyLoaded = true;
-        CardCommander.PendingCommand = new ApduCommand(CommandCode.bbn, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
+        CardCommander.PendingCommand = new ApduCommand(CommandCode.DeviceInfo, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
         CardCommander.channel.Enqueue(CardCommander.PendingCommand);
         IsKeyLoading = false;
     }

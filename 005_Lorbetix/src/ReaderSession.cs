@@ -493,7 +493,7 @@ internal sealed partial class ReaderSession
 			{
 			}
 		}
-		else if (this.mode == ReaderKind.Usb && CommandComparer.Matches(command.GetCode(), CommandCode.bbn))
+		else if (this.mode == ReaderKind.Usb && CommandComparer.Matches(command.GetCode(), CommandCode.DeviceInfo))
 		{
 			num *= 2;
 		}

@@ -174,7 +174,6 @@ internal static class CommandCode
 	internal static readonly byte[] VerifyRequestReply = new byte[] { 0xA3 };
 	internal static readonly byte[] VerifyResult = new byte[] { 0xA4 };
 	internal static readonly byte[] WriteTags = new byte[] { 0xA5 };
-	internal static readonly byte[] bbn = DeviceInfo;
 	internal static readonly byte[] bcb = new byte[] { 0xA6 };
 	internal static readonly byte[] bcd = new byte[] { 0xA7 };
 	internal static readonly byte[] bce = new byte[] { 0xA8 };
