@@ -79,7 +79,7 @@ internal sealed partial class CardCommander
         String payload = string.Empty;
         // The first field carries the largest payload size for the channel's current mode, so the
         // reader learns the frame limit.
-        String sizeField = ByteConverter.EncodeTlv((Object)ReaderSession.MaxPayloadSizes[CardCommander.channel.GetMode()], FieldTags.czn);
+        String sizeField = ByteConverter.EncodeTlv(ReaderSession.MaxPayloadSizes[CardCommander.channel.GetMode()], FieldTags.czn);
         payload += sizeField;
         // This is a fixed 10-byte counting pattern 0,1,...,9.
         byte[] filler = new byte[10];
@@ -87,7 +87,7 @@ internal sealed partial class CardCommander
         {
             filler[i] = (byte)(i & 0xFF);
         }
-        payload += ByteConverter.EncodeTlv((Object)filler, FieldTags.czy);
+        payload += ByteConverter.EncodeTlv(filler, FieldTags.czy);
         // For the two device models named here, the channel is switched to non-secure before the
         // handshake frame is queued.
         if (CardCommander.deviceModel.Equals(StringTable.dlq(-693136789), StringComparison.OrdinalIgnoreCase) ||
@@ -116,7 +116,7 @@ internal sealed partial class CardCommander
             return false;
         }
         String payload = string.Empty;
-        String sizeField = ByteConverter.EncodeTlv((Object)ReaderSession.MaxPayloadSizes[CardCommander.channel.GetMode()], FieldTags.czn);
+        String sizeField = ByteConverter.EncodeTlv(ReaderSession.MaxPayloadSizes[CardCommander.channel.GetMode()], FieldTags.czn);
         payload += sizeField;
         // payload is a hex string, so Length / 2 is its size in bytes. The filler is the maximum
         // size minus 10 minus the bytes already used. For example, a maximum of 256 with an
@@ -128,7 +128,7 @@ internal sealed partial class CardCommander
             // when the filler is longer than 256.
             filler[i] = (byte)(i & 0xFF);
         }
-        payload += ByteConverter.EncodeTlv((Object)filler, FieldTags.czy);
+        payload += ByteConverter.EncodeTlv(filler, FieldTags.czy);
         if (CardCommander.deviceModel.Equals(StringTable.dlq(-693136789), StringComparison.OrdinalIgnoreCase) ||
             CardCommander.deviceModel.Equals(StringTable.dlq(-693136776), StringComparison.OrdinalIgnoreCase))
         {
@@ -235,14 +235,14 @@ internal sealed partial class CardCommander
 
         // This is the index of the last chunk, not the number of chunks. For example, 1000 bytes
         // in 256-byte chunks gives Ceiling(3.9) = 4, and 4 - 1 = 3.
-        field = ByteConverter.FormatAs((Object)((int)Math.Ceiling((double)CardCommander.Payload.Length / (double)CardCommander.ChunkSize) - 1), typeof(int));
+        field = ByteConverter.FormatAs((int)Math.Ceiling((double)CardCommander.Payload.Length / (double)CardCommander.ChunkSize) - 1, typeof(int));
         payload = payload + FieldTags.dbc + ByteConverter.ToLengthHex(field.Length / 2) + field;
-        field = ByteConverter.FormatAs((Object)index, typeof(int));
+        field = ByteConverter.FormatAs(index, typeof(int));
         payload = payload + FieldTags.dbb + ByteConverter.ToLengthHex(field.Length / 2) + field;
         //data
         byte[] chunk = new byte[Math.Min(CardCommander.ChunkSize, CardCommander.Payload.Length - index * CardCommander.ChunkSize)];
         Array.Copy(CardCommander.Payload, index * CardCommander.ChunkSize, chunk, 0, chunk.Length);
-        field = ByteConverter.FormatAs((Object)chunk, typeof(byte[]));
+        field = ByteConverter.FormatAs(chunk, typeof(byte[]));
         payload = payload + FieldTags.cyr + ByteConverter.ToLengthHex(field.Length / 2) + field;
         CardCommander.ChunkOffset = 0;
         CardCommander.PendingCommand = new ApduCommand(CommandCode.bcs, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
@@ -425,7 +425,7 @@ internal sealed partial class CardCommander
             return;
         }
         String payload = string.Empty;
-        String field = ByteConverter.EncodeTlv((Object)ReaderSession.MaxPayloadSizes[CardCommander.channel.GetMode()], FieldTags.czn);
+        String field = ByteConverter.EncodeTlv(ReaderSession.MaxPayloadSizes[CardCommander.channel.GetMode()], FieldTags.czn);
         payload += field;
         if (parameters != null)
         {
@@ -790,7 +790,7 @@ internal sealed partial class CardCommander
             return;
         }
         String payload = string.Empty;
-        payload += ByteConverter.EncodeTlv((Object)ReaderSession.MaxPayloadSizes[CardCommander.channel.GetMode()], FieldTags.czn);
+        payload += ByteConverter.EncodeTlv(ReaderSession.MaxPayloadSizes[CardCommander.channel.GetMode()], FieldTags.czn);
         Object value = DictionaryHelper.Get(parameters, StringTable.dlq(-693120878));
         if (value != null)
         {

@@ -151,7 +151,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 					if (GetRawConnectionMode() == ConnectionMode2.BLUETOOTH)
 					{
 						sessionController.GetSession().Release();
-						readerController.ConnectAccessory((object)sessionController.GetSession().GetPort());
+						readerController.ConnectAccessory(sessionController.GetSession().GetPort());
 					}
 					else if (GetRawConnectionMode() == ConnectionMode2.USB)
 					{
