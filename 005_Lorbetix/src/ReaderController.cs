@@ -179,9 +179,9 @@ internal sealed partial class ReaderController
         return this.busy;
     }
 
-    internal void SetBusy(bool ift)
+    internal void SetBusy(bool busy)
     {
-        this.busy = ift;
+        this.busy = busy;
     }
 
     internal static Dictionary<string, string> ParseKeyValues(string tArr)
@@ -362,9 +362,9 @@ internal sealed partial class ReaderController
     /// raised in. GetDevice is read when the task runs, not when the event is raised, so a device
     /// swapped in between receives the event.
     /// </summary>
-    internal void RaiseSend(List<string> lsst)
+    internal void RaiseSend(List<string> items)
     {
-        new Task(() => GetDevice().Send(lsst)).Start();
+        new Task(() => GetDevice().Send(items)).Start();
     }
 
     /// <summary>
@@ -505,9 +505,9 @@ internal sealed partial class ReaderController
         new Task(() => GetDevice().Send(value, flag)).Start();
     }
 
-    internal void RaiseSend(List<string> lsst, bool encrypted)
+    internal void RaiseSend(List<string> items, bool encrypted)
     {
-        new Task(() => GetDevice().Send(lsst, encrypted)).Start();
+        new Task(() => GetDevice().Send(items, encrypted)).Start();
     }
 
     internal void RunSignTaskAsync()
@@ -525,9 +525,9 @@ internal sealed partial class ReaderController
         new Task(() => GetDevice().Receive(str)).Start();
     }
 
-    internal void RaiseSend(Dictionary<string, string> sm)
+    internal void RaiseSend(Dictionary<string, string> data)
     {
-        new Task(() => GetDevice().Send(sm)).Start();
+        new Task(() => GetDevice().Send(data)).Start();
     }
 
     internal void RaiseSend(bool result)

@@ -287,7 +287,7 @@ internal sealed partial class ReaderSession
 	/// Acknowledgement frame: same header layout as a data block but with a zero length and no
 	/// data, followed by the checksum.
 	/// </summary>
-	private void SendAck(byte dnr, byte dns, byte dnt)
+	private void SendAck(byte blockType, byte lastIndex, byte index)
 	{
 		this.LogDebug(StringTable.dlq(-693134129));
 		byte[] array = new byte[2];
@@ -295,9 +295,9 @@ internal sealed partial class ReaderSession
 		{
 			array[0] |= 128;
 		}
-		array[0] |= dnr;
-		array[1] |= (byte)((dns & 15) << 4);
-		array[1] |= (byte)(dnt & 15);
+		array[0] |= blockType;
+		array[1] |= (byte)((lastIndex & 15) << 4);
+		array[1] |= (byte)(index & 15);
 		MemoryStream memoryStream = new MemoryStream();
 		if (this.mode == ReaderKind.dja)
 		{
