@@ -998,7 +998,7 @@ internal sealed partial class ReaderController
         }).Start();
     }
 
-    internal void StartAudioRecording()
+    internal void BypassPinEntry()
     {
         if (this.CanStartOperation(true, true, true, false, true, true))
         {
@@ -1014,7 +1014,7 @@ internal sealed partial class ReaderController
         }
     }
 
-    internal void StartAudioCapture()
+    internal void CancelCheckCard()
     {
         if (this.CanStartOperation(true, true, true, false, true, true))
         {
@@ -1022,7 +1022,7 @@ internal sealed partial class ReaderController
         }
     }
 
-    internal void StartAudioMonitor()
+    internal void CancelGetPhoneNumber()
     {
         if (this.CanStartOperation(true, true, true, false, true, true))
         {
@@ -1030,7 +1030,7 @@ internal sealed partial class ReaderController
         }
     }
 
-    internal void StartAudioCalibrate()
+    internal void CancelPinEntry()
     {
         if (this.CanStartOperation(true, true, true, false, true, true))
         {
@@ -1038,7 +1038,7 @@ internal sealed partial class ReaderController
         }
     }
 
-    internal void StartAudioSync()
+    internal void CancelSelectApplication()
     {
         if (this.CanStartOperation(true, true, true, false, true, true))
         {
@@ -1046,7 +1046,7 @@ internal sealed partial class ReaderController
         }
     }
 
-    internal void StartAudioReset()
+    internal void CancelSetAmount()
     {
         if (this.CanStartOperation(true, true, true, false, true, true))
         {
@@ -1062,7 +1062,7 @@ internal sealed partial class ReaderController
         }
     }
 
-    internal void StartAudioCancel()
+    internal void DisableAccountSelection()
     {
         if (this.CanStartOperation(true, true, true, false, true, true))
         {
@@ -1070,7 +1070,7 @@ internal sealed partial class ReaderController
         }
     }
 
-    internal void StartAudioPoll()
+    internal void DisableInputAmount()
     {
         if (this.CanStartOperation(true, true, true, false, true, true))
         {
@@ -1126,7 +1126,7 @@ internal sealed partial class ReaderController
         }
     }
 
-    internal void StartAudioSetup()
+    internal void GetCapkList()
     {
         if (this.CanStartOperation(true, true, true, false, true, true))
         {
@@ -1134,7 +1134,7 @@ internal sealed partial class ReaderController
         }
     }
 
-    internal void StopAudioAndFinish()
+    internal void GetDeviceInfo()
     {
         if (this.CanStartOperation(true, true, true, false, true, true))
         {
@@ -1150,7 +1150,7 @@ internal sealed partial class ReaderController
         }
     }
 
-    internal void StartAudioStop()
+    internal void GetEmvCardData()
     {
         if (this.CanStartOperation(true, true, true, false, true, true))
         {
@@ -1158,7 +1158,7 @@ internal sealed partial class ReaderController
         }
     }
 
-    internal void StartAudioPause()
+    internal void GetEmvCardNumber()
     {
         if (this.CanStartOperation(true, true, true, false, true, true))
         {
@@ -1182,7 +1182,7 @@ internal sealed partial class ReaderController
         }
     }
 
-    internal void StartAudioResume()
+    internal void GetEmvReportList()
     {
         if (this.CanStartOperation(true, true, true, false, true, true))
         {
@@ -1287,7 +1287,7 @@ internal sealed partial class ReaderController
                     // The key material is kept in CardCommander's static fields, and the scan is
                     // started through the guarded wrapper, so the readiness check runs again
                     // before it is sent.
-                    this.StopAudioAndFinish();
+                    this.GetDeviceInfo();
                     return;
                 }
                 // A key block without a serial number goes to the extended record path. A key
@@ -1337,7 +1337,7 @@ internal sealed partial class ReaderController
         }
     }
 
-    internal void StartCardVerify()
+    internal void CheckDeviceHere()
     {
         if (this.CanStartOperation(true, true, true, false, true, true))
         {
@@ -1361,7 +1361,7 @@ internal sealed partial class ReaderController
         }
     }
 
-    internal void StartCardEject()
+    internal void PowerOffIcc()
     {
         if (this.CanStartOperation(true, true, true, false, true, true))
         {
@@ -1406,7 +1406,7 @@ internal sealed partial class ReaderController
         }
     }
 
-    internal void StartCardPoll()
+    internal void ReadGprsSettings()
     {
         if (this.CanStartOperation(true, true, true, false, true, true))
         {
@@ -1433,7 +1433,7 @@ internal sealed partial class ReaderController
         }
     }
 
-    internal void StartCardStop()
+    internal void ReadWiFiSettings()
     {
         if (this.CanStartOperation(true, true, true, false, true, true))
         {
@@ -1556,7 +1556,7 @@ internal sealed partial class ReaderController
         }
     }
 
-    internal void StartCardSetup()
+    internal void StartGetPhoneNumber()
     {
         if (this.CanStartOperation(true, true, true, false, true, true))
         {
@@ -1596,7 +1596,7 @@ internal sealed partial class ReaderController
         }
     }
 
-    internal void StartCardOpen()
+    internal void PowerDown()
     {
         if (this.CanStartOperation(true, true, true, false, true, true))
         {
@@ -1604,7 +1604,7 @@ internal sealed partial class ReaderController
         }
     }
 
-    internal void StartCardClose()
+    internal void EnterStandbyMode()
     {
         if (this.CanStartOperation(true, true, true, false, true, true))
         {

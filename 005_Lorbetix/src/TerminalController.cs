@@ -720,7 +720,7 @@ internal sealed partial class TerminalController
         }
         if (useReader)
         {
-            reader.StopAudioAndFinish();
+            reader.GetDeviceInfo();
             return;
         }
         terminal.SendAbortCommand();
@@ -734,7 +734,7 @@ internal sealed partial class TerminalController
         }
         if (useReader)
         {
-            reader.StartAudioSetup();
+            reader.GetCapkList();
             return;
         }
         terminal.SendReadConfig();
@@ -790,7 +790,7 @@ internal sealed partial class TerminalController
         }
         if (useReader)
         {
-            reader.StartAudioResume();
+            reader.GetEmvReportList();
             return;
         }
         terminal.SendResetKeys();
@@ -847,7 +847,7 @@ internal sealed partial class TerminalController
         }
         if (useReader)
         {
-            reader.StartAudioReset();
+            reader.CancelSetAmount();
             return;
         }
         terminal.ResetKeyConfig();
@@ -1065,7 +1065,7 @@ internal sealed partial class TerminalController
         }
         if (useReader)
         {
-            reader.StartAudioCapture();
+            reader.CancelCheckCard();
             return;
         }
         terminal.SendEndSession();
@@ -1466,7 +1466,7 @@ internal sealed partial class TerminalController
         }
         if (useReader)
         {
-            reader.StartAudioSync();
+            reader.CancelSelectApplication();
             return;
         }
         terminal.SendMenuClear();
@@ -1494,7 +1494,7 @@ internal sealed partial class TerminalController
         }
         if (useReader)
         {
-            reader.StartAudioCalibrate();
+            reader.CancelPinEntry();
             return;
         }
         terminal.SendBackInput();
@@ -1508,7 +1508,7 @@ internal sealed partial class TerminalController
         }
         if (useReader)
         {
-            reader.StartAudioRecording();
+            reader.BypassPinEntry();
             return;
         }
         terminal.SendCancelInput();
@@ -1651,7 +1651,7 @@ internal sealed partial class TerminalController
         }
         if (useReader)
         {
-            reader.StartCardEject();
+            reader.PowerOffIcc();
             return;
         }
         terminal.SendSessionEnd();
@@ -1766,7 +1766,7 @@ internal sealed partial class TerminalController
         }
         if (useReader)
         {
-            reader.StartAudioStop();
+            reader.GetEmvCardData();
             return;
         }
         terminal.DisableAutoMode();
@@ -1780,7 +1780,7 @@ internal sealed partial class TerminalController
         }
         if (useReader)
         {
-            reader.StartAudioPause();
+            reader.GetEmvCardNumber();
             return;
         }
         terminal.EnableAutoMode();
@@ -1864,7 +1864,7 @@ internal sealed partial class TerminalController
         }
         if (useReader)
         {
-            reader.StartCardVerify();
+            reader.CheckDeviceHere();
             return;
         }
         terminal.SendSetupCommand();
@@ -1945,7 +1945,7 @@ internal sealed partial class TerminalController
         }
         if (useReader)
         {
-            reader.StartCardOpen();
+            reader.PowerDown();
             return;
         }
         SendCodeWithText(ResultCode2.NotSupported, string.Empty);
@@ -1959,7 +1959,7 @@ internal sealed partial class TerminalController
         }
         if (useReader)
         {
-            reader.StartCardClose();
+            reader.EnterStandbyMode();
             return;
         }
         SendCodeWithText(ResultCode2.NotSupported, string.Empty);
@@ -1987,7 +1987,7 @@ internal sealed partial class TerminalController
         }
         if (useReader)
         {
-            reader.StartAudioCancel();
+            reader.DisableAccountSelection();
             return;
         }
         SendCodeWithText(ResultCode2.NotSupported, string.Empty);

@@ -1114,7 +1114,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else if (isBluetoothStarted)
 			{
-				readerController.StopAudioAndFinish();
+				readerController.GetDeviceInfo();
 			}
 			else
 			{
@@ -1179,7 +1179,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else if (isBluetoothStarted)
 			{
-				readerController.StartAudioReset();
+				readerController.CancelSetAmount();
 			}
 			else
 			{
@@ -1329,7 +1329,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else if (isBluetoothStarted)
 			{
-				readerController.StartAudioCapture();
+				readerController.CancelCheckCard();
 			}
 			else
 			{
@@ -1396,7 +1396,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else if (isBluetoothStarted)
 			{
-				readerController.StartAudioCalibrate();
+				readerController.CancelPinEntry();
 			}
 			else
 			{
@@ -1422,7 +1422,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else if (isBluetoothStarted)
 			{
-				readerController.StartAudioRecording();
+				readerController.BypassPinEntry();
 			}
 			else
 			{
@@ -1475,7 +1475,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else if (isBluetoothStarted)
 			{
-				readerController.StartCardSetup();
+				readerController.StartGetPhoneNumber();
 			}
 			else
 			{
@@ -1501,7 +1501,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else if (isBluetoothStarted)
 			{
-				readerController.StartAudioMonitor();
+				readerController.CancelGetPhoneNumber();
 			}
 			else
 			{
@@ -1554,7 +1554,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else if (isBluetoothStarted)
 			{
-				readerController.StartCardEject();
+				readerController.PowerOffIcc();
 			}
 			else
 			{
@@ -2170,7 +2170,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else if (isBluetoothStarted)
 			{
-				readerController.StartAudioSync();
+				readerController.CancelSelectApplication();
 			}
 			else
 			{
@@ -2390,7 +2390,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else if (isBluetoothStarted)
 			{
-				readerController.StartAudioCancel();
+				readerController.DisableAccountSelection();
 			}
 			else
 			{
@@ -2501,7 +2501,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else if (isBluetoothStarted)
 			{
-				readerController.StartAudioPoll();
+				readerController.DisableInputAmount();
 			}
 			else
 			{
@@ -2662,7 +2662,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else if (isBluetoothStarted)
 			{
-				readerController.StartCardPoll();
+				readerController.ReadGprsSettings();
 			}
 			else
 			{
@@ -2715,7 +2715,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else if (isBluetoothStarted)
 			{
-				readerController.StartCardStop();
+				readerController.ReadWiFiSettings();
 			}
 			else
 			{
@@ -2741,7 +2741,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else if (isBluetoothStarted)
 			{
-				readerController.StartAudioStop();
+				readerController.GetEmvCardData();
 			}
 			else
 			{
@@ -2767,7 +2767,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else if (isBluetoothStarted)
 			{
-				readerController.StartAudioPause();
+				readerController.GetEmvCardNumber();
 			}
 			else
 			{
@@ -2793,7 +2793,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else if (isBluetoothStarted)
 			{
-				readerController.StartAudioSetup();
+				readerController.GetCapkList();
 			}
 			else
 			{
@@ -2900,7 +2900,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else if (isBluetoothStarted)
 			{
-				readerController.StartAudioResume();
+				readerController.GetEmvReportList();
 			}
 			else
 			{
@@ -3265,7 +3265,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else if (isBluetoothStarted)
 			{
-				readerController.StartCardOpen();
+				readerController.PowerDown();
 			}
 			else
 			{
@@ -3291,7 +3291,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else if (isBluetoothStarted)
 			{
-				readerController.StartCardClose();
+				readerController.EnterStandbyMode();
 			}
 			else
 			{
@@ -3396,7 +3396,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 			}
 			else if (isBluetoothStarted)
 			{
-				readerController.StartCardVerify();
+				readerController.CheckDeviceHere();
 			}
 			else
 			{
