@@ -24,7 +24,7 @@ internal sealed partial class ReaderSession
 		private int blockSize = 100;
 		private ReaderKind mode;
 	private CardCommander commander;
-	private th transmitter;
+	private Transmitter transmitter;
 	private CommandHandler handler;
 	private SessionOptions options;
 	private System.Collections.Generic.List<ApduCommand> commandQueue = new System.Collections.Generic.List<ApduCommand>();
@@ -57,25 +57,25 @@ internal sealed partial class ReaderSession
 	static ReaderSession()
 	{
 		ReaderSession.TimeoutsMs = new System.Collections.Generic.Dictionary<ReaderKind, int>();
-		ReaderSession.TimeoutsMs.Add(ReaderKind.dix, 0);
+		ReaderSession.TimeoutsMs.Add(ReaderKind.None, 0);
 		ReaderSession.TimeoutsMs.Add(ReaderKind.dja, 2000);
-		ReaderSession.TimeoutsMs.Add(ReaderKind.dij, 2000);
-		ReaderSession.TimeoutsMs.Add(ReaderKind.dig, 2000);
-		ReaderSession.TimeoutsMs.Add(ReaderKind.dil, 3000);
+		ReaderSession.TimeoutsMs.Add(ReaderKind.Bluetooth, 2000);
+		ReaderSession.TimeoutsMs.Add(ReaderKind.Serial, 2000);
+		ReaderSession.TimeoutsMs.Add(ReaderKind.Usb, 3000);
 
 		ReaderSession.MaxBlockSizes = new System.Collections.Generic.Dictionary<ReaderKind, int>();
-		ReaderSession.MaxBlockSizes.Add(ReaderKind.dix, 0);
+		ReaderSession.MaxBlockSizes.Add(ReaderKind.None, 0);
 		ReaderSession.MaxBlockSizes.Add(ReaderKind.dja, 65535);
-		ReaderSession.MaxBlockSizes.Add(ReaderKind.dij, 65535);
-		ReaderSession.MaxBlockSizes.Add(ReaderKind.dig, 256);
-		ReaderSession.MaxBlockSizes.Add(ReaderKind.dil, 128);
+		ReaderSession.MaxBlockSizes.Add(ReaderKind.Bluetooth, 65535);
+		ReaderSession.MaxBlockSizes.Add(ReaderKind.Serial, 256);
+		ReaderSession.MaxBlockSizes.Add(ReaderKind.Usb, 128);
 
 		ReaderSession.MaxPayloadSizes = new System.Collections.Generic.Dictionary<ReaderKind, int>();
-		ReaderSession.MaxPayloadSizes.Add(ReaderKind.dix, 0);
+		ReaderSession.MaxPayloadSizes.Add(ReaderKind.None, 0);
 		ReaderSession.MaxPayloadSizes.Add(ReaderKind.dja, 250);
-		ReaderSession.MaxPayloadSizes.Add(ReaderKind.dij, 100);
-		ReaderSession.MaxPayloadSizes.Add(ReaderKind.dig, 100);
-		ReaderSession.MaxPayloadSizes.Add(ReaderKind.dil, 58);
+		ReaderSession.MaxPayloadSizes.Add(ReaderKind.Bluetooth, 100);
+		ReaderSession.MaxPayloadSizes.Add(ReaderKind.Serial, 100);
+		ReaderSession.MaxPayloadSizes.Add(ReaderKind.Usb, 58);
 	}
 
 	internal ReaderSession(ReaderController owner, CardCommander cardCommander, ReaderKind kind, MemoryStream outputStream, MemoryStream inputStream, MemoryStream recordStream, SessionOptions sessionOptions, Channel channel, ResponseSink sink, bool wakeUp, object state, System.Collections.Generic.Dictionary<string, string> settings, string address, string service, string target, PayloadKind payloadKind, LORBETIX_BLUETOOTH.BluetoothPort bluetoothPort, ExecutionContext context)
@@ -85,32 +85,32 @@ internal sealed partial class ReaderSession
 		this.mode = kind;
 		this.sendWakeUp = wakeUp;
 		this.isSecure = false;
-		if (kind == ReaderKind.dij)
+		if (kind == ReaderKind.Bluetooth)
 		{
 			if (outputStream != null && inputStream != null)
 			{
 				this.handshakeAcknowledged = false;
 				this.receiveBuffer = new MemoryStream();
-				this.transmitter = new ak(owner, this, outputStream);
+				this.transmitter = new BluetoothTransmitter(owner, this, outputStream);
 				this.handler = new BluetoothResponseHandler(owner, this, inputStream);
-				this.transmitter.__n76478f7b69eda28c5b6ceeb5();
+				this.transmitter.Open();
 				this.handler.Reset();
 			}
 			else if (outputStream != null && recordStream != null)
 			{
 				this.handshakeAcknowledged = false;
 				this.receiveBuffer = new MemoryStream();
-				this.transmitter = new ak(owner, this, outputStream);
+				this.transmitter = new BluetoothTransmitter(owner, this, outputStream);
 				this.handler = new ja(owner, this, recordStream);
-				this.transmitter.__n76478f7b69eda28c5b6ceeb5();
+				this.transmitter.Open();
 				this.handler.Reset();
 			}
 			else if (bluetoothPort != null)
 			{
 				this.receiveBuffer = new MemoryStream();
-				this.transmitter = new ak(owner, this, bluetoothPort);
+				this.transmitter = new BluetoothTransmitter(owner, this, bluetoothPort);
 				this.handler = new BluetoothResponseHandler(owner, this, bluetoothPort);
-				this.transmitter.__n76478f7b69eda28c5b6ceeb5();
+				this.transmitter.Open();
 				this.handler.Reset();
 			}
 			else
@@ -124,12 +124,12 @@ internal sealed partial class ReaderSession
 		{
 			this.transmitter = new oi(owner, this, address, service, target, payloadKind);
 			this.handler = new rt(owner, this, address, service, target, payloadKind);
-			this.transmitter.__n76478f7b69eda28c5b6ceeb5();
+			this.transmitter.Open();
 			this.handler.Reset();
-			SecurityState.ekc = owner;
-			SecurityState.ekd = cardCommander;
-			SecurityState.eke = (oi)this.transmitter;
-			SecurityState.ekf = (rt)this.handler;
+			SecurityState.controller = owner;
+			SecurityState.commander = cardCommander;
+			SecurityState.transmitter = (oi)this.transmitter;
+			SecurityState.receiver = (rt)this.handler;
 			if (settings != null)
 			{
 				string firstSetting = settings[StringTable.dlq(-693136604)];
@@ -141,7 +141,7 @@ internal sealed partial class ReaderSession
 				this.blockSize = System.Convert.ToInt32(blockSizeText, 16) - 6;
 			}
 		}
-		else if (kind == ReaderKind.dil)
+		else if (kind == ReaderKind.Usb)
 		{
 			if (context == null)
 			{
@@ -150,8 +150,8 @@ internal sealed partial class ReaderSession
 				return;
 			}
 			this.receiveBuffer = new MemoryStream();
-			this.transmitter = new kz(this, context);
-			this.handler = new mm(this, context);
+			this.transmitter = new UsbTransmitter(this, context);
+			this.handler = new UsbReceiver(this, context);
 			this.handler.Reset();
 		}
 		else
@@ -161,8 +161,8 @@ internal sealed partial class ReaderSession
 			return;
 		}
 		this.watchdog = new ReaderSession.Watchdog(this);
-		this.watchdog.dkr();
-		if (kind == ReaderKind.dij || kind == ReaderKind.dig || kind == ReaderKind.dil)
+		this.watchdog.Start();
+		if (kind == ReaderKind.Bluetooth || kind == ReaderKind.Serial || kind == ReaderKind.Usb)
 		{
 			System.Threading.Tasks.Task.Factory.StartNew(new System.Action(this.RunHandshake));
 		}
@@ -192,21 +192,21 @@ internal sealed partial class ReaderSession
 		this.Reset();
 		if (this.watchdog != null)
 		{
-			this.watchdog.dkq();
+			this.watchdog.Stop();
 		}
 		if (this.currentJob != null)
 		{
-			this.currentJob.dkf();
+			this.currentJob.Cancel();
 		}
 		this.LogDebug(StringTable.dlq(-693137116));
-		await this.transmitter.__n14e28b91d3c116a923960b62();
+		await this.transmitter.CloseAsync();
 		await this.handler.ExecuteAsync();
 		this.LogDebug(StringTable.dlq(-693137142));
-		if (this.mode != ReaderKind.dij && this.mode == ReaderKind.dig && this.options != null)
+		if (this.mode != ReaderKind.Bluetooth && this.mode == ReaderKind.Serial && this.options != null)
 		{
-			this.options.dhl();
+			this.options.Close();
 		}
-		this.mode = ReaderKind.dix;
+		this.mode = ReaderKind.None;
 		return 0;
 	}
 
@@ -223,8 +223,8 @@ internal sealed partial class ReaderSession
 			this.controller.ReportResult(ResultCode.byr, string.Empty);
 			return;
 		}
-		if (!CommandComparer.wi(response.emq(), CommandCode.bcb) &&
-			!response.flp() && SecurityState.ekb)
+		if (!CommandComparer.Matches(response.GetCode(), CommandCode.bcb) &&
+			!response.IsReply() && SecurityState.IsChecking)
 		{
 			this.controller.ReportResult(ResultCode.byr, string.Empty);
 			return;
@@ -279,7 +279,7 @@ internal sealed partial class ReaderSession
 		memoryStream.Write(array, 0, array.Length);
 		// The checksum covers the prefix byte too in dja mode, because it is computed over the
 		// whole stream written so far.
-		memoryStream.WriteByte(Checksum.clv(memoryStream.ToArray()));
+		memoryStream.WriteByte(Checksum.Compute(memoryStream.ToArray()));
 		return memoryStream.ToArray();
 	}
 
@@ -287,7 +287,7 @@ internal sealed partial class ReaderSession
 	/// Acknowledgement frame: same header layout as a data block but with a zero length and no
 	/// data, followed by the checksum.
 	/// </summary>
-	private void SendAck(byte dnr, byte dns, byte dnt)
+	private void SendAck(byte blockType, byte lastIndex, byte index)
 	{
 		this.LogDebug(StringTable.dlq(-693134129));
 		byte[] array = new byte[2];
@@ -295,9 +295,9 @@ internal sealed partial class ReaderSession
 		{
 			array[0] |= 128;
 		}
-		array[0] |= dnr;
-		array[1] |= (byte)((dns & 15) << 4);
-		array[1] |= (byte)(dnt & 15);
+		array[0] |= blockType;
+		array[1] |= (byte)((lastIndex & 15) << 4);
+		array[1] |= (byte)(index & 15);
 		MemoryStream memoryStream = new MemoryStream();
 		if (this.mode == ReaderKind.dja)
 		{
@@ -306,7 +306,7 @@ internal sealed partial class ReaderSession
 		memoryStream.Write(array, 0, array.Length);
 		memoryStream.WriteByte(0);
 		memoryStream.WriteByte(0);
-		memoryStream.WriteByte(Checksum.clv(memoryStream.ToArray()));
+		memoryStream.WriteByte(Checksum.Compute(memoryStream.ToArray()));
 		this.Transmit(memoryStream.ToArray());
 	}
 
@@ -335,13 +335,13 @@ internal sealed partial class ReaderSession
 		}
 		if (this.isSecure)
 		{
-			if (CommandComparer.wi(command.emq(), CommandCode.bfy))
+			if (CommandComparer.Matches(command.GetCode(), CommandCode.bfy))
 			{
 				// bfy commands get a long resend timeout: SendJob replaces the computed timeout
 				// with 9000 ms, or 90000 ms when the tag matches, so these flags must be set
 				// before any SendJob is created below.
 				ReaderSession.isLongResponse = true;
-				List<DeviceKey> request = TlvParser2.fjs(ByteConverter.dgn(command.flr()));
+				List<DeviceKey> request = TlvParser2.ParseEntries(ByteConverter.ToHex(command.GetData()));
 				DeviceKey key = TlvParser2.Find(request, StringTable.dlq(-693134128));
 				if (key._label != null && key._label.Equals(StringTable.dlq(-693134169), StringComparison.OrdinalIgnoreCase))
 				{
@@ -357,51 +357,51 @@ internal sealed partial class ReaderSession
 				ReaderSession.isLongResponse = false;
 				ReaderSession.isExtendedTimeout = false;
 			}
-			byte[] ems = command.ems();
+			byte[] frame = command.ToBytes();
 			if (ReaderSession.logPayloads)
 			{
-				this.controller.SetDeviceMessage(StringTable.dlq(-693134150) + ByteConverter.dgn(ems));
+				this.controller.SetDeviceMessage(StringTable.dlq(-693134150) + ByteConverter.ToHex(frame));
 			}
 			this.outgoingBlocks = new List<byte[]>();
 			// When encrypted, one checksum byte is appended to the plain payload before
 			// encryption, so the block count is based on the encrypted length.
-			if (ReaderSession.isEncryptedChannel && ems != null)
+			if (ReaderSession.isEncryptedChannel && frame != null)
 			{
-				byte clv = Checksum.clv(ems);
-				byte[] array = new byte[ems.Length + 1];
-				Array.Copy(ems, 0, array, 0, ems.Length);
-				array[ems.Length] = clv;
-				ems = CryptoHelper.apr(array, ReaderSession.encryptionKey);
+				byte crc = Checksum.Compute(frame);
+				byte[] array = new byte[frame.Length + 1];
+				Array.Copy(frame, 0, array, 0, frame.Length);
+				array[frame.Length] = crc;
+				frame = CryptoHelper.EncryptPayload(array, ReaderSession.encryptionKey);
 			}
 			// The payload is split into chunks of blockSize; the last chunk holds the remainder.
 			// For example, 250 bytes with blockSize 100 gives 100, 100 and 50. An empty payload
 			// gives no blocks, and BuildBlock then indexes an empty list.
-			for (int i = 0; i < ems.Length; i += this.blockSize)
+			for (int i = 0; i < frame.Length; i += this.blockSize)
 			{
-				byte[] array2 = new byte[Math.Min(this.blockSize, ems.Length - i)];
-				Array.Copy(ems, i, array2, 0, array2.Length);
+				byte[] array2 = new byte[Math.Min(this.blockSize, frame.Length - i)];
+				Array.Copy(frame, i, array2, 0, array2.Length);
 				this.outgoingBlocks.Add(array2);
 			}
 			this.blockIndex = 0;
 			// Only block 0 is sent here. Later blocks are sent from ProcessReceived, one at a
 			// time, when the reader acknowledges with a zero-length block.
-			ems = this.BuildBlock(false, sf.ejq);
-			if (ems == null)
+			frame = this.BuildBlock(false, BlockType.Data);
+			if (frame == null)
 			{
 				return;
 			}
 			// Commands that expect a reply get a resend job. The job carries the eot variant of
 			// the first block, so a retry asks the reader to respond instead of repeating the
 			// plain block.
-			if (!command.flp())
+			if (!command.IsReply())
 			{
-				byte[] response = this.BuildBlock(true, sf.ejq);
+				byte[] response = this.BuildBlock(true, BlockType.Data);
 				this.retryCount = 0;
 				this.CancelPending();
 				this.currentJob = new ReaderSession.SendJob(this, response, this.GetTimeout(command));
-				this.currentJob.dkg();
+				this.currentJob.Start();
 			}
-			this.Transmit(ems);
+			this.Transmit(frame);
 			return;
 		}
 	}
@@ -416,36 +416,36 @@ internal sealed partial class ReaderSession
 			{
 				flag = true;
 			}
-			this.controller.SetDeviceMessage(StringTable.dlq(-693109966) + ByteConverter.dgo() + StringTable.dlq(-693134190) + ByteConverter.dgn(array) + (flag ? StringTable.dlq(-693134212) : string.Empty));
+			this.controller.SetDeviceMessage(StringTable.dlq(-693109966) + ByteConverter.dgo() + StringTable.dlq(-693134190) + ByteConverter.ToHex(array) + (flag ? StringTable.dlq(-693134212) : string.Empty));
 		}
-		this.transmitter.__n76478f7b69eda28c5b6ceeb5(array);
+		this.transmitter.Send(array);
 	}
 
 	/// <summary>
 	/// Per-command timeout: the base value for the mode is multiplied per command code, then in dja
-	/// mode increased by the estimated transfer time, and finally capped at 15000 ms. Example: dij
+	/// mode increased by the estimated transfer time, and finally capped at 15000 ms. Example: Bluetooth
 	/// with bfu gives 2000*12 = 24000, capped to 15000.
 	/// </summary>
 	private int GetTimeout(ApduCommand command)
 	{
 		int num = ReaderSession.TimeoutsMs[this.mode];
-		if (CommandComparer.wi(command.emq(), CommandCode.bgs))
+		if (CommandComparer.Matches(command.GetCode(), CommandCode.bgs))
 		{
 			num *= 7;
 		}
-		else if (CommandComparer.wi(command.emq(), CommandCode.bgm))
+		else if (CommandComparer.Matches(command.GetCode(), CommandCode.bgm))
 		{
 			num *= 4;
 		}
-		else if (CommandComparer.wi(command.emq(), CommandCode.bgo))
+		else if (CommandComparer.Matches(command.GetCode(), CommandCode.bgo))
 		{
 			num *= 4;
 		}
-		else if (CommandComparer.wi(command.emq(), CommandCode.bgq))
+		else if (CommandComparer.Matches(command.GetCode(), CommandCode.bgq))
 		{
 			num *= 4;
 		}
-		else if (CommandComparer.wi(command.emq(), CommandCode.bfu))
+		else if (CommandComparer.Matches(command.GetCode(), CommandCode.bfu))
 		{
 			num *= 12;
 			if (this.controller.pendingOperation == SessionMode.drc)
@@ -453,19 +453,19 @@ internal sealed partial class ReaderSession
 				num *= 4;
 			}
 		}
-		else if (CommandComparer.wi(command.emq(), CommandCode.bgu))
+		else if (CommandComparer.Matches(command.GetCode(), CommandCode.bgu))
 		{
 			num *= 3;
 		}
-		else if (CommandComparer.wi(command.emq(), CommandCode.bgw))
+		else if (CommandComparer.Matches(command.GetCode(), CommandCode.bgw))
 		{
 			num *= 2;
 		}
-		else if (CommandComparer.wi(command.emq(), CommandCode.bhm))
+		else if (CommandComparer.Matches(command.GetCode(), CommandCode.bhm))
 		{
 			num *= 2;
 		}
-		else if (CommandComparer.wi(command.emq(), CommandCode.bhr))
+		else if (CommandComparer.Matches(command.GetCode(), CommandCode.bhr))
 		{
 			num *= 4;
 		}
@@ -473,8 +473,8 @@ internal sealed partial class ReaderSession
 		{
 			try
 			{
-				int num2 = command.flr().Length;
-				if (SecurityState.ekh > 11000.0)
+				int num2 = command.GetData().Length;
+				if (SecurityState.transferRate > 11000.0)
 				{
 					// Above 11000 the rate is treated as fast, and the two extra byte counts are
 					// each scaled by 3.675 and rounded up. Added time = bytes*8/rate, so 1000
@@ -487,13 +487,13 @@ internal sealed partial class ReaderSession
 				}
 				// A zero or missing rate raises an exception here, which is swallowed; the base
 				// timeout is then kept.
-				num += (int)(num2 * 8.0 / SecurityState.ekh);
+				num += (int)(num2 * 8.0 / SecurityState.transferRate);
 			}
 			catch (Exception)
 			{
 			}
 		}
-		else if (this.mode == ReaderKind.dil && CommandComparer.wi(command.emq(), CommandCode.bbn))
+		else if (this.mode == ReaderKind.Usb && CommandComparer.Matches(command.GetCode(), CommandCode.DeviceInfo))
 		{
 			num *= 2;
 		}
@@ -506,11 +506,11 @@ internal sealed partial class ReaderSession
     //基本参数获取
     private void Handshake()
 	{
-		if (this.mode == ReaderKind.dij || this.mode == ReaderKind.dig)
+		if (this.mode == ReaderKind.Bluetooth || this.mode == ReaderKind.Serial)
 		{
 			if (this.sendWakeUp)
 			{
-				byte[] wakeUp = ByteConverter.fiu(StringTable.dlq(-693134257));
+				byte[] wakeUp = ByteConverter.HexToBytes(StringTable.dlq(-693134257));
 				this.CancelPending();
 				this.retryCount = 0;
 				this.currentJob = new ReaderSession.SendJob(this, wakeUp, ReaderSession.TimeoutsMs[this.mode]);
@@ -518,7 +518,7 @@ internal sealed partial class ReaderSession
                 {
                     //同时进行该线程的挂起
                     Monitor.Enter(handshakeLock);
-                    this.currentJob.dkg();
+                    this.currentJob.Start();
                     this.Transmit(wakeUp);
                     while (true)
                     {
@@ -540,7 +540,7 @@ internal sealed partial class ReaderSession
                 }
 			}
 		}
-		if (this.mode == ReaderKind.dij || this.mode == ReaderKind.dig)
+		if (this.mode == ReaderKind.Bluetooth || this.mode == ReaderKind.Serial)
 		{
 			// If wake-up was requested but never acknowledged (no 0x66 reply), the handshake is
 			// abandoned and control returns to the controller.
@@ -555,7 +555,7 @@ internal sealed partial class ReaderSession
 			this.sendWakeUp = false;
 		}
 		MemoryStream memoryStream = new MemoryStream();
-		if (this.mode == ReaderKind.dil)
+		if (this.mode == ReaderKind.Usb)
 		{
 			memoryStream.WriteByte(0);
 			memoryStream.WriteByte(0);
@@ -576,7 +576,7 @@ internal sealed partial class ReaderSession
 			memoryStream.WriteByte(0);
 			memoryStream.WriteByte(3);
 			memoryStream.WriteByte(SecurityState.ekg);
-			// A mode with a zero maximum payload (dix) cannot negotiate, so an error is reported
+			// A mode with a zero maximum payload (None) cannot negotiate, so an error is reported
 			// instead of sending a frame with length 0.
 			int num = ReaderSession.MaxPayloadSizes[this.mode];
 			if (num <= 0)
@@ -586,12 +586,12 @@ internal sealed partial class ReaderSession
 			}
 			memoryStream.WriteByte((byte)(num >> 8 & 255));
 			memoryStream.WriteByte((byte)(num & 255));
-			memoryStream.WriteByte(Checksum.clv(memoryStream.ToArray()));
+			memoryStream.WriteByte(Checksum.Compute(memoryStream.ToArray()));
 		}
-		// For dij/dig the frame is wrapped in 0xAA ... 0xBB, and any 0xAA, 0xBB or 0xCC inside is
+		// For Bluetooth/Serial the frame is wrapped in 0xAA ... 0xBB, and any 0xAA, 0xBB or 0xCC inside is
 		// prefixed with 0xCC so the delimiters stay unique. Example: 01 AA 02 becomes AA 01 CC AA
 		// 02 BB.
-		if (this.mode == ReaderKind.dij || this.mode == ReaderKind.dig)
+		if (this.mode == ReaderKind.Bluetooth || this.mode == ReaderKind.Serial)
 		{
 			byte[] array = memoryStream.ToArray();
 			memoryStream.SetLength(0L);
@@ -613,7 +613,7 @@ internal sealed partial class ReaderSession
         {
             //同时进行该线程的挂起
             Monitor.Enter(handshakeLock);
-            this.currentJob.dkg();
+            this.currentJob.Start();
             this.Transmit(memoryStream.ToArray());
             while (true)
             {
@@ -632,32 +632,32 @@ internal sealed partial class ReaderSession
             //锁释放
             Monitor.Exit(handshakeLock);
         }
-		if (this.mode == ReaderKind.dij)
+		if (this.mode == ReaderKind.Bluetooth)
 		{
 			this.isSecure = true;
 			this.controller.OnBluetoothConnected();
 			return;
 		}
-		if (this.mode == ReaderKind.dig)
+		if (this.mode == ReaderKind.Serial)
 		{
 			this.controller.RunPrintTaskAsync();
 			return;
 		}
-		if (this.mode == ReaderKind.dil)
+		if (this.mode == ReaderKind.Usb)
 		{
 			this.controller.OnUsbConnected();
 		}
 	}
 
 	/// <summary>
-	/// Builds and sends the update request frame. In dil mode an extra inner checksum over the
-	/// inner part is added before the outer checksum. Delimiting for dij/dig works as in Handshake.
+	/// Builds and sends the update request frame. In Usb mode an extra inner checksum over the
+	/// inner part is added before the outer checksum. Delimiting for Bluetooth/Serial works as in Handshake.
 	/// </summary>
 	internal void SendUpdate(string input)
 	{
 		MemoryStream memoryStream = new MemoryStream();
 		MemoryStream memoryStream2 = new MemoryStream();
-		if (this.mode == ReaderKind.dil)
+		if (this.mode == ReaderKind.Usb)
 		{
 			memoryStream.WriteByte(0);
 			memoryStream.WriteByte(0);
@@ -698,7 +698,7 @@ internal sealed partial class ReaderSession
 		{
 			// Failure to build the text aborts with bus before anything is sent, so no resend job
 			// is left behind.
-			string text2 = ByteConverter.dgn((object)StringTable.dlq(-693123237), FieldTags.dcw);
+			string text2 = ByteConverter.EncodeTlv((object)StringTable.dlq(-693123237), FieldTags.dcw);
 			if (text2 != null)
 			{
 				text += text2;
@@ -717,27 +717,27 @@ internal sealed partial class ReaderSession
 		this.controller.SetSessionId(input);
 		try
 		{
-			byte[] array2 = ByteConverter.fiu(text);
+			byte[] array2 = ByteConverter.HexToBytes(text);
 			memoryStream.Write(array2, 0, array2.Length);
 		}
 		catch (IOException)
 		{
 			this.controller.ReportResult(ResultCode.bus, string.Empty);
 		}
-		if (this.mode == ReaderKind.dil)
+		if (this.mode == ReaderKind.Usb)
 		{
 			try
 			{
-				byte[] array3 = ByteConverter.fiu(text);
+				byte[] array3 = ByteConverter.HexToBytes(text);
 				memoryStream2.Write(array3, 0, array3.Length);
-				memoryStream.WriteByte(Checksum.clv(memoryStream2.ToArray()));
+				memoryStream.WriteByte(Checksum.Compute(memoryStream2.ToArray()));
 			}
 			catch (IOException)
 			{
 			}
 		}
-		memoryStream.WriteByte(Checksum.clv(memoryStream.ToArray()));
-		if (this.mode == ReaderKind.dij || this.mode == ReaderKind.dig)
+		memoryStream.WriteByte(Checksum.Compute(memoryStream.ToArray()));
+		if (this.mode == ReaderKind.Bluetooth || this.mode == ReaderKind.Serial)
 		{
 			byte[] array4 = memoryStream.ToArray();
 			memoryStream.SetLength(0L);
@@ -755,7 +755,7 @@ internal sealed partial class ReaderSession
 		this.CancelPending();
 		this.retryCount = 0;
 		this.currentJob = new ReaderSession.SendJob(this, memoryStream.ToArray(), ReaderSession.TimeoutsMs[this.mode]);
-		this.currentJob.dkg();
+		this.currentJob.Start();
 		this.Transmit(memoryStream.ToArray());
 	}
 
@@ -769,15 +769,15 @@ internal sealed partial class ReaderSession
 		this.LogDebug(StringTable.dlq(-693133882) + BitConverter.ToString(buffer));
 		if (ReaderSession.logFrames)
 		{
-			this.controller.SetDeviceMessage(StringTable.dlq(-693109966) + ByteConverter.dgo() + StringTable.dlq(-693133906) + ByteConverter.dgn(buffer));
+			this.controller.SetDeviceMessage(StringTable.dlq(-693109966) + ByteConverter.dgo() + StringTable.dlq(-693133906) + ByteConverter.ToHex(buffer));
 		}
-		if (this.mode == ReaderKind.dij || this.mode == ReaderKind.dig)
+		if (this.mode == ReaderKind.Bluetooth || this.mode == ReaderKind.Serial)
 		{
 			this.receiveBuffer.Write(buffer, 0, buffer.Length);
 			buffer = this.receiveBuffer.ToArray();
 			this.StartPolling();
 		}
-		else if (this.mode == ReaderKind.dil)
+		else if (this.mode == ReaderKind.Usb)
 		{
 			this.receiveBuffer.Write(buffer, 0, buffer.Length);
 			buffer = this.receiveBuffer.ToArray();
@@ -805,7 +805,7 @@ internal sealed partial class ReaderSession
 					{
 						byte[] frame = new byte[length + 4];
 						Array.Copy(buffer, 0, frame, 0, frame.Length);
-						if (this.mode == ReaderKind.dij || this.mode == ReaderKind.dig || this.mode == ReaderKind.dil)
+						if (this.mode == ReaderKind.Bluetooth || this.mode == ReaderKind.Serial || this.mode == ReaderKind.Usb)
 						{
 							this.receiveBuffer.SetLength(0L);
 							// Keeps only the bytes after this frame and its checksum, so the next
@@ -813,7 +813,7 @@ internal sealed partial class ReaderSession
 							this.receiveBuffer.Write(buffer, frame.Length + 1, buffer.Length - frame.Length - 1);
 							flag = true;
 						}
-						if (Checksum.clv(frame) == buffer[frame.Length])
+						if (Checksum.Compute(frame) == buffer[frame.Length])
 						{
 							this.CancelPending();
 							this.controller.ReportResult(ResultCode.buq, string.Empty);
@@ -842,7 +842,7 @@ internal sealed partial class ReaderSession
 					{
 						byte[] frame = new byte[length + 2];
 						Array.Copy(buffer, 0, frame, 0, frame.Length);
-						if (this.mode == ReaderKind.dij || this.mode == ReaderKind.dig || this.mode == ReaderKind.dil)
+						if (this.mode == ReaderKind.Bluetooth || this.mode == ReaderKind.Serial || this.mode == ReaderKind.Usb)
 						{
 							this.receiveBuffer.SetLength(0L);
 							this.receiveBuffer.Write(buffer, frame.Length + 1, buffer.Length - frame.Length - 1);
@@ -867,13 +867,13 @@ internal sealed partial class ReaderSession
 				{
 					byte[] frame = new byte[length + 4];
 					Array.Copy(buffer, 0, frame, 0, frame.Length);
-					if (this.mode == ReaderKind.dij || this.mode == ReaderKind.dig || this.mode == ReaderKind.dil)
+					if (this.mode == ReaderKind.Bluetooth || this.mode == ReaderKind.Serial || this.mode == ReaderKind.Usb)
 					{
 						this.receiveBuffer.SetLength(0L);
 						this.receiveBuffer.Write(buffer, frame.Length + 1, buffer.Length - frame.Length - 1);
 						flag = true;
 					}
-					if (Checksum.clv(frame) == buffer[frame.Length])
+					if (Checksum.Compute(frame) == buffer[frame.Length])
 					{
 						byte[] body = new byte[length];
 						Array.Copy(buffer, 4, body, 0, body.Length);
@@ -886,11 +886,11 @@ internal sealed partial class ReaderSession
 								{
 									byte[] innerFrame = new byte[innerLength + 5];
 									Array.Copy(body, 0, innerFrame, 0, innerFrame.Length);
-									if (Checksum.clv(innerFrame) == body[innerFrame.Length])
+									if (Checksum.Compute(innerFrame) == body[innerFrame.Length])
 									{
 										byte[] content = new byte[innerLength];
 										Array.Copy(body, 5, content, 0, content.Length);
-										List<DeviceKey> request = TlvParser2.fjs(ByteConverter.dgn(content));
+										List<DeviceKey> request = TlvParser2.ParseEntries(ByteConverter.ToHex(content));
 										string modelText = TlvParser2.Find(request, FieldTags.cxo)._label;
 										string nameText = TlvParser2.Find(request, FieldTags.cxk)._label;
 										string unusedText = TlvParser2.Find(request, FieldTags.cxl)._label;
@@ -898,7 +898,7 @@ internal sealed partial class ReaderSession
 										string batteryText = TlvParser2.Find(request, FieldTags.dfm)._label;
 										string statusText = TlvParser2.Find(request, FieldTags.dfn)._label;
 										CardCommander.deviceName = ((nameText == null) ? string.Empty : nameText);
-										CardCommander.deviceModel = ByteConverter.dgo(ByteConverter.fiu(modelText));
+										CardCommander.deviceModel = ByteConverter.ToAscii(ByteConverter.HexToBytes(modelText));
 										if (batteryText != null)
 										{
 											CardCommander.batteryLevel = System.Convert.ToInt32(batteryText, 16);
@@ -906,11 +906,11 @@ internal sealed partial class ReaderSession
 											{
                                                 if (this.options != null)
                                                     {
-														this.options.dhl(CardCommander.batteryLevel);
+														this.options.SetBatteryLevel(CardCommander.batteryLevel);
 													}
 													if (this.transmitter is eg)
 													{
-														((eg)this.transmitter).bsk(CardCommander.batteryLevel);
+														((eg)this.transmitter).SetBatteryLevel(CardCommander.batteryLevel);
 													}
 												}
 											}
@@ -952,11 +952,11 @@ internal sealed partial class ReaderSession
 								{
 									byte[] innerFrame = new byte[innerLength + 5];
 									Array.Copy(body, 0, innerFrame, 0, innerFrame.Length);
-									if (Checksum.clv(innerFrame) == body[innerFrame.Length])
+									if (Checksum.Compute(innerFrame) == body[innerFrame.Length])
 									{
 										byte[] content = new byte[innerLength];
 										Array.Copy(body, 5, content, 0, content.Length);
-										List<DeviceKey> request2 = TlvParser2.fjs(ByteConverter.dgn(content));
+										List<DeviceKey> request2 = TlvParser2.ParseEntries(ByteConverter.ToHex(content));
 										string firstValue = TlvParser2.Find(request2, FieldTags.dgg)._label;
 										string secondValue = TlvParser2.Find(request2, FieldTags.dgh)._label;
 										string thirdValue = TlvParser2.Find(request2, FieldTags.dgi)._label;
@@ -987,13 +987,13 @@ internal sealed partial class ReaderSession
 			{
 				byte[] frame = new byte[length + 4];
 				Array.Copy(buffer, 0, frame, 0, frame.Length);
-				if (this.mode == ReaderKind.dij || this.mode == ReaderKind.dig || this.mode == ReaderKind.dil)
+				if (this.mode == ReaderKind.Bluetooth || this.mode == ReaderKind.Serial || this.mode == ReaderKind.Usb)
 				{
 					this.receiveBuffer.SetLength(0L);
 					this.receiveBuffer.Write(buffer, frame.Length + 1, buffer.Length - frame.Length - 1);
 					flag = true;
 				}
-				if (Checksum.clv(frame) == buffer[frame.Length])
+				if (Checksum.Compute(frame) == buffer[frame.Length])
 				{
 					this.errorCount = 0;
 					// Header decoding mirrors BuildBlock: bit 7 = encrypted, bit 6 = repeat flag,
@@ -1010,7 +1010,7 @@ internal sealed partial class ReaderSession
 					// A block counts as a repeat only when the reader sets the repeat flag and the
 					// payload equals the previous one; lastPayload is static, so this comparison
 					// spans sessions.
-					if (repeatFlag && ReaderSession.lastPayload != null && CommandComparer.wi(ReaderSession.lastPayload, payload))
+					if (repeatFlag && ReaderSession.lastPayload != null && CommandComparer.Matches(ReaderSession.lastPayload, payload))
 					{
 						isRepeat = true;
 					}
@@ -1035,29 +1035,29 @@ internal sealed partial class ReaderSession
                             ReaderSession.resetNotified = true;
                         }
                     }
-					if (blockType == sf.ejt)
+					if (blockType == BlockType.ejt)
 					{
 						this.CancelPending();
 						this.controller.RaiseSend(FailureKind.dnx, string.Empty);
 						return;
 					}
-					if (blockType == sf.ejv)
+					if (blockType == BlockType.ejv)
 					{
 						this.CancelPending();
 						this.controller.ReportResult(ResultCode.byh, string.Empty);
 						return;
 					}
-					if (blockType == sf.ejx)
+					if (blockType == BlockType.ejx)
 					{
 						this.CancelPending();
 						this.controller.ReportResult(ResultCode.bup, string.Empty);
 						return;
 					}
-					else if (blockType == sf.ejw)
+					else if (blockType == BlockType.Resend)
 					{
 						this.CancelPending();
 						this.blockIndex = (int)index;
-						byte[] block = this.BuildBlock(true, sf.ejq);
+						byte[] block = this.BuildBlock(true, BlockType.Data);
 
 						if (block == null)
 						{
@@ -1069,7 +1069,7 @@ internal sealed partial class ReaderSession
 						}
 						this.CancelPending();
 						this.currentJob = new ReaderSession.SendJob(this, block, ReaderSession.TimeoutsMs[this.mode]);
-						this.currentJob.dkg();
+						this.currentJob.Start();
 						this.Transmit(block);
 						if (flag && this.receiveBuffer.Length > 0L)
 						{
@@ -1077,22 +1077,22 @@ internal sealed partial class ReaderSession
 						}
 						return;
 					}
-					else if (blockType == sf.ejq)
+					else if (blockType == BlockType.Data)
 					{
 						// A zero-length normal block acknowledges the previous block, so the next
 						// one is sent, if any remain. The job holds its eot variant for retries.
-						if (blockType == sf.ejq && length == 0)
+						if (blockType == BlockType.Data && length == 0)
 						{
 							this.blockIndex++;
 							this.CancelPending();
 							if (this.outgoingBlocks != null && this.blockIndex < this.outgoingBlocks.Count)
 							{
 
-								payload = this.BuildBlock(false, sf.ejq);
-								byte[] ackBlock = this.BuildBlock(true, sf.ejq);
+								payload = this.BuildBlock(false, BlockType.Data);
+								byte[] ackBlock = this.BuildBlock(true, BlockType.Data);
 								this.CancelPending();
 								this.currentJob = new ReaderSession.SendJob(this, ackBlock, ReaderSession.TimeoutsMs[this.mode]);
-								this.currentJob.dkg();
+								this.currentJob.Start();
 								this.Transmit(payload);
 							}
 							if (flag && this.receiveBuffer.Length > 0L)
@@ -1112,7 +1112,7 @@ internal sealed partial class ReaderSession
 						}
 						else if (this.incomingBlocks == null)
 						{
-							this.SendAck(sf.ejw, lastIndex, 0);
+							this.SendAck(BlockType.Resend, lastIndex, 0);
 							if (flag && this.receiveBuffer.Length > 0L)
 							{
 								this.ProcessReceived(new byte[0]);
@@ -1128,7 +1128,7 @@ internal sealed partial class ReaderSession
 							this.incomingBlocks.Insert((int)index, payload);
 							if (lastIndex > 0)
 							{
-								this.SendAck(sf.ejq, lastIndex, index);
+								this.SendAck(BlockType.Data, lastIndex, index);
 							}
 						}
 						else if (this.incomingBlocks.Count == index)
@@ -1136,12 +1136,12 @@ internal sealed partial class ReaderSession
 							this.incomingBlocks.Add(payload);
 							if (lastIndex > 0)
 							{
-								this.SendAck(sf.ejq, lastIndex, index);
+								this.SendAck(BlockType.Data, lastIndex, index);
 							}
 						}
 						else
 						{
-							this.SendAck(sf.ejw, lastIndex, (byte)this.incomingBlocks.Count);
+							this.SendAck(BlockType.Resend, lastIndex, (byte)this.incomingBlocks.Count);
 						}
 						if (index == lastIndex && this.incomingBlocks.Count > (int)lastIndex)
 						{
@@ -1176,14 +1176,14 @@ internal sealed partial class ReaderSession
 							{
 								if (ReaderSession.isEncryptedChannel && encrypted)
 								{
-									data = CryptoHelper.apv(data, ByteConverter.fiu(this.controller.GetSessionKey()));
+									data = CryptoHelper.DecryptPayload(data, ByteConverter.HexToBytes(this.controller.GetSessionKey()));
 									// The last byte gives the padding length, 0..8. A value
 									// outside that range is logged and the data is passed on
 									// undecrypted-trimmed.
 									int padding = (int)data[data.Length - 1];
 									if (padding > 8 || padding < 0)
 									{
-										decrypted = CryptoHelper.apv(data, ByteConverter.fiu(this.controller.GetSessionKey()));
+										decrypted = CryptoHelper.DecryptPayload(data, ByteConverter.HexToBytes(this.controller.GetSessionKey()));
 										throw new Exception();
 									}
 									byte[] trimmed = new byte[data.Length - padding];
@@ -1193,11 +1193,11 @@ internal sealed partial class ReaderSession
 							}
 							catch (Exception)
 							{
-								this.controller.SetDeviceMessage(StringTable.dlq(-693133985) + ByteConverter.dgn(decrypted));
+								this.controller.SetDeviceMessage(StringTable.dlq(-693133985) + ByteConverter.ToHex(decrypted));
 							}
 							if (ReaderSession.logPayloads)
 							{
-								this.controller.SetDeviceMessage(StringTable.dlq(-693134017) + ByteConverter.dgn(data));
+								this.controller.SetDeviceMessage(StringTable.dlq(-693134017) + ByteConverter.ToHex(data));
 							}
 							if (data.Length > 5)
 							{
@@ -1206,12 +1206,12 @@ internal sealed partial class ReaderSession
 								{
 									byte[] innerFrame = new byte[innerLength + 5];
 									Array.Copy(data, 0, innerFrame, 0, innerFrame.Length);
-									if (Checksum.clv(innerFrame) == data[innerFrame.Length])
+									if (Checksum.Compute(innerFrame) == data[innerFrame.Length])
 									{
 										ApduCommand reply = new ApduCommand(data);
 										// A completed reply of this kind releases the outgoing
 										// blocks, so later acknowledgements find none.
-										if (reply.flp())
+										if (reply.IsReply())
 										{
 											this.outgoingBlocks = null;
 										}
@@ -1284,7 +1284,7 @@ internal sealed partial class ReaderSession
 	{
 		if (this.currentJob != null)
 		{
-			this.currentJob.dkf(num);
+			this.currentJob.SetDelay(num);
 		}
 	}
 
@@ -1292,7 +1292,7 @@ internal sealed partial class ReaderSession
 	{
 		if (this.currentJob != null)
 		{
-			this.currentJob.dkf();
+			this.currentJob.Cancel();
 			this.currentJob = null;
 		}
 	}
@@ -1306,7 +1306,7 @@ internal sealed partial class ReaderSession
 		if (this.currentJob != null)
 		{
 			this.suspendedJob = new ReaderSession.SendJob(this, this.currentJob.Payload, this.currentJob.TimeoutMs);
-			this.currentJob.dkf();
+			this.currentJob.Cancel();
 			this.currentJob = null;
 		}
 	}
@@ -1316,7 +1316,7 @@ internal sealed partial class ReaderSession
 		if (this.suspendedJob != null)
 		{
             this.currentJob = new ReaderSession.SendJob(this, this.suspendedJob.Payload, this.suspendedJob.TimeoutMs);
-            this.currentJob.dkg();
+            this.currentJob.Start();
 			this.suspendedJob = null;
 		}
 	}
@@ -1325,20 +1325,20 @@ internal sealed partial class ReaderSession
 	{
 		if (this.pollTimer != null)
 		{
-			this.pollTimer.djx();
+			this.pollTimer.Stop();
 		}
 		this.pollTimer = new ReaderSession.PollTimer(this);
-		this.pollTimer.djy();
+		this.pollTimer.Start();
 	}
 
 	internal void StartKeepAlive()
 	{
 		if (this.keepAliveTimer != null)
 		{
-			this.keepAliveTimer.dkl();
+			this.keepAliveTimer.Stop();
 		}
 		this.keepAliveTimer = new ReaderSession.KeepAliveTimer(this);
-		this.keepAliveTimer.dkm();
+		this.keepAliveTimer.Start();
 	}
 
 	private void RunHandshake()

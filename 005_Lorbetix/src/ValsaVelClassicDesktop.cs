@@ -9,7 +9,7 @@ using System.Windows.Media.Animation;
 using Lorbetix.ValsaVel.ClassicDesktop;
 /// <summary>
 /// Adapts callbacks from the device layer to the controller's public events, converting internal
-/// enums with ConvertHelper.wp on the way. Each handler logs first and then forwards. Handlers that
+/// enums with ConvertHelper's converters on the way. Each handler logs first and then forwards. Handlers that
 /// only log drop that event; nothing reaches the controller for them.
 /// </summary>
 internal sealed class DeviceEventRelay : IDeviceCommands
@@ -86,12 +86,12 @@ internal sealed class DeviceEventRelay : IDeviceCommands
     {
         Log(StringTable.dlq(-693140077));
     }
-    void IDeviceCommands.__nf4f4cb1adddad187a6c9d5ac()
+    void IDeviceCommands.Attach()
     {
         Log(StringTable.dlq(-693140103));
         _controller.RaiseUsbConnected();
     }
-    void IDeviceCommands.__ne0bb7b0de2b18068c06abdd3()
+    void IDeviceCommands.Detach()
     {
         Log(StringTable.dlq(-693140160));
         _controller.RaiseUsbDisconnected();
@@ -99,7 +99,7 @@ internal sealed class DeviceEventRelay : IDeviceCommands
     void IDeviceCommands.Send(valsavel_universal.CheckCardMode mode)
     {
         Log(StringTable.dlq(-693140186));
-        _controller.RaiseCheckCardMode(ConvertHelper.wp(mode));
+        _controller.RaiseCheckCardMode(ConvertHelper.ToCheckCardModeFromUniversal(mode));
     }
     void IDeviceCommands.Connect()
     {
@@ -316,7 +316,7 @@ internal sealed class DeviceEventRelay : IDeviceCommands
             _controller.RaiseApduResult(success, new System.Collections.Generic.Dictionary<string, object>());
             return;
         }
-        string text = DictionaryHelper3.egs(data, StringTable.dlq(-693119368));
+        string text = DictionaryHelper3.GetValue(data, StringTable.dlq(-693119368));
         // A missing text entry becomes an empty string, so the Length read below cannot hit null.
         text = text == null ? string.Empty : text;
         int length = text.Length;
@@ -325,7 +325,7 @@ internal sealed class DeviceEventRelay : IDeviceCommands
         // hasLength stays false. For example, "12" gives 12, while "abc" lands in the catch.
         try
         {
-            length = int.Parse(DictionaryHelper3.egs(data, StringTable.dlq(-693119409)));
+            length = int.Parse(DictionaryHelper3.GetValue(data, StringTable.dlq(-693119409)));
             hasLength = true;
         }
         catch (System.Exception)
@@ -334,12 +334,12 @@ internal sealed class DeviceEventRelay : IDeviceCommands
         }
 
         System.Collections.Generic.Dictionary<string, object> result = new System.Collections.Generic.Dictionary<string, object>();
-        DictionaryHelper3.egs(result, StringTable.dlq(-693119368), (object)text);
+        DictionaryHelper3.SetValue(result, StringTable.dlq(-693119368), (object)text);
         // The length key is written only when it was parsed from the input. A length computed from
         // the text itself is never forwarded.
         if (hasLength)
         {
-            DictionaryHelper3.egs(result, StringTable.dlq(-693119409), (object)length);
+            DictionaryHelper3.SetValue(result, StringTable.dlq(-693119409), (object)length);
         }
         _controller.RaiseApduResult(success, result);
     }
@@ -356,7 +356,7 @@ internal sealed class DeviceEventRelay : IDeviceCommands
     void IDeviceCommands.Send(CardCheckMode result, System.Collections.Generic.Dictionary<string, string> data)
     {
         Log(StringTable.dlq(-693141317));
-        _controller.RaiseCheckCardResultWithTags(ConvertHelper.wp(result), data);
+        _controller.RaiseCheckCardResultWithTags(ConvertHelper.ToCheckCardResultFromAlt(result), data);
     }
     void IDeviceCommands.Receive(System.Collections.Generic.Dictionary<string, string> data)
     {
@@ -419,7 +419,7 @@ internal sealed class DeviceEventRelay : IDeviceCommands
     void IDeviceCommands.Send(CardCheckMode result, string text)
     {
         Log(StringTable.dlq(-693141247));
-        _controller.LogCheckCardResult(ConvertHelper.wp(result), text);
+        _controller.LogCheckCardResult(ConvertHelper.ToCheckCardResultFromAlt(result), text);
     }
     void IDeviceCommands.Disable(string text)
     {
@@ -428,7 +428,7 @@ internal sealed class DeviceEventRelay : IDeviceCommands
     void IDeviceCommands.Send(ReturnCode result, string text)
     {
         Log(StringTable.dlq(-693140797));
-        _controller.RaisePhoneNumberResult(ConvertHelper.wp(result), text);
+        _controller.RaisePhoneNumberResult(ConvertHelper.ToPhoneEntryResultFromAlt(result), text);
     }
     void IDeviceCommands.Send(AccountType result, System.Collections.Generic.Dictionary<string, string> data)
     {
@@ -441,7 +441,7 @@ internal sealed class DeviceEventRelay : IDeviceCommands
         }
         else
         {
-            _controller.RaisePinEntryResult(ConvertHelper.wp(result), data);
+            _controller.RaisePinEntryResult(ConvertHelper.ToPinEntryResultFromAlt(result), data);
         }
     }
     void IDeviceCommands.Clear(bool success)
@@ -456,9 +456,9 @@ internal sealed class DeviceEventRelay : IDeviceCommands
     void IDeviceCommands.Enable(bool success, System.Collections.Generic.Dictionary<string, string> data)
     {
         Log(StringTable.dlq(-693140892));
-        string firstValue = DictionaryHelper3.egs(data, StringTable.dlq(-693140923));
-        int number = System.Convert.ToInt32(DictionaryHelper3.egs(data, StringTable.dlq(-693140901)));
-        string secondValue = DictionaryHelper3.egs(data, StringTable.dlq(-693140949));
+        string firstValue = DictionaryHelper3.GetValue(data, StringTable.dlq(-693140923));
+        int number = System.Convert.ToInt32(DictionaryHelper3.GetValue(data, StringTable.dlq(-693140901)));
+        string secondValue = DictionaryHelper3.GetValue(data, StringTable.dlq(-693140949));
         // The argument order differs from the read order: the third lookup goes second and the
         // first lookup goes third. Keep it matched to RaisePowerOnIccResult's parameters.
         _controller.RaisePowerOnIccResult(success, secondValue, firstValue, number);
@@ -466,12 +466,12 @@ internal sealed class DeviceEventRelay : IDeviceCommands
     void IDeviceCommands.Send(ReaderState state)
     {
         Log(StringTable.dlq(-693140959));
-        _controller.RaisePrintResult(ConvertHelper.wp(state));
+        _controller.RaisePrintResult(ConvertHelper.ToPrintResultFromAlt(state));
     }
     void IDeviceCommands.Send(TagStatus status, string text)
     {
         Log(StringTable.dlq(-693140989));
-        _controller.RaiseReadTerminalSettingResult(ConvertHelper.wp(status), text);
+        _controller.RaiseReadTerminalSettingResult(ConvertHelper.ToTerminalSettingStatusFromCode(status), text);
     }
     void IDeviceCommands.Reset(string text)
     {
@@ -483,12 +483,12 @@ internal sealed class DeviceEventRelay : IDeviceCommands
         Log(StringTable.dlq(-693140518));
         // This reply carries no tags, so an empty dictionary is sent in place of null to keep
         // listeners' lookups working.
-        _controller.RaiseTransactionResultWithTags(ConvertHelper.wp(code), new System.Collections.Generic.Dictionary<string, string>());
+        _controller.RaiseTransactionResultWithTags(ConvertHelper.ToTransactionResultFromAlt(code), new System.Collections.Generic.Dictionary<string, string>());
     }
     void IDeviceCommands.Send(TagStatus status)
     {
         Log(StringTable.dlq(-693140552));
-        _controller.RaiseTerminalSettingResult(ConvertHelper.wp(status));
+        _controller.RaiseTerminalSettingResult(ConvertHelper.ToTerminalSettingStatusFromCode(status));
     }
     void IDeviceCommands.Send(System.Collections.Generic.Dictionary<int, string> data)
     {
@@ -504,7 +504,7 @@ internal sealed class DeviceEventRelay : IDeviceCommands
     {
         Log(StringTable.dlq(-693140679));
     }
-    void IDeviceCommands.Send(bv value)
+    void IDeviceCommands.Send(EmvResult value)
     {
         Log(StringTable.dlq(-693140709));
     }
@@ -515,7 +515,7 @@ internal sealed class DeviceEventRelay : IDeviceCommands
     void IDeviceCommands.Send(FlagSourceB status)
     {
         Log(StringTable.dlq(-693138212));
-        _controller.RaiseBatteryLow(ConvertHelper.wp(status));
+        _controller.RaiseBatteryLow(ConvertHelper.ToBatteryStatusFromAlt(status));
     }
     void IDeviceCommands.Load()
     {
@@ -537,7 +537,7 @@ internal sealed class DeviceEventRelay : IDeviceCommands
     void IDeviceCommands.Send(ResultCode code, string text)
     {
         Log(StringTable.dlq(-693138361));
-        _controller.RaiseError(ConvertHelper.wp(code), text);
+        _controller.RaiseError(ConvertHelper.ToErrorFromNumber(code), text);
     }
     void IDeviceCommands.Refresh(string text)
     {
@@ -577,7 +577,7 @@ internal sealed class DeviceEventRelay : IDeviceCommands
     void IDeviceCommands.Send(ApplicationEntry entry)
     {
         Log(StringTable.dlq(-693138049));
-        _controller.RaiseCapkDetailResult(ConvertHelper.wp(entry));
+        _controller.RaiseCapkDetailResult(ConvertHelper.ToCapkFromAlternateRecord(entry));
     }
     /// <summary>
     /// The list is converted element by element into a new CAPK list, and the caller's list is left
@@ -589,7 +589,7 @@ internal sealed class DeviceEventRelay : IDeviceCommands
         System.Collections.Generic.List<CAPK> capkList = new System.Collections.Generic.List<CAPK>();
         for (int index = 0; index < entries.Count(); index++)
         {
-            capkList.Add(ConvertHelper.wp(entries[index]));
+            capkList.Add(ConvertHelper.ToCapkFromAlternateRecord(entries[index]));
         }
 
         _controller.RaiseCapkListResult(capkList);
@@ -633,9 +633,9 @@ internal sealed class DeviceEventRelay : IDeviceCommands
         keys.Sort();
         foreach (string key in keys)
         {
-            if (DictionaryHelper3.egs(data, key) is TagStatus)
+            if (DictionaryHelper3.GetValue(data, key) is TagStatus)
             {
-                DictionaryHelper3.egs(data, key, (object)ConvertHelper.wp((TagStatus)DictionaryHelper3.egs(data, key)));
+                DictionaryHelper3.SetValue(data, key, (object)ConvertHelper.ToTerminalSettingStatusFromCode((TagStatus)DictionaryHelper3.GetValue(data, key)));
             }
         }
 
@@ -650,9 +650,9 @@ internal sealed class DeviceEventRelay : IDeviceCommands
         keys.Sort();
         foreach (string key in keys)
         {
-            if (DictionaryHelper3.egs(data, key) is TagStatus)
+            if (DictionaryHelper3.GetValue(data, key) is TagStatus)
             {
-                DictionaryHelper3.egs(data, key, (object)ConvertHelper.wp((TagStatus)DictionaryHelper3.egs(data, key)));
+                DictionaryHelper3.SetValue(data, key, (object)ConvertHelper.ToTerminalSettingStatusFromCode((TagStatus)DictionaryHelper3.GetValue(data, key)));
             }
         }
 
@@ -665,12 +665,12 @@ internal sealed class DeviceEventRelay : IDeviceCommands
     void IDeviceCommands.Send(bool success, System.Collections.Generic.Dictionary<string, TagStatus> data)
     {
         Log(StringTable.dlq(-693137826));
-        _controller.RaiseUpdateGprsResult(success, ConvertHelper.wp(data));
+        _controller.RaiseUpdateGprsResult(success, ConvertHelper.ToSerializableDictionary(data));
     }
     void IDeviceCommands.Receive(bool success, System.Collections.Generic.Dictionary<string, TagStatus> data)
     {
         Log(StringTable.dlq(-693137865));
-        _controller.RaiseUpdateWiFiResult(success, ConvertHelper.wp(data));
+        _controller.RaiseUpdateWiFiResult(success, ConvertHelper.ToSerializableDictionary(data));
     }
     void IDeviceCommands.__n7e3de77ecff1759c88552b9b()
     {
@@ -680,7 +680,7 @@ internal sealed class DeviceEventRelay : IDeviceCommands
     void IDeviceCommands.Send(FailureKind error, string text)
     {
         Log(StringTable.dlq(-693137423));
-        _controller.RaiseSessionError(ConvertHelper.wp(error), text);
+        _controller.RaiseSessionError(ConvertHelper.ToSessionErrorFromAlt(error), text);
     }
     void IDeviceCommands.Receive(int value)
     {
@@ -698,11 +698,11 @@ internal sealed class DeviceEventRelay : IDeviceCommands
     {
         Log(StringTable.dlq(-693137579));
     }
-    void IDeviceCommands.__nf4f4cb1adddad187a6c9d5ac(bool success)
+    void IDeviceCommands.Attach(bool success)
     {
         Log(StringTable.dlq(-693137613));
     }
-    void IDeviceCommands.__ne0bb7b0de2b18068c06abdd3(bool success)
+    void IDeviceCommands.Detach(bool success)
     {
         Log(StringTable.dlq(-693139222));
     }
@@ -730,17 +730,17 @@ internal sealed class DeviceEventRelay : IDeviceCommands
     void IDeviceCommands.Send(BufferSource result, System.Collections.Generic.Dictionary<string, object> data)
     {
         Log(StringTable.dlq(-693139397));
-        _controller.RaiseNfcDetectCardResult(ConvertHelper.wp(result), data);
+        _controller.RaiseNfcDetectCardResult(ConvertHelper.ToNfcDetectCardResultFromLegacy(result), data);
     }
     void IDeviceCommands.Send(System.Collections.Generic.Dictionary<string, object> data)
     {
         Log(StringTable.dlq(-693139433));
-        _controller.RaiseReadAidResult(ConvertHelper.wp(data));
+        _controller.RaiseReadAidResult(ConvertHelper.ToSerializableDictionary(data));
     }
     void IDeviceCommands.Send(System.Collections.Generic.Dictionary<string, TagStatus> data)
     {
         Log(StringTable.dlq(-693138951));
-        _controller.RaiseUpdateAidResult(ConvertHelper.wp(data));
+        _controller.RaiseUpdateAidResult(ConvertHelper.ToSerializableDictionary(data));
     }
     void IDeviceCommands.Begin()
     {
@@ -765,7 +765,7 @@ internal sealed class DeviceEventRelay : IDeviceCommands
     void IDeviceCommands.Send(CardAction result, int value)
     {
         Log(StringTable.dlq(-693139084));
-        _controller.RaiseAccountSelectionResult(ConvertHelper.wp(result), value);
+        _controller.RaiseAccountSelectionResult(ConvertHelper.ToAccountSelectionResult(result), value);
     }
     void IDeviceCommands.Start(bool success)
     {
@@ -790,7 +790,7 @@ internal sealed class DeviceEventRelay : IDeviceCommands
     void IDeviceCommands.Send(ColorSource result, System.Collections.Generic.Dictionary<string, object> data)
     {
         Log(StringTable.dlq(-693138762));
-        _controller.RaiseVasResult(ConvertHelper.wp(result), data);
+        _controller.RaiseVasResult(ConvertHelper.ToVasResult(result), data);
     }
     void IDeviceCommands.Notify()
     {

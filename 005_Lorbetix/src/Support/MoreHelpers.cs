@@ -8,34 +8,34 @@ using System.Threading.Tasks;
 internal static class SecurityState
 {
 	/// <summary>A link check is running: other commands wait.</summary>
-	internal static bool ekb;
-	internal static ReaderController ekc;
-	internal static CardCommander ekd;
-	internal static oi eke;
-	internal static rt ekf;
+	internal static bool checking;
+	internal static ReaderController controller;
+	internal static CardCommander commander;
+	internal static oi transmitter;
+	internal static rt receiver;
 	/// <summary>Security byte sent with the link parameters and in front of BLE blocks.</summary>
 	internal static byte ekg = 0;
 	/// <summary>Transfer rate of the BLE link (bits per millisecond); extra bytes per block.</summary>
-	internal static double ekh;
+	internal static double transferRate;
 	internal static int ekj;
 	internal static int ekk;
 	internal static bool lastResult;
 
-	internal static bool IsChecking { get { return ekb; } }
+	internal static bool IsChecking { get { return checking; } }
 
 	/// <summary>Starts a link check.</summary>
-	internal static void ekt(string value) { ekb = true; }
+	internal static void ekt(string value) { checking = true; }
 
 	/// <summary>Stops the link check.</summary>
-	internal static void eku() { ekb = false; }
+	internal static void eku() { checking = false; }
 
-	internal static void eku(bool running) { ekb = running; }
+	internal static void eku(bool running) { checking = running; }
 
 	/// <summary>Ends the link check with its result.</summary>
 	internal static void SetResult(bool ok)
 	{
 		lastResult = ok;
-		ekb = false;
+		checking = false;
 	}
 }
 
@@ -45,7 +45,7 @@ internal sealed class Callbacks
 	internal static readonly Callbacks Instance = new Callbacks();
 	internal static Action OnCompleted;
 
-	internal void afp() { }
+	internal void Run() { }
 }
 
 /// <summary>Card data of a magnetic-stripe read: TLV entries of the decrypted block.</summary>
@@ -72,10 +72,10 @@ internal static class TextHelper
 /// <summary>Barcode symbol tables (Code 39 and Code 128) for getBarcodeCommand.</summary>
 internal static class BarcodeTables
 {
-	internal static readonly Dictionary<char, int> dml = new Dictionary<char, int>();
-	internal static readonly Dictionary<int, string> dmn = new Dictionary<int, string>();
-	internal static readonly Dictionary<char, int> dmm = new Dictionary<char, int>();
-	internal static readonly Dictionary<int, string> dmo = new Dictionary<int, string>();
+	internal static readonly Dictionary<char, int> Code39Values = new Dictionary<char, int>();
+	internal static readonly Dictionary<int, string> Code39Patterns = new Dictionary<int, string>();
+	internal static readonly Dictionary<char, int> Code128Values = new Dictionary<char, int>();
+	internal static readonly Dictionary<int, string> Code128Patterns = new Dictionary<int, string>();
 }
 
 /// <summary>EmvSwipeApi TLV helpers.</summary>
@@ -90,7 +90,7 @@ internal static class TlvParser
 	internal static List<RecordKey> ParseRecords(string hex)
 	{
 		List<RecordKey> list = new List<RecordKey>();
-		List<DeviceKey> keys = TlvParser2.fjs(hex);
+		List<DeviceKey> keys = TlvParser2.ParseEntries(hex);
 		if (keys == null)
 		{
 			return list;
@@ -127,7 +127,7 @@ internal static class ValidationHelper
 		return CryptoHelper.Encrypt("0000000000000000", CryptoHelper.ParseKey(record.MasterKey)).Substring(0, 6);
 	}
 
-	internal static List<string> ListTags(string tags) { return ByteConverter.fiy(tags); }
+	internal static List<string> ListTags(string tags) { return ByteConverter.SplitTags(tags); }
 }
 
 internal static class HexConverter

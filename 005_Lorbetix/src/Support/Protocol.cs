@@ -174,7 +174,6 @@ internal static class CommandCode
 	internal static readonly byte[] VerifyRequestReply = new byte[] { 0xA3 };
 	internal static readonly byte[] VerifyResult = new byte[] { 0xA4 };
 	internal static readonly byte[] WriteTags = new byte[] { 0xA5 };
-	internal static readonly byte[] bbn = DeviceInfo;
 	internal static readonly byte[] bcb = new byte[] { 0xA6 };
 	internal static readonly byte[] bcd = new byte[] { 0xA7 };
 	internal static readonly byte[] bce = new byte[] { 0xA8 };
@@ -540,16 +539,14 @@ internal static class FieldTags
 
 internal static class Flags
 {
-	internal const byte clx = 0x00;
-	internal const byte cly = 0x15;
-	internal const byte cma = 0x01;
-	internal const byte cmb = 0x02;
-	internal const byte cmc = 0x03;
+	internal const byte Ack = 0x00;
+	internal const byte Nak = 0x15;
+	internal const byte CommandFailed = 0x01;
+	internal const byte DeviceBusy = 0x02;
+	internal const byte InvalidInput = 0x03;
 	internal const byte cmd = 0x04;
-	internal const byte cme = 0x05;
-	internal const byte Ack = clx;
-	internal const byte Nak = cly;
-	internal const byte PlainData = clx;
+	internal const byte Unsupported = 0x05;
+	internal const byte PlainData = Ack;
 }
 
 internal static class FrameFlag
@@ -558,12 +555,12 @@ internal static class FrameFlag
 	internal const byte ckz = 0x02;
 }
 
-internal static class sf
+internal static class BlockType
 {
-	internal const byte ejq = 0x00;
+	internal const byte Data = 0x00;
 	internal const byte ejt = 0x01;
 	internal const byte ejv = 0x02;
-	internal const byte ejw = 0x03;
+	internal const byte Resend = 0x03;
 	internal const byte ejx = 0x04;
 }
 

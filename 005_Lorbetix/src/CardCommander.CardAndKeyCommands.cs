@@ -64,7 +64,7 @@ internal sealed partial class CardCommander
 
         // The size limit is looked up by the channel's current mode, so the same call can encode a
         // different value per connection type.
-        String field = ByteConverter.dgn(ReaderSession.MaxPayloadSizes[channel.GetMode()], FieldTags.czn);
+        String field = ByteConverter.EncodeTlv(ReaderSession.MaxPayloadSizes[channel.GetMode()], FieldTags.czn);
 
 
 
@@ -78,7 +78,7 @@ internal sealed partial class CardCommander
 
         // Length prefix counts bytes, not hex characters: a 2-character hex string gives a length
         // of 1.
-        payload += FieldTags.cxw + ByteConverter.dgn(str.Length / 2) + str;
+        payload += FieldTags.cxw + ByteConverter.ToLengthHex(str.Length / 2) + str;
 
 
 
@@ -87,7 +87,7 @@ internal sealed partial class CardCommander
 
             // A null result from the encoder means the value could not be encoded; it is reported
             // as InvalidInput, the same as a thrown exception.
-            field = ByteConverter.dgn(valsavel_universal.CheckCardMode.SWIPE, FieldTags.cyg);
+            field = ByteConverter.EncodeTlv(valsavel_universal.CheckCardMode.SWIPE, FieldTags.cyg);
 
 
 
@@ -128,7 +128,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bcg, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        PendingCommand = new ApduCommand(CommandCode.bcg, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
 
 
 
@@ -178,9 +178,9 @@ internal sealed partial class CardCommander
 
         // The reply fields are stored on the instance before sending, so they stay available to
         // code that handles the response.
-        ReplyData = DictionaryHelper.bsp(args, StringTable.dlq(-693135264));
+        ReplyData = DictionaryHelper.Get(args, StringTable.dlq(-693135264));
 
-        payload = ByteConverter.dgn(ReplyData, typeof(byte[]));
+        payload = ByteConverter.FormatAs(ReplyData, typeof(byte[]));
 
 
 
@@ -195,11 +195,11 @@ internal sealed partial class CardCommander
 
 
 
-        ReplyStatus = DictionaryHelper.bsp(args, StringTable.dlq(-693135242));
+        ReplyStatus = DictionaryHelper.Get(args, StringTable.dlq(-693135242));
 
-        ReplyCode = DictionaryHelper.bsp(args, StringTable.dlq(-693135283));
+        ReplyCode = DictionaryHelper.Get(args, StringTable.dlq(-693135283));
 
-        ReplyMode = DictionaryHelper.bsp(args, StringTable.dlq(-693135266));
+        ReplyMode = DictionaryHelper.Get(args, StringTable.dlq(-693135266));
 
 
 
@@ -207,7 +207,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bhe, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        PendingCommand = new ApduCommand(CommandCode.bhe, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
 
 
 
@@ -265,7 +265,7 @@ internal sealed partial class CardCommander
 
 
 
-                obj = DictionaryHelper.bsp(args, StringTable.dlq(-693120878));
+                obj = DictionaryHelper.Get(args, StringTable.dlq(-693120878));
 
 
 
@@ -276,7 +276,7 @@ internal sealed partial class CardCommander
 
 
 
-                    field = ByteConverter.dgn(obj, FieldTags.dcs);
+                    field = ByteConverter.EncodeTlv(obj, FieldTags.dcs);
 
 
 
@@ -320,7 +320,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bho, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        PendingCommand = new ApduCommand(CommandCode.bho, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
 
 
 
@@ -376,7 +376,7 @@ internal sealed partial class CardCommander
 
 
 
-                obj = DictionaryHelper.bsp(args, StringTable.dlq(-693120878));
+                obj = DictionaryHelper.Get(args, StringTable.dlq(-693120878));
 
 
 
@@ -387,7 +387,7 @@ internal sealed partial class CardCommander
 
 
 
-                    field = ByteConverter.dgn(obj, FieldTags.dcs);
+                    field = ByteConverter.EncodeTlv(obj, FieldTags.dcs);
 
 
 
@@ -431,7 +431,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bhm, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        PendingCommand = new ApduCommand(CommandCode.bhm, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
 
 
 
@@ -482,7 +482,7 @@ internal sealed partial class CardCommander
 
 
 
-                obj = DictionaryHelper.bsp(args, StringTable.dlq(-693135683));
+                obj = DictionaryHelper.Get(args, StringTable.dlq(-693135683));
 
 
 
@@ -493,7 +493,7 @@ internal sealed partial class CardCommander
 
 
 
-                    field = ByteConverter.dgn(obj, FieldTags.dcz);
+                    field = ByteConverter.EncodeTlv(obj, FieldTags.dcz);
 
 
 
@@ -537,7 +537,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.biq, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        PendingCommand = new ApduCommand(CommandCode.biq, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
 
 
 
@@ -583,7 +583,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bis, ChannelId, Flags.clx, null);
+        PendingCommand = new ApduCommand(CommandCode.bis, ChannelId, Flags.Ack, null);
 
 
 
@@ -648,14 +648,14 @@ internal sealed partial class CardCommander
 
 
 
-                    obj = DictionaryHelper.bsp(args, StringTable.dlq(-693131679));
+                    obj = DictionaryHelper.Get(args, StringTable.dlq(-693131679));
 
 
 
                     if (obj != null)
                     {
 
-                        String field = ByteConverter.dgn(obj, FieldTags.deo);
+                        String field = ByteConverter.EncodeTlv(obj, FieldTags.deo);
 
 
 
@@ -680,14 +680,14 @@ internal sealed partial class CardCommander
 
 
 
-                    obj = DictionaryHelper.bsp(args, StringTable.dlq(-693131418));
+                    obj = DictionaryHelper.Get(args, StringTable.dlq(-693131418));
 
 
 
                     if (obj != null)
                     {
 
-                        String field = ByteConverter.dgn(obj, FieldTags.dep);
+                        String field = ByteConverter.EncodeTlv(obj, FieldTags.dep);
 
 
 
@@ -712,14 +712,14 @@ internal sealed partial class CardCommander
 
 
 
-                    obj = DictionaryHelper.bsp(args, StringTable.dlq(-693131398));
+                    obj = DictionaryHelper.Get(args, StringTable.dlq(-693131398));
 
 
 
                     if (obj != null)
                     {
 
-                        String field = ByteConverter.dgn(obj, FieldTags.deq);
+                        String field = ByteConverter.EncodeTlv(obj, FieldTags.deq);
 
 
 
@@ -763,7 +763,7 @@ internal sealed partial class CardCommander
 
 
 
-            PendingCommand = new ApduCommand(CommandCode.bhr, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+            PendingCommand = new ApduCommand(CommandCode.bhr, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
 
 
 
@@ -787,14 +787,14 @@ internal sealed partial class CardCommander
 
 
 
-                    obj = DictionaryHelper.bsp(args, StringTable.dlq(-693122217));
+                    obj = DictionaryHelper.Get(args, StringTable.dlq(-693122217));
 
 
 
                     if (obj != null)
                     {
 
-                        String field = ByteConverter.dgn(obj, FieldTags.dcb);
+                        String field = ByteConverter.EncodeTlv(obj, FieldTags.dcb);
 
 
 
@@ -819,14 +819,14 @@ internal sealed partial class CardCommander
 
 
 
-                    obj = DictionaryHelper.bsp(args, StringTable.dlq(-693122233));
+                    obj = DictionaryHelper.Get(args, StringTable.dlq(-693122233));
 
 
 
                     if (obj != null)
                     {
 
-                        String field = ByteConverter.dgn(obj, FieldTags.dca);
+                        String field = ByteConverter.EncodeTlv(obj, FieldTags.dca);
 
 
 
@@ -851,14 +851,14 @@ internal sealed partial class CardCommander
 
 
 
-                    obj = DictionaryHelper.bsp(args, StringTable.dlq(-693122268));
+                    obj = DictionaryHelper.Get(args, StringTable.dlq(-693122268));
 
 
 
                     if (obj != null)
                     {
 
-                        String field = ByteConverter.dgn(obj, FieldTags.dcc);
+                        String field = ByteConverter.EncodeTlv(obj, FieldTags.dcc);
 
 
 
@@ -883,14 +883,14 @@ internal sealed partial class CardCommander
 
 
 
-                    obj = DictionaryHelper.bsp(args, StringTable.dlq(-693120878));
+                    obj = DictionaryHelper.Get(args, StringTable.dlq(-693120878));
 
 
 
                     if (obj != null)
                     {
 
-                        String field = ByteConverter.dgn(obj, FieldTags.dcs);
+                        String field = ByteConverter.EncodeTlv(obj, FieldTags.dcs);
 
 
 
@@ -934,7 +934,7 @@ internal sealed partial class CardCommander
 
 
 
-            PendingCommand = new ApduCommand(CommandCode.biu, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+            PendingCommand = new ApduCommand(CommandCode.biu, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
 
 
 
@@ -979,7 +979,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bja, ChannelId, Flags.clx, null);
+        PendingCommand = new ApduCommand(CommandCode.bja, ChannelId, Flags.Ack, null);
 
 
 
@@ -1053,7 +1053,7 @@ internal sealed partial class CardCommander
 
 
 
-        if (!ByteConverter.fiv(data))
+        if (!ByteConverter.IsHex(data))
         {
 
             Presenter.ReportResult(ResultCode.InvalidInput, StringTable.dlq(-693131659));
@@ -1127,7 +1127,7 @@ internal sealed partial class CardCommander
 
 
 
-        payload += FieldTags.cyd + ByteConverter.dgn(tags.Length / 2) + tags;
+        payload += FieldTags.cyd + ByteConverter.ToLengthHex(tags.Length / 2) + tags;
 
 
 
@@ -1135,7 +1135,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bbn, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        PendingCommand = new ApduCommand(CommandCode.DeviceInfo, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
 
 
 
@@ -1209,14 +1209,14 @@ internal sealed partial class CardCommander
             for (int index = 0; index < keyIds.Length; index++)
             {
 
-                Object obj = DictionaryHelper.bsp(args, StringTable.dlq(keyIds[index]));
+                Object obj = DictionaryHelper.Get(args, StringTable.dlq(keyIds[index]));
 
 
 
                 if (obj != null)
                 {
 
-                    String field = ByteConverter.dgn(obj, tags[index]);
+                    String field = ByteConverter.EncodeTlv(obj, tags[index]);
 
 
 
@@ -1258,7 +1258,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bfo, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        PendingCommand = new ApduCommand(CommandCode.bfo, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
 
 
 
@@ -1305,7 +1305,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bfg, ChannelId, Flags.clx, null);
+        PendingCommand = new ApduCommand(CommandCode.bfg, ChannelId, Flags.Ack, null);
 
 
 
@@ -1352,7 +1352,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bfe, ChannelId, Flags.clx, null);
+        PendingCommand = new ApduCommand(CommandCode.bfe, ChannelId, Flags.Ack, null);
 
 
 
@@ -1404,14 +1404,14 @@ internal sealed partial class CardCommander
             try
             {
 
-                Object obj = DictionaryHelper.bsp(args, StringTable.dlq(-693132945));
+                Object obj = DictionaryHelper.Get(args, StringTable.dlq(-693132945));
 
 
 
                 if (obj != null)
                 {
 
-                    String field = ByteConverter.dgn(obj, FieldTags.def);
+                    String field = ByteConverter.EncodeTlv(obj, FieldTags.def);
 
 
 
@@ -1453,7 +1453,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bfe, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        PendingCommand = new ApduCommand(CommandCode.bfe, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
 
 
 
@@ -1541,7 +1541,7 @@ internal sealed partial class CardCommander
 
 
 
-        if (!ByteConverter.fiv(terminalId))
+        if (!ByteConverter.IsHex(terminalId))
         {
 
             Presenter.ReportResult(ResultCode.InvalidInput, StringTable.dlq(-693131659));
@@ -1580,7 +1580,7 @@ internal sealed partial class CardCommander
 
         String payload = String.Empty;
 
-        payload += FieldTags.des + ByteConverter.dgn(value.Length / 2) + value;
+        payload += FieldTags.des + ByteConverter.ToLengthHex(value.Length / 2) + value;
 
 
 
@@ -1594,7 +1594,7 @@ internal sealed partial class CardCommander
 
 
 
-        payload += FieldTags.cyd + ByteConverter.dgn(tags.Length / 2) + tags;
+        payload += FieldTags.cyd + ByteConverter.ToLengthHex(tags.Length / 2) + tags;
 
 
 
@@ -1602,7 +1602,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bfs, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        PendingCommand = new ApduCommand(CommandCode.bfs, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
 
 
 
@@ -1657,7 +1657,7 @@ internal sealed partial class CardCommander
 
 
 
-        if (!ByteConverter.fiv(str))
+        if (!ByteConverter.IsHex(str))
         {
 
             Presenter.ReportResult(ResultCode.InvalidInput, StringTable.dlq(-693131659));
@@ -1672,7 +1672,7 @@ internal sealed partial class CardCommander
 
         // The input is split into tags so a request holding several tags can be rejected; exactly
         // one is required.
-        List<string> tagList = ByteConverter.fiy(str);
+        List<string> tagList = ByteConverter.SplitTags(str);
 
 
 
@@ -1725,11 +1725,11 @@ internal sealed partial class CardCommander
 
 
 
-        if (!DictionaryHelper.bsp(str, StringTable.dlq(-693133053)) && !DictionaryHelper.bsp(str, StringTable.dlq(-693133034)) && !DictionaryHelper.bsp(str, StringTable.dlq(-693132563)) && !DictionaryHelper.bsp(str, StringTable.dlq(-693132576)) && !DictionaryHelper.bsp(str, StringTable.dlq(-693132553)) && !DictionaryHelper.bsp(str, StringTable.dlq(-693132598)) && !DictionaryHelper.bsp(str, StringTable.dlq(-693132607))
+        if (!DictionaryHelper.AreEqual(str, StringTable.dlq(-693133053)) && !DictionaryHelper.AreEqual(str, StringTable.dlq(-693133034)) && !DictionaryHelper.AreEqual(str, StringTable.dlq(-693132563)) && !DictionaryHelper.AreEqual(str, StringTable.dlq(-693132576)) && !DictionaryHelper.AreEqual(str, StringTable.dlq(-693132553)) && !DictionaryHelper.AreEqual(str, StringTable.dlq(-693132598)) && !DictionaryHelper.AreEqual(str, StringTable.dlq(-693132607))
 
-         && !DictionaryHelper.bsp(str, FieldTags.ddh)
+         && !DictionaryHelper.AreEqual(str, FieldTags.ddh)
 
-         && !DictionaryHelper.bsp(str, StringTable.dlq(-693132588)) && !DictionaryHelper.bsp(str, StringTable.dlq(-693132631)) && !DictionaryHelper.bsp(str, StringTable.dlq(-693132614)) && !DictionaryHelper.bsp(str, StringTable.dlq(-693132657)) && !DictionaryHelper.bsp(str, StringTable.dlq(-693132672)) && !DictionaryHelper.bsp(str, StringTable.dlq(-693132651)) && !DictionaryHelper.bsp(str, StringTable.dlq(-693132698)) && !DictionaryHelper.bsp(str, StringTable.dlq(-693132675)) && !DictionaryHelper.bsp(str, FieldTags.dej) && !DictionaryHelper.bsp(str, FieldTags.dek) && !DictionaryHelper.bsp(str, FieldTags.dem) && !DictionaryHelper.bsp(str, StringTable.dlq(-693132688)) && !DictionaryHelper.bsp(str, StringTable.dlq(-693132731)) && !DictionaryHelper.bsp(str, StringTable.dlq(-693132714)) && !DictionaryHelper.bsp(str, StringTable.dlq(-693132757)))
+         && !DictionaryHelper.AreEqual(str, StringTable.dlq(-693132588)) && !DictionaryHelper.AreEqual(str, StringTable.dlq(-693132631)) && !DictionaryHelper.AreEqual(str, StringTable.dlq(-693132614)) && !DictionaryHelper.AreEqual(str, StringTable.dlq(-693132657)) && !DictionaryHelper.AreEqual(str, StringTable.dlq(-693132672)) && !DictionaryHelper.AreEqual(str, StringTable.dlq(-693132651)) && !DictionaryHelper.AreEqual(str, StringTable.dlq(-693132698)) && !DictionaryHelper.AreEqual(str, StringTable.dlq(-693132675)) && !DictionaryHelper.AreEqual(str, FieldTags.dej) && !DictionaryHelper.AreEqual(str, FieldTags.dek) && !DictionaryHelper.AreEqual(str, FieldTags.dem) && !DictionaryHelper.AreEqual(str, StringTable.dlq(-693132688)) && !DictionaryHelper.AreEqual(str, StringTable.dlq(-693132731)) && !DictionaryHelper.AreEqual(str, StringTable.dlq(-693132714)) && !DictionaryHelper.AreEqual(str, StringTable.dlq(-693132757)))
         {
 
             // Non-whitelisted tags must fall within 0xDF2000..0xDF207F inclusive; e.g. 0xDF2080 is
@@ -1753,7 +1753,7 @@ internal sealed partial class CardCommander
 
 
 
-        payload += FieldTags.cyd + ByteConverter.dgn(str.Length / 2) + str;
+        payload += FieldTags.cyd + ByteConverter.ToLengthHex(str.Length / 2) + str;
 
 
 
@@ -1761,7 +1761,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bfs, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        PendingCommand = new ApduCommand(CommandCode.bfs, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
 
 
 
@@ -1804,7 +1804,7 @@ internal sealed partial class CardCommander
 
 
 
-        if (!ByteConverter.fiv(tags))
+        if (!ByteConverter.IsHex(tags))
         {
 
             Presenter.ReportResult(ResultCode.InvalidInput, StringTable.dlq(-693131659));
@@ -1821,7 +1821,7 @@ internal sealed partial class CardCommander
 
 
 
-        payload += FieldTags.cyd + ByteConverter.dgn(tags.Length / 2) + tags;
+        payload += FieldTags.cyd + ByteConverter.ToLengthHex(tags.Length / 2) + tags;
 
 
 
@@ -1829,7 +1829,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bfs, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        PendingCommand = new ApduCommand(CommandCode.bfs, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
 
 
 
@@ -1886,11 +1886,11 @@ internal sealed partial class CardCommander
 
 
         // The index is hex-encoded and wrapped with a byte-count length like the other fields.
-        String indexHex = ByteConverter.dgn(index, typeof(int));
+        String indexHex = ByteConverter.FormatAs(index, typeof(int));
 
 
 
-        payload += FieldTags.cyz + ByteConverter.dgn(indexHex.Length / 2) + indexHex;
+        payload += FieldTags.cyz + ByteConverter.ToLengthHex(indexHex.Length / 2) + indexHex;
 
 
 
@@ -1898,7 +1898,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bds, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        PendingCommand = new ApduCommand(CommandCode.bds, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
 
 
 
@@ -1950,14 +1950,14 @@ internal sealed partial class CardCommander
 
             // The first field is required: a missing entry is reported as InvalidInput; the second
             // field is optional.
-            Object obj = DictionaryHelper.bsp(args, StringTable.dlq(-693119368));
+            Object obj = DictionaryHelper.Get(args, StringTable.dlq(-693119368));
 
 
 
             if (obj != null)
             {
 
-                String field = ByteConverter.dgn(obj, FieldTags.cym);
+                String field = ByteConverter.EncodeTlv(obj, FieldTags.cym);
 
 
 
@@ -1993,14 +1993,14 @@ internal sealed partial class CardCommander
 
 
 
-            obj = DictionaryHelper.bsp(args, StringTable.dlq(-693119409));
+            obj = DictionaryHelper.Get(args, StringTable.dlq(-693119409));
 
 
 
             if (obj != null)
             {
 
-                String field = ByteConverter.dgn(obj, FieldTags.czx);
+                String field = ByteConverter.EncodeTlv(obj, FieldTags.czx);
 
 
 
@@ -2041,7 +2041,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bfi, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        PendingCommand = new ApduCommand(CommandCode.bfi, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
 
 
 
@@ -2110,7 +2110,7 @@ internal sealed partial class CardCommander
 
         // The flag value comes from a table string chosen by the boolean; the length is its byte
         // count.
-        payload += FieldTags.cxt + ByteConverter.dgn(flag.Length / 2) + flag;
+        payload += FieldTags.cxt + ByteConverter.ToLengthHex(flag.Length / 2) + flag;
 
 
 
@@ -2118,7 +2118,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bee, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        PendingCommand = new ApduCommand(CommandCode.bee, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
 
 
 
@@ -2185,12 +2185,12 @@ internal sealed partial class CardCommander
 
 
 
-        payload += FieldTags.cxt + ByteConverter.dgn(flag.Length / 2) + flag;
+        payload += FieldTags.cxt + ByteConverter.ToLengthHex(flag.Length / 2) + flag;
 
 
 
         // The data is validated after the flag field is built; on failure nothing is queued.
-        if (!ByteConverter.fiv(data))
+        if (!ByteConverter.IsHex(data))
         {
 
             Presenter.ReportResult(ResultCode.InvalidInput, StringTable.dlq(-693131659));
@@ -2221,7 +2221,7 @@ internal sealed partial class CardCommander
 
 
 
-            payload += FieldTags.czp + ByteConverter.dgn(data.Length / 2) + data;
+            payload += FieldTags.czp + ByteConverter.ToLengthHex(data.Length / 2) + data;
 
         }
 
@@ -2231,7 +2231,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bee, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        PendingCommand = new ApduCommand(CommandCode.bee, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
 
 
 
@@ -2284,7 +2284,7 @@ internal sealed partial class CardCommander
 
 
 
-        if (!data.Equals(String.Empty) && !ByteConverter.fiv(data))
+        if (!data.Equals(String.Empty) && !ByteConverter.IsHex(data))
         {
 
             Presenter.ReportResult(ResultCode.InvalidInput, StringTable.dlq(-693131659));
@@ -2301,7 +2301,7 @@ internal sealed partial class CardCommander
 
 
 
-        payload += FieldTags.czp + ByteConverter.dgn(data.Length / 2) + data;
+        payload += FieldTags.czp + ByteConverter.ToLengthHex(data.Length / 2) + data;
 
 
 
@@ -2309,7 +2309,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bdy, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        PendingCommand = new ApduCommand(CommandCode.bdy, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
 
 
 
@@ -2365,7 +2365,7 @@ internal sealed partial class CardCommander
 
 
 
-        if (!payload.Equals(String.Empty) && !ByteConverter.fiv(payload))
+        if (!payload.Equals(String.Empty) && !ByteConverter.IsHex(payload))
         {
 
             Presenter.ReportResult(ResultCode.InvalidInput, StringTable.dlq(-693131659));
@@ -2387,7 +2387,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bfy, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        PendingCommand = new ApduCommand(CommandCode.bfy, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
 
 
 
@@ -2458,7 +2458,7 @@ internal sealed partial class CardCommander
         for (int index = 0; index < digits.Length; index++)
         {
 
-            stream.WriteByte(Convert.ToByte(DictionaryHelper.bsp(digits, index, index + 1)));
+            stream.WriteByte(Convert.ToByte(DictionaryHelper.Slice(digits, index, index + 1)));
 
         }
 
@@ -2468,11 +2468,11 @@ internal sealed partial class CardCommander
 
 
 
-        String hex = ByteConverter.dgn(stream.ToArray());
+        String hex = ByteConverter.ToHex(stream.ToArray());
 
 
 
-        payload += FieldTags.czc + ByteConverter.dgn(hex.Length / 2) + hex;
+        payload += FieldTags.czc + ByteConverter.ToLengthHex(hex.Length / 2) + hex;
 
 
 
@@ -2480,7 +2480,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bdw, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        PendingCommand = new ApduCommand(CommandCode.bdw, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
 
 
 
@@ -2569,7 +2569,7 @@ internal sealed partial class CardCommander
             for (int index = 0; index < code.Length - 1; index += 2)
             {
 
-                bytes[index / 2] = (byte)(Convert.ToInt32(DictionaryHelper.bsp(code, index, index + 2)) & 255);
+                bytes[index / 2] = (byte)(Convert.ToInt32(DictionaryHelper.Slice(code, index, index + 2)) & 255);
 
             }
 
@@ -2591,11 +2591,11 @@ internal sealed partial class CardCommander
 
 
 
-        String hex = ByteConverter.dgn(bytes);
+        String hex = ByteConverter.ToHex(bytes);
 
 
 
-        payload += FieldTags.cxy + ByteConverter.dgn(hex.Length / 2) + hex;
+        payload += FieldTags.cxy + ByteConverter.ToLengthHex(hex.Length / 2) + hex;
 
 
 
@@ -2603,7 +2603,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.bde, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        PendingCommand = new ApduCommand(CommandCode.bde, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
 
 
 
@@ -2670,7 +2670,7 @@ internal sealed partial class CardCommander
 
 
 
-        payload += FieldTags.cxt + ByteConverter.dgn(flag.Length / 2) + flag;
+        payload += FieldTags.cxt + ByteConverter.ToLengthHex(flag.Length / 2) + flag;
 
 
 
@@ -2678,7 +2678,7 @@ internal sealed partial class CardCommander
 
 
 
-        PendingCommand = new ApduCommand(CommandCode.beg, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+        PendingCommand = new ApduCommand(CommandCode.beg, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
 
 
 
@@ -2733,24 +2733,24 @@ internal sealed partial class CardCommander
 
             String cardData;
 
-            Object first = DictionaryHelper.bsp(args, StringTable.dlq(-693122445));
+            Object first = DictionaryHelper.Get(args, StringTable.dlq(-693122445));
 
-            Object second = DictionaryHelper.bsp(args, StringTable.dlq(-693122492));
+            Object second = DictionaryHelper.Get(args, StringTable.dlq(-693122492));
 
             // At least one of the first two values is required; the encoder's status flag set to 1
             // marks out-of-range input rather than a bad format.
             if (first != null || second != null)
             {
 
-                Object third = DictionaryHelper.bsp(args, StringTable.dlq(-693122479));
+                Object third = DictionaryHelper.Get(args, StringTable.dlq(-693122479));
 
-                Object fourth = DictionaryHelper.bsp(args, StringTable.dlq(-693122500));
+                Object fourth = DictionaryHelper.Get(args, StringTable.dlq(-693122500));
 
 
 
                 int[] status = new int[1];
 
-                cardData = ByteConverter.dgn(first, second, third, fourth, status);
+                cardData = ByteConverter.EncodeAmount(first, second, third, fourth, status);
 
                 if (cardData == null && status[0] == 1)
                 {
@@ -2795,14 +2795,14 @@ internal sealed partial class CardCommander
 
 
 
-            Object mask = DictionaryHelper.bsp(args, StringTable.dlq(-693122554));
+            Object mask = DictionaryHelper.Get(args, StringTable.dlq(-693122554));
 
 
 
             if (mask != null)
             {
 
-                String field = ByteConverter.dgn(mask, FieldTags.czj);
+                String field = ByteConverter.EncodeTlv(mask, FieldTags.czj);
 
 
 
@@ -2848,7 +2848,7 @@ internal sealed partial class CardCommander
 
 
 
-            PendingCommand = new ApduCommand(CommandCode.bdm, ChannelId, Flags.clx, ByteConverter.fiu(payload));
+            PendingCommand = new ApduCommand(CommandCode.bdm, ChannelId, Flags.Ack, ByteConverter.HexToBytes(payload));
 
 
 
@@ -2876,7 +2876,7 @@ internal sealed partial class CardCommander
 
 
     /// <summary>
-    /// Audio-only call that goes to SecurityState directly; while ekb is set it reports DeviceBusy.
+    /// Audio-only call that goes to SecurityState directly; while IsChecking is set it reports DeviceBusy.
     /// </summary>
     internal void SendPinPrompt(string value)
     {
@@ -2911,7 +2911,7 @@ internal sealed partial class CardCommander
 
 
 
-        if (SecurityState.ekb)
+        if (SecurityState.IsChecking)
         {
 
             Presenter.ReportResult(ResultCode.DeviceBusy, String.Empty);
@@ -2980,7 +2980,7 @@ internal sealed partial class CardCommander
 
 
 
-        if (SecurityState.ekb)
+        if (SecurityState.IsChecking)
         {
 
             Presenter.ReportResult(ResultCode.DeviceBusy, String.Empty);
@@ -2993,7 +2993,7 @@ internal sealed partial class CardCommander
 
 
 
-        Task.Factory.StartNew(Callbacks.OnCompleted ?? (Callbacks.OnCompleted = new Action(Callbacks.Instance.afp)));
+        Task.Factory.StartNew(Callbacks.OnCompleted ?? (Callbacks.OnCompleted = new Action(Callbacks.Instance.Run)));
 
     }
 
