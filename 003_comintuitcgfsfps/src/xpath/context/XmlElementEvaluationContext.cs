@@ -22,11 +22,11 @@ namespace com.intuit.cg.fs.fps.xpath.context
 			})]
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public RelativeXmlElementEvaluationContext(
-				SingleEvaluationContext parent,
 				SingleEvaluationContext root,
+				SingleEvaluationContext parent,
 				XmlElement currentElement,
 				OptionalInt inListIndex)
-				: base(parent, root, inListIndex)
+				: base(root, parent, inListIndex)
 			{
 			    current = currentElement;
 			}
@@ -91,10 +91,10 @@ namespace com.intuit.cg.fs.fps.xpath.context
 			})]
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public RelativeXmlElementEvaluationContext(
-				SingleEvaluationContext parent,
 				SingleEvaluationContext root,
+				SingleEvaluationContext parent,
 				XmlElement currentElement)
-				: this(parent, root, currentElement, OptionalInt.empty())
+				: this(root, parent, currentElement, OptionalInt.empty())
 			{
 			}
 
