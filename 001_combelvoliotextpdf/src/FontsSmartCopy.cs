@@ -88,13 +88,13 @@ namespace com.belvolio.text.pdf
 			}
 			
 			[Throws(new string[] { "java.io.IOException" })]
-			private void serObject(PdfObject obj, int wl, ByteBuffer os)
+			private void serObject(PdfObject obj, int level, ByteBuffer bb)
 			{
-				if (wl <= 0)
+				if (level <= 0)
 					return;
 				if (obj == null)
 				{
-					os.append("$Lnull");
+					bb.append("$Lnull");
 					return;
 				}
 				// Indirect references are resolved first, so a stream is keyed by what it points
@@ -102,32 +102,32 @@ namespace com.belvolio.text.pdf
 				obj = PdfReader.getPdfObject(obj);
 				if (obj.isStream())
 				{
-					os.append("$B");
-					this.serDic((PdfDictionary)(object)obj, wl - 1, os);
-					if (wl > 0)
+					bb.append("$B");
+					this.serDic((PdfDictionary)obj, level - 1, bb);
+					if (level > 0)
 					{
 						this.outer.md5.reset();
-						os.append(this.outer.md5.digest(PdfReader.getStreamBytesRaw((PRStream)(object)obj)));
+						bb.append(this.outer.md5.digest(PdfReader.getStreamBytesRaw((PRStream)obj)));
 					}
 				}
 				else if (obj.isDictionary())
 				{
-					this.serDic((PdfDictionary)(object)obj, wl - 1, os);
+					this.serDic((PdfDictionary)obj, level - 1, bb);
 				}
 				else if (obj.isArray())
 				{
-					this.serArray((PdfArray)(object)obj, wl - 1, os);
+					this.serArray((PdfArray)obj, level - 1, bb);
 				}
 				else if (obj.isString())
 				{
-					os.append("$S").append(obj.toString());
+					bb.append("$S").append(obj.toString());
 				}
 				else if (obj.isName())
 				{
-					os.append("$N").append(obj.toString());
+					bb.append("$N").append(obj.toString());
 				}
 				else
-					os.append("$L").append(obj.toString());
+					bb.append("$L").append(obj.toString());
 			}
 			
 			public override int hashCode()
@@ -136,16 +136,15 @@ namespace com.belvolio.text.pdf
 				// every call, with the same result.
 				if (this.hash == 0)
 				{
-					int num = this.b.Length;
-					int byteOne = 0;
+					int i = 0;
 					while (true)
 					{
-						if (byteOne >= num)
+						if (i >= this.b.Length)
 							break;
 						// Standard polynomial hash that wraps on overflow. For bytes {1, 2} it
 						// gives 1*31 + 2 = 33.
-						this.hash = this.hash * 31 + (byteOne < this.b.Length ? this.b[byteOne] : 0);
-						byteOne++;
+						this.hash = this.hash * HASH_MULTIPLIER + (i < this.b.Length ? this.b[i] : 0);
+						i++;
 					}
 				}
 				return this.hash;
@@ -210,10 +209,9 @@ namespace com.belvolio.text.pdf
 		/// </summary>
 		public virtual void addFonts(BaseFont[] fonts)
 		{
-			BaseFont[] array = fonts;
-			for (int i = 0; i < array.Length; i++)
+			for (int i = 0; i < fonts.Length; i++)
 			{
-				BaseFont baseFont = array[i];
+				BaseFont baseFont = fonts[i];
 				this.fontmap.put(baseFont.getPostscriptFontName(), baseFont);
 			}
 		}
@@ -227,34 +225,33 @@ namespace com.belvolio.text.pdf
 			{
 				if (!iterator.hasNext())
 					break;
-				PdfName key = (PdfName)(object)iterator.next();
+				PdfName key = (PdfName)iterator.next();
 				PdfObject pdfObject = dict.get(key);
-				PdfObject pdfObject2 = null;
+				PdfObject copied = null;
 				if (pdfObject.isIndirect())
 				{
 					PdfObject released = PdfReader.getPdfObjectRelease(pdfObject);
 					if (released.isDictionary())
 					{
-						PdfDictionary pdfDictionary2 = (PdfDictionary)(object)released;
-						PdfObject pdfObject3 = pdfDictionary2.get(PdfName.BASEFONT);
-						if (pdfObject3 != null && pdfObject3.isName())
+						PdfDictionary fontDictionary = (PdfDictionary)released;
+						PdfObject baseFontName = fontDictionary.get(PdfName.BASEFONT);
+						if (baseFontName != null && baseFontName.isName())
 						{
-							PdfObject pdfObject4 = pdfDictionary2.get(PdfName.ENCODING);
-							if (pdfObject4 != null && pdfObject4.isName())
+							PdfObject encoding = fontDictionary.get(PdfName.ENCODING);
+							if (encoding != null && encoding.isName())
 							{
-								string value = pdfObject3.toString();
-								string value2 = pdfObject4.toString();
-								if (value.StartsWith("/"))
-									value = value.Substring(1);
-								if (this.fontmap.containsKey(value))
-									pdfObject2 = this.replaceFont(value, pdfDictionary2);
+								string fontName = baseFontName.toString();
+								if (fontName.StartsWith("/"))
+									fontName = fontName.Substring(1);
+								if (this.fontmap.containsKey(fontName))
+									copied = this.replaceFont(fontName, fontDictionary);
 							}
 						}
 					}
 				}
-				if (pdfObject2 == null)
-					pdfObject2 = this.copyObject(pdfObject);
-				pdfDictionary.put(key, pdfObject2);
+				if (copied == null)
+					copied = this.copyObject(pdfObject);
+				pdfDictionary.put(key, copied);
 			}
 			return pdfDictionary;
 		}
@@ -263,12 +260,12 @@ namespace com.belvolio.text.pdf
 		/// Reserves the output reference now. The font body is written only in
 		/// addSharedObjectsToBody, once the character range is known.
 		/// </summary>
-		protected internal virtual FontsSmartCopy.FontEntry registerFontEntry(string str)
+		protected internal virtual FontsSmartCopy.FontEntry registerFontEntry(string fontName)
 		{
-			BaseFont baseFont = (BaseFont)(object)this.fontmap.get(str);
+			BaseFont baseFont = (BaseFont)this.fontmap.get(fontName);
 			PdfIndirectReference pdfIndirectReference = this.body.getPdfIndirectReference();
 			FontsSmartCopy.FontEntry fontEntry = new FontsSmartCopy.FontEntry(baseFont, pdfIndirectReference);
-			this.fontEntries.put(str, fontEntry);
+			this.fontEntries.put(fontName, fontEntry);
 			return fontEntry;
 		}
 
@@ -280,24 +277,24 @@ namespace com.belvolio.text.pdf
 		[Throws(new string[] { "java.io.IOException", "com.belvolio.text.pdf.BadPdfFormatException" })]
 		protected internal override PdfIndirectReference copyIndirect(PRIndirectReference inp)
 		{
-			PdfObject pdfObjectRelease = PdfReader.getPdfObjectRelease((PdfObject)inp);
+			PdfObject pdfObjectRelease = PdfReader.getPdfObjectRelease(inp);
 			FontsSmartCopy.ByteStore byteStore = null;
-			int num = 0;
+			bool validStream = false;
 			PdfIndirectReference pdfIndirectReference;
 			// Streams are looked up by content before by source reference, so identical data from
 			// different documents or objects maps to one output object.
 			if (pdfObjectRelease.isStream())
 			{
-				byteStore = new FontsSmartCopy.ByteStore(this, (PRStream)(object)pdfObjectRelease);
-				num = 1;
-				pdfIndirectReference = (PdfIndirectReference)(object)this.streamMap.get(byteStore);
+				byteStore = new FontsSmartCopy.ByteStore(this, (PRStream)pdfObjectRelease);
+				validStream = true;
+				pdfIndirectReference = (PdfIndirectReference)this.streamMap.get(byteStore);
 				if (pdfIndirectReference != null)
 				{
 					return pdfIndirectReference;
 				}
 			}
 			PdfCopy.RefKey key = new PdfCopy.RefKey(inp);
-			PdfCopy.IndirectReferences indirectReferences = (PdfCopy.IndirectReferences)(object)this.indirects.get(key);
+			PdfCopy.IndirectReferences indirectReferences = (PdfCopy.IndirectReferences)this.indirects.get(key);
 			if (indirectReferences != null)
 			{
 				pdfIndirectReference = indirectReferences.getRef();
@@ -314,8 +311,8 @@ namespace com.belvolio.text.pdf
 			}
 			if (pdfObjectRelease.isDictionary())
 			{
-				PdfObject pdfObject = PdfReader.getPdfObjectRelease(((PdfDictionary)(object)pdfObjectRelease).get(PdfName.TYPE));
-				if (pdfObject != null && PdfName.PAGE.equals(pdfObject))
+				PdfObject type = PdfReader.getPdfObjectRelease(((PdfDictionary)pdfObjectRelease).get(PdfName.TYPE));
+				if (type != null && PdfName.PAGE.equals(type))
 				{
 					return pdfIndirectReference;
 				}
@@ -324,10 +321,10 @@ namespace com.belvolio.text.pdf
 			// reference cycle back to this object then returns the reference instead of recursing
 			// without end.
 			indirectReferences.setCopied();
-			if (num != 0)
+			if (validStream)
 				this.streamMap.put(byteStore, pdfIndirectReference);
-			PdfObject pdfObject2 = this.copyObject(pdfObjectRelease);
-			this.addToBody(pdfObject2, pdfIndirectReference);
+			PdfObject copied = this.copyObject(pdfObjectRelease);
+			this.addToBody(copied, pdfIndirectReference);
 			return pdfIndirectReference;
 		}
 		
@@ -341,7 +338,7 @@ namespace com.belvolio.text.pdf
 			{
 				if (!iterator.hasNext())
 					break;
-				PdfName pdfName = (PdfName)(object)iterator.next();
+				PdfName pdfName = (PdfName)iterator.next();
 				PdfObject pdfObject = inp.get(pdfName);
 				if (pdfObjectRelease != null && PdfName.PAGE.equals(pdfObjectRelease))
 				{
@@ -352,7 +349,7 @@ namespace com.belvolio.text.pdf
 				}
 				else if (PdfName.FONT.equals(pdfName) && pdfObject.isDictionary())
 				{
-					pdfDictionary.put(pdfName, this.copyPageFontDictionary((PdfDictionary)(object)pdfObject));
+					pdfDictionary.put(pdfName, this.copyPageFontDictionary((PdfDictionary)pdfObject));
 				}
 				else
 					pdfDictionary.put(pdfName, this.copyObject(pdfObject));
@@ -370,7 +367,7 @@ namespace com.belvolio.text.pdf
 			{
 				if (!iterator.hasNext())
 					break;
-				FontsSmartCopy.FontEntry fontEntry = (FontsSmartCopy.FontEntry)(object)iterator.next();
+				FontsSmartCopy.FontEntry fontEntry = (FontsSmartCopy.FontEntry)iterator.next();
 				fontEntry.writeFont(this);
 			}
 			base.addSharedObjectsToBody();
@@ -380,12 +377,12 @@ namespace com.belvolio.text.pdf
 		/// Every page using this name gets the same output reference. Its character range only ever
 		/// widens.
 		/// </summary>
-		protected internal virtual PdfObject replaceFont(string str, PdfDictionary dic)
+		protected internal virtual PdfObject replaceFont(string fontName, PdfDictionary dic)
 		{
-			FontsSmartCopy.FontEntry fontEntry = (FontsSmartCopy.FontEntry)(object)this.fontEntries.get(str);
+			FontsSmartCopy.FontEntry fontEntry = (FontsSmartCopy.FontEntry)this.fontEntries.get(fontName);
 			if (fontEntry == null)
 			{
-				fontEntry = this.registerFontEntry(str);
+				fontEntry = this.registerFontEntry(fontName);
 			}
 			fontEntry.mergeFontDefinition(dic);
 			return fontEntry.getIndirectReference();
@@ -476,15 +473,15 @@ namespace com.belvolio.text.pdf
 			{
 				// Non-numeric or missing FirstChar/LastChar values are ignored and leave the range
 				// as it was.
-				PdfObject pdfObject = font.get(PdfName.LASTCHAR);
-				if (pdfObject != null && pdfObject.isNumber())
+				PdfObject last = font.get(PdfName.LASTCHAR);
+				if (last != null && last.isNumber())
 				{
-					this.updateLastChar(((PdfNumber)(object)pdfObject).intValue());
+					this.updateLastChar(((PdfNumber)last).intValue());
 				}
-				PdfObject pdfObject2 = font.get(PdfName.FIRSTCHAR);
-				if (pdfObject2 != null && pdfObject2.isNumber())
+				PdfObject first = font.get(PdfName.FIRSTCHAR);
+				if (first != null && first.isNumber())
 				{
-					this.updateFirstChar(((PdfNumber)(object)pdfObject2).intValue());
+					this.updateFirstChar(((PdfNumber)first).intValue());
 				}
 			}
 			
