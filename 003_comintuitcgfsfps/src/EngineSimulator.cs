@@ -22,7 +22,7 @@ namespace com.intuit.cg.fs.fps
 		private static readonly com.intuit.cg.fs.fps.api.PrintOptionsOverrideHandler OPTIONS_OVERRIDE = new FormsetPagePolicyOverride();
 
 		/// <summary>
-		/// Forces the hcg page policy only for form 1040 in the USIndividual and USNRIndividual
+		/// Forces the AllPages page policy only for form 1040 in the USIndividual and USNRIndividual
 		/// formsets; every other form keeps the options it was given.
 		/// </summary>
 		private sealed class FormsetPagePolicyOverride : com.intuit.cg.fs.fps.api.PrintOptionsOverrideHandler
@@ -33,7 +33,7 @@ namespace com.intuit.cg.fs.fps
 				{
 					if ("USIndividual".Equals(identity.getFormsetId()) || "USNRIndividual".Equals(identity.getFormsetId()))
 					{
-						options.setPagePolicy(com.intuit.cg.fs.fps.api.PagePolicy.hcg);
+						options.setPagePolicy(com.intuit.cg.fs.fps.api.PagePolicy.AllPages);
 					}
 				}
 				return options;
@@ -101,9 +101,9 @@ namespace com.intuit.cg.fs.fps
 			string appPrintList = "<PrintListML/>";
 			com.intuit.service.fps.api.PrintListOptions printListOptions = (new com.intuit.service.fps.api.PrintListOptions()).setIncludeRecords(false).setRequireFormMLStatusPOR(false).setRequireFormMLStatusActive(false).setCalculateAttachments(false);
 			com.intuit.cg.fs.fps.api.PrintOptions printOptions = (new com.intuit.cg.fs.fps.api.PrintOptions()).setItemizations(true).setSmartWorksheets(true).setForceAllSupportingStatements(true);
-			// hch is the default policy for the legacy job, and OPTIONS_OVERRIDE replaces it per
+			// Restricted is the default policy for the legacy job, and OPTIONS_OVERRIDE replaces it per
 			// form for the 1040 cases.
-			printOptions.setPagePolicy(com.intuit.cg.fs.fps.api.PagePolicy.hch);
+			printOptions.setPagePolicy(com.intuit.cg.fs.fps.api.PagePolicy.Restricted);
 			printOptions.setPrintOptionsOverrideHandler(OPTIONS_OVERRIDE);
 			return com.intuit.service.fps.api.FpsService.getPrintJob(xml, appPrintList, printListOptions, printOptions);
 		}

@@ -44,16 +44,16 @@ namespace com.intuit.cg.fs.fps.model
 
 		public com.intuit.cg.fs.fps.api.pdf.PdfRegion getCorrectedBoundingBox()
 		{
-			// Uses the first template page's region; with no pages the full-page region gxx stands
+			// Uses the first template page's region; with no pages the full-page region LETTER stands
 			// in, which makes the shift below -35.
 			com.intuit.cg.fs.fps.api.pdf.PdfRegion pdfRegion = (com.intuit.cg.fs.fps.api.pdf.PdfRegion)getForm().getTemplate().getPages().findFirst().map(
-				new RegionOfPage()).orElse(com.intuit.cg.fs.fps.api.pdf.PdfRegion.gxx);
+				new RegionOfPage()).orElse(com.intuit.cg.fs.fps.api.pdf.PdfRegion.LETTER);
 			float heightReduction = 4f;
 			float num2 = 1f;
 			// Shift of the origin: full-page height minus the form's height, less 36 points, plus
 			// 1. For example, a full page 792 high and a form 700 high give 792 - 700 - 36 + 1 =
 			// 57.
-			float num3 = com.intuit.cg.fs.fps.api.pdf.PdfRegion.gxx.getHeight() - pdfRegion.getHeight() - 36f + num2;
+			float num3 = com.intuit.cg.fs.fps.api.pdf.PdfRegion.LETTER.getHeight() - pdfRegion.getHeight() - 36f + num2;
 			com.intuit.cg.fs.fps.api.pdf.PdfPoint pdfPoint = pdfRegion.getOrigin().offset(0f, num3);
 			// The width is kept; the height is trimmed by 4 points from the top, since the origin
 			// stays in place.
@@ -76,7 +76,7 @@ namespace com.intuit.cg.fs.fps.model
 		public com.intuit.cg.fs.fps.ml.report.RptCell getTitle()
 		{
 			// Helvetica is the requested font, and getFontOverrideHandler may replace it.
-			global::com.intuit.cg.fs.fps.api.pdf.PdfFont fontForField = com.intuit.cg.fs.fps.api.pdf.PdfFactoryProvider.getFactory().getFontForField("SmartWorksheetDescription", "Helvetica", com.intuit.cg.fs.fps.api.pdf.PdfFontStyle.gzy, getForm().getFontOverrideHandler());
+			global::com.intuit.cg.fs.fps.api.pdf.PdfFont fontForField = com.intuit.cg.fs.fps.api.pdf.PdfFactoryProvider.getFactory().getFontForField("SmartWorksheetDescription", "Helvetica", com.intuit.cg.fs.fps.api.pdf.PdfFontStyle.NORMAL, getForm().getFontOverrideHandler());
 			string fontName = fontForField.getName();
 			float fontSize = 10f;
 			// Ten-point title in the resolved font, with padding of 12 top, 38.5 left and right
@@ -161,7 +161,7 @@ namespace com.intuit.cg.fs.fps.model
 
 		public override com.intuit.cg.fs.fps.statement.StatementLocation getLocation()
 		{
-			return com.intuit.cg.fs.fps.statement.StatementLocation.hez;
+			return com.intuit.cg.fs.fps.statement.StatementLocation.AFTER_FORM;
 		}
 
 		/// <summary>

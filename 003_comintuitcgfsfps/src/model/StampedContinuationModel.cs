@@ -268,16 +268,16 @@ namespace com.intuit.cg.fs.fps.model
 			// header PDF.
 			if (template == null)
 			{
-				return new PdfRegion(PdfPoint.gyd, 0.0f, 0.0f);
+				return new PdfRegion(PdfPoint.ORIGIN, 0.0f, 0.0f);
 			}
-			PdfRegion firstRegion = (PdfRegion)template.getPages().findFirst().map(new StampedContinuationModel.PageRegionFunction()).orElse(PdfRegion.gxx);
+			PdfRegion firstRegion = (PdfRegion)template.getPages().findFirst().map(new StampedContinuationModel.PageRegionFunction()).orElse(PdfRegion.LETTER);
 			float additionalTopPad = 36f;
 			float additionalBottomPad = 0f;
 			// The header offset is the full region height minus the template page height minus the
 			// 36-point top pad. For example, a 792-high region and a 200-high template give an
 			// offset of 556 and a box height of 164, so the header sits directly under the top
 			// pad.
-			float num = (float)((float)((float)(PdfRegion.gxx.getHeight() - template.getPageHeight()) - additionalTopPad) + additionalBottomPad);
+			float num = (float)((float)((float)(PdfRegion.LETTER.getHeight() - template.getPageHeight()) - additionalTopPad) + additionalBottomPad);
 			PdfPoint newOrigin = firstRegion.getOrigin().offset(0f, num);
 			return new PdfRegion(newOrigin, firstRegion.getWidth(), (float)(template.getPageHeight() - additionalTopPad));
 		}
@@ -299,14 +299,14 @@ namespace com.intuit.cg.fs.fps.model
 		}), MethodImpl(MethodImplOptions.NoInlining)]
 		private PdfRegion getRowBoundingBox()
 		{
-			PdfRegion firstRegion = (PdfRegion)getForm().getTemplate().getPages().findFirst().map(new StampedContinuationModel.PageRegionFunction()).orElse(PdfRegion.gxx);
+			PdfRegion firstRegion = (PdfRegion)getForm().getTemplate().getPages().findFirst().map(new StampedContinuationModel.PageRegionFunction()).orElse(PdfRegion.LETTER);
 			float additionalTopPad = 0f;
 			float additionalBottomPad = -0.2f;
 			// The 36-point top allowance is inlined here while additionalTopPad stays 0, so the
 			// height below keeps the full template page height. The -0.2 bottom pad moves the box
 			// down slightly. For example, a 792-high region and a 100-high row template give an
 			// offset of 792 - 100 - 36 - 0.2 = 655.8.
-			float num = (float)((float)((float)(PdfRegion.gxx.getHeight() - rowStampTemplate.getPageHeight()) - 36f) + additionalBottomPad);
+			float num = (float)((float)((float)(PdfRegion.LETTER.getHeight() - rowStampTemplate.getPageHeight()) - 36f) + additionalBottomPad);
 			PdfPoint newOrigin = firstRegion.getOrigin().offset(0f, num);
 			return new PdfRegion(newOrigin, firstRegion.getWidth(), (float)(rowStampTemplate.getPageHeight() - additionalTopPad));
 		}

@@ -87,9 +87,9 @@ namespace com.intuit.cg.fs.fps.render
 		[LineNumberTable(new byte[]{ 64, 181, 175, 222})]
 		private PdfImportedPage getImportedPage(PdfCopy pdfWriter, PdfReader pdfReader, int pageNum, PrintType print_type)
 		{
-			// For the bst print type, once the empty page is initialized, every form page is
+			// For the DATA_ONLY print type, once the empty page is initialized, every form page is
 			// replaced by that empty page and only its orientation is read from the source.
-			if (PrintType.bst.Equals(print_type) && ITextDocumentWriter.checkEmptyPageInitialized())
+			if (PrintType.DATA_ONLY.Equals(print_type) && ITextDocumentWriter.checkEmptyPageInitialized())
 			{
 				// The empty page is imported with rotation 2 for a landscape source page and 1
 				// otherwise, so the blank page keeps the orientation of the page it replaces.
@@ -201,7 +201,7 @@ namespace com.intuit.cg.fs.fps.render
 			}
 			
 			// add any page level table overflow statements to the end of the current form
-			java.util.Iterator i2 = form.getStatements(StatementLocation.byz).iterator();
+			java.util.Iterator i2 = form.getStatements(StatementLocation.AFTER_FORM).iterator();
 			
             while (i2.hasNext())
 			{

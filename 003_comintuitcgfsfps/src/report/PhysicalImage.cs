@@ -45,9 +45,9 @@ namespace com.intuit.cg.fs.fps.report
         {
             // Padding and alignments fall back to shared defaults when the node gives none, so
             // they are never left unset.
-            padding = (RptPadding)((Optional)node.getPadding()).orElse(PhysicalReportElement.hzx);
-            contentAlignmentHorizontal = (RptAlignmentHorizontal)((Optional)node.getContentAlignmentHorizontal()).orElse(PhysicalReportElement.hzz);
-            contentAlignmentVertical = (RptAlignmentVertical)((Optional)node.getContentAlignmentVertical()).orElse(PhysicalReportElement.iaa);
+            padding = (RptPadding)((Optional)node.getPadding()).orElse(PhysicalReportElement.EMPTY_PADDING);
+            contentAlignmentHorizontal = (RptAlignmentHorizontal)((Optional)node.getContentAlignmentHorizontal()).orElse(PhysicalReportElement.DEFAULT_ALIGN_H);
+            contentAlignmentVertical = (RptAlignmentVertical)((Optional)node.getContentAlignmentVertical()).orElse(PhysicalReportElement.DEFAULT_ALIGN_V);
             float num = getAvailableContentWidth((float)width, getPadding());
             if (actualImage != null)
             {

@@ -42,8 +42,8 @@ namespace com.intuit.cg.fs.fps.report
 		public PhysicalPdf(RptPdf pdf, float width, FormModel reportFormModel, PdfDocument creator) : base((RptShapeBase)pdf, width)
 		{
 			this.reportFormModel = reportFormModel;
-			alignmentHorizontal = (RptAlignmentHorizontal)pdf.getAlignmentHorizontal().orElse((object)hzz);
-			alignmentVertical = (RptAlignmentVertical)pdf.getAlignmentVertical().orElse((object)iaa);
+			alignmentHorizontal = (RptAlignmentHorizontal)pdf.getAlignmentHorizontal().orElse(DEFAULT_ALIGN_H);
+			alignmentVertical = (RptAlignmentVertical)pdf.getAlignmentVertical().orElse(DEFAULT_ALIGN_V);
 			global::java.util.Optional pdf2 = pdf.getPdf();
 			// Embedded bytes take priority. Otherwise the page is loaded from the form template
 			// that the id and ref point to, and in that case the whole page is imported with no
@@ -61,7 +61,7 @@ namespace com.intuit.cg.fs.fps.report
 					stamp = creator.importTemplate(pdfDocument, 1, region);
 					PhysicalPdf physicalPdf2 = this;
 					PdfRegion.gyb();
-					physicalPdf2.iar = new PdfRegion(PdfPoint.gyd, stamp.getWidth(),
+					physicalPdf2.iar = new PdfRegion(PdfPoint.ORIGIN, stamp.getWidth(),
 						stamp.getHeight());
 				}
 				catch (global::System.Exception ex)
@@ -107,7 +107,7 @@ namespace com.intuit.cg.fs.fps.report
 					// whole stamp, starting at the origin.
 					stamp = creator.importTemplate(pdfDocument2, 1, null);
 					PdfRegion.gyb();
-					iar = new PdfRegion(PdfPoint.gyd, stamp.getWidth(), stamp.getHeight());
+					iar = new PdfRegion(PdfPoint.ORIGIN, stamp.getWidth(), stamp.getHeight());
 				}
 				catch (global::System.Exception ex6)
 				{

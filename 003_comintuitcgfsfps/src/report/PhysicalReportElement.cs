@@ -16,11 +16,6 @@ namespace com.intuit.cg.fs.fps.report
 		public static readonly RptAlignmentHorizontal DEFAULT_ALIGN_H = RptAlignmentHorizontal.DEFAULT;
 		public static readonly RptAlignmentVertical DEFAULT_ALIGN_V = RptAlignmentVertical.DEFAULT;
 
-		/// <summary>The same constants under the names some subclasses use.</summary>
-		public static readonly RptPadding hzx = EMPTY_PADDING;
-		public static readonly RptAlignmentHorizontal hzz = DEFAULT_ALIGN_H;
-		public static readonly RptAlignmentVertical iaa = DEFAULT_ALIGN_V;
-
 		protected internal float width;
 		protected internal RptPadding padding = EMPTY_PADDING;
 		protected internal RptAlignmentHorizontal alignmentHorizontal = DEFAULT_ALIGN_H;

@@ -3,8 +3,7 @@ namespace com.intuit.cg.fs.fps.statement
 	using System.Runtime.CompilerServices;
 
 	/// <summary>
-	/// Where a statement is printed relative to its form or formset. The short names are the
-	/// obfuscated aliases the callers use for the same constants.
+	/// Where a statement is printed relative to its form or formset.
 	/// </summary>
 	public sealed class StatementLocation : java.lang.Enum
 	{
@@ -13,13 +12,6 @@ namespace com.intuit.cg.fs.fps.statement
 		public static readonly StatementLocation AFTER_PAGE = new StatementLocation("AFTER_PAGE", 2);
 		public static readonly StatementLocation AFTER_FORM = new StatementLocation("AFTER_FORM", 3);
 		public static readonly StatementLocation AFTER_FORMSET = new StatementLocation("AFTER_FORMSET", 4);
-
-		/// <summary>Statements written right after the page where their table ends.</summary>
-		public static readonly StatementLocation hex = AFTER_PAGE;
-		/// <summary>Statements written after the whole form.</summary>
-		public static readonly StatementLocation byz = AFTER_FORM;
-		public static readonly StatementLocation hey = AFTER_FORM;
-		public static readonly StatementLocation hez = AFTER_FORM;
 
 		private static readonly StatementLocation[] VALUES = { BEFORE_FORMSET, BEFORE_FORM, AFTER_PAGE, AFTER_FORM, AFTER_FORMSET };
 

@@ -71,7 +71,7 @@ namespace com.intuit.cg.fs.fps.statement
 			closed = false;
 			this.parentForm = parentForm;
 			// The last element of the table's last-row-per-page list is the page the table ends
-			// on; an empty list falls back to page 1. The hex insertion point depends on this.
+			// on; an empty list falls back to page 1. The AFTER_PAGE insertion point depends on this.
 			lastPage = ((Integer)getModel().getTable().getLastRowAllPages().stream().reduce(new LastElementOperator()).orElse(Integer.valueOf(1))).intValue();
 			PrintOptions parentPrintOptions = parentForm.getPrintOptions();
 			// Bookmarks are switched off only on a copied options object, so the parent's options
@@ -134,9 +134,9 @@ namespace com.intuit.cg.fs.fps.statement
 			// Copies with nothing to show are never registered and so never printed.
 			if (tableOverflowSpecificForm.hasSignificantData())
 			{
-				if (StatementLocation.hex.equals(tableOverflowSpecificForm.getModel().getLocation()))
+				if (StatementLocation.AFTER_PAGE.equals(tableOverflowSpecificForm.getModel().getLocation()))
 				{
-					// The hex location places the copy directly after the page where the table
+					// The AFTER_PAGE location places the copy directly after the page where the table
 					// ends, instead of appending it after the parent form.
 					legacyFormModel.insertStatementAfterPage(tableOverflowSpecificForm, tableOverflowSpecificForm.lastPage);
 				}
@@ -209,9 +209,9 @@ namespace com.intuit.cg.fs.fps.statement
 		[LineNumberTable((ushort)293)]
 		private bool hasNoContinuationStatements()
 		{
-			// The copy holds the last page only when no hex or hey statements of its own follow
+			// The copy holds the last page only when no AFTER_PAGE or AFTER_FORM statements of its own follow
 			// it.
-			return specificForm.getStatements(StatementLocation.hex).isEmpty() && specificForm.getStatements(StatementLocation.hey).isEmpty();
+			return specificForm.getStatements(StatementLocation.AFTER_PAGE).isEmpty() && specificForm.getStatements(StatementLocation.AFTER_FORM).isEmpty();
 		}
 		
 		private static Integer lastOf(Integer a, Integer b)
@@ -294,7 +294,7 @@ namespace com.intuit.cg.fs.fps.statement
 				}
 				// Hey statements of the copy are handed to the parent only after the copy is
 				// written, so they follow it in the output.
-				Iterator iterator = specificForm.getStatements(StatementLocation.hey).iterator();
+				Iterator iterator = specificForm.getStatements(StatementLocation.AFTER_FORM).iterator();
 				while (iterator.hasNext())
 				{
 					Statement statement = (Statement)iterator.next();
@@ -349,7 +349,7 @@ namespace com.intuit.cg.fs.fps.statement
 			Objects.requireNonNull(specificForm);
 			// Hey statements are processed even when the copy was already closed, so calling this
 			// again can output them again.
-			docWriter.processStatements(specificForm.getStatements(StatementLocation.hey), new FormattedInformationSupplier(specificForm));
+			docWriter.processStatements(specificForm.getStatements(StatementLocation.AFTER_FORM), new FormattedInformationSupplier(specificForm));
 		}
 		
 		[LineNumberTable(new byte[]

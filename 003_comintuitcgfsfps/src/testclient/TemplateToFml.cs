@@ -82,7 +82,7 @@ namespace com.intuit.cg.fs.fps.testclient
 			currentTableRows = (global::java.util.Deque)new global::java.util.ArrayDeque(2);
 			// Null requirements fall back to the shared default, so sampleValue always gets a
 			// non-null value.
-			requirements = (((object)fillRequirements != null) ? fillRequirements : global::com.intuit.cg.fs.fps.testclient.ValueFillRequirements.iet);
+			requirements = (((object)fillRequirements != null) ? fillRequirements : global::com.intuit.cg.fs.fps.testclient.ValueFillRequirements.DEFAULT);
 			sampleValue = new global::com.intuit.cg.fs.fps.testclient.SampleValue(requirements);
 			currentFormset = formsetTemplate;
 			// The formset builder stays at the bottom of the stack for the whole walk. enterForm

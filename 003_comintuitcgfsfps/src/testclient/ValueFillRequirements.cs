@@ -8,7 +8,6 @@ namespace com.intuit.cg.fs.fps.testclient
 	public sealed class ValueFillRequirements : java.lang.Object
 	{
 		public static readonly ValueFillRequirements DEFAULT = new ValueFillRequirements(ValueFillType.FILL_ALL, true, false, false);
-		public static readonly ValueFillRequirements iet = DEFAULT;
 
 		private readonly ValueFillType valueType;
 		private readonly bool skipMultiInstance;

@@ -2,7 +2,7 @@ namespace com.intuit.cg.fs.fps.testclient
 {
 	/// <summary>
 	/// What sample value a test client puts in each field: the field's fill-all pattern
-	/// (FILL_ALL, also named iel), the field id (TEMPLATE), or the pattern made unique per field
+	/// (FILL_ALL), the field id (TEMPLATE), or the pattern made unique per field
 	/// (UNIQUE).
 	/// </summary>
 	public sealed class ValueFillType : java.lang.Enum
@@ -10,7 +10,6 @@ namespace com.intuit.cg.fs.fps.testclient
 		public static readonly ValueFillType FILL_ALL = new ValueFillType("FILL_ALL", 0);
 		public static readonly ValueFillType TEMPLATE = new ValueFillType("TEMPLATE", 1);
 		public static readonly ValueFillType UNIQUE = new ValueFillType("UNIQUE", 2);
-		public static readonly ValueFillType iel = FILL_ALL;
 		private static readonly ValueFillType[] allValues = new ValueFillType[] { FILL_ALL, TEMPLATE, UNIQUE };
 
 		private ValueFillType(string name, int ordinal) : base(name, ordinal)

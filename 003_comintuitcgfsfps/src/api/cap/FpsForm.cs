@@ -74,9 +74,9 @@ namespace com.intuit.cg.fs.fps.api.cap
 		})]
 		protected internal virtual FormModel modelBlankForm(FormsetModel formsetModel)
 		{
-			// Blank forms are printed with print type hcc, an empty input context and a print-list
+			// Blank forms are printed with print type BLANK, an empty input context and a print-list
 			// entry holding only the template id.
-			PrintOptions options = new PrintOptions().setPrintType(PrintType.hcc);
+			PrintOptions options = new PrintOptions().setPrintType(PrintType.BLANK);
 			FormTemplate template = this.getTemplate();
 			PlmlForm plmlForm = PlmlForm.builder(template.getId()).build();
 			PdfFormModel pdfFormModel = (PdfFormModel)template.createModel(InputContext.none(), formsetModel, null, plmlForm, options);
@@ -155,9 +155,9 @@ namespace com.intuit.cg.fs.fps.api.cap
 				{
 					throw;
 				}
-				// An unknown or null fill-type name (valueOf throws for both) quietly selects iel
+				// An unknown or null fill-type name (valueOf throws for both) quietly selects FILL_ALL
 				// instead of failing the request.
-				return ValueFillType.iel;
+				return ValueFillType.FILL_ALL;
 			}
 		}
 

@@ -3,13 +3,11 @@ namespace com.intuit.cg.fs.fps.api.pdf
   /// <summary>
   /// The constants of PdfFontStyle and their name tables: each style maps the base names of the
   /// standard fonts to the styled names (Courier to Courier-Bold, Times-Roman to Times-Italic,
-  /// ...). Bold, frg, gzy and EMPTY are the names other callers use for BOLD and NORMAL.
+  /// ...). Bold and EMPTY are the names other callers use for BOLD and NORMAL.
   /// </summary>
   public abstract partial class PdfFontStyle
   {
     public static PdfFontStyle Bold => BOLD;
-    public static PdfFontStyle frg => NORMAL;
-    public static PdfFontStyle gzy => NORMAL;
     public static PdfFontStyle EMPTY => NORMAL;
 
     static PdfFontStyle()

@@ -58,11 +58,6 @@ namespace com.intuit.cg.fs.fps.api.pdf
 			}
 		}
 
-		/// <summary>
-		/// The origin under the name other callers use.
-		/// </summary>
-		public static PdfPoint gyd => ORIGIN;
-
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.LineNumberTableAttribute((ushort)40)]
 		public static PdfPoint create(float xPosition, float yPosition)

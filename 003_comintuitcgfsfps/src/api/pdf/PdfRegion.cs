@@ -89,17 +89,16 @@ namespace com.intuit.cg.fs.fps.api.pdf
 		}
 
 		/// <summary>
-		/// Other names of the letter page, and legal paper turned on its side (1008 by 612).
-		/// </summary>
-		public static PdfRegion gxx => LETTER;
-
-		/// <summary>
 		/// Called before first use so the static regions are set up.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::System.Runtime.CompilerServices.SpecialName]
 		public static void gyb()
 		{
 		}
+
+		/// <summary>
+		/// Another name of the letter page, and legal paper turned on its side (1008 by 612).
+		/// </summary>
 		public static PdfRegion PORTRAIT_LETTER => LETTER;
 		public static readonly PdfRegion LANDSCAPE_LEGAL = new PdfRegion(0.0f, 0.0f, 1008.0f, 612.0f);
 

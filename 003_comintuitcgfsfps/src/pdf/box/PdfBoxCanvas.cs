@@ -645,8 +645,8 @@ namespace com.intuit.cg.fs.fps.pdf.box{
         })]
         public virtual void translateToPoint(PdfPoint point)
         {
-            // No transform is written when the point equals PdfPoint.gyd.
-            if (PdfPoint.gyd.equals((Object) point))
+            // No transform is written when the point equals PdfPoint.ORIGIN.
+            if (PdfPoint.ORIGIN.equals((Object) point))
                 return;
             org.apache.pdfbox.util.Matrix matrix = new org.apache.pdfbox.util.Matrix();
             

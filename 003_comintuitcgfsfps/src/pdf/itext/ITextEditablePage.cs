@@ -29,7 +29,7 @@ namespace com.intuit.cg.fs.fps.pdf.itext
 		{
 			// If the reader has no media box, a default region is returned.
 			com.belvolio.text.Rectangle mediaBox = pdfStamper.getReader().getBoxSize(pageNumber, "media");
-			return mediaBox != null ? ITextFactory.convert(mediaBox) : com.intuit.cg.fs.fps.api.pdf.PdfRegion.gxx;
+			return mediaBox != null ? ITextFactory.convert(mediaBox) : com.intuit.cg.fs.fps.api.pdf.PdfRegion.LETTER;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

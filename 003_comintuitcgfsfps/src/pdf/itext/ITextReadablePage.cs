@@ -16,10 +16,10 @@ namespace com.intuit.cg.fs.fps.pdf.itext
                                                                                                                                                                     (byte)119})]
         public virtual com.intuit.cg.fs.fps.api.pdf.PdfRegion getMediaBox()
         {
-            // Falls back to PdfRegion.gxx when the reader gives no media box, so this getter never
+            // Falls back to PdfRegion.LETTER when the reader gives no media box, so this getter never
             // returns null.
             com.belvolio.text.Rectangle box = pdfReader.getBoxSize(pageNumber, "media");
-            return (object) box != null ? com.intuit.cg.fs.fps.pdf.itext.ITextFactory.convert(box) : com.intuit.cg.fs.fps.api.pdf.PdfRegion.gxx;
+            return (object) box != null ? com.intuit.cg.fs.fps.pdf.itext.ITextFactory.convert(box) : com.intuit.cg.fs.fps.api.pdf.PdfRegion.LETTER;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] [IKVM.Attributes.LineNumberTableAttribute(new byte[] {159,
@@ -29,7 +29,7 @@ namespace com.intuit.cg.fs.fps.pdf.itext
         {
             com.belvolio.text.Rectangle box = pdfReader.getBoxSize(pageNumber, "crop");
             // A missing crop box falls back to the media box. Together with getArtBox this makes a
-            // chain: art, then crop, then media, then gxx.
+            // chain: art, then crop, then media, then LETTER.
             return (object) box != null ? com.intuit.cg.fs.fps.pdf.itext.ITextFactory.convert(box) : getMediaBox();
         }
 

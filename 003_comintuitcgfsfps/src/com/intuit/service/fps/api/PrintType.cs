@@ -4,7 +4,7 @@ namespace com.intuit.service.fps.api
 {
     /// <summary>
     /// Enum-style class with ordinals 0 to 6 in declaration order; allValues must keep the same
-    /// order. All, DataOnly, bst and hcc are the names other callers use for the same constants.
+    /// order. All and DataOnly are the names other callers use for the same constants.
     /// </summary>
     [Serializable]
     public sealed class PrintType : java.lang.Enum
@@ -19,8 +19,6 @@ namespace com.intuit.service.fps.api
         public static readonly PrintType APPROVAL_BLANK = new PrintType("APPROVAL_BLANK", 6);
         public static readonly PrintType All = NORMAL;
         public static readonly PrintType DataOnly = DATA_ONLY;
-        public static readonly PrintType bst = DATA_ONLY;
-        public static readonly PrintType hcc = BLANK;
         private static readonly PrintType[] allValues = new PrintType[] { NORMAL, BLANK, ACTIVE, VALUES_ONLY, VALUES_AND_PDF, DATA_ONLY, APPROVAL_BLANK };
 
         private PrintType(string name, int ordinal)
