@@ -107,7 +107,7 @@ namespace com.intuit.cg.fs.fps
 		/// Called by subclasses before first use so BaseJob's static fields are set up first.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining), System.Runtime.CompilerServices.SpecialName]
-		public static void ict()
+		public static void ensureInitialized()
 		{
 		}
 

@@ -29,7 +29,7 @@ namespace com
 					public class PrintJob : BaseJob
 					{
 						[MethodImpl(MethodImplOptions.NoInlining), SpecialName]
-						public static void ify(){}
+						public static void ensureInitialized(){}
 
 						/// <summary>
 						/// Empty job that builder(string) starts from. The fields stay unset until
@@ -630,7 +630,7 @@ namespace com
 						[HideFromJava]
 						static PrintJob()
 						{
-							BaseJob.ict();
+							BaseJob.ensureInitialized();
 						}
 					}
 				}

@@ -16,7 +16,7 @@ namespace com.intuit.cg.fs.fps.checkdigit {
     public class ILIndividualMoney : global::java.lang.Object, CheckDigit {
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::System.Runtime.CompilerServices.SpecialName]
-        public static void hkp() {}
+        public static void ensureInitialized() {}
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.LineNumberTable(20)]
         public ILIndividualMoney() {

@@ -55,7 +55,7 @@ public sealed class Segment : global::java.lang.Object, global::com.intuit.cg.fs
     
     [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     [global::System.Runtime.CompilerServices.SpecialName]
-    public static void aoa()
+    public static void ensureInitialized()
     {
     }
     

@@ -21,7 +21,7 @@ namespace com.intuit.cg.fs.fps.model
 
 		/// <summary>Hook run before a modeler is used; nothing to set up here.</summary>
 		[SpecialName]
-		public static void hiw()
+		public static void ensureInitialized()
 		{
 		}
 

@@ -54,7 +54,7 @@ namespace com.intuit.cg.fs.fps.pdf
             // call, so one instance can be reused for later calls.
             injected = statements.isEmpty();
             global::java.util.Optional a = global::java.util.Optional.empty();
-            global::com.intuit.cg.fs.fps.model.RptModeler.hiw();
+            global::com.intuit.cg.fs.fps.model.RptModeler.ensureInitialized();
             global::com.intuit.cg.fs.fps.model.RptModeler rptModeler = new global::com.intuit.cg.fs.fps.model.RptModeler(template, inCtx, outCtx, a);
             global::com.intuit.cg.fs.fps.ml.report.RptReport rptReport = rptModeler.model();
             rptReport = injectStatements(rptReport, statements);

@@ -22,10 +22,10 @@ namespace com.intuit.cg.fs.fps.report
         [HideFromJava]
         static PhysicalImage()
         {
-            PhysicalReportElement.iac();
+            PhysicalReportElement.ensureInitialized();
         }
         
-        public static void ial()
+        public static void ensureInitialized()
         {
         }
 
@@ -239,10 +239,10 @@ namespace com.intuit.cg.fs.fps.report
         [HideFromJava]
         static PhysicalSpacer()
         {
-            PhysicalReportElement.iac();
+            PhysicalReportElement.ensureInitialized();
         }
 
-        public static void iam()
+        public static void ensureInitialized()
         {
         }
 

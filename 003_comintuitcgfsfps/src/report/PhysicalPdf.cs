@@ -26,7 +26,7 @@ namespace com.intuit.cg.fs.fps.report
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		public static void ias()
+		public static void ensureInitialized()
 		{
 		}
 
@@ -60,7 +60,7 @@ namespace com.intuit.cg.fs.fps.report
 					// origin with the stamp's size, and it is the region that later splits shrink.
 					stamp = creator.importTemplate(pdfDocument, 1, region);
 					PhysicalPdf physicalPdf2 = this;
-					PdfRegion.gyb();
+					PdfRegion.ensureInitialized();
 					physicalPdf2.iar = new PdfRegion(PdfPoint.ORIGIN, stamp.getWidth(),
 						stamp.getHeight());
 				}
@@ -106,7 +106,7 @@ namespace com.intuit.cg.fs.fps.report
 					// A null region imports the template page uncropped. iar then covers the
 					// whole stamp, starting at the origin.
 					stamp = creator.importTemplate(pdfDocument2, 1, null);
-					PdfRegion.gyb();
+					PdfRegion.ensureInitialized();
 					iar = new PdfRegion(PdfPoint.ORIGIN, stamp.getWidth(), stamp.getHeight());
 				}
 				catch (global::System.Exception ex6)
@@ -141,7 +141,7 @@ namespace com.intuit.cg.fs.fps.report
 		})]
 		private PdfRegion stampRegion(RptPdf rptPdf, PdfRegion pageRegion)
 		{
-			PdfRegion.gyb();
+			PdfRegion.ensureInitialized();
 			Optional boundingBoxX = rptPdf.getBoundingBoxX();
 			PdfRegion pdfRegion = pageRegion;
 			Objects.requireNonNull((object)pdfRegion);
@@ -236,7 +236,7 @@ namespace com.intuit.cg.fs.fps.report
 			// padded edge is not cut off. Example: (10,10,100,50) becomes (9,9,102,52).
 			float num = 1f;
 			PdfPoint offset = new PdfPoint(0f - num, 0f - num);
-			PdfRegion.gyb();
+			PdfRegion.ensureInitialized();
 			return new PdfRegion(region.getOrigin().offset(offset),
 				(float)((float)region.getWidth() + (float)(2f * num)),
 				(float)((float)region.getHeight() + (float)(2f * num)));
@@ -284,7 +284,7 @@ namespace com.intuit.cg.fs.fps.report
 			// bottom moves to height - splitHeight. Example: a region 0..300 high split at 100
 			// becomes bottom 200, height 100. The left edge and width stay as they were.
 			PhysicalPdf physicalPdf = this;
-			PdfRegion.gyb();
+			PdfRegion.ensureInitialized();
 			physicalPdf.iar = new PdfRegion(iar.getLeft(), (float)((float)iar.getHeight() - (float)splitHeight),
 				iar.getWidth(), (float)splitHeight);
 			// Once split, the top part is pinned to one fixed vertical alignment rather than the
@@ -303,7 +303,7 @@ namespace com.intuit.cg.fs.fps.report
 			// 300 high split at 100 leaves origin unchanged and height 200. It pairs with
 			// splitAbove, and the two heights add back to the full height.
 			PhysicalPdf physicalPdf = this;
-			PdfRegion.gyb();
+			PdfRegion.ensureInitialized();
 			physicalPdf.iar = new PdfRegion(iar.getOrigin(), iar.getWidth(),
 				(float)((float)iar.getHeight() - (float)splitHeight));
 			// The lower part is likewise pinned to a fixed vertical alignment, so the remaining
@@ -413,7 +413,7 @@ namespace com.intuit.cg.fs.fps.report
 		[HideFromJava]
 		static PhysicalPdf()
 		{
-			PhysicalReportElement.iac();
+			PhysicalReportElement.ensureInitialized();
 		}
 
 		private sealed class InputContextOfFormModel : java.util.function.Function

@@ -263,7 +263,7 @@ namespace com.intuit.cg.fs.fps.report {
         
         [global::IKVM.Attributes.HideFromJava]
         static PhysicalPortraitFrame() {
-            global::com.intuit.cg.fs.fps.report.PhysicalFrame.hzr();
+            global::com.intuit.cg.fs.fps.report.PhysicalFrame.ensureInitialized();
         }
         
         [global::System.Runtime.CompilerServices.SpecialName]

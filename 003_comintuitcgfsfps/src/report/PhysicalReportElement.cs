@@ -30,7 +30,7 @@ namespace com.intuit.cg.fs.fps.report
 
 		/// <summary>Hook run by subclasses' static initializers; nothing to set up here.</summary>
 		[SpecialName]
-		public static void iac()
+		public static void ensureInitialized()
 		{
 		}
 

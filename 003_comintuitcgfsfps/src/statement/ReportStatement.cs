@@ -67,7 +67,7 @@ namespace com.intuit.cg.fs.fps.statement
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[SpecialName]
-			public static void els()
+			public static void ensureInitialized()
 			{
 			}
 

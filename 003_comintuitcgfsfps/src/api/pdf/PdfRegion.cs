@@ -92,7 +92,7 @@ namespace com.intuit.cg.fs.fps.api.pdf
 		/// Called before first use so the static regions are set up.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::System.Runtime.CompilerServices.SpecialName]
-		public static void gyb()
+		public static void ensureInitialized()
 		{
 		}
 

@@ -86,7 +86,7 @@ namespace com.intuit.cg.fs.fps.format.alphanumeric{
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static void bla()
+		public static void ensureInitialized()
 		{
 		}
 	}

@@ -81,7 +81,7 @@ namespace com.intuit.cg.fs.fps.format.alphanumeric{
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static void blf()
+		public static void ensureInitialized()
 		{
 		}
 	}

@@ -25,7 +25,7 @@ namespace com.intuit.cg.fs.fps.format.ein
     private static DelimiterBlock DELIMITER;
 
     [MethodImpl(MethodImplOptions.NoInlining), SpecialName]
-    public static void blk()
+    public static void ensureInitialized()
     {
     }
 

@@ -144,7 +144,7 @@ namespace com.intuit.cg.fs.fps.xpath.context
 
         [SpecialName]
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void ijf()
+        public static void ensureInitialized()
         {
 
         }

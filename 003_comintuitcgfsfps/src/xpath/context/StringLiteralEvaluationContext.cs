@@ -109,7 +109,7 @@ namespace com.intuit.cg.fs.fps.xpath.context
 
         [SpecialName]
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void iiz()
+        public static void ensureInitialized()
         {
 
         }
@@ -270,7 +270,7 @@ namespace com.intuit.cg.fs.fps.xpath.context
                 }
                 // Runs the StringLiteralEvaluationContext static setup before the constructor is
                 // used.
-                StringLiteralEvaluationContext.iiz();
+                StringLiteralEvaluationContext.ensureInitialized();
                 return new StringLiteralEvaluationContext(((com.intuit.cg.fs.fps.ml.common.Attribute)suppliedAttribute.get()).getValue());
             }
 
@@ -278,7 +278,7 @@ namespace com.intuit.cg.fs.fps.xpath.context
             [MethodImpl(MethodImplOptions.NoInlining)]
             public override EvaluationContext getName()
             {
-                StringLiteralEvaluationContext.iiz();
+                StringLiteralEvaluationContext.ensureInitialized();
                 return new StringLiteralEvaluationContext(current.getTagName());
             }
 
@@ -394,7 +394,7 @@ namespace com.intuit.cg.fs.fps.xpath.context
 
             [SpecialName]
             [MethodImpl(MethodImplOptions.NoInlining)]
-            public static void ijb()
+            public static void ensureInitialized()
             {
 
             }
@@ -544,7 +544,7 @@ namespace com.intuit.cg.fs.fps.xpath.context
 
             [SpecialName]
             [MethodImpl(MethodImplOptions.NoInlining)]
-            public static void ijc()
+            public static void ensureInitialized()
             {
 
             }
