@@ -54,17 +54,17 @@ namespace com.intuit.cg.fs.fps.util
 
 			public object apply(object value)
 			{
-				return ThrowingFunction.ily(this, value);
+				return ThrowingFunction.__DefaultMethods.apply(this, value);
 			}
 
 			public object applyOrRethrowAs(object value, Function exceptionMapper)
 			{
-				return ThrowingFunction.ilz(this, value, exceptionMapper);
+				return ThrowingFunction.__DefaultMethods.applyOrRethrowAs(this, value, exceptionMapper);
 			}
 
 			public object applyOrDefault(object value, Supplier defaultValue)
 			{
-				return ThrowingFunction.ima(this, value, defaultValue);
+				return ThrowingFunction.__DefaultMethods.applyOrDefault(this, value, defaultValue);
 			}
 
 			public Function compose(Function before)

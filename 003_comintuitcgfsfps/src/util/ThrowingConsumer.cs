@@ -87,8 +87,6 @@ namespace com.intuit.cg.fs.fps.util {
                 }
             }
         }
-        public static void iky(ThrowingConsumer _this, object t) { __DefaultMethods.accept(_this, t); }
-        public static void ikz(ThrowingConsumer _this, object t, java.util.function.Function converter) { __DefaultMethods.acceptOrRethrowAs(_this, t, converter); }
         // Plain Consumers over a throwing one.
         public static java.util.function.Consumer wrap(ThrowingConsumer consumer) { return new RethrowingConsumer(consumer, new DefaultConverter()); }
         public static java.util.function.Consumer wrap(ThrowingConsumer consumer, java.util.function.Function converter) { return new RethrowingConsumer(consumer, converter); }

@@ -176,9 +176,6 @@ namespace com.intuit.cg.fs.fps.util {
                 }
             }
         }
-        public static object ily(ThrowingFunction _this, object t) { return __DefaultMethods.apply(_this, t); }
-        public static object ilz(ThrowingFunction _this, object t, java.util.function.Function converter) { return __DefaultMethods.applyOrRethrowAs(_this, t, converter); }
-        public static object ima(ThrowingFunction _this, object t, java.util.function.Supplier defaultValue) { return __DefaultMethods.applyOrDefault(_this, t, defaultValue); }
         // Plain Functions over a throwing one.
         public static java.util.function.Function wrap(ThrowingFunction function) { return new RethrowingFunction(function, new DefaultConverter()); }
         public static java.util.function.Function wrap(ThrowingFunction function, java.util.function.Function converter) { return new RethrowingFunction(function, converter); }

@@ -75,8 +75,6 @@ namespace com.intuit.cg.fs.fps.util {
                 }
             }
         }
-        public static void ime(ThrowingRunnable _this) { __DefaultMethods.run(_this); }
-        public static void imf(ThrowingRunnable _this, java.util.function.Function converter) { __DefaultMethods.runOrRethrowAs(_this, converter); }
         // Plain Runnables over a throwing one.
         public static java.lang.Runnable wrap(ThrowingRunnable runnable) { return new RethrowingRunnable(runnable, new DefaultConverter()); }
         public static java.lang.Runnable wrap(ThrowingRunnable runnable, java.util.function.Function converter) { return new RethrowingRunnable(runnable, converter); }

@@ -146,10 +146,6 @@ namespace com.intuit.cg.fs.fps.util {
                 }
             }
         }
-        public static object imb(ThrowingSupplier _this) { return __DefaultMethods.get(_this); }
-        public static object imc(ThrowingSupplier _this, java.util.function.Function converter) { return __DefaultMethods.getOrRethrowAs(_this, converter); }
-        public static object imd(ThrowingSupplier _this, object defaultValue) { return __DefaultMethods.getOrDefault(_this, defaultValue); }
-        public static object imd(ThrowingSupplier _this, java.util.function.Supplier defaultValue) { return __DefaultMethods.getOrDefault(_this, defaultValue); }
         // Plain Suppliers over a throwing one.
         public static java.util.function.Supplier wrap(ThrowingSupplier supplier) { return new RethrowingSupplier(supplier, new DefaultConverter()); }
         public static java.util.function.Supplier wrap(ThrowingSupplier supplier, java.util.function.Function converter) { return new RethrowingSupplier(supplier, converter); }

@@ -413,13 +413,13 @@ namespace com.intuit.cg.fs.fps.api.cap
 			[SpecialName]
 			public void run()
 			{
-				ThrowingRunnable.ime(this);
+				ThrowingRunnable.__DefaultMethods.run(this);
 			}
 
 			[SpecialName]
 			public void runOrRethrowAs(Function function)
 			{
-				ThrowingRunnable.imf(this, function);
+				ThrowingRunnable.__DefaultMethods.runOrRethrowAs(this, function);
 			}
 		}
 

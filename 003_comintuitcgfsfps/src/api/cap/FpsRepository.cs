@@ -280,13 +280,13 @@ namespace com.intuit.cg.fs.fps.api.cap
             [SpecialName]
             public void run()
             {
-                com.intuit.cg.fs.fps.util.ThrowingRunnable.ime(this);
+                com.intuit.cg.fs.fps.util.ThrowingRunnable.__DefaultMethods.run(this);
             }
 
             [SpecialName]
             public void runOrRethrowAs(Function function)
             {
-                com.intuit.cg.fs.fps.util.ThrowingRunnable.imf(this, function);
+                com.intuit.cg.fs.fps.util.ThrowingRunnable.__DefaultMethods.runOrRethrowAs(this, function);
             }
         }
 
@@ -348,13 +348,13 @@ namespace com.intuit.cg.fs.fps.api.cap
             [SpecialName]
             public void run()
             {
-                com.intuit.cg.fs.fps.util.ThrowingRunnable.ime(this);
+                com.intuit.cg.fs.fps.util.ThrowingRunnable.__DefaultMethods.run(this);
             }
 
             [SpecialName]
             public void runOrRethrowAs(Function function)
             {
-                com.intuit.cg.fs.fps.util.ThrowingRunnable.imf(this, function);
+                com.intuit.cg.fs.fps.util.ThrowingRunnable.__DefaultMethods.runOrRethrowAs(this, function);
             }
         }
 
@@ -379,19 +379,19 @@ namespace com.intuit.cg.fs.fps.api.cap
             [SpecialName]
             public object apply(object input)
             {
-                return com.intuit.cg.fs.fps.util.ThrowingFunction.ily(this, input);
+                return com.intuit.cg.fs.fps.util.ThrowingFunction.__DefaultMethods.apply(this, input);
             }
 
             [SpecialName]
             public object applyOrRethrowAs(object input, Function function)
             {
-                return com.intuit.cg.fs.fps.util.ThrowingFunction.ilz(this, input, function);
+                return com.intuit.cg.fs.fps.util.ThrowingFunction.__DefaultMethods.applyOrRethrowAs(this, input, function);
             }
 
             [SpecialName]
             public object applyOrDefault(object input, Supplier defaultValue)
             {
-                return com.intuit.cg.fs.fps.util.ThrowingFunction.ima(this, input, defaultValue);
+                return com.intuit.cg.fs.fps.util.ThrowingFunction.__DefaultMethods.applyOrDefault(this, input, defaultValue);
             }
 
             [SpecialName]

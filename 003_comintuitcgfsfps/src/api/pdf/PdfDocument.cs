@@ -78,8 +78,7 @@ namespace com.intuit.cg.fs.fps.api.pdf
 		// importTemplate can be freed without closing this one.
 		void freeReader(global::com.intuit.cg.fs.fps.api.pdf.PdfDocument pd);
 		
-		// The shared bodies of the members most documents answer the same way; gyo..gys are the
-		// names the iText document calls them by.
+		// The shared bodies of the members most documents answer the same way.
 		public static class __DefaultMethods
 		{
 			public static int getNumberOfPages(PdfDocument self)
@@ -116,12 +115,6 @@ namespace com.intuit.cg.fs.fps.api.pdf
 				return info != null && ((global::java.lang.Boolean)global::java.util.Optional.ofNullable(info.getKeywords()).map(new ContainsFillableFunction()).orElse(global::java.lang.Boolean.valueOf(false))).booleanValue();
 			}
 		}
-
-		public static int gyo(PdfDocument self) { return __DefaultMethods.getNumberOfPages(self); }
-		public static bool gyp(PdfDocument self) { return __DefaultMethods.isEmpty(self); }
-		public static PdfPage gyq(PdfDocument self, int pageNumber) { return __DefaultMethods.getPage(self, pageNumber); }
-		public static void gyr(PdfDocument self) { __DefaultMethods.flush(self); }
-		public static bool gys(PdfDocument self) { return __DefaultMethods.isFillable(self); }
 
 		// Holds the body of the function that tests a string for the word "Fillable".
 		private static class FillableCheck

@@ -3,7 +3,6 @@ namespace com.intuit.cg.fs.fps.api.pdf
 	/// <summary>
 	/// normalizePageSize: a page rotated a quarter turn (90 or 270 degrees) shows its box with
 	/// width and height swapped, so the region is turned to match; other rotations keep it.
-	/// gyt is the name the iText pages call it by.
 	/// </summary>
 	public partial interface PdfPage
 	{
@@ -14,11 +13,6 @@ namespace com.intuit.cg.fs.fps.api.pdf
 				return PdfRegion.create(pageSize.getLeft(), pageSize.getBottom(), pageSize.getHeight(), pageSize.getWidth(), 0f, null);
 			}
 			return pageSize;
-		}
-
-		public static PdfRegion gyt(PdfPage self, PdfRegion pageSize)
-		{
-			return normalizePageSize(pageSize, self.getRotation());
 		}
 
 		public static class __DefaultMethods

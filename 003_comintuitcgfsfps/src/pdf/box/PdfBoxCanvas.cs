@@ -1016,22 +1016,22 @@ namespace com.intuit.cg.fs.fps.pdf.box{
 
             public Object get()
             {
-                return ThrowingSupplier.imb(this);
+                return ThrowingSupplier.__DefaultMethods.get(this);
             }
 
             public Object getOrRethrowAs(Function exceptionMapper)
             {
-                return ThrowingSupplier.imc(this, exceptionMapper);
+                return ThrowingSupplier.__DefaultMethods.getOrRethrowAs(this, exceptionMapper);
             }
 
             public Object getOrDefault(Object defaultValue)
             {
-                return ThrowingSupplier.imd((ThrowingSupplier) this, defaultValue);
+                return ThrowingSupplier.__DefaultMethods.getOrDefault((ThrowingSupplier) this, defaultValue);
             }
 
             public Object getOrDefault(java.util.function.Supplier defaultSupplier)
             {
-                return ThrowingSupplier.imd((ThrowingSupplier) this, defaultSupplier);
+                return ThrowingSupplier.__DefaultMethods.getOrDefault((ThrowingSupplier) this, defaultSupplier);
             }
         }
 
@@ -1055,12 +1055,12 @@ namespace com.intuit.cg.fs.fps.pdf.box{
 
             public void run()
             {
-                ThrowingRunnable.ime(this);
+                ThrowingRunnable.__DefaultMethods.run(this);
             }
 
             public void runOrRethrowAs(Function exceptionMapper)
             {
-                ThrowingRunnable.imf(this, exceptionMapper);
+                ThrowingRunnable.__DefaultMethods.runOrRethrowAs(this, exceptionMapper);
             }
         }
 
@@ -1080,12 +1080,12 @@ namespace com.intuit.cg.fs.fps.pdf.box{
 
             public void run()
             {
-                ThrowingRunnable.ime(this);
+                ThrowingRunnable.__DefaultMethods.run(this);
             }
 
             public void runOrRethrowAs(Function exceptionMapper)
             {
-                ThrowingRunnable.imf(this, exceptionMapper);
+                ThrowingRunnable.__DefaultMethods.runOrRethrowAs(this, exceptionMapper);
             }
         }
 
@@ -1107,12 +1107,12 @@ namespace com.intuit.cg.fs.fps.pdf.box{
 
             public void accept(Object value)
             {
-                ThrowingConsumer.iky(this, value);
+                ThrowingConsumer.__DefaultMethods.accept(this, value);
             }
 
             public void acceptOrRethrowAs(Object value, Function exceptionMapper)
             {
-                ThrowingConsumer.ikz(this, value, exceptionMapper);
+                ThrowingConsumer.__DefaultMethods.acceptOrRethrowAs(this, value, exceptionMapper);
             }
 
             public java.util.function.Consumer andThen(java.util.function.Consumer after)
@@ -1137,12 +1137,12 @@ namespace com.intuit.cg.fs.fps.pdf.box{
 
             public void accept(Object value)
             {
-                ThrowingConsumer.iky(this, value);
+                ThrowingConsumer.__DefaultMethods.accept(this, value);
             }
 
             public void acceptOrRethrowAs(Object value, Function exceptionMapper)
             {
-                ThrowingConsumer.ikz(this, value, exceptionMapper);
+                ThrowingConsumer.__DefaultMethods.acceptOrRethrowAs(this, value, exceptionMapper);
             }
 
             public java.util.function.Consumer andThen(java.util.function.Consumer after)
@@ -1191,12 +1191,12 @@ namespace com.intuit.cg.fs.fps.pdf.box{
 
             public void accept(Object value)
             {
-                ThrowingConsumer.iky(this, value);
+                ThrowingConsumer.__DefaultMethods.accept(this, value);
             }
 
             public void acceptOrRethrowAs(Object value, Function exceptionMapper)
             {
-                ThrowingConsumer.ikz(this, value, exceptionMapper);
+                ThrowingConsumer.__DefaultMethods.acceptOrRethrowAs(this, value, exceptionMapper);
             }
 
             public java.util.function.Consumer andThen(java.util.function.Consumer after)
@@ -1249,12 +1249,12 @@ namespace com.intuit.cg.fs.fps.pdf.box{
 
             public void accept(Object value)
             {
-                ThrowingConsumer.iky(this, value);
+                ThrowingConsumer.__DefaultMethods.accept(this, value);
             }
 
             public void acceptOrRethrowAs(Object value, Function exceptionMapper)
             {
-                ThrowingConsumer.ikz(this, value, exceptionMapper);
+                ThrowingConsumer.__DefaultMethods.acceptOrRethrowAs(this, value, exceptionMapper);
             }
 
             public java.util.function.Consumer andThen(java.util.function.Consumer after)
@@ -1280,12 +1280,12 @@ namespace com.intuit.cg.fs.fps.pdf.box{
 
             public void accept(Object value)
             {
-                ThrowingConsumer.iky(this, value);
+                ThrowingConsumer.__DefaultMethods.accept(this, value);
             }
 
             public void acceptOrRethrowAs(Object value, Function exceptionMapper)
             {
-                ThrowingConsumer.ikz(this, value, exceptionMapper);
+                ThrowingConsumer.__DefaultMethods.acceptOrRethrowAs(this, value, exceptionMapper);
             }
 
             public java.util.function.Consumer andThen(java.util.function.Consumer after)
@@ -1311,12 +1311,12 @@ namespace com.intuit.cg.fs.fps.pdf.box{
 
             public void accept(Object value)
             {
-                ThrowingConsumer.iky(this, value);
+                ThrowingConsumer.__DefaultMethods.accept(this, value);
             }
 
             public void acceptOrRethrowAs(Object value, Function exceptionMapper)
             {
-                ThrowingConsumer.ikz(this, value, exceptionMapper);
+                ThrowingConsumer.__DefaultMethods.acceptOrRethrowAs(this, value, exceptionMapper);
             }
 
             public java.util.function.Consumer andThen(java.util.function.Consumer after)
@@ -1341,12 +1341,12 @@ namespace com.intuit.cg.fs.fps.pdf.box{
 
             public void accept(Object value)
             {
-                ThrowingConsumer.iky(this, value);
+                ThrowingConsumer.__DefaultMethods.accept(this, value);
             }
 
             public void acceptOrRethrowAs(Object value, Function exceptionMapper)
             {
-                ThrowingConsumer.ikz(this, value, exceptionMapper);
+                ThrowingConsumer.__DefaultMethods.acceptOrRethrowAs(this, value, exceptionMapper);
             }
 
             public java.util.function.Consumer andThen(java.util.function.Consumer after)
@@ -1371,12 +1371,12 @@ namespace com.intuit.cg.fs.fps.pdf.box{
 
             public void accept(Object value)
             {
-                ThrowingConsumer.iky(this, value);
+                ThrowingConsumer.__DefaultMethods.accept(this, value);
             }
 
             public void acceptOrRethrowAs(Object value, Function exceptionMapper)
             {
-                ThrowingConsumer.ikz(this, value, exceptionMapper);
+                ThrowingConsumer.__DefaultMethods.acceptOrRethrowAs(this, value, exceptionMapper);
             }
 
             public java.util.function.Consumer andThen(java.util.function.Consumer after)
@@ -1401,12 +1401,12 @@ namespace com.intuit.cg.fs.fps.pdf.box{
 
             public void run()
             {
-                ThrowingRunnable.ime(this);
+                ThrowingRunnable.__DefaultMethods.run(this);
             }
 
             public void runOrRethrowAs(Function exceptionMapper)
             {
-                ThrowingRunnable.imf(this, exceptionMapper);
+                ThrowingRunnable.__DefaultMethods.runOrRethrowAs(this, exceptionMapper);
             }
         }
 
@@ -1426,12 +1426,12 @@ namespace com.intuit.cg.fs.fps.pdf.box{
 
             public void accept(Object value)
             {
-                ThrowingConsumer.iky(this, value);
+                ThrowingConsumer.__DefaultMethods.accept(this, value);
             }
 
             public void acceptOrRethrowAs(Object value, Function exceptionMapper)
             {
-                ThrowingConsumer.ikz(this, value, exceptionMapper);
+                ThrowingConsumer.__DefaultMethods.acceptOrRethrowAs(this, value, exceptionMapper);
             }
 
             public java.util.function.Consumer andThen(java.util.function.Consumer after)
@@ -1456,12 +1456,12 @@ namespace com.intuit.cg.fs.fps.pdf.box{
 
             public void run()
             {
-                ThrowingRunnable.ime(this);
+                ThrowingRunnable.__DefaultMethods.run(this);
             }
 
             public void runOrRethrowAs(Function exceptionMapper)
             {
-                ThrowingRunnable.imf(this, exceptionMapper);
+                ThrowingRunnable.__DefaultMethods.runOrRethrowAs(this, exceptionMapper);
             }
         }
 
@@ -1489,12 +1489,12 @@ namespace com.intuit.cg.fs.fps.pdf.box{
 
             public void run()
             {
-                ThrowingRunnable.ime(this);
+                ThrowingRunnable.__DefaultMethods.run(this);
             }
 
             public void runOrRethrowAs(Function exceptionMapper)
             {
-                ThrowingRunnable.imf(this, exceptionMapper);
+                ThrowingRunnable.__DefaultMethods.runOrRethrowAs(this, exceptionMapper);
             }
         }
 
@@ -1524,12 +1524,12 @@ namespace com.intuit.cg.fs.fps.pdf.box{
 
             public void run()
             {
-                ThrowingRunnable.ime(this);
+                ThrowingRunnable.__DefaultMethods.run(this);
             }
 
             public void runOrRethrowAs(Function exceptionMapper)
             {
-                ThrowingRunnable.imf(this, exceptionMapper);
+                ThrowingRunnable.__DefaultMethods.runOrRethrowAs(this, exceptionMapper);
             }
         }
 
@@ -1553,12 +1553,12 @@ namespace com.intuit.cg.fs.fps.pdf.box{
 
             public void run()
             {
-                ThrowingRunnable.ime(this);
+                ThrowingRunnable.__DefaultMethods.run(this);
             }
 
             public void runOrRethrowAs(Function exceptionMapper)
             {
-                ThrowingRunnable.imf(this, exceptionMapper);
+                ThrowingRunnable.__DefaultMethods.runOrRethrowAs(this, exceptionMapper);
             }
         }
 
@@ -1582,12 +1582,12 @@ namespace com.intuit.cg.fs.fps.pdf.box{
 
             public void run()
             {
-                ThrowingRunnable.ime(this);
+                ThrowingRunnable.__DefaultMethods.run(this);
             }
 
             public void runOrRethrowAs(Function exceptionMapper)
             {
-                ThrowingRunnable.imf(this, exceptionMapper);
+                ThrowingRunnable.__DefaultMethods.runOrRethrowAs(this, exceptionMapper);
             }
         }
 
@@ -1613,12 +1613,12 @@ namespace com.intuit.cg.fs.fps.pdf.box{
 
             public void run()
             {
-                ThrowingRunnable.ime(this);
+                ThrowingRunnable.__DefaultMethods.run(this);
             }
 
             public void runOrRethrowAs(Function exceptionMapper)
             {
-                ThrowingRunnable.imf(this, exceptionMapper);
+                ThrowingRunnable.__DefaultMethods.runOrRethrowAs(this, exceptionMapper);
             }
         }
 
@@ -1642,12 +1642,12 @@ namespace com.intuit.cg.fs.fps.pdf.box{
 
             public void run()
             {
-                ThrowingRunnable.ime(this);
+                ThrowingRunnable.__DefaultMethods.run(this);
             }
 
             public void runOrRethrowAs(Function exceptionMapper)
             {
-                ThrowingRunnable.imf(this, exceptionMapper);
+                ThrowingRunnable.__DefaultMethods.runOrRethrowAs(this, exceptionMapper);
             }
         }
 
@@ -1673,12 +1673,12 @@ namespace com.intuit.cg.fs.fps.pdf.box{
 
             public void run()
             {
-                ThrowingRunnable.ime(this);
+                ThrowingRunnable.__DefaultMethods.run(this);
             }
 
             public void runOrRethrowAs(Function exceptionMapper)
             {
-                ThrowingRunnable.imf(this, exceptionMapper);
+                ThrowingRunnable.__DefaultMethods.runOrRethrowAs(this, exceptionMapper);
             }
         }
 
@@ -1698,17 +1698,17 @@ namespace com.intuit.cg.fs.fps.pdf.box{
 
             public Object apply(Object value)
             {
-                return ThrowingFunction.ily(this, value);
+                return ThrowingFunction.__DefaultMethods.apply(this, value);
             }
 
             public Object applyOrRethrowAs(Object value, Function exceptionMapper)
             {
-                return ThrowingFunction.ilz(this, value, exceptionMapper);
+                return ThrowingFunction.__DefaultMethods.applyOrRethrowAs(this, value, exceptionMapper);
             }
 
             public Object applyOrDefault(Object value, java.util.function.Supplier defaultSupplier)
             {
-                return ThrowingFunction.ima(this, value, defaultSupplier);
+                return ThrowingFunction.__DefaultMethods.applyOrDefault(this, value, defaultSupplier);
             }
 
             public Function compose(Function before)
@@ -1742,22 +1742,22 @@ namespace com.intuit.cg.fs.fps.pdf.box{
 
             public Object get()
             {
-                return ThrowingSupplier.imb(this);
+                return ThrowingSupplier.__DefaultMethods.get(this);
             }
 
             public Object getOrRethrowAs(Function exceptionMapper)
             {
-                return ThrowingSupplier.imc(this, exceptionMapper);
+                return ThrowingSupplier.__DefaultMethods.getOrRethrowAs(this, exceptionMapper);
             }
 
             public Object getOrDefault(Object defaultValue)
             {
-                return ThrowingSupplier.imd((ThrowingSupplier) this, defaultValue);
+                return ThrowingSupplier.__DefaultMethods.getOrDefault((ThrowingSupplier) this, defaultValue);
             }
 
             public Object getOrDefault(java.util.function.Supplier defaultSupplier)
             {
-                return ThrowingSupplier.imd((ThrowingSupplier) this, defaultSupplier);
+                return ThrowingSupplier.__DefaultMethods.getOrDefault((ThrowingSupplier) this, defaultSupplier);
             }
         }
 
@@ -1786,12 +1786,12 @@ namespace com.intuit.cg.fs.fps.pdf.box{
 
             public void accept(Object value)
             {
-                ThrowingConsumer.iky(this, value);
+                ThrowingConsumer.__DefaultMethods.accept(this, value);
             }
 
             public void acceptOrRethrowAs(Object value, Function exceptionMapper)
             {
-                ThrowingConsumer.ikz(this, value, exceptionMapper);
+                ThrowingConsumer.__DefaultMethods.acceptOrRethrowAs(this, value, exceptionMapper);
             }
 
             public java.util.function.Consumer andThen(java.util.function.Consumer after)
@@ -1820,12 +1820,12 @@ namespace com.intuit.cg.fs.fps.pdf.box{
 
             public void run()
             {
-                ThrowingRunnable.ime(this);
+                ThrowingRunnable.__DefaultMethods.run(this);
             }
 
             public void runOrRethrowAs(Function exceptionMapper)
             {
-                ThrowingRunnable.imf(this, exceptionMapper);
+                ThrowingRunnable.__DefaultMethods.runOrRethrowAs(this, exceptionMapper);
             }
         }
 
@@ -1851,12 +1851,12 @@ namespace com.intuit.cg.fs.fps.pdf.box{
 
             public void run()
             {
-                ThrowingRunnable.ime(this);
+                ThrowingRunnable.__DefaultMethods.run(this);
             }
 
             public void runOrRethrowAs(Function exceptionMapper)
             {
-                ThrowingRunnable.imf(this, exceptionMapper);
+                ThrowingRunnable.__DefaultMethods.runOrRethrowAs(this, exceptionMapper);
             }
         }
 
@@ -1882,12 +1882,12 @@ namespace com.intuit.cg.fs.fps.pdf.box{
 
             public void run()
             {
-                ThrowingRunnable.ime(this);
+                ThrowingRunnable.__DefaultMethods.run(this);
             }
 
             public void runOrRethrowAs(Function exceptionMapper)
             {
-                ThrowingRunnable.imf(this, exceptionMapper);
+                ThrowingRunnable.__DefaultMethods.runOrRethrowAs(this, exceptionMapper);
             }
         }
 
@@ -1907,12 +1907,12 @@ namespace com.intuit.cg.fs.fps.pdf.box{
 
             public void run()
             {
-                ThrowingRunnable.ime(this);
+                ThrowingRunnable.__DefaultMethods.run(this);
             }
 
             public void runOrRethrowAs(Function exceptionMapper)
             {
-                ThrowingRunnable.imf(this, exceptionMapper);
+                ThrowingRunnable.__DefaultMethods.runOrRethrowAs(this, exceptionMapper);
             }
         }
         

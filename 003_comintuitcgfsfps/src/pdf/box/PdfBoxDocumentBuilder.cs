@@ -209,25 +209,25 @@ namespace com.intuit.cg.fs.fps.pdf.box
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public object get()
 			{
-				return ThrowingSupplier.imb(this);
+				return ThrowingSupplier.__DefaultMethods.get(this);
 			}
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public object getOrRethrowAs(global::java.util.function.Function i)
 			{
-				return ThrowingSupplier.imc(this, i);
+				return ThrowingSupplier.__DefaultMethods.getOrRethrowAs(this, i);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public object getOrDefault(object i)
 			{
-				return ThrowingSupplier.imd(this, i);
+				return ThrowingSupplier.__DefaultMethods.getOrDefault(this, i);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public object getOrDefault(global::java.util.function.Supplier i)
 			{
-				return ThrowingSupplier.imd(this, i);
+				return ThrowingSupplier.__DefaultMethods.getOrDefault(this, i);
 			}
 		}
 		
@@ -253,19 +253,19 @@ namespace com.intuit.cg.fs.fps.pdf.box
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public object apply(object i)
 			{
-				return ThrowingFunction.ily(this, i);
+				return ThrowingFunction.__DefaultMethods.apply(this, i);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public object applyOrRethrowAs(object i, global::java.util.function.Function j)
 			{
-				return ThrowingFunction.ilz(this, i, j);
+				return ThrowingFunction.__DefaultMethods.applyOrRethrowAs(this, i, j);
 			}
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public object applyOrDefault(object i, global::java.util.function.Supplier j)
 			{
-				return ThrowingFunction.ima(this, i, j);
+				return ThrowingFunction.__DefaultMethods.applyOrDefault(this, i, j);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
@@ -320,13 +320,13 @@ namespace com.intuit.cg.fs.fps.pdf.box
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public void accept(object i)
 			{
-				ThrowingConsumer.iky(this, i);
+				ThrowingConsumer.__DefaultMethods.accept(this, i);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public void acceptOrRethrowAs(object i, global::java.util.function.Function j)
 			{
-				ThrowingConsumer.ikz(this, i, j);
+				ThrowingConsumer.__DefaultMethods.acceptOrRethrowAs(this, i, j);
 			}
 
 			[global::System.Runtime.CompilerServices.SpecialName]

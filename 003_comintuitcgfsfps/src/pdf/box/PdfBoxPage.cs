@@ -110,7 +110,7 @@ namespace com.intuit.cg.fs.fps.pdf.box
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace | global::IKVM.Attributes.HideFromJavaFlags.Code)]
 		public virtual global::com.intuit.cg.fs.fps.api.pdf.PdfRegion normalizePageSize(global::com.intuit.cg.fs.fps.api.pdf.PdfRegion region)
 		{
-			return global::com.intuit.cg.fs.fps.api.pdf.PdfPage.gyt(this, region);
+			return global::com.intuit.cg.fs.fps.api.pdf.PdfPage.__DefaultMethods.normalizePageSize(this, region);
 		}
 		
 		// Lets a C# using block close the page.
@@ -138,19 +138,19 @@ namespace com.intuit.cg.fs.fps.pdf.box
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public object @apply(object i)
 			{
-				return ThrowingFunction.ily(this, i);
+				return ThrowingFunction.__DefaultMethods.apply(this, i);
 			}
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public object applyOrRethrowAs(object i, global::java.util.function.Function j)
 			{
-				return ThrowingFunction.ilz(this, i, j);
+				return ThrowingFunction.__DefaultMethods.applyOrRethrowAs(this, i, j);
 			}
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
 			public object applyOrDefault(object i, global::java.util.function.Supplier j)
 			{
-				return ThrowingFunction.ima(this, i, j);
+				return ThrowingFunction.__DefaultMethods.applyOrDefault(this, i, j);
 			}
 			
 			[global::System.Runtime.CompilerServices.SpecialName]

@@ -200,13 +200,13 @@ namespace com.intuit.cg.fs.fps.pdf.itext
             [SpecialName]
             public void accept(object b)
             {
-                ThrowingConsumer.iky((ThrowingConsumer) this, b);
+                ThrowingConsumer.__DefaultMethods.accept((ThrowingConsumer) this, b);
             }
 
             [SpecialName]
             public void acceptOrRethrowAs(object b, java.util.function.Function c)
             {
-                ThrowingConsumer.ikz((ThrowingConsumer) this, b, c);
+                ThrowingConsumer.__DefaultMethods.acceptOrRethrowAs((ThrowingConsumer) this, b, c);
             }
 
             [SpecialName]

@@ -184,31 +184,31 @@ namespace com.intuit.cg.fs.fps.pdf.itext
         [HideFromJava]
         public virtual int getNumberOfPages()
         {
-            return PdfDocument.gyo(this);
+            return PdfDocument.__DefaultMethods.getNumberOfPages(this);
         }
 
         [HideFromJava]
         public virtual bool isEmpty()
         {
-            return PdfDocument.gyp(this);
+            return PdfDocument.__DefaultMethods.isEmpty(this);
         }
 
         [HideFromJava]
         public virtual PdfPage getPage(int b)
         {
-            return PdfDocument.gyq(this, b);
+            return PdfDocument.__DefaultMethods.getPage(this, b);
         }
 
         [HideFromJava]
         public virtual void flush()
         {
-            PdfDocument.gyr(this);
+            PdfDocument.__DefaultMethods.flush(this);
         }
 
         [HideFromJava]
         public virtual bool isFillable()
         {
-            return PdfDocument.gys(this);
+            return PdfDocument.__DefaultMethods.isFillable(this);
         }
 
         // Explicit interface form that forwards to the public overload, so an override of

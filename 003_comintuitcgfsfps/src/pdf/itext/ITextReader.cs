@@ -295,27 +295,27 @@ namespace com.intuit.cg.fs.fps.pdf.itext
             [SpecialName]
             public object @get()
             {
-                return ThrowingSupplier.imb((ThrowingSupplier) this);
+                return ThrowingSupplier.__DefaultMethods.get((ThrowingSupplier) this);
             }
 
             [SpecialName]
             public object getOrRethrowAs(global::java.util.function.Function
                 b)
             {
-                return ThrowingSupplier.imc((ThrowingSupplier) this, b);
+                return ThrowingSupplier.__DefaultMethods.getOrRethrowAs((ThrowingSupplier) this, b);
             }
 
             [SpecialName]
             public object getOrDefault(object b)
             {
-                return ThrowingSupplier.imd((ThrowingSupplier) this, b);
+                return ThrowingSupplier.__DefaultMethods.getOrDefault((ThrowingSupplier) this, b);
             }
 
             [SpecialName]
             public object getOrDefault(
                 global::java.util.function.Supplier b)
             {
-                return (object) ThrowingSupplier.imd((ThrowingSupplier) this,
+                return (object) ThrowingSupplier.__DefaultMethods.getOrDefault((ThrowingSupplier) this,
                     (global::java.util.function.Supplier) b);
             }
         }

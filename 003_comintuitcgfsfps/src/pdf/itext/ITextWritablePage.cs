@@ -95,7 +95,7 @@ namespace com.intuit.cg.fs.fps.pdf.itext
 		[HideFromJava]
 		public virtual com.intuit.cg.fs.fps.api.pdf.PdfRegion normalizePageSize(com.intuit.cg.fs.fps.api.pdf.PdfRegion size)
 		{
-			return com.intuit.cg.fs.fps.api.pdf.PdfPage.gyt(this, size);
+			return com.intuit.cg.fs.fps.api.pdf.PdfPage.__DefaultMethods.normalizePageSize(this, size);
 		}
 
 		void global::System.IDisposable.Dispose()
