@@ -23,7 +23,7 @@ namespace com.intuit.cg.fs.fps.context
 
 		public virtual InputContext createContext(InputContext parent, EvaluationContext evaluationContext, string locationPredicatePath)
 		{
-			return InputContext.leh((InputContext)this, parent, evaluationContext, locationPredicatePath);
+			return InputContext.__DefaultMethods.createContext(this, parent, evaluationContext, locationPredicatePath);
 		}
 
 		public virtual InputContext createContext(string path, string locationPredicatePath)
@@ -131,122 +131,122 @@ namespace com.intuit.cg.fs.fps.context
 
 		public virtual bool isNone()
 		{
-			return InputContext.lff(this);
+			return InputContext.__DefaultMethods.isNone(this);
 		}
 
 		public virtual bool isNotNone()
 		{
-			return InputContext.lem(this);
+			return InputContext.__DefaultMethods.isNotNone(this);
 		}
 
 		public virtual InputContext filter(java.util.function.Predicate predicate)
 		{
-			return InputContext.ley(this, predicate);
+			return InputContext.__DefaultMethods.filter(this, predicate);
 		}
 
 		public virtual InputContext sort(java.util.Comparator comparator)
 		{
-			return InputContext.leu(this, comparator);
+			return InputContext.__DefaultMethods.sort(this, comparator);
 		}
 
 		public virtual InputContext getParentContext()
 		{
-			return InputContext.lew(this);
+			return InputContext.__DefaultMethods.getParentContext(this);
 		}
 
 		public virtual InputContext getCurrentRootContext()
 		{
-			return InputContext.lel(this);
+			return InputContext.__DefaultMethods.getCurrentRootContext(this);
 		}
 
 		public virtual InputContext getAllRootsContext()
 		{
-			return InputContext.lfg(this);
+			return InputContext.__DefaultMethods.getAllRootsContext(this);
 		}
 
 		public virtual InputContext createContext(string path)
 		{
-			return InputContext.leh((InputContext)this, path);
+			return InputContext.__DefaultMethods.createContext(this, path);
 		}
 
 		public virtual EvaluationContext getEvaluationContext()
 		{
-			return InputContext.lez(this);
+			return InputContext.__DefaultMethods.getEvaluationContext(this);
 		}
 
 		public virtual XmlElement getCurrentElement()
 		{
-			return InputContext.lek(this);
+			return InputContext.__DefaultMethods.getCurrentElement(this);
 		}
 
 		public virtual bool isBooleanExpression()
 		{
-			return InputContext.lfa(this);
+			return InputContext.__DefaultMethods.isBooleanExpression(this);
 		}
 
 		public virtual bool evaluateAsBoolean()
 		{
-			return InputContext.les((InputContext)this);
+			return InputContext.__DefaultMethods.evaluateAsBoolean(this);
 		}
 
 		public virtual bool evaluateAsBoolean(string expression)
 		{
-			return InputContext.les((InputContext)this, expression);
+			return InputContext.__DefaultMethods.evaluateAsBoolean(this, expression);
 		}
 
 		public virtual java.lang.StringBuilder addStepsToPath(java.lang.StringBuilder builder)
 		{
-			return InputContext.lfm(this, builder);
+			return InputContext.__DefaultMethods.addStepsToPath(this, builder);
 		}
 
 		public virtual string getInputLocation(string path)
 		{
-			return InputContext.lev(this, path);
+			return InputContext.__DefaultMethods.getInputLocation(this, path);
 		}
 
 		public virtual int getPositionInParent()
 		{
-			return InputContext.lfn(this);
+			return InputContext.__DefaultMethods.getPositionInParent(this);
 		}
 
 		public virtual int getPositionInContext()
 		{
-			return InputContext.ler(this);
+			return InputContext.__DefaultMethods.getPositionInContext(this);
 		}
 
 		public virtual int getCountInContext()
 		{
-			return InputContext.lfc(this);
+			return InputContext.__DefaultMethods.getCountInContext(this);
 		}
 
 		public virtual int getCount()
 		{
-			return InputContext.lei(this);
+			return InputContext.__DefaultMethods.getCount(this);
 		}
 
 		public virtual string getLocationPredicatePath()
 		{
-			return InputContext.lfh(this);
+			return InputContext.__DefaultMethods.getLocationPredicatePath(this);
 		}
 
 		public virtual InputContext getPositionContext(int position)
 		{
-			return InputContext.lej(this, position);
+			return InputContext.__DefaultMethods.getPositionContext(this, position);
 		}
 
 		public virtual bool isSingleCountInContext()
 		{
-			return InputContext.lfd(this);
+			return InputContext.__DefaultMethods.isSingleCountInContext(this);
 		}
 
 		public virtual java.util.stream.Stream streamPositionContexts()
 		{
-			return InputContext.leo(this);
+			return InputContext.__DefaultMethods.streamPositionContexts(this);
 		}
 
 		public virtual java.time.LocalDateTime getUtcDateTime()
 		{
-			return InputContext.lfe(this);
+			return InputContext.__DefaultMethods.getUtcDateTime(this);
 		}
 
 		/// <summary>

@@ -42,12 +42,12 @@ namespace com.intuit.cg.fs.fps.context
 
         public virtual XmlElement getCurrentElement()
         {
-            return InputContext.lek(this);
+            return InputContext.__DefaultMethods.getCurrentElement(this);
         }
 
         public virtual InputContext filter(global::java.util.function.Predicate predicate)
         {
-            return InputContext.ley(this, predicate);
+            return InputContext.__DefaultMethods.filter(this, predicate);
         }
 
         public virtual string getAbsolutePath()
@@ -96,7 +96,7 @@ namespace com.intuit.cg.fs.fps.context
         /// </summary>
         public virtual InputContext createRelativeContext(string path, string locationPredicatePath)
         {
-            return InputContext.leh(this, this, evaluate(path), locationPredicatePath);
+            return InputContext.__DefaultMethods.createContext(this, this, evaluate(path), locationPredicatePath);
         }
 
         public virtual bool isSelectedByRelative(string path)

@@ -7,8 +7,6 @@ namespace com.intuit.cg.fs.fps.context
     /// Where input is read from: a selection of elements of the input documents, reached by XPath
     /// from the roots. Paths are evaluated against the selection; a path that selects nothing
     /// gives none(). Positions are 1-based, from first() to getCount().
-    /// The static methods with short names hold the bodies of the default methods for
-    /// implementers that name them explicitly.
     /// </summary>
     public interface InputContext
     {
@@ -66,12 +64,12 @@ namespace com.intuit.cg.fs.fps.context
 
         InputContext createContext(InputContext parent, EvaluationContext evaluationContext, string locationPredicatePath)
         {
-            return leh(this, parent, evaluationContext, locationPredicatePath);
+            return __DefaultMethods.createContext(this, parent, evaluationContext, locationPredicatePath);
         }
 
         InputContext createContext(string path)
         {
-            return leh(this, path);
+            return __DefaultMethods.createContext(this, path);
         }
 
         /// <summary>
@@ -85,309 +83,303 @@ namespace com.intuit.cg.fs.fps.context
 
         bool isNone()
         {
-            return lff(this);
+            return __DefaultMethods.isNone(this);
         }
 
         bool isNotNone()
         {
-            return lem(this);
+            return __DefaultMethods.isNotNone(this);
         }
 
         InputContext filter(global::java.util.function.Predicate predicate)
         {
-            return ley(this, predicate);
+            return __DefaultMethods.filter(this, predicate);
         }
 
         InputContext sort(global::java.util.Comparator comparator)
         {
-            return leu(this, comparator);
+            return __DefaultMethods.sort(this, comparator);
         }
 
         InputContext getParentContext()
         {
-            return lew(this);
+            return __DefaultMethods.getParentContext(this);
         }
 
         InputContext getCurrentRootContext()
         {
-            return lel(this);
+            return __DefaultMethods.getCurrentRootContext(this);
         }
 
         InputContext getAllRootsContext()
         {
-            return lfg(this);
+            return __DefaultMethods.getAllRootsContext(this);
         }
 
         EvaluationContext getEvaluationContext()
         {
-            return lez(this);
+            return __DefaultMethods.getEvaluationContext(this);
         }
 
         XmlElement getCurrentElement()
         {
-            return lek(this);
+            return __DefaultMethods.getCurrentElement(this);
         }
 
         bool isBooleanExpression()
         {
-            return lfa(this);
+            return __DefaultMethods.isBooleanExpression(this);
         }
 
         bool evaluateAsBoolean()
         {
-            return les(this);
+            return __DefaultMethods.evaluateAsBoolean(this);
         }
 
         bool evaluateAsBoolean(string expression)
         {
-            return les(this, expression);
+            return __DefaultMethods.evaluateAsBoolean(this, expression);
         }
 
         global::java.lang.StringBuilder addStepsToPath(global::java.lang.StringBuilder builder)
         {
-            return lfm(this, builder);
+            return __DefaultMethods.addStepsToPath(this, builder);
         }
 
         string getInputLocation(string path)
         {
-            return lev(this, path);
+            return __DefaultMethods.getInputLocation(this, path);
         }
 
         int getPositionInParent()
         {
-            return lfn(this);
+            return __DefaultMethods.getPositionInParent(this);
         }
 
         int getPositionInContext()
         {
-            return ler(this);
+            return __DefaultMethods.getPositionInContext(this);
         }
 
         int getCountInContext()
         {
-            return lfc(this);
+            return __DefaultMethods.getCountInContext(this);
         }
 
         int getCount()
         {
-            return lei(this);
+            return __DefaultMethods.getCount(this);
         }
 
         string getLocationPredicatePath()
         {
-            return lfh(this);
+            return __DefaultMethods.getLocationPredicatePath(this);
         }
 
         InputContext getPositionContext(int position)
         {
-            return lej(this, position);
+            return __DefaultMethods.getPositionContext(this, position);
         }
 
         bool isSingleCountInContext()
         {
-            return lfd(this);
+            return __DefaultMethods.isSingleCountInContext(this);
         }
 
         global::java.util.stream.Stream streamPositionContexts()
         {
-            return leo(this);
+            return __DefaultMethods.streamPositionContexts(this);
         }
 
         global::java.time.LocalDateTime getUtcDateTime()
         {
-            return lfe(this);
+            return __DefaultMethods.getUtcDateTime(this);
         }
 
-        // createContext(parent, evaluationContext, locationPredicatePath): a context over the
-        // evaluation context below parent; an empty selection gives none().
-        public static InputContext leh(InputContext self, InputContext parent, EvaluationContext evaluationContext, string locationPredicatePath)
+        // The bodies of the default methods, for implementers that call them directly.
+        public static class __DefaultMethods
         {
-            if (evaluationContext == null || evaluationContext == EvaluationContext.NULL || evaluationContext.getCount() == 0)
-                return NULL;
-            return new BaseInputContext(parent, evaluationContext, locationPredicatePath);
-        }
-
-        // createContext(path)
-        public static InputContext leh(InputContext self, string path)
-        {
-            return self.createContext(path, (string)null);
-        }
-
-        // isNone()
-        public static bool lff(InputContext self)
-        {
-            return self == NULL;
-        }
-
-        // isNotNone()
-        public static bool lem(InputContext self)
-        {
-            return !self.isNone();
-        }
-
-        // filter(predicate): the positions the predicate accepts, in order.
-        public static InputContext ley(InputContext self, global::java.util.function.Predicate predicate)
-        {
-            global::java.util.ArrayList kept = new global::java.util.ArrayList();
-            for (int position = first(); position <= self.getCount(); position++)
+            // createContext(parent, evaluationContext, locationPredicatePath): a context over the
+            // evaluation context below parent; an empty selection gives none().
+            public static InputContext createContext(InputContext self, InputContext parent, EvaluationContext evaluationContext, string locationPredicatePath)
             {
-                InputContext positionContext = self.getPositionContext(position);
-                if (predicate.test(positionContext))
-                    kept.add(positionContext);
+                if (evaluationContext == null || evaluationContext == EvaluationContext.NULL || evaluationContext.getCount() == 0)
+                    return NULL;
+                return new BaseInputContext(parent, evaluationContext, locationPredicatePath);
             }
-            return combine(self, kept);
-        }
 
-        // sort(comparator): the positions in the comparator's order.
-        public static InputContext leu(InputContext self, global::java.util.Comparator comparator)
-        {
-            global::java.util.ArrayList positions = new global::java.util.ArrayList();
-            for (int position = first(); position <= self.getCount(); position++)
-                positions.add(self.getPositionContext(position));
-            global::java.util.Collections.sort(positions, comparator);
-            return combine(self, positions);
-        }
+            public static InputContext createContext(InputContext self, string path)
+            {
+                return self.createContext(path, (string)null);
+            }
 
-        // getParentContext(): a context without a parent answers none().
-        public static InputContext lew(InputContext self)
-        {
-            return NULL;
-        }
+            public static bool isNone(InputContext self)
+            {
+                return self == NULL;
+            }
 
-        // getCurrentRootContext(): the root of the document this context is in, the level just
-        // below the context of all roots.
-        public static InputContext lel(InputContext self)
-        {
-            InputContext current = self;
-            while (current.getParentContext().isNotNone() && !(current.getParentContext() is AllRootsInputContext))
-                current = current.getParentContext();
-            return current;
-        }
+            public static bool isNotNone(InputContext self)
+            {
+                return !self.isNone();
+            }
 
-        // getAllRootsContext(): the topmost context.
-        public static InputContext lfg(InputContext self)
-        {
-            InputContext current = self;
-            while (current.getParentContext().isNotNone())
-                current = current.getParentContext();
-            return current;
-        }
+            // filter(predicate): the positions the predicate accepts, in order.
+            public static InputContext filter(InputContext self, global::java.util.function.Predicate predicate)
+            {
+                global::java.util.ArrayList kept = new global::java.util.ArrayList();
+                for (int position = first(); position <= self.getCount(); position++)
+                {
+                    InputContext positionContext = self.getPositionContext(position);
+                    if (predicate.test(positionContext))
+                        kept.add(positionContext);
+                }
+                return combine(self, kept);
+            }
 
-        // getEvaluationContext(): a context without a selection of its own has the empty one.
-        public static EvaluationContext lez(InputContext self)
-        {
-            return EvaluationContext.NULL;
-        }
+            // sort(comparator): the positions in the comparator's order.
+            public static InputContext sort(InputContext self, global::java.util.Comparator comparator)
+            {
+                global::java.util.ArrayList positions = new global::java.util.ArrayList();
+                for (int position = first(); position <= self.getCount(); position++)
+                    positions.add(self.getPositionContext(position));
+                global::java.util.Collections.sort(positions, comparator);
+                return combine(self, positions);
+            }
 
-        // getCurrentElement(): the element of a one-element selection, otherwise null.
-        public static XmlElement lek(InputContext self)
-        {
-            EvaluationContext evaluationContext = self.getEvaluationContext();
-            if (evaluationContext == null || evaluationContext.getCount() != 1)
+            // getParentContext(): a context without a parent answers none().
+            public static InputContext getParentContext(InputContext self)
+            {
+                return NULL;
+            }
+
+            // getCurrentRootContext(): the root of the document this context is in, the level just
+            // below the context of all roots.
+            public static InputContext getCurrentRootContext(InputContext self)
+            {
+                InputContext current = self;
+                while (current.getParentContext().isNotNone() && !(current.getParentContext() is AllRootsInputContext))
+                    current = current.getParentContext();
+                return current;
+            }
+
+            // getAllRootsContext(): the topmost context.
+            public static InputContext getAllRootsContext(InputContext self)
+            {
+                InputContext current = self;
+                while (current.getParentContext().isNotNone())
+                    current = current.getParentContext();
+                return current;
+            }
+
+            // getEvaluationContext(): a context without a selection of its own has the empty one.
+            public static EvaluationContext getEvaluationContext(InputContext self)
+            {
+                return EvaluationContext.NULL;
+            }
+
+            // getCurrentElement(): the element of a one-element selection, otherwise null.
+            public static XmlElement getCurrentElement(InputContext self)
+            {
+                EvaluationContext evaluationContext = self.getEvaluationContext();
+                if (evaluationContext == null || evaluationContext.getCount() != 1)
+                    return null;
+                com.intuit.cg.fs.fps.ml.xpath.context.SingleEvaluationContext single = evaluationContext.getContextAtPosition(first()).unwrapIfNeeded();
+                if (single is com.intuit.cg.fs.fps.ml.xpath.context.FmlElementEvaluationContext)
+                    return (XmlElement)(object)((com.intuit.cg.fs.fps.ml.xpath.context.FmlElementEvaluationContext)single).getNode();
+                if (single is com.intuit.cg.fs.fps.ml.xpath.context.XmlElementEvaluationContext)
+                    return ((com.intuit.cg.fs.fps.ml.xpath.context.XmlElementEvaluationContext)single).getNode();
                 return null;
-            com.intuit.cg.fs.fps.ml.xpath.context.SingleEvaluationContext single = evaluationContext.getContextAtPosition(first()).unwrapIfNeeded();
-            if (single is com.intuit.cg.fs.fps.ml.xpath.context.FmlElementEvaluationContext)
-                return (XmlElement)(object)((com.intuit.cg.fs.fps.ml.xpath.context.FmlElementEvaluationContext)single).getNode();
-            if (single is com.intuit.cg.fs.fps.ml.xpath.context.XmlElementEvaluationContext)
-                return ((com.intuit.cg.fs.fps.ml.xpath.context.XmlElementEvaluationContext)single).getNode();
-            return null;
-        }
+            }
 
-        // isBooleanExpression()
-        public static bool lfa(InputContext self)
-        {
-            return self.getEvaluationContext().isBoolean();
-        }
+            public static bool isBooleanExpression(InputContext self)
+            {
+                return self.getEvaluationContext().isBoolean();
+            }
 
-        // evaluateAsBoolean()
-        public static bool les(InputContext self)
-        {
-            global::java.lang.Boolean value = self.getEvaluationContext().getAsBoolean();
-            return value != null && value.booleanValue();
-        }
+            public static bool evaluateAsBoolean(InputContext self)
+            {
+                global::java.lang.Boolean value = self.getEvaluationContext().getAsBoolean();
+                return value != null && value.booleanValue();
+            }
 
-        // evaluateAsBoolean(expression): whether the expression holds here.
-        public static bool les(InputContext self, string expression)
-        {
-            return self.isSelectedByRelative(expression);
-        }
+            // evaluateAsBoolean(expression): whether the expression holds here.
+            public static bool evaluateAsBoolean(InputContext self, string expression)
+            {
+                return self.isSelectedByRelative(expression);
+            }
 
-        // addStepsToPath(builder): appends this context's absolute path.
-        public static global::java.lang.StringBuilder lfm(InputContext self, global::java.lang.StringBuilder builder)
-        {
-            string path = self.getAbsolutePath();
-            return path == null ? builder : builder.append(path);
-        }
+            // addStepsToPath(builder): appends this context's absolute path.
+            public static global::java.lang.StringBuilder addStepsToPath(InputContext self, global::java.lang.StringBuilder builder)
+            {
+                string path = self.getAbsolutePath();
+                return path == null ? builder : builder.append(path);
+            }
 
-        // getInputLocation(path): the absolute location of a path read from here.
-        public static string lev(InputContext self, string path)
-        {
-            if (path == null || com.intuit.cg.fs.fps.xpath.XPath.isAbsolutePath(path))
-                return path;
-            string here = self.getAbsolutePath();
-            if (here == null || here.Length == 0)
-                return path;
-            return here.EndsWith("/", global::System.StringComparison.Ordinal) ? here + path : here + "/" + path;
-        }
+            // getInputLocation(path): the absolute location of a path read from here.
+            public static string getInputLocation(InputContext self, string path)
+            {
+                if (path == null || com.intuit.cg.fs.fps.xpath.XPath.isAbsolutePath(path))
+                    return path;
+                string here = self.getAbsolutePath();
+                if (here == null || here.Length == 0)
+                    return path;
+                return here.EndsWith("/", global::System.StringComparison.Ordinal) ? here + path : here + "/" + path;
+            }
 
-        // getPositionInParent()
-        public static int lfn(InputContext self)
-        {
-            return self.getEvaluationContext().getPositionInParentOrDefault();
-        }
+            public static int getPositionInParent(InputContext self)
+            {
+                return self.getEvaluationContext().getPositionInParentOrDefault();
+            }
 
-        // getPositionInContext()
-        public static int ler(InputContext self)
-        {
-            return self.getEvaluationContext().getPositionInContext();
-        }
+            public static int getPositionInContext(InputContext self)
+            {
+                return self.getEvaluationContext().getPositionInContext();
+            }
 
-        // getCountInContext(): how many elements the selection this context was taken from
-        // holds (a position context's parent is that selection).
-        public static int lfc(InputContext self)
-        {
-            InputContext parent = self.getParentContext();
-            return parent.isNotNone() && parent.getCount() > 0 ? parent.getCount() : self.getCount();
-        }
+            // getCountInContext(): how many elements the selection this context was taken from
+            // holds (a position context's parent is that selection).
+            public static int getCountInContext(InputContext self)
+            {
+                InputContext parent = self.getParentContext();
+                return parent.isNotNone() && parent.getCount() > 0 ? parent.getCount() : self.getCount();
+            }
 
-        // getCount()
-        public static int lei(InputContext self)
-        {
-            return self.getEvaluationContext().getCount();
-        }
+            public static int getCount(InputContext self)
+            {
+                return self.getEvaluationContext().getCount();
+            }
 
-        // getLocationPredicatePath()
-        public static string lfh(InputContext self)
-        {
-            return null;
-        }
+            public static string getLocationPredicatePath(InputContext self)
+            {
+                return null;
+            }
 
-        // getPositionContext(position): the one element at the 1-based position, below the
-        // selection it is taken from.
-        public static InputContext lej(InputContext self, int position)
-        {
-            return new SingleCopyInputContext(self, self.getEvaluationContext().getContextAtPosition(position), self.getLocationPredicatePath());
-        }
+            // getPositionContext(position): the one element at the 1-based position, below the
+            // selection it is taken from.
+            public static InputContext getPositionContext(InputContext self, int position)
+            {
+                return new SingleCopyInputContext(self, self.getEvaluationContext().getContextAtPosition(position), self.getLocationPredicatePath());
+            }
 
-        // isSingleCountInContext()
-        public static bool lfd(InputContext self)
-        {
-            return self.getCountInContext() == 1;
-        }
+            public static bool isSingleCountInContext(InputContext self)
+            {
+                return self.getCountInContext() == 1;
+            }
 
-        // streamPositionContexts(): one context per position, in order.
-        public static global::java.util.stream.Stream leo(InputContext self)
-        {
-            global::java.util.ArrayList positions = new global::java.util.ArrayList();
-            for (int position = first(); position <= self.getCount(); position++)
-                positions.add(self.getPositionContext(position));
-            return positions.stream();
-        }
+            // streamPositionContexts(): one context per position, in order.
+            public static global::java.util.stream.Stream streamPositionContexts(InputContext self)
+            {
+                global::java.util.ArrayList positions = new global::java.util.ArrayList();
+                for (int position = first(); position <= self.getCount(); position++)
+                    positions.add(self.getPositionContext(position));
+                return positions.stream();
+            }
 
-        // getUtcDateTime(): the current time in UTC.
-        public static global::java.time.LocalDateTime lfe(InputContext self)
-        {
-            return global::java.time.LocalDateTime.now(global::java.time.ZoneOffset.UTC);
+            // getUtcDateTime(): the current time in UTC.
+            public static global::java.time.LocalDateTime getUtcDateTime(InputContext self)
+            {
+                return global::java.time.LocalDateTime.now(global::java.time.ZoneOffset.UTC);
+            }
         }
 
         private static InputContext combine(InputContext self, global::java.util.List positionContexts)
@@ -400,7 +392,7 @@ namespace com.intuit.cg.fs.fps.context
             global::java.util.Iterator iterator = positionContexts.iterator();
             while (iterator.hasNext())
                 evaluationContexts = evaluationContexts.add(((InputContext)iterator.next()).getEvaluationContext());
-            return leh(self, self.getParentContext(), EvaluationContext.merge(evaluationContexts), self.getLocationPredicatePath());
+            return __DefaultMethods.createContext(self, self.getParentContext(), EvaluationContext.merge(evaluationContexts), self.getLocationPredicatePath());
         }
 
         /// <summary>

@@ -138,7 +138,7 @@ namespace com.intuit.cg.fs.fps.model
 			while (iterator.hasNext())
 			{
 				Map.Entry entry = (Map.Entry)iterator.next();
-				FieldTemplate.hmk((FieldTemplate)entry.getValue(), access, null, (InputContext)entry.getKey(), outCtx);
+				FieldTemplate.__DefaultMethods.process((FieldTemplate)entry.getValue(), access, null, (InputContext)entry.getKey(), outCtx);
 			}
 			template.streamFields().filter(new AutoFillablePredicate()).forEach(new AutoFillProcessor(this));
 			Iterator pageModels = getPageModels().iterator();

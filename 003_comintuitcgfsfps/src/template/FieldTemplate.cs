@@ -16,8 +16,7 @@ namespace com.intuit.cg.fs.fps.template
 
 	/// <summary>
 	/// Template of one field of a form: where and how it is printed and how its value is taken
-	/// from the input. The static methods with short names hold the bodies of the default
-	/// methods, so implementers that do not inherit them can call them directly.
+	/// from the input.
 	/// </summary>
 	public interface FieldTemplate : Template, com.intuit.cg.fs.fps.identity.Identifiable
 	{
@@ -92,72 +91,72 @@ namespace com.intuit.cg.fs.fps.template
 
 		FieldTemplate getAnchor()
 		{
-			return hmr(this);
+			return __DefaultMethods.getAnchor(this);
 		}
 
 		bool isAutoFillable()
 		{
-			return hmf(this);
+			return __DefaultMethods.isAutoFillable(this);
 		}
 
 		FmtResult getFormattedAutoFill(OutputContext outCtx)
 		{
-			return hml(this, outCtx);
+			return __DefaultMethods.getFormattedAutoFill(this, outCtx);
 		}
 
 		ExplanationTemplate getExplanationTemplate()
 		{
-			return hmu(this);
+			return __DefaultMethods.getExplanationTemplate(this);
 		}
 
 		PdfRegion getOffsetRegion()
 		{
-			return hmw(this);
+			return __DefaultMethods.getOffsetRegion(this);
 		}
 
 		void process(FormFieldAccess access, TableModel table, InputContext inCtx, FieldContainerOutputContext outCtx)
 		{
-			hmk(this, access, table, inCtx, outCtx);
+			__DefaultMethods.process(this, access, table, inCtx, outCtx);
 		}
 
 		Field processElement(FmlElement element, InputContext inCtx, FieldContainerOutputContext outCtx, LegacyFormModel model)
 		{
-			return hms(this, element, inCtx, outCtx, model);
+			return __DefaultMethods.processElement(this, element, inCtx, outCtx, model);
 		}
 
 		Field createLegacyField(FmlField field)
 		{
-			return hmg(this, field);
+			return __DefaultMethods.createLegacyField(this, field);
 		}
 
 		string getValueOrDefault(InputContext inCtx)
 		{
-			return hmh(this, inCtx);
+			return __DefaultMethods.getValueOrDefault(this, inCtx);
 		}
 
 		PfmlFormat getFormat()
 		{
-			return hmt(this);
+			return __DefaultMethods.getFormat(this);
 		}
 
 		FmtResult format(string value, InputContext inCtx, OutputContext outCtx)
 		{
-			return hmi(this, value, inCtx, outCtx);
+			return __DefaultMethods.format(this, value, inCtx, outCtx);
 		}
 
 		void saveValue(string value, InputContext inCtx, OutputContext outCtx, FormFieldAccess access)
 		{
-			hmo(this, value, inCtx, outCtx, access);
+			__DefaultMethods.saveValue(this, value, inCtx, outCtx, access);
 		}
 
 		bool isSignature()
 		{
-			return hmp(this);
+			return __DefaultMethods.isSignature(this);
 		}
 
 		java.util.stream.Stream asSignature()
 		{
-			return hmq(this);
+			return __DefaultMethods.asSignature(this);
 		}
 
 		/// <summary>The field's id as a full id, for the writers' font and barcode lookups.</summary>
@@ -191,138 +190,145 @@ namespace com.intuit.cg.fs.fps.template
 			underlineStyle.render(renderer, this);
 		}
 
-		/// <summary>The field itself anchors statements about it.</summary>
-		public static FieldTemplate hmr(FieldTemplate self)
-		{
-			return self;
-		}
-
-		/// <summary>A field with a default value is filled with it when the input has none.</summary>
-		public static bool hmf(FieldTemplate self)
-		{
-			return self.getDefaultValue() != null;
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static FmtResult hml(FieldTemplate self, OutputContext outCtx)
-		{
-			if (!self.isAutoFillable())
-			{
-				return FmtResult.blank();
-			}
-			string defaultValue = self.getDefaultValue();
-			return self.shouldFormatDefaultValue() ? self.format(defaultValue, InputContext.none(), outCtx) : FmtResult.of(defaultValue);
-		}
-
-		public static ExplanationTemplate hmu(FieldTemplate self)
-		{
-			return null;
-		}
-
-		/// <summary>The region the value is drawn in; templates that shift their values override it.</summary>
-		public static PdfRegion hmw(FieldTemplate self)
-		{
-			return self.getRegion();
-		}
-
 		/// <summary>
-		/// Reads the field's value from the input, formats it for a field output context below
-		/// the container's and saves it on the form.
+		/// The bodies of the default methods, for implementers that do not inherit them and call
+		/// them directly.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static void hmk(FieldTemplate self, FormFieldAccess access, TableModel table, InputContext inCtx, FieldContainerOutputContext outCtx)
+		public static class __DefaultMethods
 		{
-			string value = self.getValueOrDefault(inCtx);
-			if (value == null)
+			/// <summary>The field itself anchors statements about it.</summary>
+			public static FieldTemplate getAnchor(FieldTemplate self)
 			{
-				return;
+				return self;
 			}
-			outCtx.setActiveField(self);
-			try
-			{
-				FieldOutputContext fieldOutCtx = new FieldOutputContext(self, outCtx);
-				string formatted = self.format(value, inCtx, fieldOutCtx).getOrElse((string)null);
-				self.saveValue(formatted, inCtx, fieldOutCtx, access);
-			}
-			finally
-			{
-				outCtx.setActiveField(null);
-			}
-		}
 
-		/// <summary>
-		/// Legacy FormML path: the field element's value is written on the form and returned.
-		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static Field hms(FieldTemplate self, FmlElement element, InputContext inCtx, FieldContainerOutputContext outCtx, LegacyFormModel model)
-		{
-			if (!FmlElement.isField(element))
+			/// <summary>A field with a default value is filled with it when the input has none.</summary>
+			public static bool isAutoFillable(FieldTemplate self)
+			{
+				return self.getDefaultValue() != null;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public static FmtResult getFormattedAutoFill(FieldTemplate self, OutputContext outCtx)
+			{
+				if (!self.isAutoFillable())
+				{
+					return FmtResult.blank();
+				}
+				string defaultValue = self.getDefaultValue();
+				return self.shouldFormatDefaultValue() ? self.format(defaultValue, InputContext.none(), outCtx) : FmtResult.of(defaultValue);
+			}
+
+			public static ExplanationTemplate getExplanationTemplate(FieldTemplate self)
 			{
 				return null;
 			}
-			Field field = self.createLegacyField(FmlElement.asField(element));
-			outCtx.setActiveField(self);
-			try
+
+			/// <summary>The region the value is drawn in; templates that shift their values override it.</summary>
+			public static PdfRegion getOffsetRegion(FieldTemplate self)
 			{
-				model.writeField(self, field, inCtx, outCtx);
+				return self.getRegion();
 			}
-			finally
+
+			/// <summary>
+			/// Reads the field's value from the input, formats it for a field output context below
+			/// the container's and saves it on the form.
+			/// </summary>
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public static void process(FieldTemplate self, FormFieldAccess access, TableModel table, InputContext inCtx, FieldContainerOutputContext outCtx)
 			{
-				outCtx.setActiveField(null);
+				string value = self.getValueOrDefault(inCtx);
+				if (value == null)
+				{
+					return;
+				}
+				outCtx.setActiveField(self);
+				try
+				{
+					FieldOutputContext fieldOutCtx = new FieldOutputContext(self, outCtx);
+					string formatted = self.format(value, inCtx, fieldOutCtx).getOrElse((string)null);
+					self.saveValue(formatted, inCtx, fieldOutCtx, access);
+				}
+				finally
+				{
+					outCtx.setActiveField(null);
+				}
 			}
-			return field;
-		}
 
-		public static Field hmg(FieldTemplate self, FmlField field)
-		{
-			FmlValue value = field.getValue();
-			return new Field(field.getId(), self.getFormatForType(self.getType()), value == null ? null : value.getValue(), InputContext.none(), OutputContext.none());
-		}
-
-		/// <summary>The bound input value, or the default when the input has none.</summary>
-		public static string hmh(FieldTemplate self, InputContext inCtx)
-		{
-			string binding = self.getInputBinding();
-			string value = binding == null ? null : inCtx.getInputValue(binding);
-			return value != null ? value : self.getDefaultValue();
-		}
-
-		public static PfmlFormat hmt(FieldTemplate self)
-		{
-			return self.getFormatForType(self.getType());
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static FmtResult hmi(FieldTemplate self, string value, InputContext inCtx, OutputContext outCtx)
-		{
-			PfmlFormat format = self.getFormat();
-			return FmtResult.of(format == null || !format.hasFormatters() ? value : format.formatOrWarnOnInputException(value, inCtx, outCtx));
-		}
-
-		/// <summary>
-		/// Empty values are not saved; any other value registers the field, is added to its page
-		/// and has its metadata processed.
-		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static void hmo(FieldTemplate self, string value, InputContext inCtx, OutputContext outCtx, FormFieldAccess access)
-		{
-			if (StringUtil.isEmpty(value))
+			/// <summary>
+			/// Legacy FormML path: the field element's value is written on the form and returned.
+			/// </summary>
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public static Field processElement(FieldTemplate self, FmlElement element, InputContext inCtx, FieldContainerOutputContext outCtx, LegacyFormModel model)
 			{
-				return;
+				if (!FmlElement.isField(element))
+				{
+					return null;
+				}
+				Field field = self.createLegacyField(FmlElement.asField(element));
+				outCtx.setActiveField(self);
+				try
+				{
+					model.writeField(self, field, inCtx, outCtx);
+				}
+				finally
+				{
+					outCtx.setActiveField(null);
+				}
+				return field;
 			}
-			access.addField(self);
-			self.addValue(access, value);
-			access.processMetadata(self, inCtx, value);
-		}
 
-		public static bool hmp(FieldTemplate self)
-		{
-			return false;
-		}
+			public static Field createLegacyField(FieldTemplate self, FmlField field)
+			{
+				FmlValue value = field.getValue();
+				return new Field(field.getId(), self.getFormatForType(self.getType()), value == null ? null : value.getValue(), InputContext.none(), OutputContext.none());
+			}
 
-		public static java.util.stream.Stream hmq(FieldTemplate self)
-		{
-			return java.util.stream.Stream.empty();
+			/// <summary>The bound input value, or the default when the input has none.</summary>
+			public static string getValueOrDefault(FieldTemplate self, InputContext inCtx)
+			{
+				string binding = self.getInputBinding();
+				string value = binding == null ? null : inCtx.getInputValue(binding);
+				return value != null ? value : self.getDefaultValue();
+			}
+
+			public static PfmlFormat getFormat(FieldTemplate self)
+			{
+				return self.getFormatForType(self.getType());
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public static FmtResult format(FieldTemplate self, string value, InputContext inCtx, OutputContext outCtx)
+			{
+				PfmlFormat format = self.getFormat();
+				return FmtResult.of(format == null || !format.hasFormatters() ? value : format.formatOrWarnOnInputException(value, inCtx, outCtx));
+			}
+
+			/// <summary>
+			/// Empty values are not saved; any other value registers the field, is added to its page
+			/// and has its metadata processed.
+			/// </summary>
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public static void saveValue(FieldTemplate self, string value, InputContext inCtx, OutputContext outCtx, FormFieldAccess access)
+			{
+				if (StringUtil.isEmpty(value))
+				{
+					return;
+				}
+				access.addField(self);
+				self.addValue(access, value);
+				access.processMetadata(self, inCtx, value);
+			}
+
+			public static bool isSignature(FieldTemplate self)
+			{
+				return false;
+			}
+
+			public static java.util.stream.Stream asSignature(FieldTemplate self)
+			{
+				return java.util.stream.Stream.empty();
+			}
 		}
 	}
 }

@@ -316,67 +316,67 @@ namespace com.intuit.cg.fs.fps.template
 
 		public virtual FieldTemplate getAnchor()
 		{
-			return FieldTemplate.hmr(this);
+			return FieldTemplate.__DefaultMethods.getAnchor(this);
 		}
 
 		public virtual bool isAutoFillable()
 		{
-			return FieldTemplate.hmf(this);
+			return FieldTemplate.__DefaultMethods.isAutoFillable(this);
 		}
 
 		public virtual FmtResult getFormattedAutoFill(OutputContext outCtx)
 		{
-			return FieldTemplate.hml(this, outCtx);
+			return FieldTemplate.__DefaultMethods.getFormattedAutoFill(this, outCtx);
 		}
 
 		public virtual ExplanationTemplate getExplanationTemplate()
 		{
-			return FieldTemplate.hmu(this);
+			return FieldTemplate.__DefaultMethods.getExplanationTemplate(this);
 		}
 
 		public virtual void process(FormFieldAccess access, TableModel table, InputContext inCtx, FieldContainerOutputContext outCtx)
 		{
-			FieldTemplate.hmk(this, access, table, inCtx, outCtx);
+			FieldTemplate.__DefaultMethods.process(this, access, table, inCtx, outCtx);
 		}
 
 		public virtual Field processElement(FmlElement element, InputContext inCtx, FieldContainerOutputContext outCtx, LegacyFormModel model)
 		{
-			return FieldTemplate.hms(this, element, inCtx, outCtx, model);
+			return FieldTemplate.__DefaultMethods.processElement(this, element, inCtx, outCtx, model);
 		}
 
 		public virtual Field createLegacyField(FmlField field)
 		{
-			return FieldTemplate.hmg(this, field);
+			return FieldTemplate.__DefaultMethods.createLegacyField(this, field);
 		}
 
 		public virtual string getValueOrDefault(InputContext inCtx)
 		{
-			return FieldTemplate.hmh(this, inCtx);
+			return FieldTemplate.__DefaultMethods.getValueOrDefault(this, inCtx);
 		}
 
 		public virtual PfmlFormat getFormat()
 		{
-			return FieldTemplate.hmt(this);
+			return FieldTemplate.__DefaultMethods.getFormat(this);
 		}
 
 		public virtual FmtResult format(string value, InputContext inCtx, OutputContext outCtx)
 		{
-			return FieldTemplate.hmi(this, value, inCtx, outCtx);
+			return FieldTemplate.__DefaultMethods.format(this, value, inCtx, outCtx);
 		}
 
 		public virtual void saveValue(string value, InputContext inCtx, OutputContext outCtx, FormFieldAccess access)
 		{
-			FieldTemplate.hmo(this, value, inCtx, outCtx, access);
+			FieldTemplate.__DefaultMethods.saveValue(this, value, inCtx, outCtx, access);
 		}
 
 		public virtual bool isSignature()
 		{
-			return FieldTemplate.hmp(this);
+			return FieldTemplate.__DefaultMethods.isSignature(this);
 		}
 
 		public virtual java.util.stream.Stream asSignature()
 		{
-			return FieldTemplate.hmq(this);
+			return FieldTemplate.__DefaultMethods.asSignature(this);
 		}
 
 		public virtual com.intuit.cg.fs.fps.ml.form.FmlFieldType getPreferredType()

@@ -343,85 +343,85 @@ namespace com.intuit.cg.fs.fps.template
         [global::IKVM.Attributes.HideFromJavaAttribute(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
         public virtual FieldTemplate getAnchor()
         {
-            return com.intuit.cg.fs.fps.template.FieldTemplate.hmr(this);
+            return com.intuit.cg.fs.fps.template.FieldTemplate.__DefaultMethods.getAnchor(this);
         }
         
         [global::IKVM.Attributes.HideFromJavaAttribute(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
         public virtual bool isAutoFillable()
         {
-            return com.intuit.cg.fs.fps.template.FieldTemplate.hmf(this);
+            return com.intuit.cg.fs.fps.template.FieldTemplate.__DefaultMethods.isAutoFillable(this);
         }
         
         [global::IKVM.Attributes.HideFromJavaAttribute(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
         public virtual FmtResult getFormattedAutoFill(OutputContext outCtx)
         {
-            return com.intuit.cg.fs.fps.template.FieldTemplate.hml(this, outCtx);
+            return com.intuit.cg.fs.fps.template.FieldTemplate.__DefaultMethods.getFormattedAutoFill(this, outCtx);
         }
         
         [global::IKVM.Attributes.HideFromJavaAttribute(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
         public virtual ExplanationTemplate getExplanationTemplate()
         {
-            return com.intuit.cg.fs.fps.template.FieldTemplate.hmu(this);
+            return com.intuit.cg.fs.fps.template.FieldTemplate.__DefaultMethods.getExplanationTemplate(this);
         }
         
         [global::IKVM.Attributes.HideFromJavaAttribute(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
         public virtual PdfRegion getOffsetRegion()
         {
-            return com.intuit.cg.fs.fps.template.FieldTemplate.hmw(this);
+            return com.intuit.cg.fs.fps.template.FieldTemplate.__DefaultMethods.getOffsetRegion(this);
         }
         
         [global::IKVM.Attributes.HideFromJavaAttribute(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
         public virtual void process(FormFieldAccess access, TableModel table, InputContext inCtx, FieldContainerOutputContext outCtx)
         {
-            com.intuit.cg.fs.fps.template.FieldTemplate.hmk(this, access, table, inCtx, outCtx);
+            com.intuit.cg.fs.fps.template.FieldTemplate.__DefaultMethods.process(this, access, table, inCtx, outCtx);
         }
         
         [global::IKVM.Attributes.HideFromJavaAttribute(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
         public virtual Field processElement(FmlElement element, InputContext inCtx, FieldContainerOutputContext outCtx, LegacyFormModel model)
         {
-            return com.intuit.cg.fs.fps.template.FieldTemplate.hms(this, element, inCtx, outCtx, model);
+            return com.intuit.cg.fs.fps.template.FieldTemplate.__DefaultMethods.processElement(this, element, inCtx, outCtx, model);
         }
         
         [global::IKVM.Attributes.HideFromJavaAttribute(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
         public virtual Field createLegacyField(FmlField field)
         {
-            return com.intuit.cg.fs.fps.template.FieldTemplate.hmg(this, field);
+            return com.intuit.cg.fs.fps.template.FieldTemplate.__DefaultMethods.createLegacyField(this, field);
         }
         
         [global::IKVM.Attributes.HideFromJavaAttribute(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
         public virtual string getValueOrDefault(InputContext inCtx)
         {
-            return com.intuit.cg.fs.fps.template.FieldTemplate.hmh(this, inCtx);
+            return com.intuit.cg.fs.fps.template.FieldTemplate.__DefaultMethods.getValueOrDefault(this, inCtx);
         }
         
         [global::IKVM.Attributes.HideFromJavaAttribute(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
         public virtual PfmlFormat getFormat()
         {
-            return com.intuit.cg.fs.fps.template.FieldTemplate.hmt(this);
+            return com.intuit.cg.fs.fps.template.FieldTemplate.__DefaultMethods.getFormat(this);
         }
         
         [global::IKVM.Attributes.HideFromJavaAttribute(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
         public virtual FmtResult format(string value, InputContext inCtx, OutputContext outCtx)
         {
-            return com.intuit.cg.fs.fps.template.FieldTemplate.hmi(this, value, inCtx, outCtx);
+            return com.intuit.cg.fs.fps.template.FieldTemplate.__DefaultMethods.format(this, value, inCtx, outCtx);
         }
         
         [global::IKVM.Attributes.HideFromJavaAttribute(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
         public virtual void saveValue(string value, InputContext inCtx, OutputContext outCtx, FormFieldAccess access)
         {
-            com.intuit.cg.fs.fps.template.FieldTemplate.hmo(this, value, inCtx, outCtx, access);
+            com.intuit.cg.fs.fps.template.FieldTemplate.__DefaultMethods.saveValue(this, value, inCtx, outCtx, access);
         }
         
         [global::IKVM.Attributes.HideFromJavaAttribute(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
         public virtual bool isSignature()
         {
-            return com.intuit.cg.fs.fps.template.FieldTemplate.hmp(this);
+            return com.intuit.cg.fs.fps.template.FieldTemplate.__DefaultMethods.isSignature(this);
         }
         
         [global::IKVM.Attributes.HideFromJavaAttribute(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
         public virtual global::java.util.stream.Stream asSignature()
         {
-            return com.intuit.cg.fs.fps.template.FieldTemplate.hmq(this);
+            return com.intuit.cg.fs.fps.template.FieldTemplate.__DefaultMethods.asSignature(this);
         }
         
         [global::System.Runtime.CompilerServices.SpecialName()]

@@ -72,62 +72,64 @@ namespace com.intuit.cg.fs.fps.api.pdf
 		/// </summary>
 		new void close();
 
-		// The shared bodies of the calls every canvas makes the same way (the implementations
-		// call them under these names).
-
-		/// <summary>
-		/// Saves the state only for a region with a transform.
-		/// </summary>
-		public static void gzl(PdfCanvas canvas, PdfRegion region)
+		// The shared bodies of the calls every canvas makes the same way; the implementations call
+		// them directly.
+		public static class __DefaultMethods
 		{
-			if (region.getTransform().isPresent())
+			/// <summary>
+			/// Saves the state only for a region with a transform.
+			/// </summary>
+			public static void saveStateIfTransformed(PdfCanvas canvas, PdfRegion region)
 			{
-				canvas.saveState();
+				if (region.getTransform().isPresent())
+				{
+					canvas.saveState();
+				}
 			}
-		}
 
-		public static void gzm(PdfCanvas canvas, PdfRegion region)
-		{
-			if (region.getTransform().isPresent())
+			public static void restoreStateIfTransformed(PdfCanvas canvas, PdfRegion region)
 			{
-				canvas.restoreState();
+				if (region.getTransform().isPresent())
+				{
+					canvas.restoreState();
+				}
 			}
-		}
 
-		public static void gzn(PdfCanvas canvas, PdfFont font, float size, string color)
-		{
-			canvas.applyFont(font, size, java.util.Optional.ofNullable(color));
-		}
+			public static void applyFont(PdfCanvas canvas, PdfFont font, float size, string color)
+			{
+				canvas.applyFont(font, size, java.util.Optional.ofNullable(color));
+			}
 
-		public static void gzk(PdfCanvas canvas, PdfRegion region, string text, PdfJustification justification)
-		{
-			gzk(canvas, region, text, justification, canvas.getEffectiveTextWidth(text));
-		}
+			public static void drawText(PdfCanvas canvas, PdfRegion region, string text, PdfJustification justification)
+			{
+				drawText(canvas, region, text, justification, canvas.getEffectiveTextWidth(text));
+			}
 
-		/// <summary>
-		/// Places the text on the region's bottom line, across the region's width as the
-		/// justification says.
-		/// </summary>
-		public static void gzk(PdfCanvas canvas, PdfRegion region, string text, PdfJustification justification, float textWidth)
-		{
-			canvas.drawText(region.getLeft() + justification.getPosition(0f, region.getWidth(), textWidth), region.getBottom(), text);
-		}
+			/// <summary>
+			/// Places the text on the region's bottom line, across the region's width as the
+			/// justification says.
+			/// </summary>
+			public static void drawText(PdfCanvas canvas, PdfRegion region, string text, PdfJustification justification, float textWidth)
+			{
+				canvas.drawText(region.getLeft() + justification.getPosition(0f, region.getWidth(), textWidth), region.getBottom(), text);
+			}
 
-		/// <summary>
-		/// Draws the text with the given horizontal scaling (percent), then goes back to 100.
-		/// </summary>
-		public static void gzo(PdfCanvas canvas, PdfRegion region, string text, PdfJustification justification, float scale)
-		{
-			canvas.applyHorizontalScaling(scale);
-			gzk(canvas, region, text, justification, canvas.getEffectiveTextWidth(text));
-			canvas.applyHorizontalScaling(100f);
-		}
+			/// <summary>
+			/// Draws the text with the given horizontal scaling (percent), then goes back to 100.
+			/// </summary>
+			public static void drawScaledText(PdfCanvas canvas, PdfRegion region, string text, PdfJustification justification, float scale)
+			{
+				canvas.applyHorizontalScaling(scale);
+				drawText(canvas, region, text, justification, canvas.getEffectiveTextWidth(text));
+				canvas.applyHorizontalScaling(100f);
+			}
 
-		public static void gzo(PdfCanvas canvas, float xPosition, float yPosition, string text, float scale)
-		{
-			canvas.applyHorizontalScaling(scale);
-			canvas.drawText(xPosition, yPosition, text);
-			canvas.applyHorizontalScaling(100f);
+			public static void drawScaledText(PdfCanvas canvas, float xPosition, float yPosition, string text, float scale)
+			{
+				canvas.applyHorizontalScaling(scale);
+				canvas.drawText(xPosition, yPosition, text);
+				canvas.applyHorizontalScaling(100f);
+			}
 		}
 	}
 }

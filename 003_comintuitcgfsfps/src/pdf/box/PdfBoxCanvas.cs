@@ -945,43 +945,43 @@ namespace com.intuit.cg.fs.fps.pdf.box{
         [HideFromJava(HideFromJavaFlags.Reflection | HideFromJavaFlags.StackWalk | HideFromJavaFlags.StackTrace)]
         public virtual void saveStateIfTransformed(PdfRegion region)
         {
-            PdfCanvas.gzl(this, region);
+            PdfCanvas.__DefaultMethods.saveStateIfTransformed(this, region);
         }
         
         [HideFromJava(HideFromJavaFlags.Reflection | HideFromJavaFlags.StackWalk | HideFromJavaFlags.StackTrace)]
         public virtual void restoreStateIfTransformed(PdfRegion region)
         {
-            PdfCanvas.gzm(this, region);
+            PdfCanvas.__DefaultMethods.restoreStateIfTransformed(this, region);
         }
         
         [HideFromJava(HideFromJavaFlags.Reflection | HideFromJavaFlags.StackWalk | HideFromJavaFlags.StackTrace)]
         public virtual void applyFont(PdfFont font, float size, String color)
         {
-            PdfCanvas.gzn(this, font, size, color);
+            PdfCanvas.__DefaultMethods.applyFont(this, font, size, color);
         }
         
         [HideFromJava(HideFromJavaFlags.Reflection | HideFromJavaFlags.StackWalk | HideFromJavaFlags.StackTrace)]
         public virtual void drawText(PdfRegion region, String text, PdfJustification justification)
         {
-            PdfCanvas.gzk((PdfCanvas) this, region, text, justification);
+            PdfCanvas.__DefaultMethods.drawText((PdfCanvas) this, region, text, justification);
         }
         
         [HideFromJava(HideFromJavaFlags.Reflection | HideFromJavaFlags.StackWalk | HideFromJavaFlags.StackTrace)]
         public virtual void drawText(PdfRegion region, String text, PdfJustification justification, float value)
         {
-            PdfCanvas.gzk((PdfCanvas) this, region, text, justification, value);
+            PdfCanvas.__DefaultMethods.drawText((PdfCanvas) this, region, text, justification, value);
         }
         
         [HideFromJava(HideFromJavaFlags.Reflection | HideFromJavaFlags.StackWalk | HideFromJavaFlags.StackTrace)]
         public virtual void drawScaledText(PdfRegion region, String text, PdfJustification justification, float value)
         {
-            PdfCanvas.gzo((PdfCanvas) this, region, text, justification, value);
+            PdfCanvas.__DefaultMethods.drawScaledText((PdfCanvas) this, region, text, justification, value);
         }
         
         [HideFromJava(HideFromJavaFlags.Reflection | HideFromJavaFlags.StackWalk | HideFromJavaFlags.StackTrace)]
         public virtual void drawScaledText(float x, float y, String text, float value)
         {
-            PdfCanvas.gzo((PdfCanvas) this, x, y, text, value);
+            PdfCanvas.__DefaultMethods.drawScaledText((PdfCanvas) this, x, y, text, value);
         }
         
         // Dispose delegates to close, so a using block closes the content stream.

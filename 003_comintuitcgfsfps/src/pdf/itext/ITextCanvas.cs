@@ -77,7 +77,7 @@ namespace com.intuit.cg.fs.fps.pdf.itext
 
 		public virtual void applyFont(PdfFont font, float size, string color)
 		{
-			PdfCanvas.gzn(this, font, size, color);
+			PdfCanvas.__DefaultMethods.applyFont(this, font, size, color);
 		}
 
 		/// <summary>
@@ -103,22 +103,22 @@ namespace com.intuit.cg.fs.fps.pdf.itext
 
 		public virtual void drawText(PdfRegion region, string text, PdfJustification justification)
 		{
-			PdfCanvas.gzk(this, region, text, justification);
+			PdfCanvas.__DefaultMethods.drawText(this, region, text, justification);
 		}
 
 		public virtual void drawText(PdfRegion region, string text, PdfJustification justification, float textWidth)
 		{
-			PdfCanvas.gzk(this, region, text, justification, textWidth);
+			PdfCanvas.__DefaultMethods.drawText(this, region, text, justification, textWidth);
 		}
 
 		public virtual void drawScaledText(PdfRegion region, string text, PdfJustification justification, float scale)
 		{
-			PdfCanvas.gzo(this, region, text, justification, scale);
+			PdfCanvas.__DefaultMethods.drawScaledText(this, region, text, justification, scale);
 		}
 
 		public virtual void drawScaledText(float xPosition, float yPosition, string text, float scale)
 		{
-			PdfCanvas.gzo(this, xPosition, yPosition, text, scale);
+			PdfCanvas.__DefaultMethods.drawScaledText(this, xPosition, yPosition, text, scale);
 		}
 
 		public virtual void applyHorizontalScaling(float horizontalScaling)
@@ -132,12 +132,12 @@ namespace com.intuit.cg.fs.fps.pdf.itext
 
 		public virtual void saveStateIfTransformed(PdfRegion region)
 		{
-			PdfCanvas.gzl(this, region);
+			PdfCanvas.__DefaultMethods.saveStateIfTransformed(this, region);
 		}
 
 		public virtual void restoreStateIfTransformed(PdfRegion region)
 		{
-			PdfCanvas.gzm(this, region);
+			PdfCanvas.__DefaultMethods.restoreStateIfTransformed(this, region);
 		}
 
 		/// <summary>
