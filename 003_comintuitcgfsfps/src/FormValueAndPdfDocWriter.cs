@@ -51,7 +51,7 @@ public class FormValueAndPdfDocWriter : global::java.lang.Object, global::com.in
         this.pdfOut = new global::java.io.ByteArrayOutputStream();
         global::com.intuit.cg.fs.fps.preview.FormValueDocWriter.aob();
         this.formValueWriter = new global::com.intuit.cg.fs.fps.preview.FormValueDocWriter(this.formValueOut);
-        global::com.intuit.cg.fs.fps.pdf.PdfDocWriter.alv();
+        global::com.intuit.cg.fs.fps.pdf.PdfDocWriter.ensureInitialized();
         this.pdfWriter = new global::com.intuit.cg.fs.fps.pdf.PdfDocWriter(this.pdfOut);
     }
     

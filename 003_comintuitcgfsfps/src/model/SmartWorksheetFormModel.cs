@@ -33,7 +33,7 @@ namespace com.intuit.cg.fs.fps.model
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override PdfWatermark getLegacyWatermark()
 		{
-			return PdfWatermark.hqh;
+			return PdfWatermark.NONE;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

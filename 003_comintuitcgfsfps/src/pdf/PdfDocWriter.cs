@@ -56,7 +56,7 @@ namespace com.intuit.cg.fs.fps.pdf {
 	/// <summary>
 	/// Called before first use so the class's static fields are set up.
 	/// </summary>
-	public static void alv() {
+	public static void ensureInitialized() {
 	}
 
 	/// <summary>

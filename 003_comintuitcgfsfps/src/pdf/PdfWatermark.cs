@@ -44,11 +44,6 @@ namespace com.intuit.cg.fs.fps.pdf
 		private readonly string reasonText;
 		private readonly string customText;
 
-		/// <summary>
-		/// NONE under the name other callers use.
-		/// </summary>
-		public static PdfWatermark hqh => NONE;
-
 		public static PdfWatermark NONE
 		{
 			get

@@ -440,7 +440,7 @@ namespace com.intuit.cg.fs.fps.repository
 					pageOriginY[i] = boxSize.getBottom();
 				}
 			}
-			TemplateGenerator.adl();
+			TemplateGenerator.ensureInitialized();
 			TemplateGenerator templateGenerator = new TemplateGenerator(formInfo, pfForm, efOnly, pdfInfo == null ? null : pdfInfo.getForm(src.getId()));
 			if (fieldInfo != null)
 			{

@@ -21,7 +21,7 @@ namespace com.intuit.cg.fs.fps.template
 		[HideFromJava]
 		static CombFieldTemplate()
 		{
-			PhysicalFieldTemplate.hnq();
+			PhysicalFieldTemplate.ensureInitialized();
 		}
 
 		[LineNumberTable((ushort)68)]
@@ -59,7 +59,7 @@ namespace com.intuit.cg.fs.fps.template
 		}
 
 		[SpecialName]
-		public static void hnk()
+		public static void ensureInitialized()
 		{
 		}
 

@@ -28,7 +28,7 @@ namespace com.intuit.cg.fs.fps.template
 
 		/// <summary>Hook run by subclasses' static initializers; nothing to set up here.</summary>
 		[SpecialName]
-		public static void hnq()
+		public static void ensureInitialized()
 		{
 		}
 

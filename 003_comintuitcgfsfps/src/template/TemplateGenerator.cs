@@ -37,7 +37,7 @@ namespace com.intuit.cg.fs.fps.template
 
 		/// <summary>Hook run before a generator is used; nothing to set up here.</summary>
 		[SpecialName]
-		public static void adl()
+		public static void ensureInitialized()
 		{
 		}
 
