@@ -27,18 +27,21 @@ namespace com.intuit.cg.fs.fps
 
 		com.intuit.cg.fs.fps.pdf.PdfReportFormWriter createReportWriter(com.intuit.cg.fs.fps.model.ReportFormModel reportForm);
 
-		/// <summary>
-		/// The report writer of a writer that has no PDF document of its own: the report is
-		/// written into a new document held by the writer's current form.
-		/// </summary>
-		static com.intuit.cg.fs.fps.pdf.PdfReportFormWriter bzn(LegacyDocumentWriter writer, com.intuit.cg.fs.fps.model.ReportFormModel reportForm)
+		public static class __DefaultMethods
 		{
-			com.intuit.cg.fs.fps.pdf.LegacyPdfDocWriter pdfWriter = writer as com.intuit.cg.fs.fps.pdf.LegacyPdfDocWriter;
-			if (pdfWriter == null)
+			/// <summary>
+			/// The report writer of a writer that has no PDF document of its own: the report is
+			/// written into a new document held by the writer's current form.
+			/// </summary>
+			public static com.intuit.cg.fs.fps.pdf.PdfReportFormWriter createReportWriter(LegacyDocumentWriter writer, com.intuit.cg.fs.fps.model.ReportFormModel reportForm)
 			{
-				throw new java.lang.UnsupportedOperationException("report forms need a PDF document writer");
+				com.intuit.cg.fs.fps.pdf.LegacyPdfDocWriter pdfWriter = writer as com.intuit.cg.fs.fps.pdf.LegacyPdfDocWriter;
+				if (pdfWriter == null)
+				{
+					throw new java.lang.UnsupportedOperationException("report forms need a PDF document writer");
+				}
+				return pdfWriter.createReportWriter(reportForm);
 			}
-			return pdfWriter.createReportWriter(reportForm);
 		}
 	}
 }

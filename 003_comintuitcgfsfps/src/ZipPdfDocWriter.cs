@@ -189,7 +189,7 @@ namespace com.intuit.cg.fs.fps
 
 		public PdfReportFormWriter createReportWriter(ReportFormModel reportForm)
 		{
-			return LegacyDocumentWriter.bzn(this, reportForm);
+			return LegacyDocumentWriter.__DefaultMethods.createReportWriter(this, reportForm);
 		}
 	}
 }

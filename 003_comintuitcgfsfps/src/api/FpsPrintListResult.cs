@@ -47,7 +47,7 @@ namespace com.intuit.cg.fs.fps.api
 		internal static global::com.intuit.cg.fs.fps.api.FpsPrintListResult success(global::com.intuit.cg.fs.fps.ml.printlist.PlmlRoot printList)
 		{
 			// No null check on printList, so a null list is stored as a success.
-			return new global::com.intuit.cg.fs.fps.api.FpsPrintListResult.Success(printList, (global::com.intuit.cg.fs.fps.api.FpsPrintListResult.bc)null);
+			return new global::com.intuit.cg.fs.fps.api.FpsPrintListResult.Success(printList, (global::com.intuit.cg.fs.fps.api.FpsPrintListResult.SyntheticAccess)null);
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -55,24 +55,24 @@ namespace com.intuit.cg.fs.fps.api
 		internal static global::com.intuit.cg.fs.fps.api.FpsPrintListResult failure(string message)
 		{
 			// Builds a failure from a message alone, with no underlying cause.
-			return new global::com.intuit.cg.fs.fps.api.FpsPrintListResult.Failure(new global::com.intuit.cg.fs.fps.api.FpsPrintListException(message), (global::com.intuit.cg.fs.fps.api.FpsPrintListResult.bc)null);
+			return new global::com.intuit.cg.fs.fps.api.FpsPrintListResult.Failure(new global::com.intuit.cg.fs.fps.api.FpsPrintListException(message), (global::com.intuit.cg.fs.fps.api.FpsPrintListResult.SyntheticAccess)null);
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.LineNumberTable(59)]
 		internal static global::com.intuit.cg.fs.fps.api.FpsPrintListResult failure(global::com.intuit.cg.fs.fps.api.FpsPrintListException exception)
 		{
-			return new global::com.intuit.cg.fs.fps.api.FpsPrintListResult.Failure(exception, (global::com.intuit.cg.fs.fps.api.FpsPrintListResult.bc)null);
+			return new global::com.intuit.cg.fs.fps.api.FpsPrintListResult.Failure(exception, (global::com.intuit.cg.fs.fps.api.FpsPrintListResult.SyntheticAccess)null);
 		}
 
 		/// <summary>
-		/// The bc argument is only a marker that lets the nested classes reach the private
+		/// The SyntheticAccess argument is only a marker that lets the nested classes reach the private
 		/// constructor; it is always passed null and never read.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Synthetic)]
 		[global::IKVM.Attributes.LineNumberTable(15)]
-		internal FpsPrintListResult(global::com.intuit.cg.fs.fps.api.FpsPrintListResult.bc marker)
+		internal FpsPrintListResult(global::com.intuit.cg.fs.fps.api.FpsPrintListResult.SyntheticAccess marker)
 			: this()
 		{
 		}
@@ -85,7 +85,7 @@ namespace com.intuit.cg.fs.fps.api
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Synthetic)]
 			[global::IKVM.Attributes.LineNumberTable(74)]
-			internal Success(global::com.intuit.cg.fs.fps.ml.printlist.PlmlRoot printList, global::com.intuit.cg.fs.fps.api.FpsPrintListResult.bc marker)
+			internal Success(global::com.intuit.cg.fs.fps.ml.printlist.PlmlRoot printList, global::com.intuit.cg.fs.fps.api.FpsPrintListResult.SyntheticAccess marker)
 				: this(printList)
 			{
 			}
@@ -93,7 +93,7 @@ namespace com.intuit.cg.fs.fps.api
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTable(new byte[] { 29, 105, 103 })]
 			private Success(global::com.intuit.cg.fs.fps.ml.printlist.PlmlRoot printList)
-				: base((global::com.intuit.cg.fs.fps.api.FpsPrintListResult.bc)null)
+				: base((global::com.intuit.cg.fs.fps.api.FpsPrintListResult.SyntheticAccess)null)
 			{
 				this.printList = printList;
 			}
@@ -139,7 +139,7 @@ namespace com.intuit.cg.fs.fps.api
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Synthetic)]
 			[global::IKVM.Attributes.LineNumberTable(109)]
-			internal Failure(global::com.intuit.cg.fs.fps.api.FpsPrintListException exception, global::com.intuit.cg.fs.fps.api.FpsPrintListResult.bc marker)
+			internal Failure(global::com.intuit.cg.fs.fps.api.FpsPrintListException exception, global::com.intuit.cg.fs.fps.api.FpsPrintListResult.SyntheticAccess marker)
 				: this(exception)
 			{
 			}
@@ -147,7 +147,7 @@ namespace com.intuit.cg.fs.fps.api
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTable(new byte[] { 65, 105, 103 })]
 			private Failure(global::com.intuit.cg.fs.fps.api.FpsPrintListException exception)
-				: base((global::com.intuit.cg.fs.fps.api.FpsPrintListResult.bc)null)
+				: base((global::com.intuit.cg.fs.fps.api.FpsPrintListResult.SyntheticAccess)null)
 			{
 				this.exception = exception;
 			}
@@ -189,15 +189,15 @@ namespace com.intuit.cg.fs.fps.api
 		}
 
 		/// <summary>
-		/// Marker type for the bc parameters; no instance is ever created here.
+		/// Marker type for the SyntheticAccess parameters; no instance is ever created here.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.SpecialName]
 		[global::IKVM.Attributes.InnerClass(null, global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Synthetic)]
 		[global::IKVM.Attributes.EnclosingMethod(null, null, null)]
 		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Super | global::IKVM.Attributes.Modifiers.Synthetic)]
-		internal class bc : global::java.lang.Object
+		internal class SyntheticAccess : global::java.lang.Object
 		{
-			internal bc()
+			internal SyntheticAccess()
 			{
 			}
 		}

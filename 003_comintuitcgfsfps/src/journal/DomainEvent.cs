@@ -47,7 +47,7 @@ namespace com.intuit.cg.fs.fps.journal
         [SourceFile("DomainEvent.java")]
         public partial class Generator : GenericEventGenerator
         {
-            private bool ifl;
+            private bool inResponseValue;
 
             [LineNumberTable(new byte[] {
                 159,
@@ -63,7 +63,7 @@ namespace com.intuit.cg.fs.fps.journal
             {
                 // Events are not marked as responses unless inResponse(true) is called before
                 // generate.
-                ifl = false;
+                inResponseValue = false;
             }
 
             [LineNumberTable(47)]
@@ -79,8 +79,7 @@ namespace com.intuit.cg.fs.fps.journal
 
             public virtual Generator inResponse(bool value)
             {
-                int num = value ? 1 : 0;
-                ifl = (num != 0);
+                inResponseValue = value;
                 return this;
             }
 
@@ -119,7 +118,7 @@ namespace com.intuit.cg.fs.fps.journal
             public Generator(Event.Severity severity)
                 : base(severity)
             {
-                ifl = false;
+                inResponseValue = false;
             }
 
             [EditorBrowsable(EditorBrowsableState.Never)]
@@ -154,7 +153,7 @@ namespace com.intuit.cg.fs.fps.journal
             [LineNumberTable(20)]
             internal static bool readInResponse(Generator generator)
             {
-                return generator.ifl;
+                return generator.inResponseValue;
             }
         }
 

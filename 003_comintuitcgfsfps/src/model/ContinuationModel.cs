@@ -197,7 +197,7 @@ namespace com.intuit.cg.fs.fps.model
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override RptFrame createReport()
 		{
-			RptFrame.Builder builder = (RptFrame.Builder)RptFrame.builder().padding(hgq);
+			RptFrame.Builder builder = (RptFrame.Builder)RptFrame.builder().padding(FRAME_PADDING);
 			builder.element(((RptFrame.Builder)((RptFrame.Builder)((RptFrame.Builder)RptFrame.builder().repeatOnNewPage(RptRepeatOnNewPage.joh)).keepTogetherIfPossible(java.lang.Boolean.valueOf(true))).element(titles())).build());
 			builder.element(columnTitles());
 			reportRows().forEach(new ElementAdder(builder));

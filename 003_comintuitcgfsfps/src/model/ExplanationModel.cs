@@ -80,7 +80,7 @@ public sealed class ExplanationModel : StatementModel
 
     private com.intuit.cg.fs.fps.ml.report.RptFrame titles()
     {
-        return generateTitleReport("Explanation Statement", com.intuit.cg.fs.fps.ml.formatter.FmtSequence.create(new com.intuit.cg.fs.fps.ml.formatter.FmtBase[] { com.intuit.cg.fs.fps.ml.formatter.FmtDescription.jiz, StatementModel.hgw }), com.intuit.cg.fs.fps.ml.formatter.FmtDescription.jjb, com.intuit.cg.fs.fps.ml.formatter.FmtDescription.jje);
+        return generateTitleReport("Explanation Statement", com.intuit.cg.fs.fps.ml.formatter.FmtSequence.create(new com.intuit.cg.fs.fps.ml.formatter.FmtBase[] { com.intuit.cg.fs.fps.ml.formatter.FmtDescription.jiz, StatementModel.TITLE_SEPARATOR }), com.intuit.cg.fs.fps.ml.formatter.FmtDescription.jjb, com.intuit.cg.fs.fps.ml.formatter.FmtDescription.jje);
     }
 
     /// <summary>
@@ -206,7 +206,7 @@ public sealed class ExplanationModel : StatementModel
     /// </summary>
     public override com.intuit.cg.fs.fps.ml.report.RptFrame createReport()
     {
-        var builder = (com.intuit.cg.fs.fps.ml.report.RptFrame.Builder) com.intuit.cg.fs.fps.ml.report.RptFrame.builder().padding(StatementModel.hgq);
+        var builder = (com.intuit.cg.fs.fps.ml.report.RptFrame.Builder) com.intuit.cg.fs.fps.ml.report.RptFrame.builder().padding(StatementModel.FRAME_PADDING);
         // The page title and explanation title repeat on each new page and are kept together, so a
         // heading is not left alone at the foot of a page.
         var titleBuilder = (com.intuit.cg.fs.fps.ml.report.RptFrame.Builder) com.intuit.cg.fs.fps.ml.report.RptFrame.builder().repeatOnNewPage(com.intuit.cg.fs.fps.ml.report.RptRepeatOnNewPage.joh);

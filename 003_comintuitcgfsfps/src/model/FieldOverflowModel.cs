@@ -74,7 +74,7 @@ namespace com.intuit.cg.fs.fps.model
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override RptFrame createReport()
 		{
-			RptFrame.Builder builder = (RptFrame.Builder)RptFrame.builder().padding(hgq);
+			RptFrame.Builder builder = (RptFrame.Builder)RptFrame.builder().padding(FRAME_PADDING);
 			builder.element(generateTitleReport("Overflow Statement", com.intuit.cg.fs.fps.ml.formatter.FmtText.literal(description == null ? "" : description), null, null));
 			RptFrame.Builder row = (RptFrame.Builder)RptFrame.builder().orientation(RptOrientation.jpc);
 			row.element(columnData(getFieldDescription(), "Helvetica", RptAlignmentHorizontal.jmz, RptTextFitPreference.jnk, 30f));

@@ -252,7 +252,7 @@ namespace com.intuit.cg.fs.fps.model
 			return StatementModel.generateTitleReport(getForm().getFormattedContinuation(), FmtSequence.create(new FmtBase[]
 			{
 				FmtDescription.jiz,
-				StatementModel.hgw
+				StatementModel.TITLE_SEPARATOR
 			}), FmtDescription.jjb, null);
 		}
 
@@ -385,7 +385,7 @@ namespace com.intuit.cg.fs.fps.model
 			// Stamps must be filled and closed before their PDFs and heights are read below.
 			process();
 
-			RptFrame titleOuterFrame = ((RptFrame.Builder)((RptFrame.Builder)((RptFrame.Builder)RptFrame.builder().padding(StatementModel.hgq)).element(titles())).element(((RptFrame.Builder)((RptFrame.Builder)RptFrame.builder().border(RptBorder.create(new RptBorder.Edge[]
+			RptFrame titleOuterFrame = ((RptFrame.Builder)((RptFrame.Builder)((RptFrame.Builder)RptFrame.builder().padding(StatementModel.FRAME_PADDING)).element(titles())).element(((RptFrame.Builder)((RptFrame.Builder)RptFrame.builder().border(RptBorder.create(new RptBorder.Edge[]
 			{
 				RptBorder.Edge.joa
 			}))).borderWidth(Float.valueOf(0.9f))).build())).build();

@@ -16,10 +16,10 @@ namespace com.intuit.cg.fs.fps.model
 	public abstract class StatementModel : java.lang.Object
 	{
 		/// <summary>Padding around a statement's frame.</summary>
-		public static readonly RptPadding hgq = RptPadding.create("0 0 18 0");
+		public static readonly RptPadding FRAME_PADDING = RptPadding.create("0 0 18 0");
 
 		/// <summary>Separator between the parts of a statement title line.</summary>
-		public static readonly FmtBase hgw = FmtText.literal(" - ");
+		public static readonly FmtBase TITLE_SEPARATOR = FmtText.literal(" - ");
 
 		private const string DATA_FONT = "Courier";
 		private const float TITLE_FONT_SIZE = 12f;

@@ -22,7 +22,7 @@ namespace com.intuit.cg.fs.fps.report
 	{
 		private FormModel reportFormModel;
 		private PdfTemplate stamp;
-		private PdfRegion iar;
+		private PdfRegion stampBounds;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
@@ -56,12 +56,12 @@ namespace com.intuit.cg.fs.fps.report
 				{
 					PdfPage page = pdfDocument.getPage(1);
 					PdfRegion region = stampRegion(pdf, page.getCropBox());
-					// Only page 1 is imported, cropped to the bounding box. iar then starts at the
+					// Only page 1 is imported, cropped to the bounding box. stampBounds then starts at the
 					// origin with the stamp's size, and it is the region that later splits shrink.
 					stamp = creator.importTemplate(pdfDocument, 1, region);
 					PhysicalPdf physicalPdf2 = this;
 					PdfRegion.ensureInitialized();
-					physicalPdf2.iar = new PdfRegion(PdfPoint.ORIGIN, stamp.getWidth(),
+					physicalPdf2.stampBounds = new PdfRegion(PdfPoint.ORIGIN, stamp.getWidth(),
 						stamp.getHeight());
 				}
 				catch (global::System.Exception ex)
@@ -103,11 +103,11 @@ namespace com.intuit.cg.fs.fps.report
 				PdfDocument pdfDocument2 = pdfFormModel.getTemplate().getReader().open();
 				try
 				{
-					// A null region imports the template page uncropped. iar then covers the
+					// A null region imports the template page uncropped. stampBounds then covers the
 					// whole stamp, starting at the origin.
 					stamp = creator.importTemplate(pdfDocument2, 1, null);
 					PdfRegion.ensureInitialized();
-					iar = new PdfRegion(PdfPoint.ORIGIN, stamp.getWidth(), stamp.getHeight());
+					stampBounds = new PdfRegion(PdfPoint.ORIGIN, stamp.getWidth(), stamp.getHeight());
 				}
 				catch (global::System.Exception ex6)
 				{
@@ -169,9 +169,9 @@ namespace com.intuit.cg.fs.fps.report
 		[LineNumberTable(195)]
 		public override float getHeight()
 		{
-			// Before a stamp is loaded, iar is null and only the padding counts toward the height.
+			// Before a stamp is loaded, stampBounds is null and only the padding counts toward the height.
 			// The result is then raised to the element's minimum height.
-			return ensureMinimumHeight(getPaddingHeight() + ((iar == null) ? 0f : iar.getHeight()));
+			return ensureMinimumHeight(getPaddingHeight() + ((stampBounds == null) ? 0f : stampBounds.getHeight()));
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -250,10 +250,10 @@ namespace com.intuit.cg.fs.fps.report
 		private PdfRegion determineAlignmentRegion(PdfRegion region)
 		{
 			// Vertical alignment uses the full stamp height, while horizontal alignment uses the
-			// width of iar, which is the part after any split. This method requires stamp and iar
+			// width of stampBounds, which is the part after any split. This method requires stamp and stampBounds
 			// to be non-null, which draw only checks for stamp.
 			PdfRegion pdfRegion = determineDrawingRegion(alignmentVertical, region, stamp.getHeight());
-			return alignRegionHorizontally(pdfRegion, alignmentHorizontal, iar.getWidth());
+			return alignRegionHorizontally(pdfRegion, alignmentHorizontal, stampBounds.getWidth());
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -267,10 +267,10 @@ namespace com.intuit.cg.fs.fps.report
 			reportFormModel = sourcePdf.reportFormModel;
 			alignmentHorizontal = sourcePdf.alignmentHorizontal;
 			alignmentVertical = sourcePdf.alignmentVertical;
-			// The stamp and iar are shared with the source, not duplicated. The split methods
-			// replace iar rather than mutating it, so the source's region is left unchanged.
+			// The stamp and stampBounds are shared with the source, not duplicated. The split methods
+			// replace stampBounds rather than mutating it, so the source's region is left unchanged.
 			stamp = sourcePdf.stamp;
-			iar = sourcePdf.iar;
+			stampBounds = sourcePdf.stampBounds;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -285,8 +285,8 @@ namespace com.intuit.cg.fs.fps.report
 			// becomes bottom 200, height 100. The left edge and width stay as they were.
 			PhysicalPdf physicalPdf = this;
 			PdfRegion.ensureInitialized();
-			physicalPdf.iar = new PdfRegion(iar.getLeft(), (float)((float)iar.getHeight() - (float)splitHeight),
-				iar.getWidth(), (float)splitHeight);
+			physicalPdf.stampBounds = new PdfRegion(stampBounds.getLeft(), (float)((float)stampBounds.getHeight() - (float)splitHeight),
+				stampBounds.getWidth(), (float)splitHeight);
 			// Once split, the top part is pinned to one fixed vertical alignment rather than the
 			// configured one, so its visible slice lines up with the split edge.
 			alignmentVertical = RptAlignmentVertical.jne;
@@ -304,8 +304,8 @@ namespace com.intuit.cg.fs.fps.report
 			// splitAbove, and the two heights add back to the full height.
 			PhysicalPdf physicalPdf = this;
 			PdfRegion.ensureInitialized();
-			physicalPdf.iar = new PdfRegion(iar.getOrigin(), iar.getWidth(),
-				(float)((float)iar.getHeight() - (float)splitHeight));
+			physicalPdf.stampBounds = new PdfRegion(stampBounds.getOrigin(), stampBounds.getWidth(),
+				(float)((float)stampBounds.getHeight() - (float)splitHeight));
 			// The lower part is likewise pinned to a fixed vertical alignment, so the remaining
 			// slice lines up with the split edge.
 			alignmentVertical = RptAlignmentVertical.jng;

@@ -114,7 +114,7 @@ namespace com.intuit.cg.fs.fps.statement
 		[LineNumberTable(86)]
 		public virtual ReportStatement.Type getType()
 		{
-			return ReportStatement.Type.elp;
+			return ReportStatement.Type.FREETEXT;
 		}
 
 		[IKVM.Attributes.Throws(new string[]

@@ -182,7 +182,7 @@ namespace com.intuit.cg.fs.fps.statement
 		[LineNumberTable(104)]
 		public virtual ReportStatement.Type getType()
 		{
-			return ReportStatement.Type.elp;
+			return ReportStatement.Type.FREETEXT;
 		}
 
 		[IKVM.Attributes.Throws(new string[]

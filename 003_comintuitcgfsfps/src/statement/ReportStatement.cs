@@ -51,19 +51,19 @@ namespace com.intuit.cg.fs.fps.statement
 
 	
 			[Modifiers(Modifiers.Static | Modifiers.Final | Modifiers.Public | Modifiers.Enum)]
-			internal static global::com.intuit.cg.fs.fps.statement.ReportStatement.Type elo;
+			internal static global::com.intuit.cg.fs.fps.statement.ReportStatement.Type formType;
 
 			[Modifiers(Modifiers.Static | Modifiers.Final | Modifiers.Public | Modifiers.Enum)]
-			internal static global::com.intuit.cg.fs.fps.statement.ReportStatement.Type elp;
+			internal static global::com.intuit.cg.fs.fps.statement.ReportStatement.Type freetextType;
 
 			[Modifiers(Modifiers.Static | Modifiers.Final | Modifiers.Public | Modifiers.Enum)]
-			internal static global::com.intuit.cg.fs.fps.statement.ReportStatement.Type elq;
+			internal static global::com.intuit.cg.fs.fps.statement.ReportStatement.Type stampType;
 
 			/// <summary>
 			/// Backing array for values(); its element order is the declaration order.
 			/// </summary>
 			[Modifiers(Modifiers.Private | Modifiers.Final | Modifiers.Synthetic | Modifiers.Static)]
-			private static global::com.intuit.cg.fs.fps.statement.ReportStatement.Type[] elr;
+			private static global::com.intuit.cg.fs.fps.statement.ReportStatement.Type[] allValues;
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[SpecialName]
@@ -86,7 +86,7 @@ namespace com.intuit.cg.fs.fps.statement
 			public static global::com.intuit.cg.fs.fps.statement.ReportStatement.Type[] values()
 			{
 				// Returns a copy so callers cannot reorder or overwrite the shared constant array.
-				return (ReportStatement.Type[])elr.Clone();
+				return (ReportStatement.Type[])allValues.Clone();
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -106,14 +106,14 @@ namespace com.intuit.cg.fs.fps.statement
 			{
 				
 				// Each constant pairs its name with its ordinal, for example FREETEXT with 1.
-				elo = new global::com.intuit.cg.fs.fps.statement.ReportStatement.Type("FORM", 0);
-				elp = new global::com.intuit.cg.fs.fps.statement.ReportStatement.Type("FREETEXT", 1);
-				elq = new global::com.intuit.cg.fs.fps.statement.ReportStatement.Type("STAMP", 2);
-				elr = new global::com.intuit.cg.fs.fps.statement.ReportStatement.Type[]
+				formType = new global::com.intuit.cg.fs.fps.statement.ReportStatement.Type("FORM", 0);
+				freetextType = new global::com.intuit.cg.fs.fps.statement.ReportStatement.Type("FREETEXT", 1);
+				stampType = new global::com.intuit.cg.fs.fps.statement.ReportStatement.Type("STAMP", 2);
+				allValues = new global::com.intuit.cg.fs.fps.statement.ReportStatement.Type[]
 				{
-					elo,
-					elp,
-					elq
+					formType,
+					freetextType,
+					stampType
 				};
 			}
 
@@ -123,7 +123,7 @@ namespace com.intuit.cg.fs.fps.statement
 				[HideFromJava]
 				get
 				{
-					return elo;
+					return formType;
 				}
 			}
 
@@ -133,7 +133,7 @@ namespace com.intuit.cg.fs.fps.statement
 				[HideFromJava]
 				get
 				{
-					return elp;
+					return freetextType;
 				}
 			}
 
@@ -143,7 +143,7 @@ namespace com.intuit.cg.fs.fps.statement
 				[HideFromJava]
 				get
 				{
-					return elq;
+					return stampType;
 				}
 			}
 		}

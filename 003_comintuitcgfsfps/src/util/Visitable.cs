@@ -64,7 +64,7 @@ namespace com.intuit.cg.fs.fps.util
 			}
 		}
 
-		// Keeps one stream and passes it, with each visitor it receives, to ovj.
+		// Keeps one stream and passes it, with each visitor it receives, to acceptUntilFalse.
 		private sealed class ChainConsumer : global::java.util.function.Consumer
 		{
 			private readonly global::java.util.stream.Stream stream;
@@ -76,7 +76,7 @@ namespace com.intuit.cg.fs.fps.util
 
 			public void accept(object visitor)
 			{
-				global::com.intuit.cg.fs.fps.util.Visitable.VisitableLambdas.ovj(this.stream, visitor);
+				global::com.intuit.cg.fs.fps.util.Visitable.VisitableLambdas.acceptUntilFalse(this.stream, visitor);
 			}
 
 			public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
@@ -156,7 +156,7 @@ namespace com.intuit.cg.fs.fps.util
 				return global::java.lang.Boolean.valueOf(visitable.accept(visitor));
 			}
 
-			internal static void ovj(global::java.util.stream.Stream visitables, object visitor)
+			internal static void acceptUntilFalse(global::java.util.stream.Stream visitables, object visitor)
 			{
 				visitables.map(new AcceptFunction(visitor)).filter(new EqualsPredicate(global::java.lang.Boolean.FALSE)).findFirst();
 			}
