@@ -64,8 +64,8 @@ public class FormValueAndPdfDocWriter : global::java.lang.Object, global::com.in
     [global::IKVM.Attributes.ThrowsAttribute(new string[]{"java.io.IOException"})]
     public static byte[] readFormValueML(global::java.io.InputStream formValueAndPdfIn)
     {
-        byte[] array = new byte[9];
-        formValueAndPdfIn.read(array, 0, 9);
+        byte[] array = new byte[VALUES_ONLY_LENGTH_SIZE];
+        formValueAndPdfIn.read(array, 0, VALUES_ONLY_LENGTH_SIZE);
         // The header must be nine ASCII digits; anything else makes valueOf throw
         // NumberFormatException.
         int length = global::java.lang.Integer.valueOf(global::java.lang.String.newhelper(array, global::com.intuit.cg.fs.fps.FormValueAndPdfDocWriter.VALUES_ONLY_LENGTH_CHARSET)).intValue();

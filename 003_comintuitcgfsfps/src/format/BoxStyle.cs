@@ -56,9 +56,7 @@ namespace com.intuit.cg.fs.fps.format
 			// The literal is the receiver, so a null style compares false instead of throwing.
 			if (global::java.lang.String.instancehelper_equals("box", (object)box))
 			{
-				// Line width is fixed at 0.5; LINE_WIDTH is not consulted here, so changing the
-				// constant alone has no effect.
-				renderer.drawBox(field, 0.5f);
+				renderer.drawBox(field, LINE_WIDTH);
 			}
 		}
 		[global::IKVM.Attributes.LineNumberTable(18)]

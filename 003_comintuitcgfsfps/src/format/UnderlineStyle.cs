@@ -31,7 +31,7 @@ namespace com.intuit.cg.fs.fps.format
 			// Defaults: no extension past the field and a 0.5 thickness, matching
 			// DEFAULT_LINE_THICKNESS.
 			extend = 0.0f;
-			lineThickness = 0.5f;
+			lineThickness = DEFAULT_LINE_THICKNESS;
 			this.style = "none";
 			// Replaces the "none" default, so a null argument yields a null style, which render
 			// treats as no underline.

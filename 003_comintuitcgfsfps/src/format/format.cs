@@ -515,9 +515,9 @@ namespace com
                                     {
                                         // The first argument of each CreditCardBlock matches the
                                         // length of the substring it is given: 4, 6, then 5.
-                                        creditCardBlock = new CreditCardBlock(4, String.instancehelper_substring(value, 0, 4));
-                                        creditCardBlock2 = new CreditCardBlock(6, String.instancehelper_substring(value, 4, 10));
-                                        creditCardBlock3 = new CreditCardBlock(5, String.instancehelper_substring(value, 10, 15));
+                                        creditCardBlock = new CreditCardBlock(CCBLOCK4LENGTH, String.instancehelper_substring(value, 0, 4));
+                                        creditCardBlock2 = new CreditCardBlock(CCBLOCK6LENGTH, String.instancehelper_substring(value, 4, 10));
+                                        creditCardBlock3 = new CreditCardBlock(CCBLOCK5LENGTH, String.instancehelper_substring(value, 10, 15));
                                     }
                                     catch (System.Exception ex)
                                     {

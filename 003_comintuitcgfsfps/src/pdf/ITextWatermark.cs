@@ -62,7 +62,7 @@ namespace com.intuit.cg.fs.fps.pdf
                 {
 		            /* Scale down to within width, if need be */
 		            if (width > WIDTH) {
-			            float horizontalScaling = 100 * WIDTH / width;
+			            float horizontalScaling = DEFAULT_SCALE * WIDTH / width;
 			            content.setHorizontalScaling(horizontalScaling);
 			            w = WIDTH;
 		            }

@@ -72,7 +72,7 @@ namespace com.intuit.cg.fs.fps.render
 			Region region = this;
 			// Only exact 90 or 270 produce a rotated region. Any other angle, including 180,
 			// returns this region unchanged.
-			if (rotation == 270 || rotation == 90)
+			if (rotation == DEGREE_270 || rotation == DEGREE_90)
 			{
 				float height = getHeight();
 				float width = getWidth();
@@ -80,7 +80,7 @@ namespace com.intuit.cg.fs.fps.render
 				float y;
 				// The pivot is the bottom-right corner for 90 and the top-left corner for 270.
 				// Width and height are swapped in the new region.
-				if (rotation == 90)
+				if (rotation == DEGREE_90)
 				{
 					x = getRight();
 					y = getBottom();

@@ -29,7 +29,7 @@ namespace com.intuit.cg.fs.fps.statement
         float spacerHeight = (float) ((double) pageTop - (double) regionTop);
         // The blank line is 18 points shorter than the gap so the table starts a little above the
         // region top; a gap under 18 points gives a zero or negative font size.
-        Font font = new Font(1, (float) ((double) spacerHeight - 18.0), 0);
+        Font font = new Font(1, (float) ((double) spacerHeight - OFFSET_FUDGE_FACTOR), 0);
         Paragraph paragraph = new Paragraph(" ", font);
         paragraph.setSpacingBefore(0.0f);
         paragraph.setSpacingAfter(0.0f);

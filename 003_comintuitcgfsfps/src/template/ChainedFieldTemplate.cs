@@ -24,7 +24,7 @@ namespace com.intuit.cg.fs.fps.template {
             int num1 = 0;
             // Scaling is allowed only when the values may scale, up to a maximum factor of 3; a
             // factor of 0 turns it off.
-            int maximumScaleFactor = this.valuesMayScale() ? 3 : 0;
+            int maximumScaleFactor = this.valuesMayScale() ? SCALE_FACTOR_MAX : 0;
             string formattedValue = field.getFormattedValue(inCtx, fieldOutCtx);
             // Empty formatted values are not written, and the method returns false for them.
             if (!StringUtil.isEmpty(formattedValue))
@@ -35,7 +35,7 @@ namespace com.intuit.cg.fs.fps.template {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool renderValue(PageWriter pageWriter, string value) {
-            int maximumScaleFactor = this.valuesMayScale() ? 3 : 0;
+            int maximumScaleFactor = this.valuesMayScale() ? SCALE_FACTOR_MAX : 0;
             // Unlike renderField, this path passes the value through checkUrlInjection and uses
             // the template's own justification instead of the caller's.
             return pageWriter.addChainedText(this, PdfUtil.checkUrlInjection(value), maximumScaleFactor, this.getJustification());

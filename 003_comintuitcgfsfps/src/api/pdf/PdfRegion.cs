@@ -252,11 +252,11 @@ namespace com.intuit.cg.fs.fps.api.pdf
 			global::com.intuit.cg.fs.fps.api.pdf.PdfRegion result = this;
 			// A quarter turn swaps width and height, so 90 and 270 share one branch and differ
 			// only in the pivot corner.
-			if (com.intuit.cg.fs.fps.util.FloatUtil.areEqual((float)rotation, 270.0f) || com.intuit.cg.fs.fps.util.FloatUtil.areEqual((float)rotation, 90.0f))
+			if (com.intuit.cg.fs.fps.util.FloatUtil.areEqual((float)rotation, DEGREE_270) || com.intuit.cg.fs.fps.util.FloatUtil.areEqual((float)rotation, DEGREE_90))
 			{
 				float x;
 				float y;
-				if (com.intuit.cg.fs.fps.util.FloatUtil.areEqual((float)rotation, 90.0f))
+				if (com.intuit.cg.fs.fps.util.FloatUtil.areEqual((float)rotation, DEGREE_90))
 				{
 					// For 90 degrees the pivot is the bottom-right corner, e.g. letter pivots at
 					// (612, 0).
@@ -277,7 +277,7 @@ namespace com.intuit.cg.fs.fps.api.pdf
 				// transform built around the pivot carries the actual turn.
 				result = new PdfRegion.TransformedRegion(pivot, height, width, (float)rotation, pivotTransform, (PdfRegion.AccessMarker)null);
 			}
-			else if (com.intuit.cg.fs.fps.util.FloatUtil.areEqual((float)rotation, 180.0f))
+			else if (com.intuit.cg.fs.fps.util.FloatUtil.areEqual((float)rotation, DEGREE_180))
 			{
 				// A half turn pivots on the top-right corner and keeps width and height as they
 				// are.
@@ -361,7 +361,7 @@ namespace com.intuit.cg.fs.fps.api.pdf
 		[global::IKVM.Attributes.LineNumberTableAttribute((ushort)275)]
 		public virtual PdfRegion rotate()
 		{
-			return rotate(90.0f);
+			return rotate(DEGREE_90);
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -47,8 +47,8 @@ namespace com.intuit.cg.fs.fps.format.ein
       // using the simple name of the exception's class.
       try
       {
-        left1 = new EINBlock(2, java.lang.String.instancehelper_substring(field.getValue(), 0, 2));
-        right = new EINBlock(7, java.lang.String.instancehelper_substring(field.getValue(), 2, 9));
+        left1 = new EINBlock(EIN2LENGTH, java.lang.String.instancehelper_substring(field.getValue(), 0, 2));
+        right = new EINBlock(EIN7LENGTH, java.lang.String.instancehelper_substring(field.getValue(), 2, 9));
       }
       catch (global::System.Exception ex1)
       {

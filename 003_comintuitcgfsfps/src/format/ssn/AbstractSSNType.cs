@@ -24,9 +24,9 @@ namespace com.intuit.cg.fs.fps.format.ssn
 				// Slices at fixed offsets 0-3, 3-5 and 5-9, so the value must already be the bare
 				// digits. A value shorter than 9 characters throws here; extra characters past
 				// index 9 are silently dropped.
-				ssnBlock = new SSNBlock(3, global::java.lang.String.instancehelper_substring(value, 0, 3));
-				ssnBlock2 = new SSNBlock(2, global::java.lang.String.instancehelper_substring(value, 3, 5));
-				ssnBlock3 = new SSNBlock(4, global::java.lang.String.instancehelper_substring(value, 5, 9));
+				ssnBlock = new SSNBlock(SSNBLOCK3LENGTH, global::java.lang.String.instancehelper_substring(value, 0, 3));
+				ssnBlock2 = new SSNBlock(SSNBLOCK2LENGTH, global::java.lang.String.instancehelper_substring(value, 3, 5));
+				ssnBlock3 = new SSNBlock(SSNBLOCK4LENGTH, global::java.lang.String.instancehelper_substring(value, 5, 9));
 			}
 			catch (System.Exception caught)
 			{

@@ -21,7 +21,7 @@ namespace com.intuit.cg.fs.fps.format.year
 			{
 				// Length 4 keeps characters 0-4; any other length keeps characters length-4, so
 				// length 2 on "2023" gives "23".
-				if (length == 4)
+				if (length == INPUTYEAR)
 				{
 					yearInputBlock = new YearBlock(length, global::java.lang.String.instancehelper_substring(value, 0, length));
 				}
@@ -29,7 +29,7 @@ namespace com.intuit.cg.fs.fps.format.year
 				{
 					// The value must hold at least 4 characters, or the substring throws and is
 					// reported as invalid input.
-					yearInputBlock = new YearBlock(length, global::java.lang.String.instancehelper_substring(value, length, 4));
+					yearInputBlock = new YearBlock(length, global::java.lang.String.instancehelper_substring(value, length, INPUTYEAR));
 				}
 			}
 			catch (System.Exception caught)

@@ -8,7 +8,7 @@ namespace com.intuit.cg.fs.fps.format.year
 		public override Field format(Field field)
 		{
 			// Passes the length 4, which selects the first four characters.
-			field.setFormattedValue(base.formatHelper(field, 4, ""));
+			field.setFormattedValue(base.formatHelper(field, YEARLENGTH, ""));
 			return field;
 		}
 

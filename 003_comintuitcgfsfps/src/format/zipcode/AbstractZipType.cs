@@ -15,12 +15,12 @@ namespace com.intuit.cg.fs.fps.format.zipcode
 			// Only lengths 5 and 9 are accepted; characters are not checked for being digits.
 			if (value.Length == 5 || value.Length == 9)
 			{
-				blocks[0] = new ZipBlock(5, value.Substring(0, 5));
+				blocks[0] = new ZipBlock(ZIP5LENGTH, value.Substring(0, 5));
 				if (value.Length == 9)
 				{
 					// For 9 characters the second block holds the last four; for 5 characters
 					// blocks[1] stays null.
-					blocks[1] = new ZipBlock(4, value.Substring(5));
+					blocks[1] = new ZipBlock(ZIP4LENGTH, value.Substring(5));
 					return;
 				}
 			}

@@ -120,7 +120,7 @@ namespace com.intuit.cg.fs.fps.pdf.itext
 			float[] fieldPositions = form.getFieldPositions(fieldName);
 			// Field positions come in groups of five floats per widget: page, lower-left x,
 			// lower-left y, upper-right x, upper-right y. Item 2 reads its page from index 10.
-			int index = (int)fieldPositions[itemIndex * 5 + 0];
+			int index = (int)fieldPositions[itemIndex * OFFSET + PAGE];
 			Region region = fieldRegion(fieldPositions, itemIndex);
 			PdfField.Builder obj = PdfField.builder();
 			obj.physicalId(fieldName);
@@ -139,9 +139,9 @@ namespace com.intuit.cg.fs.fps.pdf.itext
 		{
 			// The width and height are upper-right minus lower-left, e.g. corners (100, 200) and
 			// (250, 220) give a 150 by 20 region.
-			int num = itemIndex * 5;
-			Point topLeftCorner = new Point(fieldPositions[num + 1], fieldPositions[num + 2]);
-			return new Region(topLeftCorner, (float)(fieldPositions[num + 3] - topLeftCorner.getX()), (float)(fieldPositions[num + 4] - topLeftCorner.getY()));
+			int num = itemIndex * OFFSET;
+			Point topLeftCorner = new Point(fieldPositions[num + LL_X], fieldPositions[num + LL_Y]);
+			return new Region(topLeftCorner, (float)(fieldPositions[num + UR_X] - topLeftCorner.getX()), (float)(fieldPositions[num + UR_Y] - topLeftCorner.getY()));
 		}
 
 		[LineNumberTable(new byte[]

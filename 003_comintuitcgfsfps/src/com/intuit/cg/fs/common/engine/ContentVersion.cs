@@ -86,10 +86,10 @@ namespace com.intuit.cg.fs.common.engine
         [MethodImpl(MethodImplOptions.NoInlining)]
         private int calculateHashCode()
         {
-            int val1 = 17;
-            int num = 37 * val1 + java.lang.String.instancehelper_hashCode(this.compatibilityVersion);
-            int val2 = 37 * num + this.majorImplVersion.hashCode();
-            return 37 * val2 + this.minorImplVersion.hashCode();
+            int val1 = HASH_SEED;
+            int num = HASH_MULTIPLIER * val1 + java.lang.String.instancehelper_hashCode(this.compatibilityVersion);
+            int val2 = HASH_MULTIPLIER * num + this.majorImplVersion.hashCode();
+            return HASH_MULTIPLIER * val2 + this.minorImplVersion.hashCode();
         }
 
         public virtual string getImplementation()

@@ -83,7 +83,7 @@ namespace com.intuit.cg.fs.common.engine
                 int i = global::java.lang.String.instancehelper_indexOf(interfaze, 118);
                 this.taxYear = java.lang.Integer.valueOf(global::java.lang.String.instancehelper_substring(interfaze, i - 2, i)).intValue();
                 i++;
-                this.cidVersion = java.lang.Integer.valueOf(global::java.lang.String.instancehelper_substring(interfaze, i, i + 5)).intValue();
+                this.cidVersion = java.lang.Integer.valueOf(global::java.lang.String.instancehelper_substring(interfaze, i, i + CID_VERSION_LENGTH)).intValue();
             }
             
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
