@@ -57,7 +57,7 @@ namespace com.intuit.cg.fs.fps.checkdigit
         {
             if (fieldContainer == null)
                 return null;
-            java.util.Iterator children = ((com.intuit.cg.fs.fps.ml.form.FmlElement)(object)fieldContainer).getChildren().iterator();
+            java.util.Iterator children = ((com.intuit.cg.fs.fps.ml.form.FmlElement)fieldContainer).getChildren().iterator();
             while (children.hasNext())
             {
                 com.intuit.cg.fs.fps.ml.form.FmlElement child = (com.intuit.cg.fs.fps.ml.form.FmlElement)children.next();

@@ -285,7 +285,7 @@ namespace com.intuit.cg.fs.fps.context
                     return null;
                 com.intuit.cg.fs.fps.ml.xpath.context.SingleEvaluationContext single = evaluationContext.getContextAtPosition(first()).unwrapIfNeeded();
                 if (single is com.intuit.cg.fs.fps.ml.xpath.context.FmlElementEvaluationContext)
-                    return (XmlElement)(object)((com.intuit.cg.fs.fps.ml.xpath.context.FmlElementEvaluationContext)single).getNode();
+                    return (XmlElement)((com.intuit.cg.fs.fps.ml.xpath.context.FmlElementEvaluationContext)single).getNode();
                 if (single is com.intuit.cg.fs.fps.ml.xpath.context.XmlElementEvaluationContext)
                     return ((com.intuit.cg.fs.fps.ml.xpath.context.XmlElementEvaluationContext)single).getNode();
                 return null;

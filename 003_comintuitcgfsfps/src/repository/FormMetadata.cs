@@ -53,17 +53,17 @@ namespace com.intuit.cg.fs.fps.repository
             string fieldInfoXml = metadata == null ? null : (string)metadata.getFieldInfo().orElse(null);
             if (fieldInfoXml != null)
             {
-                fieldInfo = (FieldInfoRoot)(object)((FieldInfoRoot.Builder)FieldInfoRoot.builder().parse(toStream(fieldInfoXml))).build();
+                fieldInfo = (FieldInfoRoot)((FieldInfoRoot.Builder)FieldInfoRoot.builder().parse(toStream(fieldInfoXml))).build();
             }
             else if (reader != null)
             {
-                fieldInfo = (FieldInfoRoot)(object)((FieldInfoRoot.Builder)FieldInfoRoot.builder().parse(toStream(fieldInfoFromFields(reader, formId)))).build();
+                fieldInfo = (FieldInfoRoot)((FieldInfoRoot.Builder)FieldInfoRoot.builder().parse(toStream(fieldInfoFromFields(reader, formId)))).build();
             }
 
             string pdfInfoXml = metadata == null ? null : (string)metadata.getPdfInfo().orElse(null);
             if (pdfInfoXml != null)
             {
-                pdfInfo = (global::com.intuit.cg.fs.fps.ml.pdfinfo.PdfInfoRoot)(object)global::com.intuit.cg.fs.fps.ml.pdfinfo.PdfInfoRoot.builder().parse(toStream(pdfInfoXml)).build();
+                pdfInfo = (global::com.intuit.cg.fs.fps.ml.pdfinfo.PdfInfoRoot)global::com.intuit.cg.fs.fps.ml.pdfinfo.PdfInfoRoot.builder().parse(toStream(pdfInfoXml)).build();
             }
 
             string efOnlyXml = metadata == null ? null : (string)metadata.getEfOnly().orElse(null);
