@@ -68,7 +68,7 @@ namespace com.belvolio.text.pdf
 			private readonly it.PdfWriter w;
 			internal PdfBody(it.PdfWriter w) { this.w = w; }
 			public virtual PdfIndirectReference getPdfIndirectReference() => new PdfIndirectReference(w.PdfIndirectReference);
-			}
+		}
 
 		private sealed class PageEventBridge : it.PdfPageEventHelper
 		{
