@@ -16,7 +16,7 @@ namespace com.intuit.cg.fs.fps.format
 		private string style;
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::System.Runtime.CompilerServices.SpecialName]
-		public static void bou()
+		public static void ensureInitialized()
 		{
 		}
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -31,7 +31,7 @@ namespace com.intuit.cg.fs.fps.format
 			// Defaults: no extension past the field and a 0.5 thickness, matching
 			// DEFAULT_LINE_THICKNESS.
 			extend = 0.0f;
-			lineThickness = 0.5f;
+			lineThickness = DEFAULT_LINE_THICKNESS;
 			this.style = "none";
 			// Replaces the "none" default, so a null argument yields a null style, which render
 			// treats as no underline.

@@ -22,11 +22,11 @@ namespace com.intuit.cg.fs.fps.report
 	{
 		private FormModel reportFormModel;
 		private PdfTemplate stamp;
-		private PdfRegion iar;
+		private PdfRegion stampBounds;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		public static void ias()
+		public static void ensureInitialized()
 		{
 		}
 
@@ -42,8 +42,8 @@ namespace com.intuit.cg.fs.fps.report
 		public PhysicalPdf(RptPdf pdf, float width, FormModel reportFormModel, PdfDocument creator) : base((RptShapeBase)pdf, width)
 		{
 			this.reportFormModel = reportFormModel;
-			alignmentHorizontal = (RptAlignmentHorizontal)pdf.getAlignmentHorizontal().orElse((object)hzz);
-			alignmentVertical = (RptAlignmentVertical)pdf.getAlignmentVertical().orElse((object)iaa);
+			alignmentHorizontal = (RptAlignmentHorizontal)pdf.getAlignmentHorizontal().orElse(DEFAULT_ALIGN_H);
+			alignmentVertical = (RptAlignmentVertical)pdf.getAlignmentVertical().orElse(DEFAULT_ALIGN_V);
 			global::java.util.Optional pdf2 = pdf.getPdf();
 			// Embedded bytes take priority. Otherwise the page is loaded from the form template
 			// that the id and ref point to, and in that case the whole page is imported with no
@@ -56,12 +56,12 @@ namespace com.intuit.cg.fs.fps.report
 				{
 					PdfPage page = pdfDocument.getPage(1);
 					PdfRegion region = stampRegion(pdf, page.getCropBox());
-					// Only page 1 is imported, cropped to the bounding box. iar then starts at the
+					// Only page 1 is imported, cropped to the bounding box. stampBounds then starts at the
 					// origin with the stamp's size, and it is the region that later splits shrink.
 					stamp = creator.importTemplate(pdfDocument, 1, region);
 					PhysicalPdf physicalPdf2 = this;
-					PdfRegion.gyb();
-					physicalPdf2.iar = new PdfRegion(PdfPoint.gyd, stamp.getWidth(),
+					PdfRegion.ensureInitialized();
+					physicalPdf2.stampBounds = new PdfRegion(PdfPoint.ORIGIN, stamp.getWidth(),
 						stamp.getHeight());
 				}
 				catch (global::System.Exception ex)
@@ -103,11 +103,11 @@ namespace com.intuit.cg.fs.fps.report
 				PdfDocument pdfDocument2 = pdfFormModel.getTemplate().getReader().open();
 				try
 				{
-					// A null region imports the template page uncropped. iar then covers the
+					// A null region imports the template page uncropped. stampBounds then covers the
 					// whole stamp, starting at the origin.
 					stamp = creator.importTemplate(pdfDocument2, 1, null);
-					PdfRegion.gyb();
-					iar = new PdfRegion(PdfPoint.gyd, stamp.getWidth(), stamp.getHeight());
+					PdfRegion.ensureInitialized();
+					stampBounds = new PdfRegion(PdfPoint.ORIGIN, stamp.getWidth(), stamp.getHeight());
 				}
 				catch (global::System.Exception ex6)
 				{
@@ -141,7 +141,7 @@ namespace com.intuit.cg.fs.fps.report
 		})]
 		private PdfRegion stampRegion(RptPdf rptPdf, PdfRegion pageRegion)
 		{
-			PdfRegion.gyb();
+			PdfRegion.ensureInitialized();
 			Optional boundingBoxX = rptPdf.getBoundingBoxX();
 			PdfRegion pdfRegion = pageRegion;
 			Objects.requireNonNull((object)pdfRegion);
@@ -169,9 +169,9 @@ namespace com.intuit.cg.fs.fps.report
 		[LineNumberTable(195)]
 		public override float getHeight()
 		{
-			// Before a stamp is loaded, iar is null and only the padding counts toward the height.
+			// Before a stamp is loaded, stampBounds is null and only the padding counts toward the height.
 			// The result is then raised to the element's minimum height.
-			return ensureMinimumHeight(getPaddingHeight() + ((iar == null) ? 0f : iar.getHeight()));
+			return ensureMinimumHeight(getPaddingHeight() + ((stampBounds == null) ? 0f : stampBounds.getHeight()));
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -236,7 +236,7 @@ namespace com.intuit.cg.fs.fps.report
 			// padded edge is not cut off. Example: (10,10,100,50) becomes (9,9,102,52).
 			float num = 1f;
 			PdfPoint offset = new PdfPoint(0f - num, 0f - num);
-			PdfRegion.gyb();
+			PdfRegion.ensureInitialized();
 			return new PdfRegion(region.getOrigin().offset(offset),
 				(float)((float)region.getWidth() + (float)(2f * num)),
 				(float)((float)region.getHeight() + (float)(2f * num)));
@@ -250,10 +250,10 @@ namespace com.intuit.cg.fs.fps.report
 		private PdfRegion determineAlignmentRegion(PdfRegion region)
 		{
 			// Vertical alignment uses the full stamp height, while horizontal alignment uses the
-			// width of iar, which is the part after any split. This method requires stamp and iar
+			// width of stampBounds, which is the part after any split. This method requires stamp and stampBounds
 			// to be non-null, which draw only checks for stamp.
 			PdfRegion pdfRegion = determineDrawingRegion(alignmentVertical, region, stamp.getHeight());
-			return alignRegionHorizontally(pdfRegion, alignmentHorizontal, iar.getWidth());
+			return alignRegionHorizontally(pdfRegion, alignmentHorizontal, stampBounds.getWidth());
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -267,10 +267,10 @@ namespace com.intuit.cg.fs.fps.report
 			reportFormModel = sourcePdf.reportFormModel;
 			alignmentHorizontal = sourcePdf.alignmentHorizontal;
 			alignmentVertical = sourcePdf.alignmentVertical;
-			// The stamp and iar are shared with the source, not duplicated. The split methods
-			// replace iar rather than mutating it, so the source's region is left unchanged.
+			// The stamp and stampBounds are shared with the source, not duplicated. The split methods
+			// replace stampBounds rather than mutating it, so the source's region is left unchanged.
 			stamp = sourcePdf.stamp;
-			iar = sourcePdf.iar;
+			stampBounds = sourcePdf.stampBounds;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -284,9 +284,9 @@ namespace com.intuit.cg.fs.fps.report
 			// bottom moves to height - splitHeight. Example: a region 0..300 high split at 100
 			// becomes bottom 200, height 100. The left edge and width stay as they were.
 			PhysicalPdf physicalPdf = this;
-			PdfRegion.gyb();
-			physicalPdf.iar = new PdfRegion(iar.getLeft(), (float)((float)iar.getHeight() - (float)splitHeight),
-				iar.getWidth(), (float)splitHeight);
+			PdfRegion.ensureInitialized();
+			physicalPdf.stampBounds = new PdfRegion(stampBounds.getLeft(), (float)((float)stampBounds.getHeight() - (float)splitHeight),
+				stampBounds.getWidth(), (float)splitHeight);
 			// Once split, the top part is pinned to one fixed vertical alignment rather than the
 			// configured one, so its visible slice lines up with the split edge.
 			alignmentVertical = RptAlignmentVertical.jne;
@@ -303,9 +303,9 @@ namespace com.intuit.cg.fs.fps.report
 			// 300 high split at 100 leaves origin unchanged and height 200. It pairs with
 			// splitAbove, and the two heights add back to the full height.
 			PhysicalPdf physicalPdf = this;
-			PdfRegion.gyb();
-			physicalPdf.iar = new PdfRegion(iar.getOrigin(), iar.getWidth(),
-				(float)((float)iar.getHeight() - (float)splitHeight));
+			PdfRegion.ensureInitialized();
+			physicalPdf.stampBounds = new PdfRegion(stampBounds.getOrigin(), stampBounds.getWidth(),
+				(float)((float)stampBounds.getHeight() - (float)splitHeight));
 			// The lower part is likewise pinned to a fixed vertical alignment, so the remaining
 			// slice lines up with the split edge.
 			alignmentVertical = RptAlignmentVertical.jng;
@@ -413,7 +413,7 @@ namespace com.intuit.cg.fs.fps.report
 		[HideFromJava]
 		static PhysicalPdf()
 		{
-			PhysicalReportElement.iac();
+			PhysicalReportElement.ensureInitialized();
 		}
 
 		private sealed class InputContextOfFormModel : java.util.function.Function

@@ -29,7 +29,7 @@ namespace com.intuit.cg.fs.fps.pdf.itext
 		{
 			// If the reader has no media box, a default region is returned.
 			com.belvolio.text.Rectangle mediaBox = pdfStamper.getReader().getBoxSize(pageNumber, "media");
-			return mediaBox != null ? ITextFactory.convert(mediaBox) : com.intuit.cg.fs.fps.api.pdf.PdfRegion.gxx;
+			return mediaBox != null ? ITextFactory.convert(mediaBox) : com.intuit.cg.fs.fps.api.pdf.PdfRegion.LETTER;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -81,7 +81,7 @@ namespace com.intuit.cg.fs.fps.pdf.itext
 		[HideFromJava]
 		public virtual com.intuit.cg.fs.fps.api.pdf.PdfRegion normalizePageSize(com.intuit.cg.fs.fps.api.pdf.PdfRegion size)
 		{
-			return com.intuit.cg.fs.fps.api.pdf.PdfPage.gyt(this, size);
+			return com.intuit.cg.fs.fps.api.pdf.PdfPage.__DefaultMethods.normalizePageSize(this, size);
 		}
 
 		void global::System.IDisposable.Dispose()
