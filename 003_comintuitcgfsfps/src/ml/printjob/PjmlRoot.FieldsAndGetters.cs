@@ -1,5 +1,5 @@
 // Rest of PjmlRoot: its fields, getters and the small consumer, supplier and function classes
-// that the other parts of the class name. Written from how PjmlRoot.cs and PjmlRoot.2-.7.cs use them.
+// that the other parts of the class name.
 namespace com.intuit.cg.fs.fps.ml.printjob
 {
 	using Optional = global::java.util.Optional;
@@ -1205,8 +1205,8 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 		}
 
 
-		// The JSON-writing consumers of PjmlRoot.6 call these names; each forwards to the matching
-		// add...Member of PjmlRoot.cs, in the order the options are written.
+		// The JSON-writing consumers in PjmlRoot.Consumers.cs call these names; each forwards to the
+		// matching add...Member of PjmlRoot.cs, in the order the options are written.
 		internal static void kyy(Container container, global::java.lang.Boolean value) { addPrintSmartWorksheetsMember(container, value); }
 		internal static void kyz(Container container, global::java.lang.Boolean value) { addPrintAnnotationsMember(container, value); }
 		internal static void kza(Container container, global::java.lang.Boolean value) { addPrintItemizationsMember(container, value); }
@@ -3319,7 +3319,8 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			}
 
 			/// <summary>
-			/// The half of fne that .6 leaves out: it holds the text and hands it to laz.
+			/// The half of fne that PjmlRoot.Consumers.cs leaves out: it holds the text and hands it to
+			/// laz.
 			/// </summary>
 			internal sealed partial class fne
 			{
