@@ -163,9 +163,9 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 
 		/// <summary>
 		/// Builder that queues the operation and select on the product, like the other content
-		/// builders; the body is in cp.
+		/// builders; the body is in the top-level OperationBaseBuilder.
 		/// </summary>
-		public abstract class OperationBaseBuilder : cp, FmtOperationBuilder
+		public abstract class OperationBaseBuilder : global::com.intuit.cg.fs.fps.ml.formatter.OperationBaseBuilder, FmtOperationBuilder
 		{
 			protected OperationBaseBuilder(FmtOperationBase product) : base(product)
 			{
@@ -174,7 +174,7 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 			/// <summary>
 			/// An operation attribute names one of the product's own operations.
 			/// </summary>
-			public override cp operation(string str)
+			public override global::com.intuit.cg.fs.fps.ml.formatter.OperationBaseBuilder operation(string str)
 			{
 				return operation(((FmtOperationBase)getProduct()).parseOperation(str));
 			}

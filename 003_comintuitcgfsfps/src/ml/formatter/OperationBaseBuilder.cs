@@ -14,7 +14,7 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 	[NonNestedOuterClass("com.intuit.cg.fs.fps.ml.formatter.FmtOperationBase")]
 	[InnerClass("com.intuit.cg.fs.fps.ml.formatter.FmtOperationBase$OperationBaseBuilder", Modifiers.Public | Modifiers.Static | Modifiers.Abstract)]
 	[Signature("<P:Lcom/intuit/cg/fs/fps/ml/formatter/FmtOperationBase<TP;>;B:Lcom/intuit/cg/fs/fps/ml/formatter/FmtOperationBase$OperationBaseBuilder<TP;TB;>;>Lcom/intuit/cg/fs/fps/ml/formatter/FmtSequenceBase$SequenceBuilder<TP;TB;>;")]
-	public abstract class cp : FmtSequenceBase.SequenceBuilder
+	public abstract class OperationBaseBuilder : FmtSequenceBase.SequenceBuilder
 	{
 		
 		/// <summary>
@@ -22,7 +22,7 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 		/// operation.
 		/// </summary>
 		[Signature("(Ljava/lang/String;)TB;")]
-		public abstract cp operation(string str);
+		public abstract OperationBaseBuilder operation(string str);
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
@@ -33,11 +33,11 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[LineNumberTable(106)]
 		[Signature("(Lcom/intuit/cg/fs/fps/ml/formatter/FmtOperation<TP;>;)TB;")]
-		public virtual cp operation(FmtOperation value)
+		public virtual OperationBaseBuilder operation(FmtOperation value)
 		{
 			// The assignment is queued as a consumer on the product rather than applied now, so it
 			// runs in the order the base builder applies its queued steps.
-			return (cp)base.with((Consumer)new cp.OperationAssigner(value));
+			return (OperationBaseBuilder)base.with(new OperationAssigner(value));
 		}
 		
 		[LineNumberTable(106)]
@@ -52,11 +52,11 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 		[LineNumberTable(111)]
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[Signature("(Ljava/lang/String;)TB;")]
-		public virtual cp select(string value)
+		public virtual OperationBaseBuilder select(string value)
 		{
 			// Select is stored as given, with no fallback; any validation happens only in build
 			// through checkSelect.
-			return (cp)base.with((Consumer)new cp.SelectAssigner(value));
+			return (OperationBaseBuilder)base.with(new SelectAssigner(value));
 		}
 		
 		[LineNumberTable(111)]
@@ -81,7 +81,7 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[LineNumberTable(new byte[]{40, 105})]
 		[Signature("(TP;)V")]
-		protected internal cp(FmtOperationBase product) : base(product)
+		protected internal OperationBaseBuilder(FmtOperationBase product) : base(product)
 		{
 		}
 		
@@ -133,7 +133,7 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 #endif
 		
 		[HideFromJava]
-		static cp()
+		static OperationBaseBuilder()
 		{
 			// Runs the base builder's static setup before this class is used.
 			FmtSequenceBase.SequenceBuilder.irv();
@@ -141,7 +141,7 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 		
 		[HideFromJava]
 		[NameSig("<init>", "(Lcom.intuit.cg.fs.fps.ml.formatter.FmtOperationBase;)V")]
-		protected internal cp(FmtSequenceBase b) : this((FmtOperationBase)b)
+		protected internal OperationBaseBuilder(FmtSequenceBase b) : this((FmtOperationBase)b)
 		{
 		}
 		
@@ -163,7 +163,7 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 			
 			public void accept(object fmtOperationBase)
 			{
-				cp.assignOperation(this.operation, (FmtOperationBase)fmtOperationBase);
+				OperationBaseBuilder.assignOperation(this.operation, (FmtOperationBase)fmtOperationBase);
 			}
 			
 			[SpecialName]
@@ -186,7 +186,7 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 			
 			public void accept(object fmtOperationBase)
 			{
-				cp.assignSelect(this.select, (FmtOperationBase)fmtOperationBase);
+				OperationBaseBuilder.assignSelect(this.select, (FmtOperationBase)fmtOperationBase);
 			}
 			
 			[SpecialName]
