@@ -44,7 +44,7 @@ namespace javax.xml.stream.events
         public StartElement asStartElement()
         {
             // As a cast in Java: any other event is not a start element.
-            return (StartElement)(object)this;
+            return (StartElement)this;
         }
     }
 
