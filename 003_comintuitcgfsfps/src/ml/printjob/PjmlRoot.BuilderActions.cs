@@ -34,7 +34,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				// The text is parsed by the shared content parser. Whatever that parser returns,
 				// including an empty result, is stored as it is, so parsing can leave the option
 				// unset.
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyx(root, com.intuit.cg.fs.fps.ml.common.ContentBuilder.parseBoolean(value));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignPrintSmartWorksheets(root, com.intuit.cg.fs.fps.ml.common.ContentBuilder.parseBoolean(value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -43,77 +43,77 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			{
 				// The primitive overload always stores a present value, so false is kept as a set
 				// option and is copied by copyAttributes.
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyx(root, global::java.util.Optional.of((object)global::java.lang.Boolean.valueOf(value)));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignPrintSmartWorksheets(root, global::java.util.Optional.of((object)global::java.lang.Boolean.valueOf(value)));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(549)]
 			private static void lae(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyw(root, com.intuit.cg.fs.fps.ml.common.ContentBuilder.parseBoolean(value));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignPrintAnnotations(root, com.intuit.cg.fs.fps.ml.common.ContentBuilder.parseBoolean(value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(550)]
 			private static void laf(bool value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyw(root, global::java.util.Optional.of((object)global::java.lang.Boolean.valueOf(value)));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignPrintAnnotations(root, global::java.util.Optional.of((object)global::java.lang.Boolean.valueOf(value)));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(552)]
 			private static void lag(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyv(root, com.intuit.cg.fs.fps.ml.common.ContentBuilder.parseBoolean(value));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignPrintItemizations(root, com.intuit.cg.fs.fps.ml.common.ContentBuilder.parseBoolean(value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(553)]
 			private static void lah(bool value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyv(root, global::java.util.Optional.of((object)global::java.lang.Boolean.valueOf(value)));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignPrintItemizations(root, global::java.util.Optional.of((object)global::java.lang.Boolean.valueOf(value)));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(555)]
 			private static void lai(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyu(root, com.intuit.cg.fs.fps.ml.common.ContentBuilder.parseBoolean(value));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignPrintAllPages(root, com.intuit.cg.fs.fps.ml.common.ContentBuilder.parseBoolean(value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(556)]
 			private static void laj(bool value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyu(root, global::java.util.Optional.of((object)global::java.lang.Boolean.valueOf(value)));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignPrintAllPages(root, global::java.util.Optional.of((object)global::java.lang.Boolean.valueOf(value)));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(558)]
 			private static void lak(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyt(root, com.intuit.cg.fs.fps.ml.common.ContentBuilder.parseBoolean(value));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignMaskPII(root, com.intuit.cg.fs.fps.ml.common.ContentBuilder.parseBoolean(value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(559)]
 			private static void lal(bool value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyt(root, global::java.util.Optional.of((object)global::java.lang.Boolean.valueOf(value)));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignMaskPII(root, global::java.util.Optional.of((object)global::java.lang.Boolean.valueOf(value)));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(561)]
 			private static void lam(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kys(root, com.intuit.cg.fs.fps.ml.common.ContentBuilder.parseBoolean(value));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignPrintDataOnly(root, com.intuit.cg.fs.fps.ml.common.ContentBuilder.parseBoolean(value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(562)]
 			private static void lan(bool value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kys(root, global::java.util.Optional.of((object)global::java.lang.Boolean.valueOf(value)));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignPrintDataOnly(root, global::java.util.Optional.of((object)global::java.lang.Boolean.valueOf(value)));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -122,7 +122,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			{
 				// The offset text is parsed as a float by the shared parser. Unparseable text is
 				// handled by that parser, not here.
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyr(root, com.intuit.cg.fs.fps.ml.common.ContentBuilder.parseFloat(value));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignHorizontalOffset(root, com.intuit.cg.fs.fps.ml.common.ContentBuilder.parseFloat(value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -131,7 +131,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			{
 				// A float offset is always stored as present, including zero. A zero offset is
 				// still copied by copyAttributes.
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyr(root, global::java.util.Optional.of((object)global::java.lang.Float.valueOf(value)));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignHorizontalOffset(root, global::java.util.Optional.of((object)global::java.lang.Float.valueOf(value)));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -139,7 +139,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			private static void laq(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				// Same float parsing as the other offset.
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyq(root, com.intuit.cg.fs.fps.ml.common.ContentBuilder.parseFloat(value));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignVerticalOffset(root, com.intuit.cg.fs.fps.ml.common.ContentBuilder.parseFloat(value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -147,7 +147,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			private static void lar(float value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				// A zero value is stored as set, the same as the other offset.
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyq(root, global::java.util.Optional.of((object)global::java.lang.Float.valueOf(value)));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignVerticalOffset(root, global::java.util.Optional.of((object)global::java.lang.Float.valueOf(value)));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -156,7 +156,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			{
 				// Text values are wrapped with ofNullable, so passing null clears the option
 				// instead of throwing.
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyp(root, global::java.util.Optional.ofNullable((object)value));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignEncryptionPassword(root, global::java.util.Optional.ofNullable((object)value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -165,7 +165,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			{
 				// The text is parsed only when it is present. A null value leaves the option empty
 				// instead of failing, because the mapping step is skipped for an empty Optional.
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyo(root, global::java.util.Optional.ofNullable((object)value).map((global::java.util.function.Function)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.fnn()));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignCollectSignatures(root, global::java.util.Optional.ofNullable((object)value).map((global::java.util.function.Function)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.fnn()));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -174,7 +174,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			{
 				// A null Boolean leaves the option empty. This differs from the primitive bool
 				// setters, which always store a value.
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyo(root, global::java.util.Optional.ofNullable((object)value));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignCollectSignatures(root, global::java.util.Optional.ofNullable((object)value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -183,7 +183,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			{
 				// Same null handling as the text setter above: text is mapped only when it is
 				// present.
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyn(root, global::java.util.Optional.ofNullable((object)value).map((global::java.util.function.Function)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.fnn()));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignSkipFillSignatures(root, global::java.util.Optional.ofNullable((object)value).map((global::java.util.function.Function)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.fnn()));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -191,70 +191,70 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			private static void law(global::java.lang.Boolean value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				// A null Boolean here also leaves the option empty instead of storing false.
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyn(root, global::java.util.Optional.ofNullable((object)value));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignSkipFillSignatures(root, global::java.util.Optional.ofNullable((object)value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(578)]
 			private static void lax(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kym(root, global::java.util.Optional.ofNullable((object)value));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignPreviewWatermark(root, global::java.util.Optional.ofNullable((object)value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(579)]
 			private static void lay(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyl(root, global::java.util.Optional.ofNullable((object)value));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignNonFinalWatermark(root, global::java.util.Optional.ofNullable((object)value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(580)]
 			private static void laz(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyk(root, global::java.util.Optional.ofNullable((object)value));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignNoFileWatermark(root, global::java.util.Optional.ofNullable((object)value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(581)]
 			private static void lba(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyj(root, global::java.util.Optional.ofNullable((object)value));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignNoMailWatermark(root, global::java.util.Optional.ofNullable((object)value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(582)]
 			private static void lbb(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyi(root, global::java.util.Optional.ofNullable((object)value));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignEFileOnlyWatermark(root, global::java.util.Optional.ofNullable((object)value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(583)]
 			private static void lbc(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyh(root, global::java.util.Optional.ofNullable((object)value));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignMaskPIIWatermark(root, global::java.util.Optional.ofNullable((object)value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(584)]
 			private static void lbd(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyg(root, global::java.util.Optional.ofNullable((object)value));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignCustomClientWatermark(root, global::java.util.Optional.ofNullable((object)value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(586)]
 			private static void lbe(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyf(root, global::java.util.Optional.ofNullable((object)value));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignFontColor(root, global::java.util.Optional.ofNullable((object)value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(588)]
 			private static void lbf(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kye(root, global::java.util.Optional.ofNullable((object)value));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignGenerateRequireFilterForms(root, global::java.util.Optional.ofNullable((object)value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -264,7 +264,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				// Compliance text goes through the compliance type's own fromString. Its result is
 				// stored as it is, so whatever that method returns for unknown text becomes the
 				// stored value.
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyd(root, global::com.intuit.cg.fs.fps.ml.printlist.PlmlCompliance.fromString(value));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignGenerateCompliance(root, global::com.intuit.cg.fs.fps.ml.printlist.PlmlCompliance.fromString(value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -272,7 +272,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			private static void lbh(global::com.intuit.cg.fs.fps.ml.printlist.PlmlCompliance value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				// A null compliance level leaves the option empty.
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyd(root, global::java.util.Optional.ofNullable((object)value));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignGenerateCompliance(root, global::java.util.Optional.ofNullable((object)value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -280,14 +280,14 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			private static void lbi(global::java.lang.Boolean value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				// A null Boolean leaves this option empty.
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyc(root, global::java.util.Optional.ofNullable((object)value));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignGenerateAttachments(root, global::java.util.Optional.ofNullable((object)value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(602)]
 			private static void lbj(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyb(root, global::java.util.Optional.ofNullable((object)value));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignGenerateFormsetIds(root, global::java.util.Optional.ofNullable((object)value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -296,7 +296,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			{
 				// The text is parsed as a boolean by the shared parser, and the parser's result is
 				// stored as it is.
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kya(root, com.intuit.cg.fs.fps.ml.common.ContentBuilder.parseBoolean(value));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignGenerateApplicationPrintList(root, com.intuit.cg.fs.fps.ml.common.ContentBuilder.parseBoolean(value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -304,7 +304,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			private static void lbl(bool value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				// Always stores a present value, so false still counts as set.
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kya(root, global::java.util.Optional.of((object)global::java.lang.Boolean.valueOf(value)));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignGenerateApplicationPrintList(root, global::java.util.Optional.of((object)global::java.lang.Boolean.valueOf(value)));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -312,7 +312,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			private static void lbm(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				// The text is parsed by the shared boolean parser before it is stored.
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kxz(root, com.intuit.cg.fs.fps.ml.common.ContentBuilder.parseBoolean(value));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignGenerateRequireActive(root, com.intuit.cg.fs.fps.ml.common.ContentBuilder.parseBoolean(value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -320,7 +320,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			private static void lbn(bool value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				// Always stores a present value. This is the action behind generateRequirePOR.
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kxz(root, global::java.util.Optional.of((object)global::java.lang.Boolean.valueOf(value)));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignGenerateRequireActive(root, global::java.util.Optional.of((object)global::java.lang.Boolean.valueOf(value)));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -328,7 +328,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			private static void lbo(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				// The text is parsed by the shared boolean parser before it is stored.
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kxy(root, com.intuit.cg.fs.fps.ml.common.ContentBuilder.parseBoolean(value));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignGenerateRequirePOR(root, com.intuit.cg.fs.fps.ml.common.ContentBuilder.parseBoolean(value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -336,7 +336,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			private static void lbp(bool value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				// Always stores a present value, including false.
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kxy(root, global::java.util.Optional.of((object)global::java.lang.Boolean.valueOf(value)));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignGenerateRequirePOR(root, global::java.util.Optional.of((object)global::java.lang.Boolean.valueOf(value)));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -344,7 +344,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			private static void lbq(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				// A null string clears this option.
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kxx(root, global::java.util.Optional.ofNullable((object)value));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignGenerateSpecial(root, global::java.util.Optional.ofNullable((object)value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -352,7 +352,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			private static void lbr(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				// A null string clears this option.
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kxw(root, global::java.util.Optional.ofNullable((object)value));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignFilterPaths(root, global::java.util.Optional.ofNullable((object)value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -361,7 +361,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			{
 				// Adding to a case collection yields a collection that is stored back into the
 				// job. The add call is not relied on to change the stored list in place.
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kxu(root, com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kxt(root).@add(value));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignFontOverrides(root, root.getFontOverrides().@add(value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -369,7 +369,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			private static void lbt(global::com.intuit.cg.fs.fps.ml.printlist.PlmlRoot value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				// A null print list leaves the option empty.
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kxv(root, global::java.util.Optional.ofNullable((object)value));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignPrintListML(root, global::java.util.Optional.ofNullable((object)value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -378,7 +378,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			{
 				// The element list follows the same add-and-store-back pattern as the case list
 				// above.
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kxs(root, com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kxr(root).@add(value));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignData(root, root.getData().@add(value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -387,7 +387,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			{
 				// Resets the element list to a new empty list. Elements added before this call are
 				// dropped from the job.
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kxs(root, global::com.intuit.cg.fs.fps.util.Containers.list());
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignData(root, global::com.intuit.cg.fs.fps.util.Containers.list());
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -396,7 +396,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			{
 				// Stores a read-only form of the case list. After this runs, cases are meant to be
 				// set only by replacing the list, not by adding to it.
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kxu(root, com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kxt(root).immutable());
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignFontOverrides(root, root.getFontOverrides().immutable());
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -404,7 +404,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			private static void lbx(global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				// Stores a read-only form of the element list, the same way as the case list.
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kxs(root, com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kxr(root).immutable());
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignData(root, root.getData().immutable());
 			}
 			
 			/// <summary>

@@ -302,199 +302,21 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			return ((java.lang.Boolean)this.generateRequireActive.orElse(java.lang.Boolean.valueOf(false))).booleanValue();
 		}
 
-		internal static Container kxr(PjmlRoot root)
-		{
-			return root.data;
-		}
-
-		internal static Container kxs(PjmlRoot root, Container value)
+		internal static Container assignData(PjmlRoot root, Container value)
 		{
 			root.data = value;
 			return value;
 		}
 
-		internal static Container kxt(PjmlRoot root)
-		{
-			return root.fontOverrides;
-		}
-
-		internal static Container kxu(PjmlRoot root, Container value)
+		internal static Container assignFontOverrides(PjmlRoot root, Container value)
 		{
 			root.fontOverrides = value;
 			return value;
 		}
 
-		internal static Optional kxv(PjmlRoot root, Optional value)
+		internal static Optional assignPrintListML(PjmlRoot root, Optional value)
 		{
 			root.printListML = value;
-			return value;
-		}
-
-		internal static Optional kyx(PjmlRoot root, Optional value)
-		{
-			root.printSmartWorksheets = value;
-			return value;
-		}
-
-		internal static Optional kyw(PjmlRoot root, Optional value)
-		{
-			root.printAnnotations = value;
-			return value;
-		}
-
-		internal static Optional kyv(PjmlRoot root, Optional value)
-		{
-			root.printItemizations = value;
-			return value;
-		}
-
-		internal static Optional kyu(PjmlRoot root, Optional value)
-		{
-			root.printAllPages = value;
-			return value;
-		}
-
-		internal static Optional kyt(PjmlRoot root, Optional value)
-		{
-			root.maskPII = value;
-			return value;
-		}
-
-		internal static Optional kys(PjmlRoot root, Optional value)
-		{
-			root.printDataOnly = value;
-			return value;
-		}
-
-		internal static Optional kyr(PjmlRoot root, Optional value)
-		{
-			root.horizontalOffset = value;
-			return value;
-		}
-
-		internal static Optional kyq(PjmlRoot root, Optional value)
-		{
-			root.verticalOffset = value;
-			return value;
-		}
-
-		internal static Optional kyp(PjmlRoot root, Optional value)
-		{
-			root.encryptionPassword = value;
-			return value;
-		}
-
-		internal static Optional kyo(PjmlRoot root, Optional value)
-		{
-			root.collectSignatures = value;
-			return value;
-		}
-
-		internal static Optional kyn(PjmlRoot root, Optional value)
-		{
-			root.skipFillSignatures = value;
-			return value;
-		}
-
-		internal static Optional kym(PjmlRoot root, Optional value)
-		{
-			root.previewWatermark = value;
-			return value;
-		}
-
-		internal static Optional kyl(PjmlRoot root, Optional value)
-		{
-			root.nonFinalWatermark = value;
-			return value;
-		}
-
-		internal static Optional kyk(PjmlRoot root, Optional value)
-		{
-			root.noFileWatermark = value;
-			return value;
-		}
-
-		internal static Optional kyj(PjmlRoot root, Optional value)
-		{
-			root.noMailWatermark = value;
-			return value;
-		}
-
-		internal static Optional kyi(PjmlRoot root, Optional value)
-		{
-			root.eFileOnlyWatermark = value;
-			return value;
-		}
-
-		internal static Optional kyh(PjmlRoot root, Optional value)
-		{
-			root.maskPIIWatermark = value;
-			return value;
-		}
-
-		internal static Optional kyg(PjmlRoot root, Optional value)
-		{
-			root.customClientWatermark = value;
-			return value;
-		}
-
-		internal static Optional kyf(PjmlRoot root, Optional value)
-		{
-			root.fontColor = value;
-			return value;
-		}
-
-		internal static Optional kye(PjmlRoot root, Optional value)
-		{
-			root.generateRequireFilterForms = value;
-			return value;
-		}
-
-		internal static Optional kyd(PjmlRoot root, Optional value)
-		{
-			root.generateCompliance = value;
-			return value;
-		}
-
-		internal static Optional kyc(PjmlRoot root, Optional value)
-		{
-			root.generateAttachments = value;
-			return value;
-		}
-
-		internal static Optional kyb(PjmlRoot root, Optional value)
-		{
-			root.generateFormsetIds = value;
-			return value;
-		}
-
-		internal static Optional kya(PjmlRoot root, Optional value)
-		{
-			root.generateApplicationPrintList = value;
-			return value;
-		}
-
-		internal static Optional kxz(PjmlRoot root, Optional value)
-		{
-			root.generateRequireActive = value;
-			return value;
-		}
-
-		internal static Optional kxy(PjmlRoot root, Optional value)
-		{
-			root.generateRequirePOR = value;
-			return value;
-		}
-
-		internal static Optional kxx(PjmlRoot root, Optional value)
-		{
-			root.generateSpecial = value;
-			return value;
-		}
-
-		internal static Optional kxw(PjmlRoot root, Optional value)
-		{
-			root.filterPaths = value;
 			return value;
 		}
 
