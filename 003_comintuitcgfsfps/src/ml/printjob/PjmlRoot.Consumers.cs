@@ -825,9 +825,9 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 
             public void accept(object item)
             {
-                // The item must be a java.lang.Boolean; kyy receives the captured container and
-                // the value, which may be null.
-                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyy(container, (java.lang.Boolean)item);
+                // The item must be a java.lang.Boolean; addPrintSmartWorksheetsMember receives the
+                // captured container and the value, which may be null.
+                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addPrintSmartWorksheetsMember(container, (java.lang.Boolean)item);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
@@ -848,9 +848,9 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 
             public void accept(object item)
             {
-                // The item must be a java.lang.Boolean; kyz receives the captured container and
-                // the value.
-                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyz(container, (java.lang.Boolean)item);
+                // The item must be a java.lang.Boolean; addPrintAnnotationsMember receives the
+                // captured container and the value.
+                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addPrintAnnotationsMember(container, (java.lang.Boolean)item);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
@@ -871,9 +871,9 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 
             public void accept(object item)
             {
-                // The item must be a java.lang.Boolean; kza receives the captured container and
-                // the value.
-                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kza(container, (java.lang.Boolean)item);
+                // The item must be a java.lang.Boolean; addPrintItemizationsMember receives the
+                // captured container and the value.
+                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addPrintItemizationsMember(container, (java.lang.Boolean)item);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
@@ -894,9 +894,9 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 
             public void accept(object item)
             {
-                // The item must be a java.lang.Boolean; kzb receives the captured container and
-                // the value.
-                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzb(container, (java.lang.Boolean)item);
+                // The item must be a java.lang.Boolean; addMaskPIIMember receives the captured
+                // container and the value.
+                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addMaskPIIMember(container, (java.lang.Boolean)item);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
@@ -917,9 +917,9 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 
             public void accept(object item)
             {
-                // The item must be a java.lang.Boolean; kzc receives the captured container and
-                // the value.
-                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzc(container, (java.lang.Boolean)item);
+                // The item must be a java.lang.Boolean; addPrintAllPagesMember receives the
+                // captured container and the value.
+                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addPrintAllPagesMember(container, (java.lang.Boolean)item);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
@@ -940,9 +940,9 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 
             public void accept(object item)
             {
-                // The item must be a java.lang.Boolean; kzd receives the captured container and
-                // the value.
-                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzd(container, (java.lang.Boolean)item);
+                // The item must be a java.lang.Boolean; addPrintDataOnlyMember receives the
+                // captured container and the value.
+                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addPrintDataOnlyMember(container, (java.lang.Boolean)item);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
@@ -965,7 +965,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             {
                 // The item must be a boxed java.lang.Float; a System.Single or a java.lang.Double
                 // throws InvalidCastException here.
-                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kze(container, (java.lang.Float)item);
+                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addHorizontalOffsetMember(container, (java.lang.Float)item);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
@@ -986,9 +986,9 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 
             public void accept(object item)
             {
-                // The item must be a boxed java.lang.Float; kzf receives the captured container
-                // and the value.
-                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzf(container, (java.lang.Float)item);
+                // The item must be a boxed java.lang.Float; addVerticalOffsetMember receives the
+                // captured container and the value.
+                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addVerticalOffsetMember(container, (java.lang.Float)item);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
@@ -1009,9 +1009,9 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 
             public void accept(object item)
             {
-                // The item must be a string; kzg receives the captured container and the text,
-                // which may be null or empty.
-                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzg(container, (string)item);
+                // The item must be a string; addEncryptionPasswordMember receives the captured
+                // container and the text, which may be null or empty.
+                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addEncryptionPasswordMember(container, (string)item);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
@@ -1032,9 +1032,9 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 
             public void accept(object item)
             {
-                // The item must be a java.lang.Boolean; kzh receives the captured container and
-                // the value.
-                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzh(container, (java.lang.Boolean)item);
+                // The item must be a java.lang.Boolean; addCollectSignaturesMember receives the
+                // captured container and the value.
+                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addCollectSignaturesMember(container, (java.lang.Boolean)item);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
@@ -1055,9 +1055,9 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 
             public void accept(object item)
             {
-                // The item must be a java.lang.Boolean; kzi receives the captured container and
-                // the value.
-                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzi(container, (java.lang.Boolean)item);
+                // The item must be a java.lang.Boolean; addSkipFillSignaturesMember receives the
+                // captured container and the value.
+                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addSkipFillSignaturesMember(container, (java.lang.Boolean)item);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
@@ -1078,8 +1078,9 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 
             public void accept(object item)
             {
-                // The item must be a string; kzj receives the captured container and the text.
-                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzj(container, (string)item);
+                // The item must be a string; addPreviewWatermarkMember receives the captured
+                // container and the text.
+                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addPreviewWatermarkMember(container, (string)item);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
@@ -1100,8 +1101,9 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 
             public void accept(object item)
             {
-                // The item must be a string; kzk receives the captured container and the text.
-                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzk(container, (string)item);
+                // The item must be a string; addNonFinalWatermarkMember receives the captured
+                // container and the text.
+                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addNonFinalWatermarkMember(container, (string)item);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
@@ -1122,8 +1124,9 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 
             public void accept(object item)
             {
-                // The item must be a string; kzl receives the captured container and the text.
-                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzl(container, (string)item);
+                // The item must be a string; addNoFileWatermarkMember receives the captured
+                // container and the text.
+                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addNoFileWatermarkMember(container, (string)item);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
@@ -1144,8 +1147,9 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 
             public void accept(object item)
             {
-                // The item must be a string; kzm receives the captured container and the text.
-                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzm(container, (string)item);
+                // The item must be a string; addNoMailWatermarkMember receives the captured
+                // container and the text.
+                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addNoMailWatermarkMember(container, (string)item);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]

@@ -410,76 +410,6 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			return value;
 		}
 
-		internal static void kzn(Container container, string value)
-		{
-			PjmlRoot.addEFileOnlyWatermarkMember(container, value);
-		}
-
-		internal static void kzo(Container container, string value)
-		{
-			PjmlRoot.addMaskPIIWatermarkMember(container, value);
-		}
-
-		internal static void kzp(Container container, string value)
-		{
-			PjmlRoot.addCustomClientWatermark(container, value);
-		}
-
-		internal static void kzq(Container container, string value)
-		{
-			PjmlRoot.addFontColor(container, value);
-		}
-
-		internal static void kzr(Container container, java.lang.Boolean value)
-		{
-			PjmlRoot.addGenerateAttachments(container, value);
-		}
-
-		internal static void kzs(Container container, java.lang.Boolean value)
-		{
-			PjmlRoot.addGenerateApplicationPrintList(container, value);
-		}
-
-		internal static void kzt(Container container, java.lang.Boolean value)
-		{
-			PjmlRoot.addGenerateRequireActive(container, value);
-		}
-
-		internal static void kzu(Container container, java.lang.Boolean value)
-		{
-			PjmlRoot.addGenerateRequirePOR(container, value);
-		}
-
-		internal static void kzv(Container container, PlmlCompliance value)
-		{
-			PjmlRoot.addGenerateCompliance(container, value);
-		}
-
-		internal static void kzw(Container container, string value)
-		{
-			PjmlRoot.addGenerateRequireFilterForms(container, value);
-		}
-
-		internal static void kzx(Container container, string value)
-		{
-			PjmlRoot.addGenerateFormsetIds(container, value);
-		}
-
-		internal static void kzy(Container container, string value)
-		{
-			PjmlRoot.addSpecial(container, value);
-		}
-
-		internal static void kzz(Container container, string value)
-		{
-			PjmlRoot.addFilterPaths(container, value);
-		}
-
-		internal static void laa(Container container, JsonObject value)
-		{
-			PjmlRoot.addPrintList(container, value);
-		}
-
 		private sealed class AddPrintSmartWorksheetsConsumer : global::java.util.function.Consumer
 		{
 			private readonly Container container;
@@ -1026,24 +956,6 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			}
 		}
 
-
-		// The JSON-writing consumers in PjmlRoot.Consumers.cs call these names; each forwards to the
-		// matching add...Member of PjmlRoot.cs, in the order the options are written.
-		internal static void kyy(Container container, global::java.lang.Boolean value) { addPrintSmartWorksheetsMember(container, value); }
-		internal static void kyz(Container container, global::java.lang.Boolean value) { addPrintAnnotationsMember(container, value); }
-		internal static void kza(Container container, global::java.lang.Boolean value) { addPrintItemizationsMember(container, value); }
-		internal static void kzb(Container container, global::java.lang.Boolean value) { addMaskPIIMember(container, value); }
-		internal static void kzc(Container container, global::java.lang.Boolean value) { addPrintAllPagesMember(container, value); }
-		internal static void kzd(Container container, global::java.lang.Boolean value) { addPrintDataOnlyMember(container, value); }
-		internal static void kze(Container container, global::java.lang.Float value) { addHorizontalOffsetMember(container, value); }
-		internal static void kzf(Container container, global::java.lang.Float value) { addVerticalOffsetMember(container, value); }
-		internal static void kzg(Container container, string value) { addEncryptionPasswordMember(container, value); }
-		internal static void kzh(Container container, global::java.lang.Boolean value) { addCollectSignaturesMember(container, value); }
-		internal static void kzi(Container container, global::java.lang.Boolean value) { addSkipFillSignaturesMember(container, value); }
-		internal static void kzj(Container container, string value) { addPreviewWatermarkMember(container, value); }
-		internal static void kzk(Container container, string value) { addNonFinalWatermarkMember(container, value); }
-		internal static void kzl(Container container, string value) { addNoFileWatermarkMember(container, value); }
-		internal static void kzm(Container container, string value) { addNoMailWatermarkMember(container, value); }
 
 		/// <summary>The XML text of the whole job (XmlElement's default toXml).</summary>
 		public string toXml()

@@ -13,8 +13,8 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 		{
 			/// <summary>
 			/// Wraps a Container so a value delivered through the Consumer interface is handed to
-			/// PjmlRoot.kzn together with that Container; every sibling class below follows the
-			/// same shape with a different static target.
+			/// PjmlRoot.addEFileOnlyWatermarkMember together with that Container; every sibling
+			/// class below follows the same shape with a different static target.
 			/// </summary>
 			internal fpd(global::com.intuit.cg.fs.fps.util.Container container)
 			{
@@ -24,9 +24,9 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			public void accept(object value)
 			{
 				// The cast to string is unchecked: a value of any other type fails here with an
-				// InvalidCastException rather than reaching kzn, while a null passes through the
-				// cast unchanged.
-				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzn(this.rbn, (string) value);
+				// InvalidCastException rather than reaching addEFileOnlyWatermarkMember, while a
+				// null passes through the cast unchanged.
+				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addEFileOnlyWatermarkMember(this.rbn, (string) value);
 			}
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
@@ -58,7 +58,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			{
 				// The value must be a string or null; the string wrappers fpd, fpe, fpf, fpg, fpm,
 				// fpn, fpo and fpp differ only in which static member receives it.
-				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzo(this.container, (string) value);
+				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addMaskPIIWatermarkMember(this.container, (string) value);
 			}
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
@@ -80,7 +80,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			
 			public void accept(object value)
 			{
-				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzp(this.container, (string) value);
+				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addCustomClientWatermark(this.container, (string) value);
 			}
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
@@ -102,7 +102,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			
 			public void accept(object value)
 			{
-				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzq(this.container, (string) value);
+				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addFontColor(this.container, (string) value);
 			}
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
@@ -125,9 +125,9 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			public void accept(object value)
 			{
 				// The value is cast to the boxed java.lang.Boolean, not to a .NET bool, so a null
-				// reaches kzr as null instead of failing on unboxing; fpi, fpj and fpk forward the
-				// same boxed type to their own targets.
-				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzr(this.container, (global::java.lang.Boolean) value);
+				// reaches addGenerateAttachments as null instead of failing on unboxing; fpi, fpj
+				// and fpk forward the same boxed type to their own targets.
+				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addGenerateAttachments(this.container, (global::java.lang.Boolean) value);
 			}
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
@@ -149,7 +149,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			
 			public void accept(object value)
 			{
-				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzs(this.container, (global::java.lang.Boolean) value);
+				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addGenerateApplicationPrintList(this.container, (global::java.lang.Boolean) value);
 			}
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
@@ -171,7 +171,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			
 			public void accept(object value)
 			{
-				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzt(this.container, (global::java.lang.Boolean) value);
+				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addGenerateRequireActive(this.container, (global::java.lang.Boolean) value);
 			}
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
@@ -193,7 +193,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			
 			public void accept(object value)
 			{
-				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzu(this.container, (global::java.lang.Boolean) value);
+				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addGenerateRequirePOR(this.container, (global::java.lang.Boolean) value);
 			}
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
@@ -216,8 +216,8 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			public void accept(object value)
 			{
 				// Only a PlmlCompliance instance or null is accepted; anything else fails at this
-				// cast before kzv runs.
-				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzv(this.container, (global::com.intuit.cg.fs.fps.ml.printlist.PlmlCompliance) value);
+				// cast before addGenerateCompliance runs.
+				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addGenerateCompliance(this.container, (global::com.intuit.cg.fs.fps.ml.printlist.PlmlCompliance) value);
 			}
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
@@ -239,7 +239,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			
 			public void accept(object value)
 			{
-				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzw(this.container, (string) value);
+				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addGenerateRequireFilterForms(this.container, (string) value);
 			}
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
@@ -261,7 +261,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			
 			public void accept(object value)
 			{
-				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzx(this.container, (string) value);
+				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addGenerateFormsetIds(this.container, (string) value);
 			}
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
@@ -283,7 +283,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			
 			public void accept(object value)
 			{
-				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzy(this.container, (string) value);
+				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addSpecial(this.container, (string) value);
 			}
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
@@ -305,7 +305,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			
 			public void accept(object value)
 			{
-				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzz(this.container, (string) value);
+				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addFilterPaths(this.container, (string) value);
 			}
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
@@ -351,9 +351,9 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 		}
 		
 		/// <summary>
-		/// Receives the JsonObject values produced by fpq and forwards each to laa with the
-		/// captured Container, so the two classes are meant to be used as a map step followed by a
-		/// consume step.
+		/// Receives the JsonObject values produced by fpq and forwards each to addPrintList with
+		/// the captured Container, so the two classes are meant to be used as a map step followed
+		/// by a consume step.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.SpecialName]
 		private sealed class fpr : global::java.util.function.Consumer
@@ -369,7 +369,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			{
 				// The cast requires a JsonObject or null; passing the PlmlRoot itself instead of
 				// its mapped form fails with an InvalidCastException.
-				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.laa(this.container, (global::com.intuit.cg.fs.fps.ml.json.JsonObject) value);
+				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addPrintList(this.container, (global::com.intuit.cg.fs.fps.ml.json.JsonObject) value);
 			}
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
