@@ -15,7 +15,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 		public const string TAG_FONT_OVERRIDE = "fontOverride";
 		public const string XML_DEFAULT_NAMESPACE = "http://schemas.intuit.com/cg/services/filing";
 
-		private static PjmlRoot kxp;
+		private static PjmlRoot emptyInstance;
 
 		private Optional printSmartWorksheets;
 		private Optional printAnnotations;

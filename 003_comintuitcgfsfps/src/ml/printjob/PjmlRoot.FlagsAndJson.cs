@@ -7,7 +7,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 		{
 			// Runs once when the type is first used; the instance built from a builder with
 			// nothing set is the one EMPTY returns.
-			PjmlRoot.kxp = com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.builder().build();
+			PjmlRoot.emptyInstance = com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.builder().build();
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -444,7 +444,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			get {
 				// Every caller gets the same shared instance, built once in the static
 				// constructor, with no options, print list, data or font overrides set.
-				return com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kxp;
+				return com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.emptyInstance;
 			}
 		}
 	}
