@@ -29,7 +29,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(546)]
-			private static void lac(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			private static void setPrintSmartWorksheets(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				// The text is parsed by the shared content parser. Whatever that parser returns,
 				// including an empty result, is stored as it is, so parsing can leave the option
@@ -39,7 +39,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(547)]
-			private static void lad(bool value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			private static void setPrintSmartWorksheets(bool value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				// The primitive overload always stores a present value, so false is kept as a set
 				// option and is copied by copyAttributes.
@@ -48,77 +48,77 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(549)]
-			private static void lae(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			private static void setPrintAnnotations(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignPrintAnnotations(root, com.intuit.cg.fs.fps.ml.common.ContentBuilder.parseBoolean(value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(550)]
-			private static void laf(bool value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			private static void setPrintAnnotations(bool value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignPrintAnnotations(root, global::java.util.Optional.of((object)global::java.lang.Boolean.valueOf(value)));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(552)]
-			private static void lag(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			private static void setPrintItemizations(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignPrintItemizations(root, com.intuit.cg.fs.fps.ml.common.ContentBuilder.parseBoolean(value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(553)]
-			private static void lah(bool value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			private static void setPrintItemizations(bool value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignPrintItemizations(root, global::java.util.Optional.of((object)global::java.lang.Boolean.valueOf(value)));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(555)]
-			private static void lai(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			private static void setPrintAllPages(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignPrintAllPages(root, com.intuit.cg.fs.fps.ml.common.ContentBuilder.parseBoolean(value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(556)]
-			private static void laj(bool value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			private static void setPrintAllPages(bool value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignPrintAllPages(root, global::java.util.Optional.of((object)global::java.lang.Boolean.valueOf(value)));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(558)]
-			private static void lak(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			private static void setMaskPII(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignMaskPII(root, com.intuit.cg.fs.fps.ml.common.ContentBuilder.parseBoolean(value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(559)]
-			private static void lal(bool value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			private static void setMaskPII(bool value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignMaskPII(root, global::java.util.Optional.of((object)global::java.lang.Boolean.valueOf(value)));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(561)]
-			private static void lam(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			private static void setPrintDataOnly(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignPrintDataOnly(root, com.intuit.cg.fs.fps.ml.common.ContentBuilder.parseBoolean(value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(562)]
-			private static void lan(bool value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			private static void setPrintDataOnly(bool value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignPrintDataOnly(root, global::java.util.Optional.of((object)global::java.lang.Boolean.valueOf(value)));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(564)]
-			private static void lao(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			private static void setHorizontalOffset(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				// The offset text is parsed as a float by the shared parser. Unparseable text is
 				// handled by that parser, not here.
@@ -127,7 +127,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(565)]
-			private static void lap(float value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			private static void setHorizontalOffset(float value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				// A float offset is always stored as present, including zero. A zero offset is
 				// still copied by copyAttributes.
@@ -136,7 +136,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(567)]
-			private static void laq(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			private static void setVerticalOffset(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				// Same float parsing as the other offset.
 				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignVerticalOffset(root, com.intuit.cg.fs.fps.ml.common.ContentBuilder.parseFloat(value));
@@ -144,7 +144,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(568)]
-			private static void lar(float value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			private static void setVerticalOffset(float value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				// A zero value is stored as set, the same as the other offset.
 				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignVerticalOffset(root, global::java.util.Optional.of((object)global::java.lang.Float.valueOf(value)));
@@ -152,7 +152,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(570)]
-			private static void las(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			private static void setEncryptionPassword(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				// Text values are wrapped with ofNullable, so passing null clears the option
 				// instead of throwing.
@@ -161,7 +161,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(572)]
-			private static void lat(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			private static void setCollectSignatures(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				// The text is parsed only when it is present. A null value leaves the option empty
 				// instead of failing, because the mapping step is skipped for an empty Optional.
@@ -170,7 +170,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(573)]
-			private static void lau(global::java.lang.Boolean value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			private static void setCollectSignatures(global::java.lang.Boolean value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				// A null Boolean leaves the option empty. This differs from the primitive bool
 				// setters, which always store a value.
@@ -179,7 +179,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(575)]
-			private static void lav(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			private static void setSkipFillSignatures(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				// Same null handling as the text setter above: text is mapped only when it is
 				// present.
@@ -188,7 +188,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(576)]
-			private static void law(global::java.lang.Boolean value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			private static void setSkipFillSignatures(global::java.lang.Boolean value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				// A null Boolean here also leaves the option empty instead of storing false.
 				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignSkipFillSignatures(root, global::java.util.Optional.ofNullable((object)value));
@@ -196,70 +196,70 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(578)]
-			private static void lax(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			private static void setPreviewWatermark(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignPreviewWatermark(root, global::java.util.Optional.ofNullable((object)value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(579)]
-			private static void lay(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			private static void setNonFinalWatermark(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignNonFinalWatermark(root, global::java.util.Optional.ofNullable((object)value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(580)]
-			private static void laz(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			private static void setNoFileWatermark(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignNoFileWatermark(root, global::java.util.Optional.ofNullable((object)value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(581)]
-			private static void lba(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			private static void setNoMailWatermark(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignNoMailWatermark(root, global::java.util.Optional.ofNullable((object)value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(582)]
-			private static void lbb(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			private static void setEFileOnlyWatermark(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignEFileOnlyWatermark(root, global::java.util.Optional.ofNullable((object)value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(583)]
-			private static void lbc(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			private static void setMaskPIIWatermark(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignMaskPIIWatermark(root, global::java.util.Optional.ofNullable((object)value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(584)]
-			private static void lbd(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			private static void setCustomClientWatermark(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignCustomClientWatermark(root, global::java.util.Optional.ofNullable((object)value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(586)]
-			private static void lbe(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			private static void setFontColor(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignFontColor(root, global::java.util.Optional.ofNullable((object)value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(588)]
-			private static void lbf(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			private static void setGenerateRequireFilterForms(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignGenerateRequireFilterForms(root, global::java.util.Optional.ofNullable((object)value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(590)]
-			private static void lbg(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			private static void setGenerateCompliance(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				// Compliance text goes through the compliance type's own fromString. Its result is
 				// stored as it is, so whatever that method returns for unknown text becomes the
@@ -269,7 +269,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(591)]
-			private static void lbh(global::com.intuit.cg.fs.fps.ml.printlist.PlmlCompliance value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			private static void setGenerateCompliance(global::com.intuit.cg.fs.fps.ml.printlist.PlmlCompliance value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				// A null compliance level leaves the option empty.
 				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignGenerateCompliance(root, global::java.util.Optional.ofNullable((object)value));
@@ -277,7 +277,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(600)]
-			private static void lbi(global::java.lang.Boolean value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			private static void setGenerateAttachments(global::java.lang.Boolean value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				// A null Boolean leaves this option empty.
 				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignGenerateAttachments(root, global::java.util.Optional.ofNullable((object)value));
@@ -285,14 +285,14 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(602)]
-			private static void lbj(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			private static void setGenerateFormsetIds(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignGenerateFormsetIds(root, global::java.util.Optional.ofNullable((object)value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(604)]
-			private static void lbk(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			private static void setGenerateApplicationPrintList(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				// The text is parsed as a boolean by the shared parser, and the parser's result is
 				// stored as it is.
@@ -301,7 +301,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(605)]
-			private static void lbl(bool value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			private static void setGenerateApplicationPrintList(bool value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				// Always stores a present value, so false still counts as set.
 				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignGenerateApplicationPrintList(root, global::java.util.Optional.of((object)global::java.lang.Boolean.valueOf(value)));
@@ -309,7 +309,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(607)]
-			private static void lbm(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			private static void setGenerateRequireActive(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				// The text is parsed by the shared boolean parser before it is stored.
 				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignGenerateRequireActive(root, com.intuit.cg.fs.fps.ml.common.ContentBuilder.parseBoolean(value));
@@ -317,7 +317,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(608)]
-			private static void lbn(bool value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			private static void setGenerateRequireActive(bool value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				// Always stores a present value. This is the action behind generateRequirePOR.
 				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignGenerateRequireActive(root, global::java.util.Optional.of((object)global::java.lang.Boolean.valueOf(value)));
@@ -325,7 +325,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(610)]
-			private static void lbo(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			private static void setGenerateRequirePOR(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				// The text is parsed by the shared boolean parser before it is stored.
 				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignGenerateRequirePOR(root, com.intuit.cg.fs.fps.ml.common.ContentBuilder.parseBoolean(value));
@@ -333,7 +333,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(611)]
-			private static void lbp(bool value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			private static void setGenerateRequirePOR(bool value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				// Always stores a present value, including false.
 				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignGenerateRequirePOR(root, global::java.util.Optional.of((object)global::java.lang.Boolean.valueOf(value)));
@@ -341,7 +341,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(613)]
-			private static void lbq(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			private static void setSpecial(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				// A null string clears this option.
 				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignGenerateSpecial(root, global::java.util.Optional.ofNullable((object)value));
@@ -349,7 +349,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(615)]
-			private static void lbr(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			private static void setFilterPaths(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				// A null string clears this option.
 				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignFilterPaths(root, global::java.util.Optional.ofNullable((object)value));
@@ -357,7 +357,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(646)]
-			private static void lbs(global::com.intuit.cg.fs.fps.ml.formatter.FmtSwitch.Case value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			private static void addFontOverride(global::com.intuit.cg.fs.fps.ml.formatter.FmtSwitch.Case value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				// Adding to a case collection yields a collection that is stored back into the
 				// job. The add call is not relied on to change the stored list in place.
@@ -366,7 +366,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(649)]
-			private static void lbt(global::com.intuit.cg.fs.fps.ml.printlist.PlmlRoot value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			private static void setPrintListML(global::com.intuit.cg.fs.fps.ml.printlist.PlmlRoot value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				// A null print list leaves the option empty.
 				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignPrintListML(root, global::java.util.Optional.ofNullable((object)value));
@@ -374,7 +374,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(652)]
-			private static void lbu(global::com.intuit.cg.fs.fps.ml.xml.XmlElement value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			private static void addData(global::com.intuit.cg.fs.fps.ml.xml.XmlElement value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				// The element list follows the same add-and-store-back pattern as the case list
 				// above.
@@ -383,7 +383,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(654)]
-			private static void lbv(global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			private static void resetData(global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				// Resets the element list to a new empty list. Elements added before this call are
 				// dropped from the job.
@@ -392,7 +392,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(659)]
-			private static void lbw(global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			private static void freezeFontOverrides(global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				// Stores a read-only form of the case list. After this runs, cases are meant to be
 				// set only by replacing the list, not by adding to it.
@@ -401,7 +401,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(660)]
-			private static void lbx(global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
+			private static void freezeData(global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				// Stores a read-only form of the element list, the same way as the case list.
 				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignData(root, root.getData().immutable());

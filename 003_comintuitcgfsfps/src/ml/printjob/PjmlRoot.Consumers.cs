@@ -37,10 +37,10 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 
                 public void accept(object item)
                 {
-                    // The cast runs before lba is called, so an item that is not a PjmlRoot throws
-                    // InvalidCastException and lba never runs; a null item passes the cast
-                    // unchanged.
-                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lba(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                    // The cast runs before setNoMailWatermark is called, so an item that is not a
+                    // PjmlRoot throws InvalidCastException and setNoMailWatermark never runs; a
+                    // null item passes the cast unchanged.
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.setNoMailWatermark(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
                 }
 
                 [global::System.Runtime.CompilerServices.SpecialName()]
@@ -61,7 +61,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 
                 public void accept(object item)
                 {
-                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbb(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.setEFileOnlyWatermark(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
                 }
 
                 [global::System.Runtime.CompilerServices.SpecialName()]
@@ -82,7 +82,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 
                 public void accept(object item)
                 {
-                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbc(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.setMaskPIIWatermark(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
                 }
 
                 [global::System.Runtime.CompilerServices.SpecialName()]
@@ -103,7 +103,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 
                 public void accept(object item)
                 {
-                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbd(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.setCustomClientWatermark(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
                 }
 
                 [global::System.Runtime.CompilerServices.SpecialName()]
@@ -124,7 +124,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 
                 public void accept(object item)
                 {
-                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbe(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.setFontColor(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
                 }
 
                 [global::System.Runtime.CompilerServices.SpecialName()]
@@ -145,7 +145,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 
                 public void accept(object item)
                 {
-                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbf(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.setGenerateRequireFilterForms(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
                 }
 
                 [global::System.Runtime.CompilerServices.SpecialName()]
@@ -166,7 +166,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 
                 public void accept(object item)
                 {
-                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbg(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.setGenerateCompliance(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
                 }
 
                 [global::System.Runtime.CompilerServices.SpecialName()]
@@ -180,8 +180,9 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             internal sealed partial class fnm : java.util.function.Consumer
             {
                 /// <summary>
-                /// Holds one compliance level captured when the consumer is made; lbh receives it
-                /// together with each root the consumer is applied to.
+                /// Holds one compliance level captured when the consumer is made;
+                /// setGenerateCompliance receives it together with each root the consumer is
+                /// applied to.
                 /// </summary>
                 private readonly global::com.intuit.cg.fs.fps.ml.printlist.PlmlCompliance compliance;
                 internal fnm(global::com.intuit.cg.fs.fps.ml.printlist.PlmlCompliance compliance)
@@ -191,7 +192,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 
                 public void accept(object item)
                 {
-                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbh(compliance, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.setGenerateCompliance(compliance, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
                 }
 
                 [global::System.Runtime.CompilerServices.SpecialName()]
@@ -240,8 +241,8 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             {
                 /// <summary>
                 /// This field is the nullable java.lang.Boolean, unlike the System.Boolean flags in
-                /// fnr, fnt and fnv, so lbi can receive null as a third state besides true and
-                /// false.
+                /// fnr, fnt and fnv, so setGenerateAttachments can receive null as a third state
+                /// besides true and false.
                 /// </summary>
                 private readonly global::java.lang.Boolean flag;
                 internal fno(global::java.lang.Boolean flag)
@@ -251,7 +252,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 
                 public void accept(object item)
                 {
-                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbi(flag, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.setGenerateAttachments(flag, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
                 }
 
                 [global::System.Runtime.CompilerServices.SpecialName()]
@@ -272,7 +273,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 
                 public void accept(object item)
                 {
-                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbj(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.setGenerateFormsetIds(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
                 }
 
                 [global::System.Runtime.CompilerServices.SpecialName()]
@@ -293,7 +294,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 
                 public void accept(object item)
                 {
-                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbk(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.setGenerateApplicationPrintList(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
                 }
 
                 [global::System.Runtime.CompilerServices.SpecialName()]
@@ -307,7 +308,8 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             internal sealed partial class fnr : java.util.function.Consumer
             {
                 /// <summary>
-                /// A System.Boolean can never be null, so lbl always receives true or false.
+                /// A System.Boolean can never be null, so setGenerateApplicationPrintList always
+                /// receives true or false.
                 /// </summary>
                 private readonly global::System.Boolean flag;
                 internal fnr(global::System.Boolean flag)
@@ -317,7 +319,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 
                 public void accept(object item)
                 {
-                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbl(flag, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.setGenerateApplicationPrintList(flag, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
                 }
 
                 [global::System.Runtime.CompilerServices.SpecialName()]
@@ -338,7 +340,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 
                 public void accept(object item)
                 {
-                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbm(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.setGenerateRequireActive(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
                 }
 
                 [global::System.Runtime.CompilerServices.SpecialName()]
@@ -352,7 +354,8 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             internal sealed partial class fnt : java.util.function.Consumer
             {
                 /// <summary>
-                /// A System.Boolean can never be null, so lbn always receives true or false.
+                /// A System.Boolean can never be null, so setGenerateRequireActive always receives
+                /// true or false.
                 /// </summary>
                 private readonly global::System.Boolean flag;
                 internal fnt(global::System.Boolean flag)
@@ -362,7 +365,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 
                 public void accept(object item)
                 {
-                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbn(flag, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.setGenerateRequireActive(flag, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
                 }
 
                 [global::System.Runtime.CompilerServices.SpecialName()]
@@ -383,7 +386,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 
                 public void accept(object item)
                 {
-                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbo(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.setGenerateRequirePOR(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
                 }
 
                 [global::System.Runtime.CompilerServices.SpecialName()]
@@ -397,7 +400,8 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             internal sealed partial class fnv : java.util.function.Consumer
             {
                 /// <summary>
-                /// A System.Boolean can never be null, so lbp always receives true or false.
+                /// A System.Boolean can never be null, so setGenerateRequirePOR always receives
+                /// true or false.
                 /// </summary>
                 private readonly global::System.Boolean flag;
                 internal fnv(global::System.Boolean flag)
@@ -407,7 +411,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 
                 public void accept(object item)
                 {
-                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbp(flag, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.setGenerateRequirePOR(flag, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
                 }
 
                 [global::System.Runtime.CompilerServices.SpecialName()]
@@ -428,7 +432,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 
                 public void accept(object item)
                 {
-                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbq(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.setSpecial(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
                 }
 
                 [global::System.Runtime.CompilerServices.SpecialName()]
@@ -449,7 +453,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 
                 public void accept(object item)
                 {
-                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbr(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.setFilterPaths(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
                 }
 
                 [global::System.Runtime.CompilerServices.SpecialName()]
@@ -463,8 +467,8 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             internal sealed partial class fny : java.util.function.Consumer
             {
                 /// <summary>
-                /// Holds one font case captured when the consumer is made; lbs receives it for each
-                /// root, so reusing this consumer applies the same case to every root.
+                /// Holds one font case captured when the consumer is made; addFontOverride receives
+                /// it for each root, so reusing this consumer applies the same case to every root.
                 /// </summary>
                 private readonly global::com.intuit.cg.fs.fps.ml.formatter.FmtSwitch.Case fontCase;
                 internal fny(global::com.intuit.cg.fs.fps.ml.formatter.FmtSwitch.Case fontCase)
@@ -474,7 +478,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 
                 public void accept(object item)
                 {
-                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbs(fontCase, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.addFontOverride(fontCase, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
                 }
 
                 [global::System.Runtime.CompilerServices.SpecialName()]
@@ -489,7 +493,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             {
                 /// <summary>
                 /// Holds one print list captured when the consumer is made; applying this consumer
-                /// to several roots passes the same list to lbt each time.
+                /// to several roots passes the same list to setPrintListML each time.
                 /// </summary>
                 private readonly global::com.intuit.cg.fs.fps.ml.printlist.PlmlRoot printList;
                 internal fnz(global::com.intuit.cg.fs.fps.ml.printlist.PlmlRoot printList)
@@ -499,7 +503,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 
                 public void accept(object item)
                 {
-                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbt(printList, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.setPrintListML(printList, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
                 }
 
                 [global::System.Runtime.CompilerServices.SpecialName()]
@@ -514,7 +518,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             {
                 /// <summary>
                 /// Holds one data element captured when the consumer is made; applying this
-                /// consumer to several roots passes the same element to lbu each time.
+                /// consumer to several roots passes the same element to addData each time.
                 /// </summary>
                 private readonly global::com.intuit.cg.fs.fps.ml.xml.XmlElement element;
                 internal foa(global::com.intuit.cg.fs.fps.ml.xml.XmlElement element)
@@ -524,7 +528,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 
                 public void accept(object item)
                 {
-                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbu(element, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.addData(element, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
                 }
 
                 [global::System.Runtime.CompilerServices.SpecialName()]
@@ -543,9 +547,9 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 
                 public void accept(object item)
                 {
-                    // Takes no captured value; lbv receives only the root, and a root of another
-                    // type throws InvalidCastException.
-                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbv((global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                    // Takes no captured value; resetData receives only the root, and a root of
+                    // another type throws InvalidCastException.
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.resetData((global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
                 }
 
                 [global::System.Runtime.CompilerServices.SpecialName()]
@@ -564,8 +568,8 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 
                 public void accept(object item)
                 {
-                    // Takes no captured value; lbw receives only the root.
-                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbw((global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                    // Takes no captured value; freezeFontOverrides receives only the root.
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.freezeFontOverrides((global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
                 }
 
                 [global::System.Runtime.CompilerServices.SpecialName()]
@@ -584,8 +588,8 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 
                 public void accept(object item)
                 {
-                    // Takes no captured value; lbx receives only the root.
-                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbx((global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                    // Takes no captured value; freezeData receives only the root.
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.freezeData((global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
                 }
 
                 [global::System.Runtime.CompilerServices.SpecialName()]

@@ -3054,7 +3054,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 
 			/// <summary>
 			/// The half of fne that PjmlRoot.Consumers.cs leaves out: it holds the text and hands it to
-			/// laz.
+			/// setNoFileWatermark.
 			/// </summary>
 			internal sealed partial class fne
 			{
@@ -3067,7 +3067,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 
 				public void accept(object item)
 				{
-					Builder.laz(this.value, (PjmlRoot)item);
+					Builder.setNoFileWatermark(this.value, (PjmlRoot)item);
 				}
 			}
 		}
