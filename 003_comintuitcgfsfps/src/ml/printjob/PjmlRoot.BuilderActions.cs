@@ -420,41 +420,41 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				// The copy runs in the order the options are listed on the job. Because each
 				// option lands in its own slot, changing this order changes only the order in
 				// which the helpers run, not the values that end up set.
-				source.getPrintSmartWorksheets().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.flq(this));
-				source.getPrintAnnotations().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.flr(this));
-				source.getPrintItemizations().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.fls(this));
-				source.getMaskPII().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.flt(this));
-				source.getPrintAllPages().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.flu(this));
-				source.getPrintDataOnly().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.flv(this));
-				source.getHorizontalOffset().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.flw(this));
-				source.getVerticalOffset().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.flx(this));
+				source.getPrintSmartWorksheets().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.PrintSmartWorksheetsCopier(this));
+				source.getPrintAnnotations().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.PrintAnnotationsCopier(this));
+				source.getPrintItemizations().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.PrintItemizationsCopier(this));
+				source.getMaskPII().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.MaskPIICopier(this));
+				source.getPrintAllPages().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.PrintAllPagesCopier(this));
+				source.getPrintDataOnly().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.PrintDataOnlyCopier(this));
+				source.getHorizontalOffset().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.HorizontalOffsetCopier(this));
+				source.getVerticalOffset().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.VerticalOffsetCopier(this));
 				// The encryption password is copied as well, so a job built from an existing one
 				// is protected with the same password unless it is overwritten later.
-				source.getEncryptionPassword().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.fjx(this));
-				source.getCollectSignatures().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.fly(this));
-				source.getSkipFillSignatures().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.flz(this));
-				source.getPreviewWatermark().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.fkd(this));
-				source.getNonFinalWatermark().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.fkf(this));
-				source.getNoFileWatermark().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.fkh(this));
-				source.getNoMailWatermark().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.fkj(this));
-				source.getEFileOnlyWatermark().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.fkl(this));
-				source.getMaskPIIWatermark().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.fkn(this));
-				source.getCustomClientWatermark().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.fkp(this));
-				source.getGenerateAttachments().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.fma(this));
-				source.getGenerateApplicationPrintList().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.fmb(this));
-				source.getGenerateRequireActive().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.fmc(this));
-				source.getGenerateRequirePOR().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.fmd(this));
+				source.getEncryptionPassword().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.EncryptionPasswordCopier(this));
+				source.getCollectSignatures().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.CollectSignaturesCopier(this));
+				source.getSkipFillSignatures().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.SkipFillSignaturesCopier(this));
+				source.getPreviewWatermark().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.PreviewWatermarkCopier(this));
+				source.getNonFinalWatermark().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.NonFinalWatermarkCopier(this));
+				source.getNoFileWatermark().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.NoFileWatermarkCopier(this));
+				source.getNoMailWatermark().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.NoMailWatermarkCopier(this));
+				source.getEFileOnlyWatermark().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.EFileOnlyWatermarkCopier(this));
+				source.getMaskPIIWatermark().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.MaskPIIWatermarkCopier(this));
+				source.getCustomClientWatermark().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.CustomClientWatermarkCopier(this));
+				source.getGenerateAttachments().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.GenerateAttachmentsCopier(this));
+				source.getGenerateApplicationPrintList().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.GenerateApplicationPrintListCopier(this));
+				source.getGenerateRequireActive().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.GenerateRequireActiveCopier(this));
+				source.getGenerateRequirePOR().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.GenerateRequirePORCopier(this));
 				// The compliance level is copied as the parsed value the source already holds. It
 				// is not parsed again from text.
-				source.getGenerateCompliance().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.fme(this));
-				source.getGenerateRequireFilterForms().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.fld(this));
-				source.getGenerateFormsetIds().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.flf(this));
-				source.getGenerateSpecial().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.flh(this));
+				source.getGenerateCompliance().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.GenerateComplianceCopier(this));
+				source.getGenerateRequireFilterForms().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.GenerateRequireFilterFormsCopier(this));
+				source.getGenerateFormsetIds().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.GenerateFormsetIdsCopier(this));
+				source.getGenerateSpecial().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.SpecialCopier(this));
 				// The filter paths are copied in the same way as the scalar options, with one call
 				// made only when the source has them set.
-				source.getFilterPaths().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.flj(this));
+				source.getFilterPaths().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.FilterPathsCopier(this));
 				// The font colour is copied last. Nothing after it depends on it.
-				source.getFontColor().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.fkr(this));
+				source.getFontColor().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.FontColorCopier(this));
 				// The same builder is returned so that calls can be chained after the copy.
 				return this;
 			}

@@ -48,8 +48,8 @@ namespace com.intuit.cg.fs.fps.ml.printjob {
 
 				// Both spellings of the print list are read, and when both are present the
 				// lowercase one is applied second.
-				b.getAsObject("PrintListML").map(new fmf()).ifPresent(new fmg(this));
-				b.getAsObject("printList").map(new fmf()).ifPresent(new fmg(this));
+				b.getAsObject("PrintListML").map(new PrintListFromJson()).ifPresent(new PrintListMLReference(this));
+				b.getAsObject("printList").map(new PrintListFromJson()).ifPresent(new PrintListMLReference(this));
 				return this;
 			}
 

@@ -2605,11 +2605,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class flq : global::java.util.function.Consumer
+			internal sealed class PrintSmartWorksheetsCopier : global::java.util.function.Consumer
 			{
 				private readonly Builder builder;
 
-				internal flq(Builder builder)
+				internal PrintSmartWorksheetsCopier(Builder builder)
 				{
 					this.builder = builder;
 				}
@@ -2620,11 +2620,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class flr : global::java.util.function.Consumer
+			internal sealed class PrintAnnotationsCopier : global::java.util.function.Consumer
 			{
 				private readonly Builder builder;
 
-				internal flr(Builder builder)
+				internal PrintAnnotationsCopier(Builder builder)
 				{
 					this.builder = builder;
 				}
@@ -2635,11 +2635,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class fls : global::java.util.function.Consumer
+			internal sealed class PrintItemizationsCopier : global::java.util.function.Consumer
 			{
 				private readonly Builder builder;
 
-				internal fls(Builder builder)
+				internal PrintItemizationsCopier(Builder builder)
 				{
 					this.builder = builder;
 				}
@@ -2650,11 +2650,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class flt : global::java.util.function.Consumer
+			internal sealed class MaskPIICopier : global::java.util.function.Consumer
 			{
 				private readonly Builder builder;
 
-				internal flt(Builder builder)
+				internal MaskPIICopier(Builder builder)
 				{
 					this.builder = builder;
 				}
@@ -2665,11 +2665,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class flu : global::java.util.function.Consumer
+			internal sealed class PrintAllPagesCopier : global::java.util.function.Consumer
 			{
 				private readonly Builder builder;
 
-				internal flu(Builder builder)
+				internal PrintAllPagesCopier(Builder builder)
 				{
 					this.builder = builder;
 				}
@@ -2680,11 +2680,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class flv : global::java.util.function.Consumer
+			internal sealed class PrintDataOnlyCopier : global::java.util.function.Consumer
 			{
 				private readonly Builder builder;
 
-				internal flv(Builder builder)
+				internal PrintDataOnlyCopier(Builder builder)
 				{
 					this.builder = builder;
 				}
@@ -2695,11 +2695,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class flw : global::java.util.function.Consumer
+			internal sealed class HorizontalOffsetCopier : global::java.util.function.Consumer
 			{
 				private readonly Builder builder;
 
-				internal flw(Builder builder)
+				internal HorizontalOffsetCopier(Builder builder)
 				{
 					this.builder = builder;
 				}
@@ -2710,11 +2710,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class flx : global::java.util.function.Consumer
+			internal sealed class VerticalOffsetCopier : global::java.util.function.Consumer
 			{
 				private readonly Builder builder;
 
-				internal flx(Builder builder)
+				internal VerticalOffsetCopier(Builder builder)
 				{
 					this.builder = builder;
 				}
@@ -2725,11 +2725,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class fjx : global::java.util.function.Consumer
+			internal sealed class EncryptionPasswordCopier : global::java.util.function.Consumer
 			{
 				private readonly Builder builder;
 
-				internal fjx(Builder builder)
+				internal EncryptionPasswordCopier(Builder builder)
 				{
 					this.builder = builder;
 				}
@@ -2740,11 +2740,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class fly : global::java.util.function.Consumer
+			internal sealed class CollectSignaturesCopier : global::java.util.function.Consumer
 			{
 				private readonly Builder builder;
 
-				internal fly(Builder builder)
+				internal CollectSignaturesCopier(Builder builder)
 				{
 					this.builder = builder;
 				}
@@ -2755,11 +2755,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class flz : global::java.util.function.Consumer
+			internal sealed class SkipFillSignaturesCopier : global::java.util.function.Consumer
 			{
 				private readonly Builder builder;
 
-				internal flz(Builder builder)
+				internal SkipFillSignaturesCopier(Builder builder)
 				{
 					this.builder = builder;
 				}
@@ -2770,11 +2770,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class fkd : global::java.util.function.Consumer
+			internal sealed class PreviewWatermarkCopier : global::java.util.function.Consumer
 			{
 				private readonly Builder builder;
 
-				internal fkd(Builder builder)
+				internal PreviewWatermarkCopier(Builder builder)
 				{
 					this.builder = builder;
 				}
@@ -2785,11 +2785,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class fkf : global::java.util.function.Consumer
+			internal sealed class NonFinalWatermarkCopier : global::java.util.function.Consumer
 			{
 				private readonly Builder builder;
 
-				internal fkf(Builder builder)
+				internal NonFinalWatermarkCopier(Builder builder)
 				{
 					this.builder = builder;
 				}
@@ -2800,11 +2800,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class fkh : global::java.util.function.Consumer
+			internal sealed class NoFileWatermarkCopier : global::java.util.function.Consumer
 			{
 				private readonly Builder builder;
 
-				internal fkh(Builder builder)
+				internal NoFileWatermarkCopier(Builder builder)
 				{
 					this.builder = builder;
 				}
@@ -2815,11 +2815,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class fkj : global::java.util.function.Consumer
+			internal sealed class NoMailWatermarkCopier : global::java.util.function.Consumer
 			{
 				private readonly Builder builder;
 
-				internal fkj(Builder builder)
+				internal NoMailWatermarkCopier(Builder builder)
 				{
 					this.builder = builder;
 				}
@@ -2830,11 +2830,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class fkl : global::java.util.function.Consumer
+			internal sealed class EFileOnlyWatermarkCopier : global::java.util.function.Consumer
 			{
 				private readonly Builder builder;
 
-				internal fkl(Builder builder)
+				internal EFileOnlyWatermarkCopier(Builder builder)
 				{
 					this.builder = builder;
 				}
@@ -2845,11 +2845,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class fkn : global::java.util.function.Consumer
+			internal sealed class MaskPIIWatermarkCopier : global::java.util.function.Consumer
 			{
 				private readonly Builder builder;
 
-				internal fkn(Builder builder)
+				internal MaskPIIWatermarkCopier(Builder builder)
 				{
 					this.builder = builder;
 				}
@@ -2860,11 +2860,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class fkp : global::java.util.function.Consumer
+			internal sealed class CustomClientWatermarkCopier : global::java.util.function.Consumer
 			{
 				private readonly Builder builder;
 
-				internal fkp(Builder builder)
+				internal CustomClientWatermarkCopier(Builder builder)
 				{
 					this.builder = builder;
 				}
@@ -2875,11 +2875,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class fma : global::java.util.function.Consumer
+			internal sealed class GenerateAttachmentsCopier : global::java.util.function.Consumer
 			{
 				private readonly Builder builder;
 
-				internal fma(Builder builder)
+				internal GenerateAttachmentsCopier(Builder builder)
 				{
 					this.builder = builder;
 				}
@@ -2890,11 +2890,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class fmb : global::java.util.function.Consumer
+			internal sealed class GenerateApplicationPrintListCopier : global::java.util.function.Consumer
 			{
 				private readonly Builder builder;
 
-				internal fmb(Builder builder)
+				internal GenerateApplicationPrintListCopier(Builder builder)
 				{
 					this.builder = builder;
 				}
@@ -2905,11 +2905,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class fmc : global::java.util.function.Consumer
+			internal sealed class GenerateRequireActiveCopier : global::java.util.function.Consumer
 			{
 				private readonly Builder builder;
 
-				internal fmc(Builder builder)
+				internal GenerateRequireActiveCopier(Builder builder)
 				{
 					this.builder = builder;
 				}
@@ -2920,11 +2920,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class fmd : global::java.util.function.Consumer
+			internal sealed class GenerateRequirePORCopier : global::java.util.function.Consumer
 			{
 				private readonly Builder builder;
 
-				internal fmd(Builder builder)
+				internal GenerateRequirePORCopier(Builder builder)
 				{
 					this.builder = builder;
 				}
@@ -2935,11 +2935,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class fme : global::java.util.function.Consumer
+			internal sealed class GenerateComplianceCopier : global::java.util.function.Consumer
 			{
 				private readonly Builder builder;
 
-				internal fme(Builder builder)
+				internal GenerateComplianceCopier(Builder builder)
 				{
 					this.builder = builder;
 				}
@@ -2950,11 +2950,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class fld : global::java.util.function.Consumer
+			internal sealed class GenerateRequireFilterFormsCopier : global::java.util.function.Consumer
 			{
 				private readonly Builder builder;
 
-				internal fld(Builder builder)
+				internal GenerateRequireFilterFormsCopier(Builder builder)
 				{
 					this.builder = builder;
 				}
@@ -2965,11 +2965,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class flf : global::java.util.function.Consumer
+			internal sealed class GenerateFormsetIdsCopier : global::java.util.function.Consumer
 			{
 				private readonly Builder builder;
 
-				internal flf(Builder builder)
+				internal GenerateFormsetIdsCopier(Builder builder)
 				{
 					this.builder = builder;
 				}
@@ -2980,11 +2980,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class flh : global::java.util.function.Consumer
+			internal sealed class SpecialCopier : global::java.util.function.Consumer
 			{
 				private readonly Builder builder;
 
-				internal flh(Builder builder)
+				internal SpecialCopier(Builder builder)
 				{
 					this.builder = builder;
 				}
@@ -2995,11 +2995,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class flj : global::java.util.function.Consumer
+			internal sealed class FilterPathsCopier : global::java.util.function.Consumer
 			{
 				private readonly Builder builder;
 
-				internal flj(Builder builder)
+				internal FilterPathsCopier(Builder builder)
 				{
 					this.builder = builder;
 				}
@@ -3010,11 +3010,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class fkr : global::java.util.function.Consumer
+			internal sealed class FontColorCopier : global::java.util.function.Consumer
 			{
 				private readonly Builder builder;
 
-				internal fkr(Builder builder)
+				internal FontColorCopier(Builder builder)
 				{
 					this.builder = builder;
 				}
@@ -3025,30 +3025,15 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class fmf : global::java.util.function.Function
+			internal sealed class PrintListFromJson : global::java.util.function.Function
 			{
-				internal fmf()
+				internal PrintListFromJson()
 				{
 				}
 
 				public object apply(object value)
 				{
 					return PlmlRoot.fromJson((JsonObject)value);
-				}
-			}
-
-			internal sealed class fmg : global::java.util.function.Consumer
-			{
-				private readonly Builder builder;
-
-				internal fmg(Builder builder)
-				{
-					this.builder = builder;
-				}
-
-				public void accept(object value)
-				{
-					this.builder.printListML((PlmlRoot)value);
 				}
 			}
 
