@@ -15,7 +15,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				// Instead of writing the field directly, the setter hands the job a deferred
 				// action through the base builder's with, and returns this builder so calls can be
 				// chained.
-				return (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder)(object)@with((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.fnt(value));
+				return (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder)(object)@with((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.AssignGenerateRequireActiveValue(value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -24,7 +24,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			{
 				// A null level is passed on to the deferred action unchanged. The action wraps it
 				// with ofNullable, so null clears the option.
-				return (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder)(object)@with((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.fnm(value));
+				return (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder)(object)@with((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.AssignGenerateComplianceValue(value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -165,7 +165,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			{
 				// The text is parsed only when it is present. A null value leaves the option empty
 				// instead of failing, because the mapping step is skipped for an empty Optional.
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignCollectSignatures(root, global::java.util.Optional.ofNullable((object)value).map((global::java.util.function.Function)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.fnn()));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignCollectSignatures(root, global::java.util.Optional.ofNullable((object)value).map((global::java.util.function.Function)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.ParseBoolean()));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -183,7 +183,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			{
 				// Same null handling as the text setter above: text is mapped only when it is
 				// present.
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignSkipFillSignatures(root, global::java.util.Optional.ofNullable((object)value).map((global::java.util.function.Function)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.fnn()));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignSkipFillSignatures(root, global::java.util.Optional.ofNullable((object)value).map((global::java.util.function.Function)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.ParseBoolean()));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -85,7 +85,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob {
 			/// builder for chaining.
 			/// </summary>
 			public virtual Builder clearData() {
-				return (Builder)@with(new fob());
+				return (Builder)@with(new ResetData());
 			}
 
 			/// <summary>

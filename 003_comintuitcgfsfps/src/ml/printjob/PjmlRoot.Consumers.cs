@@ -14,7 +14,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
         public partial class Builder : com.intuit.cg.fs.fps.ml.common.DefaultContent.DefaultBuilder
         {
             [global::System.Runtime.CompilerServices.SpecialName()]
-            internal sealed partial class fne : java.util.function.Consumer
+            internal sealed partial class AssignNoFileWatermark : java.util.function.Consumer
             {
                 [global::System.Runtime.CompilerServices.SpecialName()]
                 public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
@@ -27,10 +27,10 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
-            internal sealed partial class fnf : java.util.function.Consumer
+            internal sealed partial class AssignNoMailWatermark : java.util.function.Consumer
             {
                 private readonly string value;
-                internal fnf(string value)
+                internal AssignNoMailWatermark(string value)
                 {
                     this.value = value;
                 }
@@ -51,10 +51,10 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
-            internal sealed partial class fng : java.util.function.Consumer
+            internal sealed partial class AssignEFileOnlyWatermark : java.util.function.Consumer
             {
                 private readonly string value;
-                internal fng(string value)
+                internal AssignEFileOnlyWatermark(string value)
                 {
                     this.value = value;
                 }
@@ -72,10 +72,10 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
-            internal sealed partial class fnh : java.util.function.Consumer
+            internal sealed partial class AssignMaskPIIWatermark : java.util.function.Consumer
             {
                 private readonly string value;
-                internal fnh(string value)
+                internal AssignMaskPIIWatermark(string value)
                 {
                     this.value = value;
                 }
@@ -93,10 +93,10 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
-            internal sealed partial class fni : java.util.function.Consumer
+            internal sealed partial class AssignCustomClientWatermark : java.util.function.Consumer
             {
                 private readonly string value;
-                internal fni(string value)
+                internal AssignCustomClientWatermark(string value)
                 {
                     this.value = value;
                 }
@@ -114,10 +114,10 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
-            internal sealed partial class fnj : java.util.function.Consumer
+            internal sealed partial class AssignFontColor : java.util.function.Consumer
             {
                 private readonly string value;
-                internal fnj(string value)
+                internal AssignFontColor(string value)
                 {
                     this.value = value;
                 }
@@ -135,10 +135,10 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
-            internal sealed partial class fnk : java.util.function.Consumer
+            internal sealed partial class AssignGenerateRequireFilterForms : java.util.function.Consumer
             {
                 private readonly string value;
-                internal fnk(string value)
+                internal AssignGenerateRequireFilterForms(string value)
                 {
                     this.value = value;
                 }
@@ -156,10 +156,10 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
-            internal sealed partial class fnl : java.util.function.Consumer
+            internal sealed partial class AssignGenerateCompliance : java.util.function.Consumer
             {
                 private readonly string value;
-                internal fnl(string value)
+                internal AssignGenerateCompliance(string value)
                 {
                     this.value = value;
                 }
@@ -177,7 +177,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
-            internal sealed partial class fnm : java.util.function.Consumer
+            internal sealed partial class AssignGenerateComplianceValue : java.util.function.Consumer
             {
                 /// <summary>
                 /// Holds one compliance level captured when the consumer is made;
@@ -185,7 +185,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
                 /// applied to.
                 /// </summary>
                 private readonly global::com.intuit.cg.fs.fps.ml.printlist.PlmlCompliance compliance;
-                internal fnm(global::com.intuit.cg.fs.fps.ml.printlist.PlmlCompliance compliance)
+                internal AssignGenerateComplianceValue(global::com.intuit.cg.fs.fps.ml.printlist.PlmlCompliance compliance)
                 {
                     this.compliance = compliance;
                 }
@@ -203,9 +203,9 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
-            internal sealed partial class fnn : java.util.function.Function
+            internal sealed partial class ParseBoolean : java.util.function.Function
             {
-                internal fnn()
+                internal ParseBoolean()
                 {
                 }
 
@@ -237,15 +237,16 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
-            internal sealed partial class fno : java.util.function.Consumer
+            internal sealed partial class AssignGenerateAttachmentsValue : java.util.function.Consumer
             {
                 /// <summary>
                 /// This field is the nullable java.lang.Boolean, unlike the System.Boolean flags in
-                /// fnr, fnt and fnv, so setGenerateAttachments can receive null as a third state
-                /// besides true and false.
+                /// AssignGenerateApplicationPrintListValue, AssignGenerateRequireActiveValue and
+                /// AssignGenerateRequirePORValue, so setGenerateAttachments can receive null as a
+                /// third state besides true and false.
                 /// </summary>
                 private readonly global::java.lang.Boolean flag;
-                internal fno(global::java.lang.Boolean flag)
+                internal AssignGenerateAttachmentsValue(global::java.lang.Boolean flag)
                 {
                     this.flag = flag;
                 }
@@ -263,10 +264,10 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
-            internal sealed partial class fnp : java.util.function.Consumer
+            internal sealed partial class AssignGenerateFormsetIds : java.util.function.Consumer
             {
                 private readonly string value;
-                internal fnp(string value)
+                internal AssignGenerateFormsetIds(string value)
                 {
                     this.value = value;
                 }
@@ -284,10 +285,10 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
-            internal sealed partial class fnq : java.util.function.Consumer
+            internal sealed partial class AssignGenerateApplicationPrintList : java.util.function.Consumer
             {
                 private readonly string value;
-                internal fnq(string value)
+                internal AssignGenerateApplicationPrintList(string value)
                 {
                     this.value = value;
                 }
@@ -305,14 +306,14 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
-            internal sealed partial class fnr : java.util.function.Consumer
+            internal sealed partial class AssignGenerateApplicationPrintListValue : java.util.function.Consumer
             {
                 /// <summary>
                 /// A System.Boolean can never be null, so setGenerateApplicationPrintList always
                 /// receives true or false.
                 /// </summary>
                 private readonly global::System.Boolean flag;
-                internal fnr(global::System.Boolean flag)
+                internal AssignGenerateApplicationPrintListValue(global::System.Boolean flag)
                 {
                     this.flag = flag;
                 }
@@ -330,10 +331,10 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
-            internal sealed partial class fns : java.util.function.Consumer
+            internal sealed partial class AssignGenerateRequireActive : java.util.function.Consumer
             {
                 private readonly string value;
-                internal fns(string value)
+                internal AssignGenerateRequireActive(string value)
                 {
                     this.value = value;
                 }
@@ -351,14 +352,14 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
-            internal sealed partial class fnt : java.util.function.Consumer
+            internal sealed partial class AssignGenerateRequireActiveValue : java.util.function.Consumer
             {
                 /// <summary>
                 /// A System.Boolean can never be null, so setGenerateRequireActive always receives
                 /// true or false.
                 /// </summary>
                 private readonly global::System.Boolean flag;
-                internal fnt(global::System.Boolean flag)
+                internal AssignGenerateRequireActiveValue(global::System.Boolean flag)
                 {
                     this.flag = flag;
                 }
@@ -376,10 +377,10 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
-            internal sealed partial class fnu : java.util.function.Consumer
+            internal sealed partial class AssignGenerateRequirePOR : java.util.function.Consumer
             {
                 private readonly string value;
-                internal fnu(string value)
+                internal AssignGenerateRequirePOR(string value)
                 {
                     this.value = value;
                 }
@@ -397,14 +398,14 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
-            internal sealed partial class fnv : java.util.function.Consumer
+            internal sealed partial class AssignGenerateRequirePORValue : java.util.function.Consumer
             {
                 /// <summary>
                 /// A System.Boolean can never be null, so setGenerateRequirePOR always receives
                 /// true or false.
                 /// </summary>
                 private readonly global::System.Boolean flag;
-                internal fnv(global::System.Boolean flag)
+                internal AssignGenerateRequirePORValue(global::System.Boolean flag)
                 {
                     this.flag = flag;
                 }
@@ -422,10 +423,10 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
-            internal sealed partial class fnw : java.util.function.Consumer
+            internal sealed partial class AssignSpecial : java.util.function.Consumer
             {
                 private readonly string value;
-                internal fnw(string value)
+                internal AssignSpecial(string value)
                 {
                     this.value = value;
                 }
@@ -443,10 +444,10 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
-            internal sealed partial class fnx : java.util.function.Consumer
+            internal sealed partial class AssignFilterPaths : java.util.function.Consumer
             {
                 private readonly string value;
-                internal fnx(string value)
+                internal AssignFilterPaths(string value)
                 {
                     this.value = value;
                 }
@@ -464,14 +465,14 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
-            internal sealed partial class fny : java.util.function.Consumer
+            internal sealed partial class AddFontOverride : java.util.function.Consumer
             {
                 /// <summary>
                 /// Holds one font case captured when the consumer is made; addFontOverride receives
                 /// it for each root, so reusing this consumer applies the same case to every root.
                 /// </summary>
                 private readonly global::com.intuit.cg.fs.fps.ml.formatter.FmtSwitch.Case fontCase;
-                internal fny(global::com.intuit.cg.fs.fps.ml.formatter.FmtSwitch.Case fontCase)
+                internal AddFontOverride(global::com.intuit.cg.fs.fps.ml.formatter.FmtSwitch.Case fontCase)
                 {
                     this.fontCase = fontCase;
                 }
@@ -489,14 +490,14 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
-            internal sealed partial class fnz : java.util.function.Consumer
+            internal sealed partial class AssignPrintListML : java.util.function.Consumer
             {
                 /// <summary>
                 /// Holds one print list captured when the consumer is made; applying this consumer
                 /// to several roots passes the same list to setPrintListML each time.
                 /// </summary>
                 private readonly global::com.intuit.cg.fs.fps.ml.printlist.PlmlRoot printList;
-                internal fnz(global::com.intuit.cg.fs.fps.ml.printlist.PlmlRoot printList)
+                internal AssignPrintListML(global::com.intuit.cg.fs.fps.ml.printlist.PlmlRoot printList)
                 {
                     this.printList = printList;
                 }
@@ -514,14 +515,14 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
-            internal sealed partial class foa : java.util.function.Consumer
+            internal sealed partial class AddData : java.util.function.Consumer
             {
                 /// <summary>
                 /// Holds one data element captured when the consumer is made; applying this
                 /// consumer to several roots passes the same element to addData each time.
                 /// </summary>
                 private readonly global::com.intuit.cg.fs.fps.ml.xml.XmlElement element;
-                internal foa(global::com.intuit.cg.fs.fps.ml.xml.XmlElement element)
+                internal AddData(global::com.intuit.cg.fs.fps.ml.xml.XmlElement element)
                 {
                     this.element = element;
                 }
@@ -539,9 +540,9 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
-            internal sealed partial class fob : java.util.function.Consumer
+            internal sealed partial class ResetData : java.util.function.Consumer
             {
-                internal fob()
+                internal ResetData()
                 {
                 }
 
@@ -560,9 +561,9 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
-            internal sealed partial class foc : java.util.function.Consumer
+            internal sealed partial class FreezeFontOverrides : java.util.function.Consumer
             {
-                internal foc()
+                internal FreezeFontOverrides()
                 {
                 }
 
@@ -580,9 +581,9 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
-            internal sealed partial class fod : java.util.function.Consumer
+            internal sealed partial class FreezeData : java.util.function.Consumer
             {
-                internal fod()
+                internal FreezeData()
                 {
                 }
 

@@ -1749,21 +1749,6 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			private sealed class AssignNoFileWatermark : global::java.util.function.Consumer
-			{
-				private readonly string value;
-
-				internal AssignNoFileWatermark(string value)
-				{
-					this.value = value;
-				}
-
-				public void accept(object value)
-				{
-					PjmlRoot.assignNoFileWatermark((PjmlRoot)value, Optional.ofNullable(this.value));
-				}
-			}
-
 			private sealed class NoMailWatermarkGetter : global::java.util.function.Supplier
 			{
 				private readonly PjmlRoot product;
@@ -1791,21 +1776,6 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				public void accept(object value)
 				{
 					this.builder.noMailWatermark((string)value);
-				}
-			}
-
-			private sealed class AssignNoMailWatermark : global::java.util.function.Consumer
-			{
-				private readonly string value;
-
-				internal AssignNoMailWatermark(string value)
-				{
-					this.value = value;
-				}
-
-				public void accept(object value)
-				{
-					PjmlRoot.assignNoMailWatermark((PjmlRoot)value, Optional.ofNullable(this.value));
 				}
 			}
 
@@ -1839,21 +1809,6 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			private sealed class AssignEFileOnlyWatermark : global::java.util.function.Consumer
-			{
-				private readonly string value;
-
-				internal AssignEFileOnlyWatermark(string value)
-				{
-					this.value = value;
-				}
-
-				public void accept(object value)
-				{
-					PjmlRoot.assignEFileOnlyWatermark((PjmlRoot)value, Optional.ofNullable(this.value));
-				}
-			}
-
 			private sealed class MaskPIIWatermarkGetter : global::java.util.function.Supplier
 			{
 				private readonly PjmlRoot product;
@@ -1881,21 +1836,6 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				public void accept(object value)
 				{
 					this.builder.maskPIIWatermark((string)value);
-				}
-			}
-
-			private sealed class AssignMaskPIIWatermark : global::java.util.function.Consumer
-			{
-				private readonly string value;
-
-				internal AssignMaskPIIWatermark(string value)
-				{
-					this.value = value;
-				}
-
-				public void accept(object value)
-				{
-					PjmlRoot.assignMaskPIIWatermark((PjmlRoot)value, Optional.ofNullable(this.value));
 				}
 			}
 
@@ -1929,21 +1869,6 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			private sealed class AssignCustomClientWatermark : global::java.util.function.Consumer
-			{
-				private readonly string value;
-
-				internal AssignCustomClientWatermark(string value)
-				{
-					this.value = value;
-				}
-
-				public void accept(object value)
-				{
-					PjmlRoot.assignCustomClientWatermark((PjmlRoot)value, Optional.ofNullable(this.value));
-				}
-			}
-
 			private sealed class FontColorGetter : global::java.util.function.Supplier
 			{
 				private readonly PjmlRoot product;
@@ -1971,21 +1896,6 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				public void accept(object value)
 				{
 					this.builder.fontColor((string)value);
-				}
-			}
-
-			private sealed class AssignFontColor : global::java.util.function.Consumer
-			{
-				private readonly string value;
-
-				internal AssignFontColor(string value)
-				{
-					this.value = value;
-				}
-
-				public void accept(object value)
-				{
-					PjmlRoot.assignFontColor((PjmlRoot)value, Optional.ofNullable(this.value));
 				}
 			}
 
@@ -2034,36 +1944,6 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			private sealed class AssignGenerateApplicationPrintList : global::java.util.function.Consumer
-			{
-				private readonly string value;
-
-				internal AssignGenerateApplicationPrintList(string value)
-				{
-					this.value = value;
-				}
-
-				public void accept(object value)
-				{
-					PjmlRoot.assignGenerateApplicationPrintList((PjmlRoot)value, global::com.intuit.cg.fs.fps.ml.common.ContentBuilder.parseBoolean(this.value));
-				}
-			}
-
-			private sealed class AssignGenerateApplicationPrintListValue : global::java.util.function.Consumer
-			{
-				private readonly bool value;
-
-				internal AssignGenerateApplicationPrintListValue(bool value)
-				{
-					this.value = value;
-				}
-
-				public void accept(object value)
-				{
-					PjmlRoot.assignGenerateApplicationPrintList((PjmlRoot)value, Optional.of(java.lang.Boolean.valueOf(this.value)));
-				}
-			}
-
 			private sealed class GenerateRequireActiveGetter : global::java.util.function.Supplier
 			{
 				private readonly PjmlRoot product;
@@ -2091,36 +1971,6 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				public void accept(object value)
 				{
 					this.builder.generateRequireActive((string)value);
-				}
-			}
-
-			private sealed class AssignGenerateRequireActive : global::java.util.function.Consumer
-			{
-				private readonly string value;
-
-				internal AssignGenerateRequireActive(string value)
-				{
-					this.value = value;
-				}
-
-				public void accept(object value)
-				{
-					PjmlRoot.assignGenerateRequireActive((PjmlRoot)value, global::com.intuit.cg.fs.fps.ml.common.ContentBuilder.parseBoolean(this.value));
-				}
-			}
-
-			private sealed class AssignGenerateRequireActiveValue : global::java.util.function.Consumer
-			{
-				private readonly bool value;
-
-				internal AssignGenerateRequireActiveValue(bool value)
-				{
-					this.value = value;
-				}
-
-				public void accept(object value)
-				{
-					PjmlRoot.assignGenerateRequireActive((PjmlRoot)value, Optional.of(java.lang.Boolean.valueOf(this.value)));
 				}
 			}
 
@@ -2154,21 +2004,6 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			private sealed class AssignGenerateRequirePOR : global::java.util.function.Consumer
-			{
-				private readonly string value;
-
-				internal AssignGenerateRequirePOR(string value)
-				{
-					this.value = value;
-				}
-
-				public void accept(object value)
-				{
-					PjmlRoot.assignGenerateRequirePOR((PjmlRoot)value, global::com.intuit.cg.fs.fps.ml.common.ContentBuilder.parseBoolean(this.value));
-				}
-			}
-
 			private sealed class GenerateComplianceGetter : global::java.util.function.Supplier
 			{
 				private readonly PjmlRoot product;
@@ -2196,21 +2031,6 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				public void accept(object value)
 				{
 					this.builder.generateCompliance((string)value);
-				}
-			}
-
-			private sealed class AssignGenerateCompliance : global::java.util.function.Consumer
-			{
-				private readonly string value;
-
-				internal AssignGenerateCompliance(string value)
-				{
-					this.value = value;
-				}
-
-				public void accept(object value)
-				{
-					PjmlRoot.assignGenerateCompliance((PjmlRoot)value, PlmlCompliance.fromString(this.value));
 				}
 			}
 
@@ -2244,21 +2064,6 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			private sealed class AssignGenerateRequireFilterForms : global::java.util.function.Consumer
-			{
-				private readonly string value;
-
-				internal AssignGenerateRequireFilterForms(string value)
-				{
-					this.value = value;
-				}
-
-				public void accept(object value)
-				{
-					PjmlRoot.assignGenerateRequireFilterForms((PjmlRoot)value, Optional.ofNullable(this.value));
-				}
-			}
-
 			private sealed class GenerateFormsetIdsGetter : global::java.util.function.Supplier
 			{
 				private readonly PjmlRoot product;
@@ -2286,21 +2091,6 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				public void accept(object value)
 				{
 					this.builder.generateFormsetIds((string)value);
-				}
-			}
-
-			private sealed class AssignGenerateFormsetIds : global::java.util.function.Consumer
-			{
-				private readonly string value;
-
-				internal AssignGenerateFormsetIds(string value)
-				{
-					this.value = value;
-				}
-
-				public void accept(object value)
-				{
-					PjmlRoot.assignGenerateFormsetIds((PjmlRoot)value, Optional.ofNullable(this.value));
 				}
 			}
 
@@ -2334,21 +2124,6 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			private sealed class AssignSpecial : global::java.util.function.Consumer
-			{
-				private readonly string value;
-
-				internal AssignSpecial(string value)
-				{
-					this.value = value;
-				}
-
-				public void accept(object value)
-				{
-					PjmlRoot.assignGenerateSpecial((PjmlRoot)value, Optional.ofNullable(this.value));
-				}
-			}
-
 			private sealed class FilterPathsGetter : global::java.util.function.Supplier
 			{
 				private readonly PjmlRoot product;
@@ -2376,21 +2151,6 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				public void accept(object value)
 				{
 					this.builder.filterPaths((string)value);
-				}
-			}
-
-			private sealed class AssignFilterPaths : global::java.util.function.Consumer
-			{
-				private readonly string value;
-
-				internal AssignFilterPaths(string value)
-				{
-					this.value = value;
-				}
-
-				public void accept(object value)
-				{
-					PjmlRoot.assignFilterPaths((PjmlRoot)value, Optional.ofNullable(this.value));
 				}
 			}
 
@@ -2486,35 +2246,6 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			/// <summary>
-			/// Applied by build: the lists gathered while building are frozen.
-			/// </summary>
-			internal sealed class FirstBuildStep : global::java.util.function.Consumer
-			{
-				internal FirstBuildStep()
-				{
-				}
-
-				public void accept(object value)
-				{
-					PjmlRoot root = (PjmlRoot)value;
-					root.fontOverrides = root.fontOverrides.immutable();
-				}
-			}
-
-			internal sealed class SecondBuildStep : global::java.util.function.Consumer
-			{
-				internal SecondBuildStep()
-				{
-				}
-
-				public void accept(object value)
-				{
-					PjmlRoot root = (PjmlRoot)value;
-					root.data = root.data.immutable();
-				}
-			}
-
 			private sealed class OffsetConverter : global::java.util.function.Function
 			{
 				internal OffsetConverter()
@@ -2524,18 +2255,6 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				public object apply(object value)
 				{
 					return global::com.intuit.cg.fs.fps.util.FloatUtil.toStringSansDotZero((java.lang.Float)value);
-				}
-			}
-
-			private sealed class ParseBoolean : global::java.util.function.Function
-			{
-				internal ParseBoolean()
-				{
-				}
-
-				public object apply(object value)
-				{
-					return java.lang.Boolean.valueOf((string)value);
 				}
 			}
 
@@ -3038,14 +2757,14 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			}
 
 			/// <summary>
-			/// The half of fne that PjmlRoot.Consumers.cs leaves out: it holds the text and hands it to
-			/// setNoFileWatermark.
+			/// The half of AssignNoFileWatermark that PjmlRoot.Consumers.cs leaves out: it holds
+			/// the text and hands it to setNoFileWatermark.
 			/// </summary>
-			internal sealed partial class fne
+			internal sealed partial class AssignNoFileWatermark
 			{
 				private readonly string value;
 
-				internal fne(string value)
+				internal AssignNoFileWatermark(string value)
 				{
 					this.value = value;
 				}

@@ -292,8 +292,8 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             {
 			    // The two build steps are queued in this order just before the base build runs, so
 			    // they run after every setter and adder the caller has queued.
-			    this.with(new PjmlRoot.Builder.FirstBuildStep());
-			    this.with(new PjmlRoot.Builder.SecondBuildStep());
+			    this.with(new PjmlRoot.Builder.FreezeFontOverrides());
+			    this.with(new PjmlRoot.Builder.FreezeData());
 			    // The cast holds because this builder is bound to PjmlRoot as its content type.
 			    return (PjmlRoot)base.build();
 			}
