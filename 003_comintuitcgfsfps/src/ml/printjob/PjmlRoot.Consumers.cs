@@ -602,14 +602,14 @@ namespace com.intuit.cg.fs.fps.ml.printjob
         }
 
         [global::System.Runtime.CompilerServices.SpecialName()]
-        private sealed partial class foe : java.util.function.Consumer
+        private sealed partial class PrintListMLReference : java.util.function.Consumer
         {
             /// <summary>
             /// Every consumer of this kind forwards into the one builder captured when it is made,
             /// so applying it to several items changes that single builder each time.
             /// </summary>
             private readonly global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder builder;
-            internal foe(global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder builder)
+            internal PrintListMLReference(global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder builder)
             {
                 this.builder = builder;
             }
@@ -629,10 +629,10 @@ namespace com.intuit.cg.fs.fps.ml.printjob
         }
 
         [global::System.Runtime.CompilerServices.SpecialName()]
-        private sealed partial class fof : java.util.function.Consumer
+        private sealed partial class DataReference : java.util.function.Consumer
         {
             private readonly global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder builder;
-            internal fof(global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder builder)
+            internal DataReference(global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder builder)
             {
                 this.builder = builder;
             }
@@ -652,10 +652,10 @@ namespace com.intuit.cg.fs.fps.ml.printjob
         }
 
         [global::System.Runtime.CompilerServices.SpecialName()]
-        private sealed partial class fog : java.util.function.Consumer
+        private sealed partial class FontOverrideReference : java.util.function.Consumer
         {
             private readonly global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder builder;
-            internal fog(global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder builder)
+            internal FontOverrideReference(global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder builder)
             {
                 this.builder = builder;
             }
@@ -675,16 +675,17 @@ namespace com.intuit.cg.fs.fps.ml.printjob
         }
 
         [global::System.Runtime.CompilerServices.SpecialName()]
-        private sealed partial class foh : java.util.function.Function
+        private sealed partial class CreateHandlerFunction : java.util.function.Function
         {
-            internal foh()
+            internal CreateHandlerFunction()
             {
             }
 
             public object apply(object input)
             {
-                // Maps a string to a handler through createHandler; foi takes the handler next, so
-                // the two functions can be chained as string to handler to content.
+                // Maps a string to a handler through createHandler; CreateContentFunction takes the
+                // handler next, so the two functions can be chained as string to handler to
+                // content.
                 return global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.createHandler((string)input);
             }
 
@@ -702,16 +703,16 @@ namespace com.intuit.cg.fs.fps.ml.printjob
         }
 
         [global::System.Runtime.CompilerServices.SpecialName()]
-        private sealed partial class foi : java.util.function.Function
+        private sealed partial class CreateContentFunction : java.util.function.Function
         {
-            internal foi()
+            internal CreateContentFunction()
             {
             }
 
             public object apply(object input)
             {
-                // The input must be a ContentHandler, such as the one foh produces; any other type
-                // throws InvalidCastException.
+                // The input must be a ContentHandler, such as the one CreateHandlerFunction
+                // produces; any other type throws InvalidCastException.
                 return global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.createContent((global::com.intuit.cg.fs.fps.ml.common.ContentHandler)input);
             }
 
@@ -729,10 +730,10 @@ namespace com.intuit.cg.fs.fps.ml.printjob
         }
 
         [global::System.Runtime.CompilerServices.SpecialName()]
-        private sealed partial class foj : java.util.function.Predicate
+        private sealed partial class ComplianceEquals : java.util.function.Predicate
         {
             private readonly global::com.intuit.cg.fs.fps.ml.printlist.PlmlCompliance compliance;
-            internal foj(global::com.intuit.cg.fs.fps.ml.printlist.PlmlCompliance compliance)
+            internal ComplianceEquals(global::com.intuit.cg.fs.fps.ml.printlist.PlmlCompliance compliance)
             {
                 this.compliance = compliance;
             }
@@ -770,10 +771,10 @@ namespace com.intuit.cg.fs.fps.ml.printjob
         }
 
         [global::System.Runtime.CompilerServices.SpecialName()]
-        private sealed partial class fok : java.util.function.Consumer
+        private sealed partial class PrintListSerializer : java.util.function.Consumer
         {
             private readonly global::com.intuit.cg.fs.fps.ml.common.XmlStreamHandler handler;
-            internal fok(global::com.intuit.cg.fs.fps.ml.common.XmlStreamHandler handler)
+            internal PrintListSerializer(global::com.intuit.cg.fs.fps.ml.common.XmlStreamHandler handler)
             {
                 this.handler = handler;
             }
@@ -793,10 +794,10 @@ namespace com.intuit.cg.fs.fps.ml.printjob
         }
 
         [global::System.Runtime.CompilerServices.SpecialName()]
-        private sealed partial class fol : java.util.function.Consumer
+        private sealed partial class DataSerializer : java.util.function.Consumer
         {
             private readonly global::com.intuit.cg.fs.fps.ml.common.XmlStreamHandler handler;
-            internal fol(global::com.intuit.cg.fs.fps.ml.common.XmlStreamHandler handler)
+            internal DataSerializer(global::com.intuit.cg.fs.fps.ml.common.XmlStreamHandler handler)
             {
                 this.handler = handler;
             }
@@ -816,14 +817,14 @@ namespace com.intuit.cg.fs.fps.ml.printjob
         }
 
         [global::System.Runtime.CompilerServices.SpecialName()]
-        private sealed partial class fom : java.util.function.Consumer
+        private sealed partial class AddPrintSmartWorksheetsConsumer : java.util.function.Consumer
         {
             /// <summary>
             /// Every consumer of this kind writes into the one container captured when it is made,
             /// so consumers sharing a container write into the same settings.
             /// </summary>
             private readonly global::com.intuit.cg.fs.fps.util.Container container;
-            internal fom(global::com.intuit.cg.fs.fps.util.Container container)
+            internal AddPrintSmartWorksheetsConsumer(global::com.intuit.cg.fs.fps.util.Container container)
             {
                 this.container = container;
             }
@@ -843,10 +844,10 @@ namespace com.intuit.cg.fs.fps.ml.printjob
         }
 
         [global::System.Runtime.CompilerServices.SpecialName()]
-        private sealed partial class fon : java.util.function.Consumer
+        private sealed partial class AddPrintAnnotationsConsumer : java.util.function.Consumer
         {
             private readonly global::com.intuit.cg.fs.fps.util.Container container;
-            internal fon(global::com.intuit.cg.fs.fps.util.Container container)
+            internal AddPrintAnnotationsConsumer(global::com.intuit.cg.fs.fps.util.Container container)
             {
                 this.container = container;
             }
@@ -866,10 +867,10 @@ namespace com.intuit.cg.fs.fps.ml.printjob
         }
 
         [global::System.Runtime.CompilerServices.SpecialName()]
-        private sealed partial class foo : java.util.function.Consumer
+        private sealed partial class AddPrintItemizationsConsumer : java.util.function.Consumer
         {
             private readonly global::com.intuit.cg.fs.fps.util.Container container;
-            internal foo(global::com.intuit.cg.fs.fps.util.Container container)
+            internal AddPrintItemizationsConsumer(global::com.intuit.cg.fs.fps.util.Container container)
             {
                 this.container = container;
             }
@@ -889,10 +890,10 @@ namespace com.intuit.cg.fs.fps.ml.printjob
         }
 
         [global::System.Runtime.CompilerServices.SpecialName()]
-        private sealed partial class fop : java.util.function.Consumer
+        private sealed partial class AddMaskPIIConsumer : java.util.function.Consumer
         {
             private readonly global::com.intuit.cg.fs.fps.util.Container container;
-            internal fop(global::com.intuit.cg.fs.fps.util.Container container)
+            internal AddMaskPIIConsumer(global::com.intuit.cg.fs.fps.util.Container container)
             {
                 this.container = container;
             }
@@ -912,10 +913,10 @@ namespace com.intuit.cg.fs.fps.ml.printjob
         }
 
         [global::System.Runtime.CompilerServices.SpecialName()]
-        private sealed partial class foq : java.util.function.Consumer
+        private sealed partial class AddPrintAllPagesConsumer : java.util.function.Consumer
         {
             private readonly global::com.intuit.cg.fs.fps.util.Container container;
-            internal foq(global::com.intuit.cg.fs.fps.util.Container container)
+            internal AddPrintAllPagesConsumer(global::com.intuit.cg.fs.fps.util.Container container)
             {
                 this.container = container;
             }
@@ -935,10 +936,10 @@ namespace com.intuit.cg.fs.fps.ml.printjob
         }
 
         [global::System.Runtime.CompilerServices.SpecialName()]
-        private sealed partial class fos : java.util.function.Consumer
+        private sealed partial class AddPrintDataOnlyConsumer : java.util.function.Consumer
         {
             private readonly global::com.intuit.cg.fs.fps.util.Container container;
-            internal fos(global::com.intuit.cg.fs.fps.util.Container container)
+            internal AddPrintDataOnlyConsumer(global::com.intuit.cg.fs.fps.util.Container container)
             {
                 this.container = container;
             }
@@ -958,10 +959,10 @@ namespace com.intuit.cg.fs.fps.ml.printjob
         }
 
         [global::System.Runtime.CompilerServices.SpecialName()]
-        private sealed partial class fou : java.util.function.Consumer
+        private sealed partial class AddHorizontalOffsetConsumer : java.util.function.Consumer
         {
             private readonly global::com.intuit.cg.fs.fps.util.Container container;
-            internal fou(global::com.intuit.cg.fs.fps.util.Container container)
+            internal AddHorizontalOffsetConsumer(global::com.intuit.cg.fs.fps.util.Container container)
             {
                 this.container = container;
             }
@@ -981,10 +982,10 @@ namespace com.intuit.cg.fs.fps.ml.printjob
         }
 
         [global::System.Runtime.CompilerServices.SpecialName()]
-        private sealed partial class fov : java.util.function.Consumer
+        private sealed partial class AddVerticalOffsetConsumer : java.util.function.Consumer
         {
             private readonly global::com.intuit.cg.fs.fps.util.Container container;
-            internal fov(global::com.intuit.cg.fs.fps.util.Container container)
+            internal AddVerticalOffsetConsumer(global::com.intuit.cg.fs.fps.util.Container container)
             {
                 this.container = container;
             }
@@ -1004,10 +1005,10 @@ namespace com.intuit.cg.fs.fps.ml.printjob
         }
 
         [global::System.Runtime.CompilerServices.SpecialName()]
-        private sealed partial class fow : java.util.function.Consumer
+        private sealed partial class AddEncryptionPasswordConsumer : java.util.function.Consumer
         {
             private readonly global::com.intuit.cg.fs.fps.util.Container container;
-            internal fow(global::com.intuit.cg.fs.fps.util.Container container)
+            internal AddEncryptionPasswordConsumer(global::com.intuit.cg.fs.fps.util.Container container)
             {
                 this.container = container;
             }
@@ -1027,10 +1028,10 @@ namespace com.intuit.cg.fs.fps.ml.printjob
         }
 
         [global::System.Runtime.CompilerServices.SpecialName()]
-        private sealed partial class fox : java.util.function.Consumer
+        private sealed partial class AddCollectSignaturesConsumer : java.util.function.Consumer
         {
             private readonly global::com.intuit.cg.fs.fps.util.Container container;
-            internal fox(global::com.intuit.cg.fs.fps.util.Container container)
+            internal AddCollectSignaturesConsumer(global::com.intuit.cg.fs.fps.util.Container container)
             {
                 this.container = container;
             }
@@ -1050,10 +1051,10 @@ namespace com.intuit.cg.fs.fps.ml.printjob
         }
 
         [global::System.Runtime.CompilerServices.SpecialName()]
-        private sealed partial class foy : java.util.function.Consumer
+        private sealed partial class AddSkipFillSignaturesConsumer : java.util.function.Consumer
         {
             private readonly global::com.intuit.cg.fs.fps.util.Container container;
-            internal foy(global::com.intuit.cg.fs.fps.util.Container container)
+            internal AddSkipFillSignaturesConsumer(global::com.intuit.cg.fs.fps.util.Container container)
             {
                 this.container = container;
             }
@@ -1073,10 +1074,10 @@ namespace com.intuit.cg.fs.fps.ml.printjob
         }
 
         [global::System.Runtime.CompilerServices.SpecialName()]
-        private sealed partial class foz : java.util.function.Consumer
+        private sealed partial class AddPreviewWatermarkConsumer : java.util.function.Consumer
         {
             private readonly global::com.intuit.cg.fs.fps.util.Container container;
-            internal foz(global::com.intuit.cg.fs.fps.util.Container container)
+            internal AddPreviewWatermarkConsumer(global::com.intuit.cg.fs.fps.util.Container container)
             {
                 this.container = container;
             }
@@ -1096,10 +1097,10 @@ namespace com.intuit.cg.fs.fps.ml.printjob
         }
 
         [global::System.Runtime.CompilerServices.SpecialName()]
-        private sealed partial class fpa : java.util.function.Consumer
+        private sealed partial class AddNonFinalWatermarkConsumer : java.util.function.Consumer
         {
             private readonly global::com.intuit.cg.fs.fps.util.Container container;
-            internal fpa(global::com.intuit.cg.fs.fps.util.Container container)
+            internal AddNonFinalWatermarkConsumer(global::com.intuit.cg.fs.fps.util.Container container)
             {
                 this.container = container;
             }
@@ -1119,10 +1120,10 @@ namespace com.intuit.cg.fs.fps.ml.printjob
         }
 
         [global::System.Runtime.CompilerServices.SpecialName()]
-        private sealed partial class fpb : java.util.function.Consumer
+        private sealed partial class AddNoFileWatermarkConsumer : java.util.function.Consumer
         {
             private readonly global::com.intuit.cg.fs.fps.util.Container container;
-            internal fpb(global::com.intuit.cg.fs.fps.util.Container container)
+            internal AddNoFileWatermarkConsumer(global::com.intuit.cg.fs.fps.util.Container container)
             {
                 this.container = container;
             }
@@ -1142,10 +1143,10 @@ namespace com.intuit.cg.fs.fps.ml.printjob
         }
 
         [global::System.Runtime.CompilerServices.SpecialName()]
-        private sealed partial class fpc : java.util.function.Consumer
+        private sealed partial class AddNoMailWatermarkConsumer : java.util.function.Consumer
         {
             private readonly global::com.intuit.cg.fs.fps.util.Container container;
-            internal fpc(global::com.intuit.cg.fs.fps.util.Container container)
+            internal AddNoMailWatermarkConsumer(global::com.intuit.cg.fs.fps.util.Container container)
             {
                 this.container = container;
             }
@@ -1165,9 +1166,9 @@ namespace com.intuit.cg.fs.fps.ml.printjob
         }
 
         [global::System.Runtime.CompilerServices.SpecialName()]
-        private sealed partial class fpd : java.util.function.Consumer
+        private sealed partial class AddEFileOnlyWatermarkConsumer : java.util.function.Consumer
         {
-            private readonly global::com.intuit.cg.fs.fps.util.Container rbn;
+            private readonly global::com.intuit.cg.fs.fps.util.Container container;
         }
 
         [global::System.Runtime.CompilerServices.SpecialName()]

@@ -9,16 +9,16 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 	
 	public sealed partial class PjmlRoot : global::com.intuit.cg.fs.fps.ml.common.DefaultContent, global::com.intuit.cg.fs.fps.ml.xml.XmlElement, global::com.intuit.cg.fs.fps.ml.common.Content
 	{
-		private sealed partial class fpd : global::java.util.function.Consumer
+		private sealed partial class AddEFileOnlyWatermarkConsumer : global::java.util.function.Consumer
 		{
 			/// <summary>
 			/// Wraps a Container so a value delivered through the Consumer interface is handed to
 			/// PjmlRoot.addEFileOnlyWatermarkMember together with that Container; every sibling
 			/// class below follows the same shape with a different static target.
 			/// </summary>
-			internal fpd(global::com.intuit.cg.fs.fps.util.Container container)
+			internal AddEFileOnlyWatermarkConsumer(global::com.intuit.cg.fs.fps.util.Container container)
 			{
-				this.rbn = container;
+				this.container = container;
 			}
 			
 			public void accept(object value)
@@ -26,7 +26,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				// The cast to string is unchecked: a value of any other type fails here with an
 				// InvalidCastException rather than reaching addEFileOnlyWatermarkMember, while a
 				// null passes through the cast unchanged.
-				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addEFileOnlyWatermarkMember(this.rbn, (string) value);
+				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addEFileOnlyWatermarkMember(this.container, (string) value);
 			}
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
@@ -45,19 +45,23 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 		/// the caller can pass it where a Consumer is required.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.SpecialName]
-		private sealed class fpe : global::java.util.function.Consumer
+		private sealed class AddMaskPIIWatermarkConsumer : global::java.util.function.Consumer
 		{
 			private readonly global::com.intuit.cg.fs.fps.util.Container container;
 			
-			internal fpe(global::com.intuit.cg.fs.fps.util.Container container)
+			internal AddMaskPIIWatermarkConsumer(global::com.intuit.cg.fs.fps.util.Container container)
 			{
 				this.container = container;
 			}
 			
 			public void accept(object value)
 			{
-				// The value must be a string or null; the string wrappers fpd, fpe, fpf, fpg, fpm,
-				// fpn, fpo and fpp differ only in which static member receives it.
+				// The value must be a string or null; the string wrappers
+				// AddEFileOnlyWatermarkConsumer, AddMaskPIIWatermarkConsumer,
+				// AddCustomClientWatermarkConsumer, AddFontColorConsumer,
+				// AddGenerateRequireFilterFormsConsumer, AddGenerateFormsetIdsConsumer,
+				// AddGenerateSpecialConsumer and AddFilterPathsConsumer differ only in which static
+				// member receives it.
 				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addMaskPIIWatermarkMember(this.container, (string) value);
 			}
 			
@@ -69,11 +73,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 		}
 		
 		[global::System.Runtime.CompilerServices.SpecialName]
-		private sealed class fpf : global::java.util.function.Consumer
+		private sealed class AddCustomClientWatermarkConsumer : global::java.util.function.Consumer
 		{
 			private readonly global::com.intuit.cg.fs.fps.util.Container container;
 			
-			internal fpf(global::com.intuit.cg.fs.fps.util.Container container)
+			internal AddCustomClientWatermarkConsumer(global::com.intuit.cg.fs.fps.util.Container container)
 			{
 				this.container = container;
 			}
@@ -91,11 +95,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 		}
 		
 		[global::System.Runtime.CompilerServices.SpecialName]
-		private sealed class fpg : global::java.util.function.Consumer
+		private sealed class AddFontColorConsumer : global::java.util.function.Consumer
 		{
 			private readonly global::com.intuit.cg.fs.fps.util.Container container;
 			
-			internal fpg(global::com.intuit.cg.fs.fps.util.Container container)
+			internal AddFontColorConsumer(global::com.intuit.cg.fs.fps.util.Container container)
 			{
 				this.container = container;
 			}
@@ -113,11 +117,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 		}
 		
 		[global::System.Runtime.CompilerServices.SpecialName]
-		private sealed class fph : global::java.util.function.Consumer
+		private sealed class AddGenerateAttachmentsConsumer : global::java.util.function.Consumer
 		{
 			private readonly global::com.intuit.cg.fs.fps.util.Container container;
 			
-			internal fph(global::com.intuit.cg.fs.fps.util.Container container)
+			internal AddGenerateAttachmentsConsumer(global::com.intuit.cg.fs.fps.util.Container container)
 			{
 				this.container = container;
 			}
@@ -125,8 +129,9 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			public void accept(object value)
 			{
 				// The value is cast to the boxed java.lang.Boolean, not to a .NET bool, so a null
-				// reaches addGenerateAttachments as null instead of failing on unboxing; fpi, fpj
-				// and fpk forward the same boxed type to their own targets.
+				// reaches addGenerateAttachments as null instead of failing on unboxing;
+				// AddGenerateApplicationPrintListConsumer, AddGenerateRequireActiveConsumer and
+				// AddGenerateRequirePORConsumer forward the same boxed type to their own targets.
 				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addGenerateAttachments(this.container, (global::java.lang.Boolean) value);
 			}
 			
@@ -138,11 +143,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 		}
 		
 		[global::System.Runtime.CompilerServices.SpecialName]
-		private sealed class fpi : global::java.util.function.Consumer
+		private sealed class AddGenerateApplicationPrintListConsumer : global::java.util.function.Consumer
 		{
 			private readonly global::com.intuit.cg.fs.fps.util.Container container;
 			
-			internal fpi(global::com.intuit.cg.fs.fps.util.Container container)
+			internal AddGenerateApplicationPrintListConsumer(global::com.intuit.cg.fs.fps.util.Container container)
 			{
 				this.container = container;
 			}
@@ -160,11 +165,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 		}
 		
 		[global::System.Runtime.CompilerServices.SpecialName]
-		private sealed class fpj : global::java.util.function.Consumer
+		private sealed class AddGenerateRequireActiveConsumer : global::java.util.function.Consumer
 		{
 			private readonly global::com.intuit.cg.fs.fps.util.Container container;
 			
-			internal fpj(global::com.intuit.cg.fs.fps.util.Container container)
+			internal AddGenerateRequireActiveConsumer(global::com.intuit.cg.fs.fps.util.Container container)
 			{
 				this.container = container;
 			}
@@ -182,11 +187,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 		}
 		
 		[global::System.Runtime.CompilerServices.SpecialName]
-		private sealed class fpk : global::java.util.function.Consumer
+		private sealed class AddGenerateRequirePORConsumer : global::java.util.function.Consumer
 		{
 			private readonly global::com.intuit.cg.fs.fps.util.Container container;
 			
-			internal fpk(global::com.intuit.cg.fs.fps.util.Container container)
+			internal AddGenerateRequirePORConsumer(global::com.intuit.cg.fs.fps.util.Container container)
 			{
 				this.container = container;
 			}
@@ -204,11 +209,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 		}
 		
 		[global::System.Runtime.CompilerServices.SpecialName]
-		private sealed class fpl : global::java.util.function.Consumer
+		private sealed class AddGenerateComplianceConsumer : global::java.util.function.Consumer
 		{
 			private readonly global::com.intuit.cg.fs.fps.util.Container container;
 			
-			internal fpl(global::com.intuit.cg.fs.fps.util.Container container)
+			internal AddGenerateComplianceConsumer(global::com.intuit.cg.fs.fps.util.Container container)
 			{
 				this.container = container;
 			}
@@ -228,11 +233,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 		}
 		
 		[global::System.Runtime.CompilerServices.SpecialName]
-		private sealed class fpm : global::java.util.function.Consumer
+		private sealed class AddGenerateRequireFilterFormsConsumer : global::java.util.function.Consumer
 		{
 			private readonly global::com.intuit.cg.fs.fps.util.Container container;
 			
-			internal fpm(global::com.intuit.cg.fs.fps.util.Container container)
+			internal AddGenerateRequireFilterFormsConsumer(global::com.intuit.cg.fs.fps.util.Container container)
 			{
 				this.container = container;
 			}
@@ -250,11 +255,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 		}
 		
 		[global::System.Runtime.CompilerServices.SpecialName]
-		private sealed class fpn : global::java.util.function.Consumer
+		private sealed class AddGenerateFormsetIdsConsumer : global::java.util.function.Consumer
 		{
 			private readonly global::com.intuit.cg.fs.fps.util.Container container;
 			
-			internal fpn(global::com.intuit.cg.fs.fps.util.Container container)
+			internal AddGenerateFormsetIdsConsumer(global::com.intuit.cg.fs.fps.util.Container container)
 			{
 				this.container = container;
 			}
@@ -272,11 +277,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 		}
 		
 		[global::System.Runtime.CompilerServices.SpecialName]
-		private sealed class fpo : global::java.util.function.Consumer
+		private sealed class AddGenerateSpecialConsumer : global::java.util.function.Consumer
 		{
 			private readonly global::com.intuit.cg.fs.fps.util.Container container;
 			
-			internal fpo(global::com.intuit.cg.fs.fps.util.Container container)
+			internal AddGenerateSpecialConsumer(global::com.intuit.cg.fs.fps.util.Container container)
 			{
 				this.container = container;
 			}
@@ -294,11 +299,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 		}
 		
 		[global::System.Runtime.CompilerServices.SpecialName]
-		private sealed class fpp : global::java.util.function.Consumer
+		private sealed class AddFilterPathsConsumer : global::java.util.function.Consumer
 		{
 			private readonly global::com.intuit.cg.fs.fps.util.Container container;
 			
-			internal fpp(global::com.intuit.cg.fs.fps.util.Container container)
+			internal AddFilterPathsConsumer(global::com.intuit.cg.fs.fps.util.Container container)
 			{
 				this.container = container;
 			}
@@ -320,10 +325,10 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 		/// Container, so one instance can be reused for every list it is applied to.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.SpecialName]
-		private sealed class fpq : global::java.util.function.Function
+		private sealed class PrintListToJsonFunction : global::java.util.function.Function
 		{
 			
-			internal fpq()
+			internal PrintListToJsonFunction()
 			{}
 			
 			public object apply(object value)
@@ -345,22 +350,22 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			public global::java.util.function.Function andThen(global::java.util.function.Function after)
 			{
 				// andThen feeds the JsonObject returned by apply to the after function, which is
-				// how a mapped list can be passed on to a consumer such as fpr.
+				// how a mapped list can be passed on to a consumer such as AddPrintListConsumer.
 				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Function)this, after);
 			}
 		}
 		
 		/// <summary>
-		/// Receives the JsonObject values produced by fpq and forwards each to addPrintList with
-		/// the captured Container, so the two classes are meant to be used as a map step followed
-		/// by a consume step.
+		/// Receives the JsonObject values produced by PrintListToJsonFunction and forwards each to
+		/// addPrintList with the captured Container, so the two classes are meant to be used as a
+		/// map step followed by a consume step.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.SpecialName]
-		private sealed class fpr : global::java.util.function.Consumer
+		private sealed class AddPrintListConsumer : global::java.util.function.Consumer
 		{
 			private readonly global::com.intuit.cg.fs.fps.util.Container container;
 			
-			internal fpr(global::com.intuit.cg.fs.fps.util.Container container)
+			internal AddPrintListConsumer(global::com.intuit.cg.fs.fps.util.Container container)
 			{
 				this.container = container;
 			}
