@@ -15,7 +15,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				// Instead of writing the field directly, the setter hands the job a deferred
 				// action through the base builder's with, and returns this builder so calls can be
 				// chained.
-				return (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder)(object)@with((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.AssignGenerateRequireActiveValue(value));
+				return (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder)@with(new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.AssignGenerateRequireActiveValue(value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -24,7 +24,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			{
 				// A null level is passed on to the deferred action unchanged. The action wraps it
 				// with ofNullable, so null clears the option.
-				return (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder)(object)@with((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.AssignGenerateComplianceValue(value));
+				return (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder)@with(new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.AssignGenerateComplianceValue(value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -43,7 +43,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			{
 				// The primitive overload always stores a present value, so false is kept as a set
 				// option and is copied by copyAttributes.
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignPrintSmartWorksheets(root, global::java.util.Optional.of((object)global::java.lang.Boolean.valueOf(value)));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignPrintSmartWorksheets(root, global::java.util.Optional.of(global::java.lang.Boolean.valueOf(value)));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -57,7 +57,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			[global::IKVM.Attributes.LineNumberTableAttribute(550)]
 			private static void setPrintAnnotations(bool value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignPrintAnnotations(root, global::java.util.Optional.of((object)global::java.lang.Boolean.valueOf(value)));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignPrintAnnotations(root, global::java.util.Optional.of(global::java.lang.Boolean.valueOf(value)));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -71,7 +71,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			[global::IKVM.Attributes.LineNumberTableAttribute(553)]
 			private static void setPrintItemizations(bool value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignPrintItemizations(root, global::java.util.Optional.of((object)global::java.lang.Boolean.valueOf(value)));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignPrintItemizations(root, global::java.util.Optional.of(global::java.lang.Boolean.valueOf(value)));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -85,7 +85,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			[global::IKVM.Attributes.LineNumberTableAttribute(556)]
 			private static void setPrintAllPages(bool value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignPrintAllPages(root, global::java.util.Optional.of((object)global::java.lang.Boolean.valueOf(value)));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignPrintAllPages(root, global::java.util.Optional.of(global::java.lang.Boolean.valueOf(value)));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -99,7 +99,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			[global::IKVM.Attributes.LineNumberTableAttribute(559)]
 			private static void setMaskPII(bool value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignMaskPII(root, global::java.util.Optional.of((object)global::java.lang.Boolean.valueOf(value)));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignMaskPII(root, global::java.util.Optional.of(global::java.lang.Boolean.valueOf(value)));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -113,7 +113,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			[global::IKVM.Attributes.LineNumberTableAttribute(562)]
 			private static void setPrintDataOnly(bool value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignPrintDataOnly(root, global::java.util.Optional.of((object)global::java.lang.Boolean.valueOf(value)));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignPrintDataOnly(root, global::java.util.Optional.of(global::java.lang.Boolean.valueOf(value)));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -131,7 +131,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			{
 				// A float offset is always stored as present, including zero. A zero offset is
 				// still copied by copyAttributes.
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignHorizontalOffset(root, global::java.util.Optional.of((object)global::java.lang.Float.valueOf(value)));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignHorizontalOffset(root, global::java.util.Optional.of(global::java.lang.Float.valueOf(value)));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -147,7 +147,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			private static void setVerticalOffset(float value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				// A zero value is stored as set, the same as the other offset.
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignVerticalOffset(root, global::java.util.Optional.of((object)global::java.lang.Float.valueOf(value)));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignVerticalOffset(root, global::java.util.Optional.of(global::java.lang.Float.valueOf(value)));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -156,7 +156,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			{
 				// Text values are wrapped with ofNullable, so passing null clears the option
 				// instead of throwing.
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignEncryptionPassword(root, global::java.util.Optional.ofNullable((object)value));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignEncryptionPassword(root, global::java.util.Optional.ofNullable(value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -165,7 +165,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			{
 				// The text is parsed only when it is present. A null value leaves the option empty
 				// instead of failing, because the mapping step is skipped for an empty Optional.
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignCollectSignatures(root, global::java.util.Optional.ofNullable((object)value).map((global::java.util.function.Function)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.ParseBoolean()));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignCollectSignatures(root, global::java.util.Optional.ofNullable(value).map(new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.ParseBoolean()));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -174,7 +174,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			{
 				// A null Boolean leaves the option empty. This differs from the primitive bool
 				// setters, which always store a value.
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignCollectSignatures(root, global::java.util.Optional.ofNullable((object)value));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignCollectSignatures(root, global::java.util.Optional.ofNullable(value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -183,7 +183,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			{
 				// Same null handling as the text setter above: text is mapped only when it is
 				// present.
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignSkipFillSignatures(root, global::java.util.Optional.ofNullable((object)value).map((global::java.util.function.Function)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.ParseBoolean()));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignSkipFillSignatures(root, global::java.util.Optional.ofNullable(value).map(new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.ParseBoolean()));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -191,70 +191,70 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			private static void setSkipFillSignatures(global::java.lang.Boolean value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				// A null Boolean here also leaves the option empty instead of storing false.
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignSkipFillSignatures(root, global::java.util.Optional.ofNullable((object)value));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignSkipFillSignatures(root, global::java.util.Optional.ofNullable(value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(578)]
 			private static void setPreviewWatermark(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignPreviewWatermark(root, global::java.util.Optional.ofNullable((object)value));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignPreviewWatermark(root, global::java.util.Optional.ofNullable(value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(579)]
 			private static void setNonFinalWatermark(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignNonFinalWatermark(root, global::java.util.Optional.ofNullable((object)value));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignNonFinalWatermark(root, global::java.util.Optional.ofNullable(value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(580)]
 			private static void setNoFileWatermark(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignNoFileWatermark(root, global::java.util.Optional.ofNullable((object)value));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignNoFileWatermark(root, global::java.util.Optional.ofNullable(value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(581)]
 			private static void setNoMailWatermark(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignNoMailWatermark(root, global::java.util.Optional.ofNullable((object)value));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignNoMailWatermark(root, global::java.util.Optional.ofNullable(value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(582)]
 			private static void setEFileOnlyWatermark(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignEFileOnlyWatermark(root, global::java.util.Optional.ofNullable((object)value));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignEFileOnlyWatermark(root, global::java.util.Optional.ofNullable(value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(583)]
 			private static void setMaskPIIWatermark(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignMaskPIIWatermark(root, global::java.util.Optional.ofNullable((object)value));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignMaskPIIWatermark(root, global::java.util.Optional.ofNullable(value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(584)]
 			private static void setCustomClientWatermark(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignCustomClientWatermark(root, global::java.util.Optional.ofNullable((object)value));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignCustomClientWatermark(root, global::java.util.Optional.ofNullable(value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(586)]
 			private static void setFontColor(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignFontColor(root, global::java.util.Optional.ofNullable((object)value));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignFontColor(root, global::java.util.Optional.ofNullable(value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(588)]
 			private static void setGenerateRequireFilterForms(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignGenerateRequireFilterForms(root, global::java.util.Optional.ofNullable((object)value));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignGenerateRequireFilterForms(root, global::java.util.Optional.ofNullable(value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -272,7 +272,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			private static void setGenerateCompliance(global::com.intuit.cg.fs.fps.ml.printlist.PlmlCompliance value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				// A null compliance level leaves the option empty.
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignGenerateCompliance(root, global::java.util.Optional.ofNullable((object)value));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignGenerateCompliance(root, global::java.util.Optional.ofNullable(value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -280,14 +280,14 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			private static void setGenerateAttachments(global::java.lang.Boolean value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				// A null Boolean leaves this option empty.
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignGenerateAttachments(root, global::java.util.Optional.ofNullable((object)value));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignGenerateAttachments(root, global::java.util.Optional.ofNullable(value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.LineNumberTableAttribute(602)]
 			private static void setGenerateFormsetIds(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignGenerateFormsetIds(root, global::java.util.Optional.ofNullable((object)value));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignGenerateFormsetIds(root, global::java.util.Optional.ofNullable(value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -304,7 +304,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			private static void setGenerateApplicationPrintList(bool value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				// Always stores a present value, so false still counts as set.
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignGenerateApplicationPrintList(root, global::java.util.Optional.of((object)global::java.lang.Boolean.valueOf(value)));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignGenerateApplicationPrintList(root, global::java.util.Optional.of(global::java.lang.Boolean.valueOf(value)));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -320,7 +320,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			private static void setGenerateRequireActive(bool value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				// Always stores a present value. This is the action behind generateRequirePOR.
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignGenerateRequireActive(root, global::java.util.Optional.of((object)global::java.lang.Boolean.valueOf(value)));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignGenerateRequireActive(root, global::java.util.Optional.of(global::java.lang.Boolean.valueOf(value)));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -336,7 +336,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			private static void setGenerateRequirePOR(bool value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				// Always stores a present value, including false.
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignGenerateRequirePOR(root, global::java.util.Optional.of((object)global::java.lang.Boolean.valueOf(value)));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignGenerateRequirePOR(root, global::java.util.Optional.of(global::java.lang.Boolean.valueOf(value)));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -344,7 +344,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			private static void setSpecial(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				// A null string clears this option.
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignGenerateSpecial(root, global::java.util.Optional.ofNullable((object)value));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignGenerateSpecial(root, global::java.util.Optional.ofNullable(value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -352,7 +352,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			private static void setFilterPaths(string value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				// A null string clears this option.
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignFilterPaths(root, global::java.util.Optional.ofNullable((object)value));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignFilterPaths(root, global::java.util.Optional.ofNullable(value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -369,7 +369,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			private static void setPrintListML(global::com.intuit.cg.fs.fps.ml.printlist.PlmlRoot value, global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot root)
 			{
 				// A null print list leaves the option empty.
-				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignPrintListML(root, global::java.util.Optional.ofNullable((object)value));
+				com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.assignPrintListML(root, global::java.util.Optional.ofNullable(value));
 			}
 			
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -420,41 +420,41 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				// The copy runs in the order the options are listed on the job. Because each
 				// option lands in its own slot, changing this order changes only the order in
 				// which the helpers run, not the values that end up set.
-				source.getPrintSmartWorksheets().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.PrintSmartWorksheetsCopier(this));
-				source.getPrintAnnotations().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.PrintAnnotationsCopier(this));
-				source.getPrintItemizations().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.PrintItemizationsCopier(this));
-				source.getMaskPII().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.MaskPIICopier(this));
-				source.getPrintAllPages().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.PrintAllPagesCopier(this));
-				source.getPrintDataOnly().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.PrintDataOnlyCopier(this));
-				source.getHorizontalOffset().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.HorizontalOffsetCopier(this));
-				source.getVerticalOffset().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.VerticalOffsetCopier(this));
+				source.getPrintSmartWorksheets().ifPresent(new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.PrintSmartWorksheetsCopier(this));
+				source.getPrintAnnotations().ifPresent(new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.PrintAnnotationsCopier(this));
+				source.getPrintItemizations().ifPresent(new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.PrintItemizationsCopier(this));
+				source.getMaskPII().ifPresent(new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.MaskPIICopier(this));
+				source.getPrintAllPages().ifPresent(new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.PrintAllPagesCopier(this));
+				source.getPrintDataOnly().ifPresent(new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.PrintDataOnlyCopier(this));
+				source.getHorizontalOffset().ifPresent(new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.HorizontalOffsetCopier(this));
+				source.getVerticalOffset().ifPresent(new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.VerticalOffsetCopier(this));
 				// The encryption password is copied as well, so a job built from an existing one
 				// is protected with the same password unless it is overwritten later.
-				source.getEncryptionPassword().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.EncryptionPasswordCopier(this));
-				source.getCollectSignatures().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.CollectSignaturesCopier(this));
-				source.getSkipFillSignatures().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.SkipFillSignaturesCopier(this));
-				source.getPreviewWatermark().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.PreviewWatermarkCopier(this));
-				source.getNonFinalWatermark().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.NonFinalWatermarkCopier(this));
-				source.getNoFileWatermark().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.NoFileWatermarkCopier(this));
-				source.getNoMailWatermark().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.NoMailWatermarkCopier(this));
-				source.getEFileOnlyWatermark().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.EFileOnlyWatermarkCopier(this));
-				source.getMaskPIIWatermark().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.MaskPIIWatermarkCopier(this));
-				source.getCustomClientWatermark().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.CustomClientWatermarkCopier(this));
-				source.getGenerateAttachments().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.GenerateAttachmentsCopier(this));
-				source.getGenerateApplicationPrintList().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.GenerateApplicationPrintListCopier(this));
-				source.getGenerateRequireActive().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.GenerateRequireActiveCopier(this));
-				source.getGenerateRequirePOR().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.GenerateRequirePORCopier(this));
+				source.getEncryptionPassword().ifPresent(new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.EncryptionPasswordCopier(this));
+				source.getCollectSignatures().ifPresent(new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.CollectSignaturesCopier(this));
+				source.getSkipFillSignatures().ifPresent(new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.SkipFillSignaturesCopier(this));
+				source.getPreviewWatermark().ifPresent(new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.PreviewWatermarkCopier(this));
+				source.getNonFinalWatermark().ifPresent(new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.NonFinalWatermarkCopier(this));
+				source.getNoFileWatermark().ifPresent(new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.NoFileWatermarkCopier(this));
+				source.getNoMailWatermark().ifPresent(new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.NoMailWatermarkCopier(this));
+				source.getEFileOnlyWatermark().ifPresent(new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.EFileOnlyWatermarkCopier(this));
+				source.getMaskPIIWatermark().ifPresent(new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.MaskPIIWatermarkCopier(this));
+				source.getCustomClientWatermark().ifPresent(new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.CustomClientWatermarkCopier(this));
+				source.getGenerateAttachments().ifPresent(new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.GenerateAttachmentsCopier(this));
+				source.getGenerateApplicationPrintList().ifPresent(new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.GenerateApplicationPrintListCopier(this));
+				source.getGenerateRequireActive().ifPresent(new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.GenerateRequireActiveCopier(this));
+				source.getGenerateRequirePOR().ifPresent(new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.GenerateRequirePORCopier(this));
 				// The compliance level is copied as the parsed value the source already holds. It
 				// is not parsed again from text.
-				source.getGenerateCompliance().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.GenerateComplianceCopier(this));
-				source.getGenerateRequireFilterForms().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.GenerateRequireFilterFormsCopier(this));
-				source.getGenerateFormsetIds().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.GenerateFormsetIdsCopier(this));
-				source.getGenerateSpecial().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.SpecialCopier(this));
+				source.getGenerateCompliance().ifPresent(new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.GenerateComplianceCopier(this));
+				source.getGenerateRequireFilterForms().ifPresent(new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.GenerateRequireFilterFormsCopier(this));
+				source.getGenerateFormsetIds().ifPresent(new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.GenerateFormsetIdsCopier(this));
+				source.getGenerateSpecial().ifPresent(new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.SpecialCopier(this));
 				// The filter paths are copied in the same way as the scalar options, with one call
 				// made only when the source has them set.
-				source.getFilterPaths().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.FilterPathsCopier(this));
+				source.getFilterPaths().ifPresent(new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.FilterPathsCopier(this));
 				// The font colour is copied last. Nothing after it depends on it.
-				source.getFontColor().ifPresent((global::java.util.function.Consumer)(object)new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.FontColorCopier(this));
+				source.getFontColor().ifPresent(new global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.FontColorCopier(this));
 				// The same builder is returned so that calls can be chained after the copy.
 				return this;
 			}
