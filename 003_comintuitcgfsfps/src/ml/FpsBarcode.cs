@@ -613,82 +613,82 @@ namespace com.intuit.cg.fs.fps.ml
 
 		public override java.util.Optional getPrefixNamespace()
 		{
-			return XmlElement.ims(this);
+			return XmlElement.__DefaultMethods.getPrefixNamespace(this);
 		}
 
 		public override java.util.Optional getDefaultNamespace()
 		{
-			return XmlElement.imt(this);
+			return XmlElement.__DefaultMethods.getDefaultNamespace(this);
 		}
 
 		public override com.intuit.cg.fs.fps.util.Container getNamespaces()
 		{
-			return XmlElement.imu(this);
+			return XmlElement.__DefaultMethods.getNamespaces(this);
 		}
 
 		public override com.intuit.cg.fs.fps.util.Container getProcessingInstructions()
 		{
-			return XmlElement.imi(this);
+			return XmlElement.__DefaultMethods.getProcessingInstructions(this);
 		}
 
 		public override java.util.Optional getTextContent()
 		{
-			return XmlElement.iml(this);
+			return XmlElement.__DefaultMethods.getTextContent(this);
 		}
 
 		public override java.util.Optional getSuppliedAttribute(string attributeName)
 		{
-			return Content.ino(this, attributeName);
+			return Content.__DefaultMethods.getSuppliedAttribute(this, attributeName);
 		}
 
 		public override void collectAttributes(AttributeCollector collector)
 		{
-			Content.inp(this, collector);
+			Content.__DefaultMethods.collectAttributes(this, collector);
 		}
 
 		public override bool isImmutable()
 		{
-			return Content.inq(this);
+			return Content.__DefaultMethods.isImmutable(this);
 		}
 
 		public java.util.Optional getChildElement(string tag)
 		{
-			return XmlElement.imp(this, tag);
+			return XmlElement.__DefaultMethods.getChildElement(this, tag);
 		}
 
 		public bool accept(XmlVisitor collector)
 		{
-			return XmlElement.imh(this, collector);
+			return XmlElement.__DefaultMethods.accept(this, collector);
 		}
 
 		public void serialize(XmlStreamHandler handler)
 		{
-			XmlElement.imo(this, handler);
+			XmlElement.__DefaultMethods.serialize(this, handler);
 		}
 
 		public void serializeTextContent(XmlStreamHandler handler)
 		{
-			XmlElement.imj(this, handler);
+			XmlElement.__DefaultMethods.serializeTextContent(this, handler);
 		}
 
 		public void serializeChildren(XmlStreamHandler handler)
 		{
-			XmlElement.imk(this, handler);
+			XmlElement.__DefaultMethods.serializeChildren(this, handler);
 		}
 
 		public string toXml()
 		{
-			return XmlElement.imv(this);
+			return XmlElement.__DefaultMethods.toXml(this);
 		}
 
 		public void writeXml(java.io.OutputStream outputStream, bool pretty)
 		{
-			XmlElement.imm(this, outputStream, pretty);
+			XmlElement.__DefaultMethods.writeXml(this, outputStream, pretty);
 		}
 
 		public XmlStreamHandler createWriteHandler(java.io.OutputStream outputStream, bool pretty)
 		{
-			return XmlElement.imn(this, outputStream, pretty);
+			return XmlElement.__DefaultMethods.createWriteHandler(this, outputStream, pretty);
 		}
 
 		public static FpsBarcode DEFAULT

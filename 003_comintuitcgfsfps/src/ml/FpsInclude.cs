@@ -131,82 +131,82 @@ namespace com.intuit.cg.fs.fps.ml
 
         public override Optional getPrefixNamespace()
         {
-            return XmlElement.ims(this);
+            return XmlElement.__DefaultMethods.getPrefixNamespace(this);
         }
 
         public override Optional getDefaultNamespace()
         {
-            return XmlElement.imt(this);
+            return XmlElement.__DefaultMethods.getDefaultNamespace(this);
         }
 
         public override Container getNamespaces()
         {
-            return XmlElement.imu(this);
+            return XmlElement.__DefaultMethods.getNamespaces(this);
         }
 
         public override Container getProcessingInstructions()
         {
-            return XmlElement.imi(this);
+            return XmlElement.__DefaultMethods.getProcessingInstructions(this);
         }
 
         public override Optional getTextContent()
         {
-            return XmlElement.iml(this);
+            return XmlElement.__DefaultMethods.getTextContent(this);
         }
 
         public override Optional getSuppliedAttribute(string name)
         {
-            return Content.ino(this, name);
+            return Content.__DefaultMethods.getSuppliedAttribute(this, name);
         }
 
         public override bool isImmutable()
         {
-            return Content.inq(this);
+            return Content.__DefaultMethods.isImmutable(this);
         }
 
         public Optional getChildElement(string name)
         {
-            return XmlElement.imp(this, name);
+            return XmlElement.__DefaultMethods.getChildElement(this, name);
         }
 
         public Container getChildElements()
         {
-            return XmlElement.img(this);
+            return XmlElement.__DefaultMethods.getChildElements(this);
         }
 
         public bool accept(XmlVisitor visitor)
         {
-            return XmlElement.imh(this, visitor);
+            return XmlElement.__DefaultMethods.accept(this, visitor);
         }
 
         public void serialize(XmlStreamHandler handler)
         {
-            XmlElement.imo(this, handler);
+            XmlElement.__DefaultMethods.serialize(this, handler);
         }
 
         public void serializeTextContent(XmlStreamHandler handler)
         {
-            XmlElement.imj(this, handler);
+            XmlElement.__DefaultMethods.serializeTextContent(this, handler);
         }
 
         public void serializeChildren(XmlStreamHandler handler)
         {
-            XmlElement.imk(this, handler);
+            XmlElement.__DefaultMethods.serializeChildren(this, handler);
         }
 
         public string toXml()
         {
-            return XmlElement.imv(this);
+            return XmlElement.__DefaultMethods.toXml(this);
         }
 
         public void writeXml(OutputStream output, bool pretty)
         {
-            XmlElement.imm(this, output, pretty);
+            XmlElement.__DefaultMethods.writeXml(this, output, pretty);
         }
 
         public XmlStreamHandler createWriteHandler(OutputStream output, bool pretty)
         {
-            return XmlElement.imn(this, output, pretty);
+            return XmlElement.__DefaultMethods.createWriteHandler(this, output, pretty);
         }
     }
 }

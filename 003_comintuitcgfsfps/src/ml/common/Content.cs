@@ -274,43 +274,17 @@ namespace com.intuit.cg.fs.fps.ml.common
 
         public static void collectAttributesDefault(Content self, AttributeCollector collector) { __DefaultMethods.collectAttributes(self, collector); }
         public static void defaultCollectAttributes(Content self, AttributeCollector collector) { __DefaultMethods.collectAttributes(self, collector); }
-        public static void inp(Content self, AttributeCollector collector) { __DefaultMethods.collectAttributes(self, collector); }
-        public static void qp(Content self, AttributeCollector collector) { __DefaultMethods.collectAttributes(self, collector); }
         public static global::java.util.Optional getSuppliedAttribute(Content self, string name) { return __DefaultMethods.getSuppliedAttribute(self, name); }
         public static global::java.util.Optional getSuppliedAttributeDefault(Content self, string name) { return __DefaultMethods.getSuppliedAttribute(self, name); }
-        public static global::java.util.Optional ino(Content self, string name) { return __DefaultMethods.getSuppliedAttribute(self, name); }
         public static global::java.util.Optional getAttributeDefault(Content self, string name) { return __DefaultMethods.getAttribute(self, name); }
         public static global::java.util.Optional defaultGetAttribute(Content self, string name) { return __DefaultMethods.getAttribute(self, name); }
-        public static global::java.util.Optional bua(Content self, string name) { return __DefaultMethods.getAttribute(self, name); }
-        public static global::java.util.Optional qo(Content self, string name) { return __DefaultMethods.getAttribute(self, name); }
         public static bool isImmutable(Content self) { return __DefaultMethods.isImmutable(self); }
         public static bool isImmutableDefault(Content self) { return __DefaultMethods.isImmutable(self); }
         public static bool defaultIsImmutable(Content self) { return __DefaultMethods.isImmutable(self); }
-        public static bool inq(Content self) { return __DefaultMethods.isImmutable(self); }
-        public static bool buc(Content self) { return __DefaultMethods.isImmutable(self); }
         public static Container.Mode getMode(Content self) { return __DefaultMethods.getMode(self); }
-        public static Container.Mode btu(Content self) { return __DefaultMethods.getMode(self); }
-        public static Container.Mode inh(Content self) { return __DefaultMethods.getMode(self); }
-        public static global::com.intuit.cg.fs.fps.util.Container btt(Content self) { return __DefaultMethods.getAttributes(self); }
-        public static global::com.intuit.cg.fs.fps.util.Container ql(Content self) { return __DefaultMethods.getAttributes(self); }
-        public static global::com.intuit.cg.fs.fps.util.Container ini(Content self) { return __DefaultMethods.getAttributes(self); }
-        public static string qm(Content self) { return __DefaultMethods.getPrefixNamespace(self); }
         public static string defaultGetPrefixNamespace(Content self) { return __DefaultMethods.getPrefixNamespace(self); }
-        public static global::java.util.Optional btv(Content self) { return __DefaultMethods.getOptionalPrefixNamespace(self); }
-        public static global::java.util.Optional inj(Content self) { return __DefaultMethods.getOptionalPrefixNamespace(self); }
-        public static global::java.util.Optional btw(Content self) { return __DefaultMethods.getDefaultNamespace(self); }
-        public static global::java.util.Optional ink(Content self) { return __DefaultMethods.getDefaultNamespace(self); }
-        public static global::com.intuit.cg.fs.fps.util.Container btx(Content self) { return __DefaultMethods.getNamespaces(self); }
-        public static global::com.intuit.cg.fs.fps.util.Container inl(Content self) { return __DefaultMethods.getNamespaces(self); }
-        public static global::com.intuit.cg.fs.fps.util.Container bts(Content self) { return __DefaultMethods.getProcessingInstructions(self); }
-        public static global::com.intuit.cg.fs.fps.util.Container inm(Content self) { return __DefaultMethods.getProcessingInstructions(self); }
-        public static global::java.util.Optional bty(Content self, string name) { return __DefaultMethods.getProcessingInstruction(self, name); }
         public static global::java.util.Optional defaultGetProcessingInstruction(Content self, string name) { return __DefaultMethods.getProcessingInstruction(self, name); }
-        public static string qn(Content self) { return __DefaultMethods.getTextContent(self); }
         public static string defaultGetTextContent(Content self) { return __DefaultMethods.getTextContent(self); }
-        public static global::java.util.Optional btz(Content self) { return __DefaultMethods.getOptionalTextContent(self); }
-        public static global::java.util.Optional inn(Content self) { return __DefaultMethods.getOptionalTextContent(self); }
-        public static bool qq(Content self) { return __DefaultMethods.hasChildContent(self); }
         public static bool defaultHasChildContent(Content self) { return __DefaultMethods.hasChildContent(self); }
         public static bool defaultHasTextContent(Content self) { return __DefaultMethods.hasTextContent(self); }
         public static bool defaultHasProcessingInstructions(Content self) { return __DefaultMethods.hasProcessingInstructions(self); }

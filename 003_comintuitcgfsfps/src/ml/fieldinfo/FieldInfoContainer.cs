@@ -110,97 +110,97 @@ namespace com.intuit.cg.fs.fps.ml.fieldinfo
 		{
             // The XML element and content members below forward to shared static helpers, passing
             // this group as the target.
-            return XmlElement.ims(this);
+            return XmlElement.__DefaultMethods.getPrefixNamespace(this);
 		}
 		
 		[global::IKVM.Attributes.HideFromJavaAttribute(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override global::java.util.Optional getDefaultNamespace()
 		{
-            return XmlElement.imt(this);
+            return XmlElement.__DefaultMethods.getDefaultNamespace(this);
 		}
 		
 		[global::IKVM.Attributes.HideFromJavaAttribute(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override global::com.intuit.cg.fs.fps.util.Container getNamespaces()
 		{
-            return XmlElement.imu(this);
+            return XmlElement.__DefaultMethods.getNamespaces(this);
 		}
 		
 		[global::IKVM.Attributes.HideFromJavaAttribute(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override global::com.intuit.cg.fs.fps.util.Container getProcessingInstructions()
 		{
-            return XmlElement.imi(this);
+            return XmlElement.__DefaultMethods.getProcessingInstructions(this);
 		}
 		
 		[global::IKVM.Attributes.HideFromJavaAttribute(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override global::java.util.Optional getTextContent()
 		{
-            return XmlElement.iml(this);
+            return XmlElement.__DefaultMethods.getTextContent(this);
 		}
 		
 		[global::IKVM.Attributes.HideFromJavaAttribute(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override global::java.util.Optional getSuppliedAttribute(string p0)
 		{
-            return Content.ino(this, p0);
+            return Content.__DefaultMethods.getSuppliedAttribute(this, p0);
 		}
 		
 		[global::IKVM.Attributes.HideFromJavaAttribute(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override void collectAttributes(global::com.intuit.cg.fs.fps.ml.common.AttributeCollector p0)
 		{
-            Content.inp(this, p0);
+            Content.__DefaultMethods.collectAttributes(this, p0);
 		}
 		
 		[global::IKVM.Attributes.HideFromJavaAttribute(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override bool isImmutable()
 		{
-            return Content.inq(this);
+            return Content.__DefaultMethods.isImmutable(this);
 		}
 		
 		[global::IKVM.Attributes.HideFromJavaAttribute(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public virtual global::java.util.Optional getChildElement(string p0)
 		{
-            return XmlElement.imp(this, p0);
+            return XmlElement.__DefaultMethods.getChildElement(this, p0);
 		}
 		
 		[global::IKVM.Attributes.HideFromJavaAttribute(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public virtual bool accept(global::com.intuit.cg.fs.fps.ml.xml.XmlVisitor p0)
 		{
-            return XmlElement.imh(this, p0);
+            return XmlElement.__DefaultMethods.accept(this, p0);
 		}
 		
 		[global::IKVM.Attributes.HideFromJavaAttribute(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public virtual void serialize(global::com.intuit.cg.fs.fps.ml.common.XmlStreamHandler p0)
 		{
-            XmlElement.imo(this, p0);
+            XmlElement.__DefaultMethods.serialize(this, p0);
 		}
 		
 		[global::IKVM.Attributes.HideFromJavaAttribute(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public virtual void serializeTextContent(global::com.intuit.cg.fs.fps.ml.common.XmlStreamHandler p0)
 		{
-            XmlElement.imj(this, p0);
+            XmlElement.__DefaultMethods.serializeTextContent(this, p0);
 		}
 		
 		[global::IKVM.Attributes.HideFromJavaAttribute(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public virtual void serializeChildren(global::com.intuit.cg.fs.fps.ml.common.XmlStreamHandler p0)
 		{
-            XmlElement.imk(this, p0);
+            XmlElement.__DefaultMethods.serializeChildren(this, p0);
 		}
 		
 		[global::IKVM.Attributes.HideFromJavaAttribute(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public virtual string toXml()
 		{
-            return XmlElement.imv(this);
+            return XmlElement.__DefaultMethods.toXml(this);
 		}
 		
 		[global::IKVM.Attributes.HideFromJavaAttribute(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public virtual void writeXml(global::java.io.OutputStream p0, bool p1)
 		{
-            XmlElement.imm(this, p0, p1);
+            XmlElement.__DefaultMethods.writeXml(this, p0, p1);
 		}
 		
 		[global::IKVM.Attributes.HideFromJavaAttribute(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public virtual global::com.intuit.cg.fs.fps.ml.common.XmlStreamHandler createWriteHandler(global::java.io.OutputStream p0, bool p1)
 		{
-            return XmlElement.imn(this, p0, p1);
+            return XmlElement.__DefaultMethods.createWriteHandler(this, p0, p1);
 		}
 		
 		[global::IKVM.Attributes.SignatureAttribute("<P:Lcom/intuit/cg/fs/fps/ml/fieldinfo/FieldInfoContainer;>Lcom/intuit/cg/fs/fps/ml/common/DefaultContent$DefaultBuilder<TP;Lcom/intuit/cg/fs/fps/ml/fieldinfo/FieldInfoContainer$ContainerBuilder<TP;>;>;")]

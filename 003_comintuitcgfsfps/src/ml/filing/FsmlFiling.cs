@@ -147,7 +147,7 @@ namespace com.intuit.cg.fs.fps.ml.filing
 		[HideFromJava]
 		public String toXml()
 		{
-			return ms.XmlElement.imv(this);
+			return ms.XmlElement.__DefaultMethods.toXml(this);
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -172,91 +172,91 @@ namespace com.intuit.cg.fs.fps.ml.filing
 		[HideFromJava]
 		public override r1.Optional getPrefixNamespace()
 		{
-			return ms.XmlElement.ims(this);
+			return ms.XmlElement.__DefaultMethods.getPrefixNamespace(this);
 		}
 		
 		[HideFromJava]
 		public override r1.Optional getDefaultNamespace()
 		{
-			return ms.XmlElement.imt(this);
+			return ms.XmlElement.__DefaultMethods.getDefaultNamespace(this);
 		}
 		
 		[HideFromJava]
 		public override com.intuit.cg.fs.fps.util.Container getNamespaces()
 		{
-			return ms.XmlElement.imu(this);
+			return ms.XmlElement.__DefaultMethods.getNamespaces(this);
 		}
 		
 		[HideFromJava]
 		public override com.intuit.cg.fs.fps.util.Container getProcessingInstructions()
 		{
-			return ms.XmlElement.imi(this);
+			return ms.XmlElement.__DefaultMethods.getProcessingInstructions(this);
 		}
 		
 		[HideFromJava]
 		public override r1.Optional getTextContent()
 		{
-			return ms.XmlElement.iml(this);
+			return ms.XmlElement.__DefaultMethods.getTextContent(this);
 		}
 		
 		[HideFromJava]
 		public override r1.Optional getSuppliedAttribute(String name)
 		{
-			return com.intuit.cg.fs.fps.ml.common.Content.ino(this, name);
+			return com.intuit.cg.fs.fps.ml.common.Content.__DefaultMethods.getSuppliedAttribute(this, name);
 		}
 		
 		[HideFromJava]
 		public override void collectAttributes(com.intuit.cg.fs.fps.ml.common.AttributeCollector collector)
 		{
-			com.intuit.cg.fs.fps.ml.common.Content.inp(this, collector);
+			com.intuit.cg.fs.fps.ml.common.Content.__DefaultMethods.collectAttributes(this, collector);
 		}
 		
 		[HideFromJava]
 		public override bool isImmutable()
 		{
-			return com.intuit.cg.fs.fps.ml.common.Content.inq(this);
+			return com.intuit.cg.fs.fps.ml.common.Content.__DefaultMethods.isImmutable(this);
 		}
 		
 		[HideFromJava]
 		public r1.Optional getChildElement(String name)
 		{
-			return ms.XmlElement.imp(this, name);
+			return ms.XmlElement.__DefaultMethods.getChildElement(this, name);
 		}
 		
 		[HideFromJava]
 		public bool accept(ms.XmlVisitor visitor)
 		{
-			return ms.XmlElement.imh(this, visitor);
+			return ms.XmlElement.__DefaultMethods.accept(this, visitor);
 		}
 		
 		[HideFromJava]
 		public void serialize(com.intuit.cg.fs.fps.ml.common.XmlStreamHandler handler)
 		{
-			ms.XmlElement.imo(this, handler);
+			ms.XmlElement.__DefaultMethods.serialize(this, handler);
 		}
 		
 		[HideFromJava]
 		public void serializeTextContent(com.intuit.cg.fs.fps.ml.common.XmlStreamHandler handler)
 		{
-			ms.XmlElement.imj(this, handler);
+			ms.XmlElement.__DefaultMethods.serializeTextContent(this, handler);
 		}
 		
 		[HideFromJava]
 		public void serializeChildren(com.intuit.cg.fs.fps.ml.common.XmlStreamHandler handler)
 		{
-			ms.XmlElement.imk(this, handler);
+			ms.XmlElement.__DefaultMethods.serializeChildren(this, handler);
 		}
 		
 		[HideFromJava]
 		public void writeXml(java.io.OutputStream output, bool indent)
 		{
-			ms.XmlElement.imm(this, output, indent);
+			ms.XmlElement.__DefaultMethods.writeXml(this, output, indent);
 		}
 		
 		[HideFromJava]
 		public com.intuit.cg.fs.fps.ml.common.XmlStreamHandler createWriteHandler(java.io.OutputStream output, bool indent)
 		{
-			return ms.XmlElement.imn(this, output, indent);
+			return ms.XmlElement.__DefaultMethods.createWriteHandler(this, output, indent);
 		}
 		
 		[Signature("Lcom/intuit/cg/fs/fps/ml/common/DefaultContent$DefaultBuilder<Lcom/intuit/cg/fs/fps/ml/filing/FsmlFiling;Lcom/intuit/cg/fs/fps/ml/filing/FsmlFiling$Builder;>;")]

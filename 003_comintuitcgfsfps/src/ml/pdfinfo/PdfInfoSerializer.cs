@@ -82,7 +82,7 @@ namespace com.intuit.cg.fs.fps.ml.pdfinfo
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override bool keepVisiting()
 		{
-			return com.intuit.cg.fs.fps.ml.xml.XmlVisitor.dst(this);
+			return com.intuit.cg.fs.fps.ml.xml.XmlVisitor.__DefaultImplementations.keepVisiting(this);
 		}
 
 		// The formatter-node overloads from here on all follow one pattern. enter goes to

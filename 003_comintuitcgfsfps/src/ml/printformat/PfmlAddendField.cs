@@ -74,37 +74,37 @@ namespace com.intuit.cg.fs.fps.ml.printformat
 		[HideFromJava(HideFromJavaFlags.StackTrace | HideFromJavaFlags.StackWalk | HideFromJavaFlags.Reflection)]
 		public virtual global::java.util.Optional getPrefixNamespace()
 		{
-			return global::com.intuit.cg.fs.fps.ml.common.Content.inj(this);
+			return global::com.intuit.cg.fs.fps.ml.common.Content.__DefaultMethods.getOptionalPrefixNamespace(this);
 		}
 		
 		[HideFromJava(HideFromJavaFlags.StackTrace | HideFromJavaFlags.StackWalk | HideFromJavaFlags.Reflection)]
 		public virtual global::java.util.Optional getDefaultNamespace()
 		{
-			return global::com.intuit.cg.fs.fps.ml.common.Content.ink(this);
+			return global::com.intuit.cg.fs.fps.ml.common.Content.__DefaultMethods.getDefaultNamespace(this);
 		}
 		
 		[HideFromJava(HideFromJavaFlags.StackTrace | HideFromJavaFlags.StackWalk | HideFromJavaFlags.Reflection)]
 		public virtual global::com.intuit.cg.fs.fps.util.Container getNamespaces()
 		{
-			return global::com.intuit.cg.fs.fps.ml.common.Content.inl(this);
+			return global::com.intuit.cg.fs.fps.ml.common.Content.__DefaultMethods.getNamespaces(this);
 		}
 		
 		[HideFromJava(HideFromJavaFlags.StackTrace | HideFromJavaFlags.StackWalk | HideFromJavaFlags.Reflection)]
 		public virtual global::com.intuit.cg.fs.fps.util.Container getProcessingInstructions()
 		{
-			return global::com.intuit.cg.fs.fps.ml.common.Content.inm(this);
+			return global::com.intuit.cg.fs.fps.ml.common.Content.__DefaultMethods.getProcessingInstructions(this);
 		}
 		
 		[HideFromJava(HideFromJavaFlags.StackTrace | HideFromJavaFlags.StackWalk | HideFromJavaFlags.Reflection)]
 		public virtual global::java.util.Optional getTextContent()
 		{
-			return global::com.intuit.cg.fs.fps.ml.common.Content.inn(this);
+			return global::com.intuit.cg.fs.fps.ml.common.Content.__DefaultMethods.getOptionalTextContent(this);
 		}
 		
 		[HideFromJava(HideFromJavaFlags.StackTrace | HideFromJavaFlags.StackWalk | HideFromJavaFlags.Reflection)]
 		public virtual global::com.intuit.cg.fs.fps.util.Container getSuppliedAttributes()
 		{
-			return global::com.intuit.cg.fs.fps.ml.common.Content.ini(this);
+			return global::com.intuit.cg.fs.fps.ml.common.Content.__DefaultMethods.getAttributes(this);
 		}
 		
 		/// <summary>
@@ -114,19 +114,19 @@ namespace com.intuit.cg.fs.fps.ml.printformat
 		[HideFromJava(HideFromJavaFlags.StackTrace | HideFromJavaFlags.StackWalk | HideFromJavaFlags.Reflection)]
 		public virtual global::java.util.Optional getSuppliedAttribute(global::System.String name)
 		{
-			return global::com.intuit.cg.fs.fps.ml.common.Content.ino(this, name);
+			return global::com.intuit.cg.fs.fps.ml.common.Content.__DefaultMethods.getSuppliedAttribute(this, name);
 		}
 		
 		[HideFromJava(HideFromJavaFlags.StackTrace | HideFromJavaFlags.StackWalk | HideFromJavaFlags.Reflection)]
 		public virtual global::com.intuit.cg.fs.fps.util.Container.Mode getMode()
 		{
-			return global::com.intuit.cg.fs.fps.ml.common.Content.inh(this);
+			return global::com.intuit.cg.fs.fps.ml.common.Content.__DefaultMethods.getMode(this);
 		}
 		
 		[HideFromJava(HideFromJavaFlags.StackTrace | HideFromJavaFlags.StackWalk | HideFromJavaFlags.Reflection)]
 		public virtual bool isImmutable()
 		{
-			return global::com.intuit.cg.fs.fps.ml.common.Content.inq(this);
+			return global::com.intuit.cg.fs.fps.ml.common.Content.__DefaultMethods.isImmutable(this);
 		}
 	}
 }

@@ -205,25 +205,25 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 		[HideFromJava(HideFromJavaFlags.StubsAndCode)]
 		public override string getPrefixNamespace()
 		{
-			return Content.qm(this);
+			return Content.__DefaultMethods.getPrefixNamespace(this);
 		}
 
 		[HideFromJava(HideFromJavaFlags.StubsAndCode)]
 		public override Container getAttributes()
 		{
-			return Content.ql(this);
+			return Content.__DefaultMethods.getAttributes(this);
 		}
 
 		[HideFromJava(HideFromJavaFlags.StubsAndCode)]
 		public override java.util.Optional getAttribute(string name)
 		{
-			return Content.qo(this, name);
+			return Content.__DefaultMethods.getAttribute(this, name);
 		}
 
 		[HideFromJava(HideFromJavaFlags.StubsAndCode)]
 		public override bool hasChildContent()
 		{
-			return Content.qq(this);
+			return Content.__DefaultMethods.hasChildContent(this);
 		}
 
 		[Signature("Lcom/intuit/cg/fs/fps/ml/common/CompositeElement$Builder<Lcom/intuit/cg/fs/fps/ml/printlist/PlmlElement;Lcom/intuit/cg/fs/fps/ml/printlist/PlmlAnyOther;>;")]

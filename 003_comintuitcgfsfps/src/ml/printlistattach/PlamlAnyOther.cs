@@ -124,25 +124,25 @@ namespace com.intuit.cg.fs.fps.ml.printlistattach
 		[HideFromJava(HideFromJavaFlags.Reflection | HideFromJavaFlags.StackWalk | HideFromJavaFlags.StackTrace)]
 		public override string getPrefixNamespace()
 		{
-			return Content.qm(this);
+			return Content.__DefaultMethods.getPrefixNamespace(this);
 		}
 
 		[HideFromJava(HideFromJavaFlags.Reflection | HideFromJavaFlags.StackWalk | HideFromJavaFlags.StackTrace)]
 		public override com.intuit.cg.fs.fps.util.Container getAttributes()
 		{
-			return Content.ql(this);
+			return Content.__DefaultMethods.getAttributes(this);
 		}
 
 		[HideFromJava(HideFromJavaFlags.Reflection | HideFromJavaFlags.StackWalk | HideFromJavaFlags.StackTrace)]
 		public override Optional getAttribute(string @string)
 		{
-			return Content.qo(this, @string);
+			return Content.__DefaultMethods.getAttribute(this, @string);
 		}
 
 		[HideFromJava(HideFromJavaFlags.Reflection | HideFromJavaFlags.StackWalk | HideFromJavaFlags.StackTrace)]
 		public override bool hasChildContent()
 		{
-			return Content.qq(this);
+			return Content.__DefaultMethods.hasChildContent(this);
 		}
 
 		[SpecialName]

@@ -31,97 +31,97 @@ namespace com.intuit.cg.fs.fps.ml.printlistattach
         [HideFromJava]
         public override global::java.util.Optional getPrefixNamespace()
         {
-            return com.intuit.cg.fs.fps.ml.xml.XmlElement.ims(this);
+            return com.intuit.cg.fs.fps.ml.xml.XmlElement.__DefaultMethods.getPrefixNamespace(this);
         }
 
         [HideFromJava]
         public override global::java.util.Optional getDefaultNamespace()
         {
-            return com.intuit.cg.fs.fps.ml.xml.XmlElement.imt(this);
+            return com.intuit.cg.fs.fps.ml.xml.XmlElement.__DefaultMethods.getDefaultNamespace(this);
         }
 
         [HideFromJava]
         public override global::com.intuit.cg.fs.fps.util.Container getNamespaces()
         {
-            return com.intuit.cg.fs.fps.ml.xml.XmlElement.imu(this);
+            return com.intuit.cg.fs.fps.ml.xml.XmlElement.__DefaultMethods.getNamespaces(this);
         }
 
         [HideFromJava]
         public override global::com.intuit.cg.fs.fps.util.Container getProcessingInstructions()
         {
-            return com.intuit.cg.fs.fps.ml.xml.XmlElement.imi(this);
+            return com.intuit.cg.fs.fps.ml.xml.XmlElement.__DefaultMethods.getProcessingInstructions(this);
         }
 
         [HideFromJava]
         public override global::java.util.Optional getTextContent()
         {
-            return com.intuit.cg.fs.fps.ml.xml.XmlElement.iml(this);
+            return com.intuit.cg.fs.fps.ml.xml.XmlElement.__DefaultMethods.getTextContent(this);
         }
 
         [HideFromJava]
         public override global::java.util.Optional getSuppliedAttribute(string name)
         {
-            return com.intuit.cg.fs.fps.ml.common.Content.ino(this, name);
+            return com.intuit.cg.fs.fps.ml.common.Content.__DefaultMethods.getSuppliedAttribute(this, name);
         }
 
         [HideFromJava]
         public override void collectAttributes(global::com.intuit.cg.fs.fps.ml.common.AttributeCollector collector)
         {
-            com.intuit.cg.fs.fps.ml.common.Content.inp(this, collector);
+            com.intuit.cg.fs.fps.ml.common.Content.__DefaultMethods.collectAttributes(this, collector);
         }
 
         [HideFromJava]
         public override bool isImmutable()
         {
-            return com.intuit.cg.fs.fps.ml.common.Content.inq(this);
+            return com.intuit.cg.fs.fps.ml.common.Content.__DefaultMethods.isImmutable(this);
         }
 
         [HideFromJava]
         public virtual global::java.util.Optional getChildElement(string name)
         {
-            return com.intuit.cg.fs.fps.ml.xml.XmlElement.imp(this, name);
+            return com.intuit.cg.fs.fps.ml.xml.XmlElement.__DefaultMethods.getChildElement(this, name);
         }
 
         [HideFromJava]
         public virtual bool accept(global::com.intuit.cg.fs.fps.ml.xml.XmlVisitor visitor)
         {
-            return com.intuit.cg.fs.fps.ml.xml.XmlElement.imh(this, visitor);
+            return com.intuit.cg.fs.fps.ml.xml.XmlElement.__DefaultMethods.accept(this, visitor);
         }
 
         [HideFromJava]
         public virtual void serialize(global::com.intuit.cg.fs.fps.ml.common.XmlStreamHandler handler)
         {
-            com.intuit.cg.fs.fps.ml.xml.XmlElement.imo(this, handler);
+            com.intuit.cg.fs.fps.ml.xml.XmlElement.__DefaultMethods.serialize(this, handler);
         }
 
         [HideFromJava]
         public virtual void serializeTextContent(global::com.intuit.cg.fs.fps.ml.common.XmlStreamHandler handler)
         {
-            com.intuit.cg.fs.fps.ml.xml.XmlElement.imj(this, handler);
+            com.intuit.cg.fs.fps.ml.xml.XmlElement.__DefaultMethods.serializeTextContent(this, handler);
         }
 
         [HideFromJava]
         public virtual void serializeChildren(global::com.intuit.cg.fs.fps.ml.common.XmlStreamHandler handler)
         {
-            com.intuit.cg.fs.fps.ml.xml.XmlElement.imk(this, handler);
+            com.intuit.cg.fs.fps.ml.xml.XmlElement.__DefaultMethods.serializeChildren(this, handler);
         }
 
         [HideFromJava]
         public virtual string toXml()
         {
-            return com.intuit.cg.fs.fps.ml.xml.XmlElement.imv(this);
+            return com.intuit.cg.fs.fps.ml.xml.XmlElement.__DefaultMethods.toXml(this);
         }
 
         [HideFromJava]
         public virtual void writeXml(global::java.io.OutputStream output, bool formatted)
         {
-            com.intuit.cg.fs.fps.ml.xml.XmlElement.imm(this, output, formatted);
+            com.intuit.cg.fs.fps.ml.xml.XmlElement.__DefaultMethods.writeXml(this, output, formatted);
         }
 
         [HideFromJava]
         public virtual global::com.intuit.cg.fs.fps.ml.common.XmlStreamHandler createWriteHandler(global::java.io.OutputStream output, bool formatted)
         {
-            return com.intuit.cg.fs.fps.ml.xml.XmlElement.imn(this, output, formatted);
+            return com.intuit.cg.fs.fps.ml.xml.XmlElement.__DefaultMethods.createWriteHandler(this, output, formatted);
         }
 
         [LineNumberTable(new byte[] { 159, 170, 105, 107 })]

@@ -57,97 +57,97 @@ namespace com.intuit.cg.fs.fps.ml.templateform
 		[HideFromJava]
 		public override Optional getPrefixNamespace()
 		{
-			return XmlElement.ims(this);
+			return XmlElement.__DefaultMethods.getPrefixNamespace(this);
 		}
 
 		[HideFromJava]
 		public override Optional getDefaultNamespace()
 		{
-			return XmlElement.imt(this);
+			return XmlElement.__DefaultMethods.getDefaultNamespace(this);
 		}
 
 		[HideFromJava]
 		public override Container getNamespaces()
 		{
-			return XmlElement.imu(this);
+			return XmlElement.__DefaultMethods.getNamespaces(this);
 		}
 
 		[HideFromJava]
 		public override Container getProcessingInstructions()
 		{
-			return XmlElement.imi(this);
+			return XmlElement.__DefaultMethods.getProcessingInstructions(this);
 		}
 
 		[HideFromJava]
 		public override Optional getTextContent()
 		{
-			return XmlElement.iml(this);
+			return XmlElement.__DefaultMethods.getTextContent(this);
 		}
 
 		[HideFromJava]
 		public override Optional getSuppliedAttribute(string name)
 		{
-			return Content.ino(this, name);
+			return Content.__DefaultMethods.getSuppliedAttribute(this, name);
 		}
 
 		[HideFromJava]
 		public override void collectAttributes(AttributeCollector collector)
 		{
-			Content.inp(this, collector);
+			Content.__DefaultMethods.collectAttributes(this, collector);
 		}
 
 		[HideFromJava]
 		public override bool isImmutable()
 		{
-			return Content.inq(this);
+			return Content.__DefaultMethods.isImmutable(this);
 		}
 
 		[HideFromJava]
 		public Optional getChildElement(string tag)
 		{
-			return XmlElement.imp(this, tag);
+			return XmlElement.__DefaultMethods.getChildElement(this, tag);
 		}
 
 		[HideFromJava]
 		public bool accept(XmlVisitor visitor)
 		{
-			return XmlElement.imh(this, visitor);
+			return XmlElement.__DefaultMethods.accept(this, visitor);
 		}
 
 		[HideFromJava]
 		public void serialize(XmlStreamHandler stream)
 		{
-			XmlElement.imo(this, stream);
+			XmlElement.__DefaultMethods.serialize(this, stream);
 		}
 
 		[HideFromJava]
 		public void serializeTextContent(XmlStreamHandler stream)
 		{
-			XmlElement.imj(this, stream);
+			XmlElement.__DefaultMethods.serializeTextContent(this, stream);
 		}
 
 		[HideFromJava]
 		public void serializeChildren(XmlStreamHandler stream)
 		{
-			XmlElement.imk(this, stream);
+			XmlElement.__DefaultMethods.serializeChildren(this, stream);
 		}
 
 		[HideFromJava]
 		public string toXml()
 		{
-			return XmlElement.imv(this);
+			return XmlElement.__DefaultMethods.toXml(this);
 		}
 
 		[HideFromJava]
 		public void writeXml(OutputStream output, bool compress)
 		{
-			XmlElement.imm(this, output, compress);
+			XmlElement.__DefaultMethods.writeXml(this, output, compress);
 		}
 
 		[HideFromJava]
 		public XmlStreamHandler createWriteHandler(OutputStream os, bool compress)
 		{
-			return XmlElement.imn(this, os, compress);
+			return XmlElement.__DefaultMethods.createWriteHandler(this, os, compress);
 		}
 
 		// Must stay equal to the name passed to the base constructor, since that name is the tag
@@ -342,97 +342,97 @@ namespace com.intuit.cg.fs.fps.ml.templateform
 			[HideFromJava]
 			public override Optional getPrefixNamespace()
 			{
-				return XmlElement.ims(this);
+				return XmlElement.__DefaultMethods.getPrefixNamespace(this);
 			}
 
 			[HideFromJava]
 			public override Optional getDefaultNamespace()
 			{
-				return XmlElement.imt(this);
+				return XmlElement.__DefaultMethods.getDefaultNamespace(this);
 			}
 
 			[HideFromJava]
 			public override Container getNamespaces()
 			{
-				return XmlElement.imu(this);
+				return XmlElement.__DefaultMethods.getNamespaces(this);
 			}
 
 			[HideFromJava]
 			public override Container getProcessingInstructions()
 			{
-				return XmlElement.imi(this);
+				return XmlElement.__DefaultMethods.getProcessingInstructions(this);
 			}
 
 			[HideFromJava]
 			public override Optional getSuppliedAttribute(string name)
 			{
-				return Content.ino(this, name);
+				return Content.__DefaultMethods.getSuppliedAttribute(this, name);
 			}
 
 			[HideFromJava]
 			public override void collectAttributes(AttributeCollector collector)
 			{
-				Content.inp(this, collector);
+				Content.__DefaultMethods.collectAttributes(this, collector);
 			}
 
 			[HideFromJava]
 			public override bool isImmutable()
 			{
-				return Content.inq(this);
+				return Content.__DefaultMethods.isImmutable(this);
 			}
 
 			[HideFromJava]
 			public Optional getChildElement(string tag)
 			{
-				return XmlElement.imp(this, tag);
+				return XmlElement.__DefaultMethods.getChildElement(this, tag);
 			}
 
 			[HideFromJava]
 			public Container getChildElements()
 			{
-				return XmlElement.img(this);
+				return XmlElement.__DefaultMethods.getChildElements(this);
 			}
 
 			[HideFromJava]
 			public bool accept(XmlVisitor visitor)
 			{
-				return XmlElement.imh(this, visitor);
+				return XmlElement.__DefaultMethods.accept(this, visitor);
 			}
 
 			[HideFromJava]
 			public void serialize(XmlStreamHandler stream)
 			{
-				XmlElement.imo(this, stream);
+				XmlElement.__DefaultMethods.serialize(this, stream);
 			}
 
 			[HideFromJava]
 			public void serializeTextContent(XmlStreamHandler stream)
 			{
-				XmlElement.imj(this, stream);
+				XmlElement.__DefaultMethods.serializeTextContent(this, stream);
 			}
 
 			[HideFromJava]
 			public void serializeChildren(XmlStreamHandler stream)
 			{
-				XmlElement.imk(this, stream);
+				XmlElement.__DefaultMethods.serializeChildren(this, stream);
 			}
 
 			[HideFromJava]
 			public string toXml()
 			{
-				return XmlElement.imv(this);
+				return XmlElement.__DefaultMethods.toXml(this);
 			}
 
 			[HideFromJava]
 			public void writeXml(OutputStream output, bool compress)
 			{
-				XmlElement.imm(this, output, compress);
+				XmlElement.__DefaultMethods.writeXml(this, output, compress);
 			}
 
 			[HideFromJava]
 			public XmlStreamHandler createWriteHandler(OutputStream os, bool compress)
 			{
-				return XmlElement.imn(this, os, compress);
+				return XmlElement.__DefaultMethods.createWriteHandler(this, os, compress);
 			}
 
 			public const string TAG = "explanation";

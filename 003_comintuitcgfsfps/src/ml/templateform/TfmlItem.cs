@@ -139,52 +139,52 @@ namespace com.intuit.cg.fs.fps.ml.templateform {
 		
 		[global::IKVM.Attributes.HideFromJavaAttribute(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override global::java.util.Optional getPrefixNamespace() {
-			return com.intuit.cg.fs.fps.ml.common.Content.btv(this);
+			return com.intuit.cg.fs.fps.ml.common.Content.__DefaultMethods.getOptionalPrefixNamespace(this);
 		}
 		
 		[global::IKVM.Attributes.HideFromJavaAttribute(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override global::java.util.Optional getDefaultNamespace() {
-			return com.intuit.cg.fs.fps.ml.common.Content.btw(this);
+			return com.intuit.cg.fs.fps.ml.common.Content.__DefaultMethods.getDefaultNamespace(this);
 		}
 		
 		[global::IKVM.Attributes.HideFromJavaAttribute(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override global::com.intuit.cg.fs.fps.util.Container getNamespaces() {
-			return com.intuit.cg.fs.fps.ml.common.Content.btx(this);
+			return com.intuit.cg.fs.fps.ml.common.Content.__DefaultMethods.getNamespaces(this);
 		}
 		
 		[global::IKVM.Attributes.HideFromJavaAttribute(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override global::com.intuit.cg.fs.fps.util.Container getProcessingInstructions() {
-			return com.intuit.cg.fs.fps.ml.common.Content.bts(this);
+			return com.intuit.cg.fs.fps.ml.common.Content.__DefaultMethods.getProcessingInstructions(this);
 		}
 		
 		[global::IKVM.Attributes.HideFromJavaAttribute(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override global::java.util.Optional getProcessingInstruction(string name) {
-			return com.intuit.cg.fs.fps.ml.common.Content.bty(this, name);
+			return com.intuit.cg.fs.fps.ml.common.Content.__DefaultMethods.getProcessingInstruction(this, name);
 		}
 		
 		[global::IKVM.Attributes.HideFromJavaAttribute(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override global::java.util.Optional getTextContent() {
-			return com.intuit.cg.fs.fps.ml.common.Content.btz(this);
+			return com.intuit.cg.fs.fps.ml.common.Content.__DefaultMethods.getOptionalTextContent(this);
 		}
 		
 		[global::IKVM.Attributes.HideFromJavaAttribute(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override global::com.intuit.cg.fs.fps.util.Container getAttributes() {
-			return com.intuit.cg.fs.fps.ml.common.Content.btt(this);
+			return com.intuit.cg.fs.fps.ml.common.Content.__DefaultMethods.getAttributes(this);
 		}
 		
 		[global::IKVM.Attributes.HideFromJavaAttribute(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override global::java.util.Optional getAttribute(string name) {
-			return com.intuit.cg.fs.fps.ml.common.Content.bua(this, name);
+			return com.intuit.cg.fs.fps.ml.common.Content.__DefaultMethods.getAttribute(this, name);
 		}
 		
 		[global::IKVM.Attributes.HideFromJavaAttribute(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override global::com.intuit.cg.fs.fps.util.Container.Mode getMode() {
-			return com.intuit.cg.fs.fps.ml.common.Content.btu(this);
+			return com.intuit.cg.fs.fps.ml.common.Content.__DefaultMethods.getMode(this);
 		}
 		
 		[global::IKVM.Attributes.HideFromJavaAttribute(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override bool isImmutable() {
-			return com.intuit.cg.fs.fps.ml.common.Content.buc(this);
+			return com.intuit.cg.fs.fps.ml.common.Content.__DefaultMethods.isImmutable(this);
 		}
 		
 		[global::System.Runtime.CompilerServices.SpecialName]

@@ -216,40 +216,26 @@ namespace com.intuit.cg.fs.fps.ml.xml
 
 		// The default bodies under the names of the other decompilations.
 		public static global::java.util.Optional getDefaultNamespaceDefault(XmlElement self) { return __DefaultMethods.getDefaultNamespace(self); }
-		public static global::java.util.Optional imt(XmlElement self) { return __DefaultMethods.getDefaultNamespace(self); }
 		public static global::com.intuit.cg.fs.fps.util.Container getNamespacesDefault(XmlElement self) { return __DefaultMethods.getNamespaces(self); }
-		public static global::com.intuit.cg.fs.fps.util.Container imu(XmlElement self) { return __DefaultMethods.getNamespaces(self); }
 		public static global::java.util.Optional getPrefixNamespaceDefault(XmlElement self) { return __DefaultMethods.getPrefixNamespace(self); }
-		public static global::java.util.Optional ims(XmlElement self) { return __DefaultMethods.getPrefixNamespace(self); }
 		public static global::com.intuit.cg.fs.fps.util.Container getProcessingInstructionsDefault(XmlElement self) { return __DefaultMethods.getProcessingInstructions(self); }
-		public static global::com.intuit.cg.fs.fps.util.Container imi(XmlElement self) { return __DefaultMethods.getProcessingInstructions(self); }
 		public static global::java.util.Optional getTextContentDefault(XmlElement self) { return __DefaultMethods.getTextContent(self); }
-		public static global::java.util.Optional iml(XmlElement self) { return __DefaultMethods.getTextContent(self); }
 		public static global::com.intuit.cg.fs.fps.util.Container getChildElementsDefault(XmlElement self) { return __DefaultMethods.getChildElements(self); }
-		public static global::com.intuit.cg.fs.fps.util.Container img(XmlElement self) { return __DefaultMethods.getChildElements(self); }
 		public static global::java.util.Optional getChildElementDefault(XmlElement self, string tagName) { return __DefaultMethods.getChildElement(self, tagName); }
-		public static global::java.util.Optional imp(XmlElement self, string tagName) { return __DefaultMethods.getChildElement(self, tagName); }
 		public static bool accept(XmlElement self, XmlVisitor visitor) { return __DefaultMethods.accept(self, visitor); }
 		public static bool acceptDefault(XmlElement self, XmlVisitor visitor) { return __DefaultMethods.accept(self, visitor); }
-		public static bool imh(XmlElement self, XmlVisitor visitor) { return __DefaultMethods.accept(self, visitor); }
 		public static void serialize(XmlElement self, XmlStreamHandler handler) { __DefaultMethods.serialize(self, handler); }
 		public static void serializeDefault(XmlElement self, XmlStreamHandler handler) { __DefaultMethods.serialize(self, handler); }
-		public static void imo(XmlElement self, XmlStreamHandler handler) { __DefaultMethods.serialize(self, handler); }
 		public static void serializeTextContent(XmlElement self, XmlStreamHandler handler) { __DefaultMethods.serializeTextContent(self, handler); }
 		public static void serializeTextContentDefault(XmlElement self, XmlStreamHandler handler) { __DefaultMethods.serializeTextContent(self, handler); }
-		public static void imj(XmlElement self, XmlStreamHandler handler) { __DefaultMethods.serializeTextContent(self, handler); }
 		public static void serializeChildren(XmlElement self, XmlStreamHandler handler) { __DefaultMethods.serializeChildren(self, handler); }
 		public static void serializeChildrenDefault(XmlElement self, XmlStreamHandler handler) { __DefaultMethods.serializeChildren(self, handler); }
-		public static void imk(XmlElement self, XmlStreamHandler handler) { __DefaultMethods.serializeChildren(self, handler); }
 		public static string toXml(XmlElement self) { return __DefaultMethods.toXml(self); }
 		public static string toXmlDefault(XmlElement self) { return __DefaultMethods.toXml(self); }
-		public static string imv(XmlElement self) { return __DefaultMethods.toXml(self); }
 		public static void writeXml(XmlElement self, global::java.io.OutputStream output, bool indent) { __DefaultMethods.writeXml(self, output, indent); }
 		public static void writeXmlDefault(XmlElement self, global::java.io.OutputStream output, bool indent) { __DefaultMethods.writeXml(self, output, indent); }
-		public static void imm(XmlElement self, global::java.io.OutputStream output, bool indent) { __DefaultMethods.writeXml(self, output, indent); }
 		public static XmlStreamHandler createWriteHandler(XmlElement self, global::java.io.OutputStream output, bool indent) { return __DefaultMethods.createWriteHandler(self, output, indent); }
 		public static XmlStreamHandler createWriteHandlerDefault(XmlElement self, global::java.io.OutputStream output, bool indent) { return __DefaultMethods.createWriteHandler(self, output, indent); }
-		public static XmlStreamHandler imn(XmlElement self, global::java.io.OutputStream output, bool indent) { return __DefaultMethods.createWriteHandler(self, output, indent); }
 
 		[SourceFile("XmlElement.java")]
 		[Implements(new string[]{"com.intuit.cg.fs.fps.ml.common.Content$Handler"})]

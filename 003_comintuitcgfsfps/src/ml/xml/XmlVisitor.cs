@@ -41,7 +41,6 @@ namespace com.intuit.cg.fs.fps.ml.xml
 
         public static bool defaultKeepVisiting(XmlVisitor self) { return __DefaultImplementations.keepVisiting(self); }
         public static bool keepVisitingDefault(XmlVisitor self) { return __DefaultImplementations.keepVisiting(self); }
-        public static bool dst(XmlVisitor self) { return __DefaultImplementations.keepVisiting(self); }
         public static bool defaultEnterElement(XmlVisitor self, XmlElement element) { return __DefaultImplementations.enterElement(self, element); }
         public static bool defaultExitElement(XmlVisitor self, XmlElement element) { return __DefaultImplementations.exitElement(self, element); }
     }
