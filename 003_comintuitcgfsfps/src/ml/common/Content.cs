@@ -110,7 +110,7 @@ namespace com.intuit.cg.fs.fps.ml.common
 
             void ContentHandler.setIncludeDocument(global::java.io.File document)
             {
-                ContentHandler.ins(this, document);
+                ContentHandler.defaultSetIncludeDocument(this, document);
             }
 
             void ContentHandler.addTextContent(string value)
@@ -137,7 +137,7 @@ namespace com.intuit.cg.fs.fps.ml.common
 
             ContentHandler ContentHandler.mode(ContentBuilder source)
             {
-                return ContentHandler.iod(this, source);
+                return ContentHandler.defaultMode(this, source);
             }
         }
 

@@ -53,14 +53,14 @@ namespace com.intuit.cg.fs.fps.ml.common
 		/// Body of the default setIncludeDocument: a handler that reads no include documents
 		/// ignores the file.
 		/// </summary>
-		public static void ins(com.intuit.cg.fs.fps.ml.common.ContentHandler self, java.io.File document)
+		public static void defaultSetIncludeDocument(com.intuit.cg.fs.fps.ml.common.ContentHandler self, java.io.File document)
 		{
 		}
 
 		/// <summary>
 		/// Body of the default mode: the handler goes on as it is.
 		/// </summary>
-		public static com.intuit.cg.fs.fps.ml.common.ContentHandler iod(com.intuit.cg.fs.fps.ml.common.ContentHandler self, com.intuit.cg.fs.fps.ml.common.ContentBuilder source)
+		public static com.intuit.cg.fs.fps.ml.common.ContentHandler defaultMode(com.intuit.cg.fs.fps.ml.common.ContentHandler self, com.intuit.cg.fs.fps.ml.common.ContentBuilder source)
 		{
 			return self;
 		}

@@ -107,13 +107,13 @@ namespace com.intuit.cg.fs.fps.ml.common
 		[HideFromJava(HideFromJavaFlags.Reflection | HideFromJavaFlags.StackWalk | HideFromJavaFlags.StackTrace)]
 		public virtual void setIncludeDocument(File b)
 		{
-			ContentHandler.ins(this, b);
+			ContentHandler.defaultSetIncludeDocument(this, b);
 		}
 
 		[HideFromJava(HideFromJavaFlags.Reflection | HideFromJavaFlags.StackWalk | HideFromJavaFlags.StackTrace)]
 		public virtual ContentHandler mode(ContentBuilder b)
 		{
-			return ContentHandler.iod(this, b);
+			return ContentHandler.defaultMode(this, b);
 		}
 
 		private ContentHandler actual;
