@@ -71,7 +71,7 @@ namespace com.intuit.cg.fs.fps.context
 					toEvaluate = toEvaluate.staticStep();
 				}
 				InputContext inputContext = currentContext;
-				com.intuit.cg.fs.fps.ml.xpath.Path.aof();
+				com.intuit.cg.fs.fps.ml.xpath.Path.ensureInitialized();
 				currentContext = inputContext.createContext(new com.intuit.cg.fs.fps.ml.xpath.Path(new com.intuit.cg.fs.fps.ml.xpath.Step[1]
 					{
 						toEvaluate

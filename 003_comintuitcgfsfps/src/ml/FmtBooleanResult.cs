@@ -380,7 +380,7 @@ namespace com.intuit.cg.fs.fps.ml
 				})]
 			static FmtBooleanResult()
 			{
-				com.intuit.cg.fs.fps.ml.formatter.FmtTextResult.ium();
+				com.intuit.cg.fs.fps.ml.formatter.FmtTextResult.ensureInitialized();
 				// Only these three instances are ever created, so reference comparison in equals
 				// and the identity of TRUE, FALSE and BLANK hold for the life of the program.
 				com.intuit.cg.fs.fps.ml.formatter.FmtBooleanResult.trueValue = new com.intuit.cg.fs.fps.ml.formatter.FmtBooleanResult(global::java.lang.Boolean.TRUE);

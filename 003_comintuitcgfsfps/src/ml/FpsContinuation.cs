@@ -41,7 +41,7 @@ namespace com.intuit.cg.fs.fps.ml
 		static FpsContinuation()
 		{
 			// Base class setup must come before the sequence below is built.
-			FmtSequenceBase.irj();
+			FmtSequenceBase.ensureInitialized();
 			// A single literal formatter with no description, unlike the "information" and "see"
 			// presets.
 			FpsContinuation.defaultInstance = (FpsContinuation)(object)((FpsContinuation.Builder)(object)FpsContinuation.builder().formatter((FmtBase)FmtText.literal("Continuation Statement"))).build();
@@ -92,7 +92,7 @@ namespace com.intuit.cg.fs.fps.ml
 			[HideFromJava]
 			static Builder()
 			{
-				FmtSequenceBase.SequenceBuilder.irv();
+				FmtSequenceBase.SequenceBuilder.ensureInitialized();
 			}
 		}
 

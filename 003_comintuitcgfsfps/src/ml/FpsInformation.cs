@@ -43,7 +43,7 @@ namespace com.intuit.cg.fs.fps.ml
 		static FpsInformation()
 		{
 			// Base class setup has to run before any formatter is built below.
-			FmtSequenceBase.irj();
+			FmtSequenceBase.ensureInitialized();
 			// The order of the formatter calls is the order of output; the " From " prefix sits
 			// between the literal and the description.
 			FpsInformation.defaultInstance = (FpsInformation)(object)((FpsInformation.Builder)(object)((FpsInformation.Builder)(object)((FpsInformation.Builder)(object)FpsInformation.builder().formatter((FmtBase)FmtText.literal("Additional Information"))).formatter((FmtBase)FmtSequence.prefix(" From "))).formatter((FmtBase)FmtDescription.jiv)).build();
@@ -102,7 +102,7 @@ namespace com.intuit.cg.fs.fps.ml
 			[HideFromJava]
 			static Builder()
 			{
-				FmtSequenceBase.SequenceBuilder.irv();
+				FmtSequenceBase.SequenceBuilder.ensureInitialized();
 			}
 		}
 

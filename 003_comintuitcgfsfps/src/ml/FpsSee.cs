@@ -42,7 +42,7 @@ namespace com.intuit.cg.fs.fps.ml
 		static FpsSee()
 		{
 			// Base class setup has to run before the formatters below.
-			FmtSequenceBase.irj();
+			FmtSequenceBase.ensureInitialized();
 			// The two-part prefix keeps "See" and the following text as one unit ahead of the
 			// description.
 			FpsSee.defaultInstance = (FpsSee)(object)((FpsSee.Builder)(object)((FpsSee.Builder)(object)FpsSee.builder().formatter((FmtBase)FmtSequence.prefix(new FmtBase[2]
@@ -102,7 +102,7 @@ namespace com.intuit.cg.fs.fps.ml
 			[HideFromJava]
 			static Builder()
 			{
-				FmtSequenceBase.SequenceBuilder.irv();
+				FmtSequenceBase.SequenceBuilder.ensureInitialized();
 			}
 		}
 

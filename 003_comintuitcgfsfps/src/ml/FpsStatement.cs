@@ -42,10 +42,10 @@ internal static string setTypeField(global::com.intuit.cg.fs.fps.ml.FpsStatement
 [IKVM.Attributes.LineNumberTable(new byte[] { 159, 169, 237, 58, 107, 107, 235, 69 })]
 private FpsStatement() : base(global::com.intuit.cg.fs.fps.ml.FpsStatement.TAG){location = (global::java.util.Optional)java.util.Optional.empty();anchor = (global::java.util.Optional)java.util.Optional.empty();selector = (global::java.util.Optional)java.util.Optional.empty();}
 /// <summary>
-/// The static initialiser runs the frame base's jou() before the class is used.
+/// The static initialiser runs the frame base's ensureInitialized() before the class is used.
 /// </summary>
 [IKVM.Attributes.HideFromJava]
-static FpsStatement() {com.intuit.cg.fs.fps.ml.report.RptFrameBase.jou();}
+static FpsStatement() {com.intuit.cg.fs.fps.ml.report.RptFrameBase.ensureInitialized();}
 [IKVM.Attributes.Signature("Lcom/intuit/cg/fs/fps/ml/report/RptFrameBase$FrameBaseBuilder<Lcom/intuit/cg/fs/fps/ml/FpsStatement;Lcom/intuit/cg/fs/fps/ml/FpsStatement$Builder;>;")]
 public class Builder : com.intuit.cg.fs.fps.ml.report.RptFrameBase.FrameBaseBuilder{
 /// <summary>

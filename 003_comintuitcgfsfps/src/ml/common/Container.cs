@@ -535,7 +535,7 @@ namespace com.intuit.cg.fs.fps.ml.common
             public override global::com.intuit.cg.fs.fps.util.Container add(object element)
             {
                 // Called before MutableListContainer is constructed from the single element.
-                global::com.intuit.cg.fs.fps.ml.common.MutableListContainer.ss();
+                global::com.intuit.cg.fs.fps.ml.common.MutableListContainer.ensureInitialized();
                 // Copies the element into a new list and then appends, so the result holds two
                 // items even when the new element equals the existing one.
                 return new global::com.intuit.cg.fs.fps.ml.common.MutableListContainer(this.singleton).add(element);
@@ -638,7 +638,7 @@ namespace com.intuit.cg.fs.fps.ml.common
                 // allocated.
                 if (items.iterator().hasNext())
                 {
-                    global::com.intuit.cg.fs.fps.ml.common.MutableListContainer.ss();
+                    global::com.intuit.cg.fs.fps.ml.common.MutableListContainer.ensureInitialized();
                     return new global::com.intuit.cg.fs.fps.ml.common.MutableListContainer(this.singleton).addAll(items);
                 }
                 else

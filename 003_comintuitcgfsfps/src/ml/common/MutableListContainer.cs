@@ -18,7 +18,7 @@ namespace com.intuit.cg.fs.fps.ml.common {
         /// Makes sure the class is initialised before a container is made from a single element;
         /// it has no static state of its own to set up.
         /// </summary>
-        internal static void ss() {
+        internal static void ensureInitialized() {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining), LineNumberTable(new byte[] { 159, 167, 104, 108 })]

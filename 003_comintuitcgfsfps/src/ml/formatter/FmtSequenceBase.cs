@@ -46,7 +46,7 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 		{
 		}
 
-		public static void irj()
+		public static void ensureInitialized()
 		{
 		}
 
@@ -175,7 +175,7 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 			{
 			}
 
-			public static void irv()
+			public static void ensureInitialized()
 			{
 			}
 

@@ -20,7 +20,7 @@ namespace com.intuit.cg.fs.fps.ml.formatter
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::System.Runtime.CompilerServices.SpecialName]
-        public static void ium()
+        public static void ensureInitialized()
         {
         }
         

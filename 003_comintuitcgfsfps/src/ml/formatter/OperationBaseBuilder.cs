@@ -26,7 +26,7 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		protected internal static void ivr()
+		protected internal static void ensureInitialized()
 		{
 		}
 		
@@ -136,7 +136,7 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 		static OperationBaseBuilder()
 		{
 			// Runs the base builder's static setup before this class is used.
-			FmtSequenceBase.SequenceBuilder.irv();
+			FmtSequenceBase.SequenceBuilder.ensureInitialized();
 		}
 		
 		[HideFromJava]

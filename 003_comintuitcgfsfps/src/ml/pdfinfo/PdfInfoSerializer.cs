@@ -12,7 +12,7 @@ namespace com.intuit.cg.fs.fps.ml.pdfinfo
 	{
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::System.Runtime.CompilerServices.SpecialName]
-		public static void cuc()
+		public static void ensureInitialized()
 		{
 		}
 
@@ -549,7 +549,7 @@ namespace com.intuit.cg.fs.fps.ml.pdfinfo
 		[global::IKVM.Attributes.HideFromJava]
 		static PdfInfoSerializer()
 		{
-			com.intuit.cg.fs.fps.ml.printformat.PfmlSerializationVisitor.dbz();
+			com.intuit.cg.fs.fps.ml.printformat.PfmlSerializationVisitor.ensureInitialized();
 		}
 	}
 }

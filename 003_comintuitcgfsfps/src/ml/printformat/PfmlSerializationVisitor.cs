@@ -21,7 +21,7 @@ namespace com.intuit.cg.fs.fps.ml.printformat
 		{
 		}
 
-		internal static void dbz()
+		internal static void ensureInitialized()
 		{
 			staticInit();
 		}

@@ -1707,7 +1707,7 @@ namespace com.intuit.cg.fs.fps.ml.report
 		[HideFromJava]
 		static RptBarcode()
 		{
-			RptCellBase.jpo();
+			RptCellBase.ensureInitialized();
 		}
 
 		[Modifiers(Modifiers.Synthetic | Modifiers.Static)]

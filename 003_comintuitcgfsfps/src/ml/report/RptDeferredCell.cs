@@ -9,11 +9,11 @@ namespace com.intuit.cg.fs.fps.ml.report
 		[HideFromJava]
 		static RptDeferredCell()
 		{
-			RptCell.dol();
+			RptCell.ensureInitialized();
 		}
 
 		[SpecialName, MethodImpl(MethodImplOptions.NoInlining)]
-		public static void dov()
+		public static void ensureInitialized()
 		{
 		}
 

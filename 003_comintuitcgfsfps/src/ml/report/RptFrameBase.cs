@@ -27,7 +27,7 @@ namespace com.intuit.cg.fs.fps.ml.report
 		}
 
 		/// <summary>Static set-up hook run by subclasses; nothing to set up.</summary>
-		public static void jou()
+		public static void ensureInitialized()
 		{
 		}
 

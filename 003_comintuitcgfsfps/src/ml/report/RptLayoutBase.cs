@@ -14,12 +14,12 @@ protected internal RptLayoutBase(string tagName) :
 [HideFromJava]
 static RptLayoutBase()
 	{
-		RptFrameBase.jou();
+		RptFrameBase.ensureInitialized();
 	}
 
 [SpecialName]
 [MethodImpl(MethodImplOptions.NoInlining)]
-protected internal static void jot()
+protected internal static void ensureInitialized()
 	{
 	}
 

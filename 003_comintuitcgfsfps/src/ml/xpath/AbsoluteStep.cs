@@ -21,7 +21,7 @@ public AbsoluteStep(string name) : base(name)
 
 [global::IKVM.Attributes.HideFromJava]
 static AbsoluteStep() {
-Step.aog();
+Step.ensureInitialized();
 }
 
 /// <returns>boolean</returns>

@@ -10,7 +10,7 @@ public AndExpression(XPathExpression left, XPathExpression right) : base(left, r
 
 [global::IKVM.Attributes.HideFromJava]
 static AndExpression() {
-BinaryExpression.apu();
+BinaryExpression.ensureInitialized();
 }
 
 /// <returns>EvaluationContext</returns>

@@ -14,7 +14,7 @@ namespace com.intuit.cg.fs.fps.ml.xpath
         protected internal abstract string getOperation();
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        protected internal static void apu()
+        protected internal static void ensureInitialized()
         {
         }
 
@@ -84,7 +84,7 @@ namespace com.intuit.cg.fs.fps.ml.xpath
 
         static BinaryExpression()
         {
-            com.intuit.cg.fs.fps.ml.xpath.XPathExpression.aot();
+            com.intuit.cg.fs.fps.ml.xpath.XPathExpression.ensureInitialized();
         }
     }
 }

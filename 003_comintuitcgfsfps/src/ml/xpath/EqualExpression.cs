@@ -10,7 +10,7 @@ public EqualExpression(XPathExpression left, XPathExpression right) : base(left,
 
 [global::IKVM.Attributes.HideFromJava]
 static EqualExpression() {
-BinaryExpression.apu();
+BinaryExpression.ensureInitialized();
 }
 
 /// <returns>EvaluationContext</returns>

@@ -74,7 +74,7 @@ return java.lang.Object.instancehelper_toString(originalExpression);
 
 [global::IKVM.Attributes.HideFromJava]
 static ImpliedExistsExpression() {
-XPathExpression.aot();
+XPathExpression.ensureInitialized();
 }
 }
 }

@@ -11,7 +11,7 @@ public ModuloExpression(XPathExpression left, XPathExpression right) : base(left
 
 [global::IKVM.Attributes.HideFromJava]
 static ModuloExpression() {
-BinaryExpression.apu();
+BinaryExpression.ensureInitialized();
 }
 
 /// <returns>EvaluationContext</returns>

@@ -12,7 +12,7 @@ public MultiplicationExpression(XPathExpression left, XPathExpression right) : b
 
 [global::IKVM.Attributes.HideFromJava]
 static MultiplicationExpression() {
-BinaryExpression.apu();
+BinaryExpression.ensureInitialized();
 }
 
 /// <returns>EvaluationContext</returns>

@@ -26,7 +26,7 @@ this.inner = inner;
 
 [global::IKVM.Attributes.HideFromJava]
 static ParenthesizedExpression() {
-XPathExpression.aot();
+XPathExpression.ensureInitialized();
 }
 
 /// <returns>EvaluationContext</returns>

@@ -10,7 +10,7 @@ namespace com.intuit.cg.fs.fps.ml.xpath
         private int position;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void apw()
+        public static void ensureInitialized()
         {
         }
 

@@ -14,7 +14,7 @@ public PositiveExpression(XPathExpression expression) : base(expression)
 
 [global::IKVM.Attributes.HideFromJava]
 static PositiveExpression() {
-NumericUnaryExpression.aqa();
+NumericUnaryExpression.ensureInitialized();
 }
 
 /// <returns>Number</returns>

@@ -12,7 +12,7 @@ namespace com.intuit.cg.fs.fps.ml.xpath
         private com.intuit.cg.fs.fps.ml.common.Container predicates;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void apr()
+        public static void ensureInitialized()
         {
         }
 
@@ -270,7 +270,7 @@ namespace com.intuit.cg.fs.fps.ml.xpath
 
         static PredicatedExpression()
         {
-            com.intuit.cg.fs.fps.ml.xpath.XPathExpression.aot();
+            com.intuit.cg.fs.fps.ml.xpath.XPathExpression.ensureInitialized();
         }
 
         private sealed class ToStringFunction : java.util.function.Function

@@ -7,7 +7,7 @@ namespace com.intuit.cg.fs.fps.ml.xpath
     internal class RelativeStep : com.intuit.cg.fs.fps.ml.xpath.Step
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void apx()
+        public static void ensureInitialized()
         {
         }
 
@@ -77,7 +77,7 @@ namespace com.intuit.cg.fs.fps.ml.xpath
 
         static RelativeStep()
         {
-            com.intuit.cg.fs.fps.ml.xpath.Step.aog();
+            com.intuit.cg.fs.fps.ml.xpath.Step.ensureInitialized();
         }
     }
 }

@@ -19,7 +19,7 @@ this.delimiter = delimiter;
 
 [global::IKVM.Attributes.HideFromJava]
 static StringLiteral() {
-XPathExpression.aot();
+XPathExpression.ensureInitialized();
 }
 
 /// <returns>EvaluationContext</returns>

@@ -6,7 +6,7 @@ namespace com.intuit.cg.fs.fps.ml.xpath
     public class SubtractionExpression : com.intuit.cg.fs.fps.ml.xpath.BinaryExpression
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void apt()
+        public static void ensureInitialized()
         {
         }
 
@@ -43,7 +43,7 @@ namespace com.intuit.cg.fs.fps.ml.xpath
 
         static SubtractionExpression()
         {
-            com.intuit.cg.fs.fps.ml.xpath.BinaryExpression.apu();
+            com.intuit.cg.fs.fps.ml.xpath.BinaryExpression.ensureInitialized();
         }
     }
 }

@@ -13,7 +13,7 @@ namespace com.intuit.cg.fs.fps.ml.xpath
         protected internal abstract string getOperation();
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        protected internal static void aps()
+        protected internal static void ensureInitialized()
         {
         }
 
@@ -82,7 +82,7 @@ namespace com.intuit.cg.fs.fps.ml.xpath
 
         static UnaryExpression()
         {
-            com.intuit.cg.fs.fps.ml.xpath.XPathExpression.aot();
+            com.intuit.cg.fs.fps.ml.xpath.XPathExpression.ensureInitialized();
         }
     }
 }
