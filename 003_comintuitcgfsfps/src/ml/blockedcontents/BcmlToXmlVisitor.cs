@@ -59,25 +59,25 @@ namespace com.intuit.cg.fs.fps.ml.blockedcontents
 		public virtual bool enterRoot(BcmlRoot bcmlRoot)
 		{
 			// Root and version steps write nothing here and take the shared default.
-			return BcmlVisitor.bsz(this, bcmlRoot);
+			return BcmlVisitor.defaultEnterRoot(this, bcmlRoot);
 		}
 		
 		[HideFromJava]
 		public virtual bool exitRoot(BcmlRoot bcmlRoot)
 		{
-			return BcmlVisitor.bta(this, bcmlRoot);
+			return BcmlVisitor.defaultExitRoot(this, bcmlRoot);
 		}
 		
 		[HideFromJava]
 		public virtual bool visitBlockedContentVersion(BcmlBlockedContentVersion blockedContent)
 		{
-			return BcmlVisitor.bsy(this, blockedContent);
+			return BcmlVisitor.defaultVisitBlockedContentVersion(this, blockedContent);
 		}
 		
 		[HideFromJava]
 		public virtual bool keepVisiting()
 		{
-			return BcmlVisitor.btd(this);
+			return BcmlVisitor.defaultKeepVisiting(this);
 		}
 		
 		[field: IKVM.Attributes.Modifiers(IKVM.Attributes.Modifiers.Private | IKVM.Attributes.Modifiers.Final)]

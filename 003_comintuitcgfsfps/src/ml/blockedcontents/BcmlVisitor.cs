@@ -35,16 +35,16 @@ namespace com.intuit.cg.fs.fps.ml.blockedcontents
         /// The default steps, under the names implementers call them by: root and version steps go
         /// to the element steps, and the walk keeps going.
         /// </summary>
-        public static bool bsz(BcmlVisitor visitor, BcmlRoot root) { return visitor.enterElement(root); }
+        public static bool defaultEnterRoot(BcmlVisitor visitor, BcmlRoot root) { return visitor.enterElement(root); }
 
-        public static bool bta(BcmlVisitor visitor, BcmlRoot root) { return visitor.exitElement(root); }
+        public static bool defaultExitRoot(BcmlVisitor visitor, BcmlRoot root) { return visitor.exitElement(root); }
 
-        public static bool bsy(BcmlVisitor visitor, BcmlBlockedContentVersion bcv)
+        public static bool defaultVisitBlockedContentVersion(BcmlVisitor visitor, BcmlBlockedContentVersion bcv)
         {
             visitor.enterElement(bcv);
             return visitor.exitElement(bcv);
         }
 
-        public static bool btd(BcmlVisitor visitor) { return true; }
+        public static bool defaultKeepVisiting(BcmlVisitor visitor) { return true; }
     }
 }

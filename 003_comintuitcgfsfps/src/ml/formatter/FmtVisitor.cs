@@ -157,10 +157,6 @@ namespace com.intuit.cg.fs.fps.ml.formatter
 
 		public static bool exitDefault(FmtVisitor visitor, XmlElement node) => visitor.exitElement(node);
 
-		public static bool cnj(FmtVisitor visitor, XmlElement node) => visitor.enterElement(node);
-
-		public static bool cnk(FmtVisitor visitor, XmlElement node) => visitor.exitElement(node);
-
 		public static class __DefaultImplementations
 		{
 			public static bool enter(FmtVisitor visitor, XmlElement node) => visitor.enterElement(node);

@@ -86,42 +86,42 @@ namespace com.intuit.cg.fs.fps.ml.pdfinfo
 		}
 
 		// The formatter-node overloads from here on all follow one pattern. enter goes to
-		// FmtVisitor.cnj and exit goes to FmtVisitor.cnk, with this visitor and the node passed
-		// along. Changing one overload changes how only that node type is written.
+		// FmtVisitor.defaultEnter and exit goes to FmtVisitor.defaultExit, with this visitor and
+		// the node passed along. Changing one overload changes how only that node type is written.
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override bool enter(com.intuit.cg.fs.fps.ml.formatter.FmtNamed b)
 		{
-			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.cnj(this, b);
+			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.defaultEnter(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override bool exit(com.intuit.cg.fs.fps.ml.formatter.FmtNamed b)
 		{
-			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.cnk(this, b);
+			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.defaultExit(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override bool enter(com.intuit.cg.fs.fps.ml.formatter.FmtReference b)
 		{
-			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.cnj(this, b);
+			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.defaultEnter(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override bool exit(com.intuit.cg.fs.fps.ml.formatter.FmtReference b)
 		{
-			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.cnk(this, b);
+			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.defaultExit(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override bool enter(com.intuit.cg.fs.fps.ml.formatter.FmtSequence b)
 		{
-			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.cnj(this, b);
+			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.defaultEnter(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override bool exit(com.intuit.cg.fs.fps.ml.formatter.FmtSequence b)
 		{
-			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.cnk(this, b);
+			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.defaultExit(this, b);
 		}
 
 		// FmtText has only an exit override here, so entering a FmtText uses the inherited
@@ -129,169 +129,169 @@ namespace com.intuit.cg.fs.fps.ml.pdfinfo
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override bool exit(com.intuit.cg.fs.fps.ml.formatter.FmtText b)
 		{
-			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.cnk(this, b);
+			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.defaultExit(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override bool enter(com.intuit.cg.fs.fps.ml.formatter.FmtBoolean b)
 		{
-			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.cnj(this, b);
+			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.defaultEnter(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override bool exit(com.intuit.cg.fs.fps.ml.formatter.FmtBoolean b)
 		{
-			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.cnk(this, b);
+			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.defaultExit(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override bool enter(com.intuit.cg.fs.fps.ml.formatter.FmtOr b)
 		{
-			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.cnj(this, b);
+			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.defaultEnter(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override bool exit(com.intuit.cg.fs.fps.ml.formatter.FmtOr b)
 		{
-			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.cnk(this, b);
+			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.defaultExit(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override bool enter(com.intuit.cg.fs.fps.ml.formatter.FmtAnd b)
 		{
-			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.cnj(this, b);
+			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.defaultEnter(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override bool exit(com.intuit.cg.fs.fps.ml.formatter.FmtAnd b)
 		{
-			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.cnk(this, b);
+			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.defaultExit(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override bool enter(com.intuit.cg.fs.fps.ml.formatter.FmtNumeric b)
 		{
-			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.cnj(this, b);
+			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.defaultEnter(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override bool exit(com.intuit.cg.fs.fps.ml.formatter.FmtNumeric b)
 		{
-			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.cnk(this, b);
+			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.defaultExit(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override bool enter(com.intuit.cg.fs.fps.ml.formatter.FmtMultiply b)
 		{
-			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.cnj(this, b);
+			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.defaultEnter(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override bool exit(com.intuit.cg.fs.fps.ml.formatter.FmtMultiply b)
 		{
-			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.cnk(this, b);
+			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.defaultExit(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override bool enter(com.intuit.cg.fs.fps.ml.formatter.FmtAdd b)
 		{
-			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.cnj(this, b);
+			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.defaultEnter(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override bool exit(com.intuit.cg.fs.fps.ml.formatter.FmtAdd b)
 		{
-			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.cnk(this, b);
+			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.defaultExit(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override bool enter(com.intuit.cg.fs.fps.ml.formatter.FmtCascade b)
 		{
-			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.cnj(this, b);
+			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.defaultEnter(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override bool exit(com.intuit.cg.fs.fps.ml.formatter.FmtCascade b)
 		{
-			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.cnk(this, b);
+			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.defaultExit(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override bool enter(global::com.intuit.cg.fs.fps.ml.formatter.FmtCascade.Step b)
 		{
-			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.cnj(this, b);
+			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.defaultEnter(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override bool exit(global::com.intuit.cg.fs.fps.ml.formatter.FmtCascade.Step b)
 		{
-			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.cnk(this, b);
+			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.defaultExit(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override bool enter(com.intuit.cg.fs.fps.ml.formatter.FmtSorter b)
 		{
-			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.cnj(this, b);
+			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.defaultEnter(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override bool exit(com.intuit.cg.fs.fps.ml.formatter.FmtSorter b)
 		{
-			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.cnk(this, b);
+			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.defaultExit(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override bool enter(com.intuit.cg.fs.fps.ml.formatter.FmtSorter.Sort b)
 		{
-			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.cnj(this, b);
+			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.defaultEnter(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override bool exit(com.intuit.cg.fs.fps.ml.formatter.FmtSorter.Sort b)
 		{
-			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.cnk(this, b);
+			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.defaultExit(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override bool enter(com.intuit.cg.fs.fps.ml.formatter.FmtSwitch b)
 		{
-			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.cnj(this, b);
+			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.defaultEnter(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override bool exit(com.intuit.cg.fs.fps.ml.formatter.FmtSwitch b)
 		{
-			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.cnk(this, b);
+			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.defaultExit(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override bool enter(global::com.intuit.cg.fs.fps.ml.formatter.FmtSwitch.Case b)
 		{
-			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.cnj(this, b);
+			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.defaultEnter(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override bool exit(global::com.intuit.cg.fs.fps.ml.formatter.FmtSwitch.Case b)
 		{
-			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.cnk(this, b);
+			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.defaultExit(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override bool enter(global::com.intuit.cg.fs.fps.ml.formatter.FmtSwitch.Default b)
 		{
-			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.cnj(this, b);
+			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.defaultEnter(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override bool exit(global::com.intuit.cg.fs.fps.ml.formatter.FmtSwitch.Default b)
 		{
-			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.cnk(this, b);
+			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.defaultExit(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override bool enter(com.intuit.cg.fs.fps.ml.formatter.FmtTest b)
 		{
-			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.cnj(this, b);
+			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.defaultEnter(this, b);
 		}
 
 		// The exit for FmtTest.Context comes before its enter, and exit for FmtTest comes after
@@ -300,103 +300,103 @@ namespace com.intuit.cg.fs.fps.ml.pdfinfo
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override bool exit(global::com.intuit.cg.fs.fps.ml.formatter.FmtTest.Context b)
 		{
-			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.cnk(this, b);
+			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.defaultExit(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override bool enter(global::com.intuit.cg.fs.fps.ml.formatter.FmtTest.Context b)
 		{
-			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.cnj(this, b);
+			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.defaultEnter(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override bool exit(com.intuit.cg.fs.fps.ml.formatter.FmtTest b)
 		{
-			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.cnk(this, b);
+			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.defaultExit(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override bool enter(com.intuit.cg.fs.fps.ml.formatter.FmtField b)
 		{
-			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.cnj(this, b);
+			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.defaultEnter(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override bool exit(com.intuit.cg.fs.fps.ml.formatter.FmtField b)
 		{
-			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.cnk(this, b);
+			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.defaultExit(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override bool enter(com.intuit.cg.fs.fps.ml.formatter.FmtApplication b)
 		{
-			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.cnj(this, b);
+			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.defaultEnter(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override bool exit(com.intuit.cg.fs.fps.ml.formatter.FmtApplication b)
 		{
-			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.cnk(this, b);
+			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.defaultExit(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override bool enter(com.intuit.cg.fs.fps.ml.formatter.FmtDate b)
 		{
-			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.cnj(this, b);
+			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.defaultEnter(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override bool exit(com.intuit.cg.fs.fps.ml.formatter.FmtDate b)
 		{
-			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.cnk(this, b);
+			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.defaultExit(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override bool enter(com.intuit.cg.fs.fps.ml.formatter.FmtTime b)
 		{
-			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.cnj(this, b);
+			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.defaultEnter(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override bool exit(com.intuit.cg.fs.fps.ml.formatter.FmtTime b)
 		{
-			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.cnk(this, b);
+			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.defaultExit(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override bool enter(com.intuit.cg.fs.fps.ml.formatter.FmtPage b)
 		{
-			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.cnj(this, b);
+			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.defaultEnter(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override bool exit(com.intuit.cg.fs.fps.ml.formatter.FmtPage b)
 		{
-			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.cnk(this, b);
+			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.defaultExit(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override bool enter(com.intuit.cg.fs.fps.ml.formatter.FmtPosition b)
 		{
-			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.cnj(this, b);
+			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.defaultEnter(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override bool exit(com.intuit.cg.fs.fps.ml.formatter.FmtPosition b)
 		{
-			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.cnk(this, b);
+			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.defaultExit(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override bool enter(com.intuit.cg.fs.fps.ml.formatter.FmtTotal b)
 		{
-			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.cnj(this, b);
+			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.defaultEnter(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override bool exit(com.intuit.cg.fs.fps.ml.formatter.FmtTotal b)
 		{
-			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.cnk(this, b);
+			return com.intuit.cg.fs.fps.ml.formatter.FmtVisitor.defaultExit(this, b);
 		}
 
 		// Only exit is overridden for FpsInfoDescription. It goes to the PfmlVisitor default
@@ -404,94 +404,94 @@ namespace com.intuit.cg.fs.fps.ml.pdfinfo
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public override bool exit(com.intuit.cg.fs.fps.ml.fpsinfo.FpsInfoDescription b)
 		{
-			return com.intuit.cg.fs.fps.ml.printformat.PfmlVisitor.ddv(this, b);
+			return com.intuit.cg.fs.fps.ml.printformat.PfmlVisitor.defaultExit(this, b);
 		}
 
 		// The PdfInfo node overloads from here on are virtual, so a subclass can change how one
-		// element kind is written. enter goes to PdfInfoVisitor.cup and exit goes to
-		// PdfInfoVisitor.cuq.
+		// element kind is written. enter goes to PdfInfoVisitor.defaultEnter and exit goes to
+		// PdfInfoVisitor.defaultExit.
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public virtual bool enter(PdfInfoRoot b)
 		{
-			return global::com.intuit.cg.fs.fps.ml.pdfinfo.PdfInfoVisitor.cup(this, b);
+			return global::com.intuit.cg.fs.fps.ml.pdfinfo.PdfInfoVisitor.defaultEnter(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public virtual bool exit(PdfInfoRoot b)
 		{
-			return global::com.intuit.cg.fs.fps.ml.pdfinfo.PdfInfoVisitor.cuq(this, b);
+			return global::com.intuit.cg.fs.fps.ml.pdfinfo.PdfInfoVisitor.defaultExit(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public virtual bool enter(PdfInfoCommon b)
 		{
-			return global::com.intuit.cg.fs.fps.ml.pdfinfo.PdfInfoVisitor.cup(this, b);
+			return global::com.intuit.cg.fs.fps.ml.pdfinfo.PdfInfoVisitor.defaultEnter(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public virtual bool exit(PdfInfoCommon b)
 		{
-			return global::com.intuit.cg.fs.fps.ml.pdfinfo.PdfInfoVisitor.cuq(this, b);
+			return global::com.intuit.cg.fs.fps.ml.pdfinfo.PdfInfoVisitor.defaultExit(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public virtual bool enter(PdfInfoForm b)
 		{
-			return global::com.intuit.cg.fs.fps.ml.pdfinfo.PdfInfoVisitor.cup(this, b);
+			return global::com.intuit.cg.fs.fps.ml.pdfinfo.PdfInfoVisitor.defaultEnter(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public virtual bool exit(PdfInfoForm b)
 		{
-			return global::com.intuit.cg.fs.fps.ml.pdfinfo.PdfInfoVisitor.cuq(this, b);
+			return global::com.intuit.cg.fs.fps.ml.pdfinfo.PdfInfoVisitor.defaultExit(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public virtual bool enter(PdfInfoField b)
 		{
-			return global::com.intuit.cg.fs.fps.ml.pdfinfo.PdfInfoVisitor.cup(this, b);
+			return global::com.intuit.cg.fs.fps.ml.pdfinfo.PdfInfoVisitor.defaultEnter(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public virtual bool exit(PdfInfoField b)
 		{
-			return global::com.intuit.cg.fs.fps.ml.pdfinfo.PdfInfoVisitor.cuq(this, b);
+			return global::com.intuit.cg.fs.fps.ml.pdfinfo.PdfInfoVisitor.defaultExit(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public virtual bool enter(PdfInfoTable b)
 		{
-			return global::com.intuit.cg.fs.fps.ml.pdfinfo.PdfInfoVisitor.cup(this, b);
+			return global::com.intuit.cg.fs.fps.ml.pdfinfo.PdfInfoVisitor.defaultEnter(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public virtual bool exit(PdfInfoTable b)
 		{
-			return global::com.intuit.cg.fs.fps.ml.pdfinfo.PdfInfoVisitor.cuq(this, b);
+			return global::com.intuit.cg.fs.fps.ml.pdfinfo.PdfInfoVisitor.defaultExit(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public virtual bool enter(PdfInfoTableRow b)
 		{
-			return global::com.intuit.cg.fs.fps.ml.pdfinfo.PdfInfoVisitor.cup(this, b);
+			return global::com.intuit.cg.fs.fps.ml.pdfinfo.PdfInfoVisitor.defaultEnter(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public virtual bool exit(PdfInfoTableRow b)
 		{
-			return global::com.intuit.cg.fs.fps.ml.pdfinfo.PdfInfoVisitor.cuq(this, b);
+			return global::com.intuit.cg.fs.fps.ml.pdfinfo.PdfInfoVisitor.defaultExit(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public virtual bool enter(PdfInfoTableTemplate b)
 		{
-			return global::com.intuit.cg.fs.fps.ml.pdfinfo.PdfInfoVisitor.cup(this, b);
+			return global::com.intuit.cg.fs.fps.ml.pdfinfo.PdfInfoVisitor.defaultEnter(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public virtual bool exit(PdfInfoTableTemplate b)
 		{
-			return global::com.intuit.cg.fs.fps.ml.pdfinfo.PdfInfoVisitor.cuq(this, b);
+			return global::com.intuit.cg.fs.fps.ml.pdfinfo.PdfInfoVisitor.defaultExit(this, b);
 		}
 
 		// PdfInfoDescription has both enter and exit, unlike the FpsInfoDescription overload
@@ -499,49 +499,49 @@ namespace com.intuit.cg.fs.fps.ml.pdfinfo
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public virtual bool enter(PdfInfoDescription b)
 		{
-			return global::com.intuit.cg.fs.fps.ml.pdfinfo.PdfInfoVisitor.cup(this, b);
+			return global::com.intuit.cg.fs.fps.ml.pdfinfo.PdfInfoVisitor.defaultEnter(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public virtual bool exit(PdfInfoDescription b)
 		{
-			return global::com.intuit.cg.fs.fps.ml.pdfinfo.PdfInfoVisitor.cuq(this, b);
+			return global::com.intuit.cg.fs.fps.ml.pdfinfo.PdfInfoVisitor.defaultExit(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public virtual bool enter(PdfInfoRegion b)
 		{
-			return global::com.intuit.cg.fs.fps.ml.pdfinfo.PdfInfoVisitor.cup(this, b);
+			return global::com.intuit.cg.fs.fps.ml.pdfinfo.PdfInfoVisitor.defaultEnter(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public virtual bool exit(PdfInfoRegion b)
 		{
-			return global::com.intuit.cg.fs.fps.ml.pdfinfo.PdfInfoVisitor.cuq(this, b);
+			return global::com.intuit.cg.fs.fps.ml.pdfinfo.PdfInfoVisitor.defaultExit(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public virtual bool enter(PdfInfoFont b)
 		{
-			return global::com.intuit.cg.fs.fps.ml.pdfinfo.PdfInfoVisitor.cup(this, b);
+			return global::com.intuit.cg.fs.fps.ml.pdfinfo.PdfInfoVisitor.defaultEnter(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public virtual bool exit(PdfInfoFont b)
 		{
-			return global::com.intuit.cg.fs.fps.ml.pdfinfo.PdfInfoVisitor.cuq(this, b);
+			return global::com.intuit.cg.fs.fps.ml.pdfinfo.PdfInfoVisitor.defaultExit(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public virtual bool enter(PdfInfoPage b)
 		{
-			return global::com.intuit.cg.fs.fps.ml.pdfinfo.PdfInfoVisitor.cup(this, b);
+			return global::com.intuit.cg.fs.fps.ml.pdfinfo.PdfInfoVisitor.defaultEnter(this, b);
 		}
 
 		[global::IKVM.Attributes.HideFromJava(global::IKVM.Attributes.HideFromJavaFlags.Reflection | global::IKVM.Attributes.HideFromJavaFlags.StackWalk | global::IKVM.Attributes.HideFromJavaFlags.StackTrace)]
 		public virtual bool exit(PdfInfoPage b)
 		{
-			return global::com.intuit.cg.fs.fps.ml.pdfinfo.PdfInfoVisitor.cuq(this, b);
+			return global::com.intuit.cg.fs.fps.ml.pdfinfo.PdfInfoVisitor.defaultExit(this, b);
 		}
 
 		// Runs the base class's static setup before any member of this class is used. Without it,

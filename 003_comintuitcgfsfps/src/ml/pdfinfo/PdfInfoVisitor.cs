@@ -17,110 +17,110 @@ namespace com.intuit.cg.fs.fps.ml.pdfinfo
 
 		bool enter(PdfInfoRoot element)
 		{
-			return cup(this, element);
+			return defaultEnter(this, element);
 		}
 
 		bool exit(PdfInfoRoot element)
 		{
-			return cuq(this, element);
+			return defaultExit(this, element);
 		}
 
 		bool enter(PdfInfoCommon element)
 		{
-			return cup(this, element);
+			return defaultEnter(this, element);
 		}
 
 		bool exit(PdfInfoCommon element)
 		{
-			return cuq(this, element);
+			return defaultExit(this, element);
 		}
 
 		bool enter(PdfInfoForm element)
 		{
-			return cup(this, element);
+			return defaultEnter(this, element);
 		}
 
 		bool exit(PdfInfoForm element)
 		{
-			return cuq(this, element);
+			return defaultExit(this, element);
 		}
 
 		bool enter(PdfInfoField element)
 		{
-			return cup(this, element);
+			return defaultEnter(this, element);
 		}
 
 		bool exit(PdfInfoField element)
 		{
-			return cuq(this, element);
+			return defaultExit(this, element);
 		}
 
 		bool enter(PdfInfoTable element)
 		{
-			return cup(this, element);
+			return defaultEnter(this, element);
 		}
 
 		bool exit(PdfInfoTable element)
 		{
-			return cuq(this, element);
+			return defaultExit(this, element);
 		}
 
 		bool enter(PdfInfoTableRow element)
 		{
-			return cup(this, element);
+			return defaultEnter(this, element);
 		}
 
 		bool exit(PdfInfoTableRow element)
 		{
-			return cuq(this, element);
+			return defaultExit(this, element);
 		}
 
 		bool enter(PdfInfoDescription element)
 		{
-			return cup(this, element);
+			return defaultEnter(this, element);
 		}
 
 		bool exit(PdfInfoDescription element)
 		{
-			return cuq(this, element);
+			return defaultExit(this, element);
 		}
 
 		bool enter(PdfInfoRegion element)
 		{
-			return cup(this, element);
+			return defaultEnter(this, element);
 		}
 
 		bool exit(PdfInfoRegion element)
 		{
-			return cuq(this, element);
+			return defaultExit(this, element);
 		}
 
 		bool enter(PdfInfoFont element)
 		{
-			return cup(this, element);
+			return defaultEnter(this, element);
 		}
 
 		bool exit(PdfInfoFont element)
 		{
-			return cuq(this, element);
+			return defaultExit(this, element);
 		}
 
 		bool enter(PdfInfoPage element)
 		{
-			return cup(this, element);
+			return defaultEnter(this, element);
 		}
 
 		bool exit(PdfInfoPage element)
 		{
-			return cuq(this, element);
+			return defaultExit(this, element);
 		}
 
-		public static bool cup(PdfInfoVisitor visitor, object element)
+		public static bool defaultEnter(PdfInfoVisitor visitor, object element)
 		{
 			return visitor is XmlVisitor && element is XmlElement ? ((XmlVisitor)visitor).enterElement((XmlElement)element) : visitor.keepVisiting();
 		}
 
-		public static bool cuq(PdfInfoVisitor visitor, object element)
+		public static bool defaultExit(PdfInfoVisitor visitor, object element)
 		{
 			return visitor is XmlVisitor && element is XmlElement ? ((XmlVisitor)visitor).exitElement((XmlElement)element) : visitor.keepVisiting();
 		}

@@ -179,11 +179,6 @@ namespace com.intuit.cg.fs.fps.ml.printformat
 			return defaultExit(visitor, element) && keepGoing;
 		}
 
-		public static bool ddv(PfmlVisitor visitor, object element)
-		{
-			return defaultExit(visitor, element);
-		}
-
 		public static bool enterDefault(PfmlVisitor visitor, object element)
 		{
 			return defaultEnter(visitor, element);
