@@ -20,7 +20,7 @@ protected internal override EvaluationContext evaluateBinary(EvaluationContext c
 // Both sides are always evaluated, left first, with no short-circuit.
 var leftContext = left.evaluateOnContext(context);
 var rightContext = right.evaluateOnContext(context);
-BooleanLiteralEvaluationContext.apm();
+BooleanLiteralEvaluationContext.ensureInitialized();
 // Equality is decided by EvaluationContext.equals, so its rules for mixed types apply here.
 return new BooleanLiteralEvaluationContext(leftContext.equals(rightContext));
 }

@@ -26,7 +26,7 @@ XPathExpression.ensureInitialized();
 [global::IKVM.Attributes.LineNumberTable((ushort)23)]
 protected internal override EvaluationContext evaluateOnContext(EvaluationContext context)
 {
-StringLiteralEvaluationContext.ape();
+StringLiteralEvaluationContext.ensureInitialized();
 return new StringLiteralEvaluationContext(value);
 }
 

@@ -9,7 +9,7 @@ namespace com.intuit.cg.fs.fps.ml.xpath.context {
 		/// <summary>
 		/// Called before the class is used so that its static setup has run; it has nothing else to do.
 		/// </summary>
-		internal static void ape()
+		internal static void ensureInitialized()
 		{
 		}
 
