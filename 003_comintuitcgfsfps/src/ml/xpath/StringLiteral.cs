@@ -19,14 +19,14 @@ this.delimiter = delimiter;
 
 [global::IKVM.Attributes.HideFromJava]
 static StringLiteral() {
-XPathExpression.aot();
+XPathExpression.ensureInitialized();
 }
 
 /// <returns>EvaluationContext</returns>
 [global::IKVM.Attributes.LineNumberTable((ushort)23)]
 protected internal override EvaluationContext evaluateOnContext(EvaluationContext context)
 {
-StringLiteralEvaluationContext.ape();
+StringLiteralEvaluationContext.ensureInitialized();
 return new StringLiteralEvaluationContext(value);
 }
 

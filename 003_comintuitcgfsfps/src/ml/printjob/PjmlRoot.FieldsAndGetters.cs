@@ -1,5 +1,5 @@
 // Rest of PjmlRoot: its fields, getters and the small consumer, supplier and function classes
-// that the other parts of the class name. Written from how PjmlRoot.cs and PjmlRoot.2-.7.cs use them.
+// that the other parts of the class name.
 namespace com.intuit.cg.fs.fps.ml.printjob
 {
 	using Optional = global::java.util.Optional;
@@ -15,7 +15,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 		public const string TAG_FONT_OVERRIDE = "fontOverride";
 		public const string XML_DEFAULT_NAMESPACE = "http://schemas.intuit.com/cg/services/filing";
 
-		private static PjmlRoot kxp;
+		private static PjmlRoot emptyInstance;
 
 		private Optional printSmartWorksheets;
 		private Optional printAnnotations;
@@ -302,199 +302,21 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			return ((java.lang.Boolean)this.generateRequireActive.orElse(java.lang.Boolean.valueOf(false))).booleanValue();
 		}
 
-		internal static Container kxr(PjmlRoot root)
-		{
-			return root.data;
-		}
-
-		internal static Container kxs(PjmlRoot root, Container value)
+		internal static Container assignData(PjmlRoot root, Container value)
 		{
 			root.data = value;
 			return value;
 		}
 
-		internal static Container kxt(PjmlRoot root)
-		{
-			return root.fontOverrides;
-		}
-
-		internal static Container kxu(PjmlRoot root, Container value)
+		internal static Container assignFontOverrides(PjmlRoot root, Container value)
 		{
 			root.fontOverrides = value;
 			return value;
 		}
 
-		internal static Optional kxv(PjmlRoot root, Optional value)
+		internal static Optional assignPrintListML(PjmlRoot root, Optional value)
 		{
 			root.printListML = value;
-			return value;
-		}
-
-		internal static Optional kyx(PjmlRoot root, Optional value)
-		{
-			root.printSmartWorksheets = value;
-			return value;
-		}
-
-		internal static Optional kyw(PjmlRoot root, Optional value)
-		{
-			root.printAnnotations = value;
-			return value;
-		}
-
-		internal static Optional kyv(PjmlRoot root, Optional value)
-		{
-			root.printItemizations = value;
-			return value;
-		}
-
-		internal static Optional kyu(PjmlRoot root, Optional value)
-		{
-			root.printAllPages = value;
-			return value;
-		}
-
-		internal static Optional kyt(PjmlRoot root, Optional value)
-		{
-			root.maskPII = value;
-			return value;
-		}
-
-		internal static Optional kys(PjmlRoot root, Optional value)
-		{
-			root.printDataOnly = value;
-			return value;
-		}
-
-		internal static Optional kyr(PjmlRoot root, Optional value)
-		{
-			root.horizontalOffset = value;
-			return value;
-		}
-
-		internal static Optional kyq(PjmlRoot root, Optional value)
-		{
-			root.verticalOffset = value;
-			return value;
-		}
-
-		internal static Optional kyp(PjmlRoot root, Optional value)
-		{
-			root.encryptionPassword = value;
-			return value;
-		}
-
-		internal static Optional kyo(PjmlRoot root, Optional value)
-		{
-			root.collectSignatures = value;
-			return value;
-		}
-
-		internal static Optional kyn(PjmlRoot root, Optional value)
-		{
-			root.skipFillSignatures = value;
-			return value;
-		}
-
-		internal static Optional kym(PjmlRoot root, Optional value)
-		{
-			root.previewWatermark = value;
-			return value;
-		}
-
-		internal static Optional kyl(PjmlRoot root, Optional value)
-		{
-			root.nonFinalWatermark = value;
-			return value;
-		}
-
-		internal static Optional kyk(PjmlRoot root, Optional value)
-		{
-			root.noFileWatermark = value;
-			return value;
-		}
-
-		internal static Optional kyj(PjmlRoot root, Optional value)
-		{
-			root.noMailWatermark = value;
-			return value;
-		}
-
-		internal static Optional kyi(PjmlRoot root, Optional value)
-		{
-			root.eFileOnlyWatermark = value;
-			return value;
-		}
-
-		internal static Optional kyh(PjmlRoot root, Optional value)
-		{
-			root.maskPIIWatermark = value;
-			return value;
-		}
-
-		internal static Optional kyg(PjmlRoot root, Optional value)
-		{
-			root.customClientWatermark = value;
-			return value;
-		}
-
-		internal static Optional kyf(PjmlRoot root, Optional value)
-		{
-			root.fontColor = value;
-			return value;
-		}
-
-		internal static Optional kye(PjmlRoot root, Optional value)
-		{
-			root.generateRequireFilterForms = value;
-			return value;
-		}
-
-		internal static Optional kyd(PjmlRoot root, Optional value)
-		{
-			root.generateCompliance = value;
-			return value;
-		}
-
-		internal static Optional kyc(PjmlRoot root, Optional value)
-		{
-			root.generateAttachments = value;
-			return value;
-		}
-
-		internal static Optional kyb(PjmlRoot root, Optional value)
-		{
-			root.generateFormsetIds = value;
-			return value;
-		}
-
-		internal static Optional kya(PjmlRoot root, Optional value)
-		{
-			root.generateApplicationPrintList = value;
-			return value;
-		}
-
-		internal static Optional kxz(PjmlRoot root, Optional value)
-		{
-			root.generateRequireActive = value;
-			return value;
-		}
-
-		internal static Optional kxy(PjmlRoot root, Optional value)
-		{
-			root.generateRequirePOR = value;
-			return value;
-		}
-
-		internal static Optional kxx(PjmlRoot root, Optional value)
-		{
-			root.generateSpecial = value;
-			return value;
-		}
-
-		internal static Optional kxw(PjmlRoot root, Optional value)
-		{
-			root.filterPaths = value;
 			return value;
 		}
 
@@ -588,547 +410,6 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			return value;
 		}
 
-		internal static void kzn(Container container, string value)
-		{
-			PjmlRoot.addEFileOnlyWatermarkMember(container, value);
-		}
-
-		internal static void kzo(Container container, string value)
-		{
-			PjmlRoot.addMaskPIIWatermarkMember(container, value);
-		}
-
-		internal static void kzp(Container container, string value)
-		{
-			PjmlRoot.addCustomClientWatermark(container, value);
-		}
-
-		internal static void kzq(Container container, string value)
-		{
-			PjmlRoot.addFontColor(container, value);
-		}
-
-		internal static void kzr(Container container, java.lang.Boolean value)
-		{
-			PjmlRoot.addGenerateAttachments(container, value);
-		}
-
-		internal static void kzs(Container container, java.lang.Boolean value)
-		{
-			PjmlRoot.addGenerateApplicationPrintList(container, value);
-		}
-
-		internal static void kzt(Container container, java.lang.Boolean value)
-		{
-			PjmlRoot.addGenerateRequireActive(container, value);
-		}
-
-		internal static void kzu(Container container, java.lang.Boolean value)
-		{
-			PjmlRoot.addGenerateRequirePOR(container, value);
-		}
-
-		internal static void kzv(Container container, PlmlCompliance value)
-		{
-			PjmlRoot.addGenerateCompliance(container, value);
-		}
-
-		internal static void kzw(Container container, string value)
-		{
-			PjmlRoot.addGenerateRequireFilterForms(container, value);
-		}
-
-		internal static void kzx(Container container, string value)
-		{
-			PjmlRoot.addGenerateFormsetIds(container, value);
-		}
-
-		internal static void kzy(Container container, string value)
-		{
-			PjmlRoot.addSpecial(container, value);
-		}
-
-		internal static void kzz(Container container, string value)
-		{
-			PjmlRoot.addFilterPaths(container, value);
-		}
-
-		internal static void laa(Container container, JsonObject value)
-		{
-			PjmlRoot.addPrintList(container, value);
-		}
-
-		private sealed class AddPrintSmartWorksheetsConsumer : global::java.util.function.Consumer
-		{
-			private readonly Container container;
-
-			internal AddPrintSmartWorksheetsConsumer(Container container)
-			{
-				this.container = container;
-			}
-
-			public void accept(object value)
-			{
-				PjmlRoot.addPrintSmartWorksheetsMember(this.container, (java.lang.Boolean)value);
-			}
-		}
-
-		private sealed class AddPrintAnnotationsConsumer : global::java.util.function.Consumer
-		{
-			private readonly Container container;
-
-			internal AddPrintAnnotationsConsumer(Container container)
-			{
-				this.container = container;
-			}
-
-			public void accept(object value)
-			{
-				PjmlRoot.addPrintAnnotationsMember(this.container, (java.lang.Boolean)value);
-			}
-		}
-
-		private sealed class AddPrintItemizationsConsumer : global::java.util.function.Consumer
-		{
-			private readonly Container container;
-
-			internal AddPrintItemizationsConsumer(Container container)
-			{
-				this.container = container;
-			}
-
-			public void accept(object value)
-			{
-				PjmlRoot.addPrintItemizationsMember(this.container, (java.lang.Boolean)value);
-			}
-		}
-
-		private sealed class AddPrintAllPagesConsumer : global::java.util.function.Consumer
-		{
-			private readonly Container container;
-
-			internal AddPrintAllPagesConsumer(Container container)
-			{
-				this.container = container;
-			}
-
-			public void accept(object value)
-			{
-				PjmlRoot.addPrintAllPagesMember(this.container, (java.lang.Boolean)value);
-			}
-		}
-
-		private sealed class AddMaskPIIConsumer : global::java.util.function.Consumer
-		{
-			private readonly Container container;
-
-			internal AddMaskPIIConsumer(Container container)
-			{
-				this.container = container;
-			}
-
-			public void accept(object value)
-			{
-				PjmlRoot.addMaskPIIMember(this.container, (java.lang.Boolean)value);
-			}
-		}
-
-		private sealed class AddPrintDataOnlyConsumer : global::java.util.function.Consumer
-		{
-			private readonly Container container;
-
-			internal AddPrintDataOnlyConsumer(Container container)
-			{
-				this.container = container;
-			}
-
-			public void accept(object value)
-			{
-				PjmlRoot.addPrintDataOnlyMember(this.container, (java.lang.Boolean)value);
-			}
-		}
-
-		private sealed class AddHorizontalOffsetConsumer : global::java.util.function.Consumer
-		{
-			private readonly Container container;
-
-			internal AddHorizontalOffsetConsumer(Container container)
-			{
-				this.container = container;
-			}
-
-			public void accept(object value)
-			{
-				PjmlRoot.addHorizontalOffsetMember(this.container, (java.lang.Float)value);
-			}
-		}
-
-		private sealed class AddVerticalOffsetConsumer : global::java.util.function.Consumer
-		{
-			private readonly Container container;
-
-			internal AddVerticalOffsetConsumer(Container container)
-			{
-				this.container = container;
-			}
-
-			public void accept(object value)
-			{
-				PjmlRoot.addVerticalOffsetMember(this.container, (java.lang.Float)value);
-			}
-		}
-
-		private sealed class AddEncryptionPasswordConsumer : global::java.util.function.Consumer
-		{
-			private readonly Container container;
-
-			internal AddEncryptionPasswordConsumer(Container container)
-			{
-				this.container = container;
-			}
-
-			public void accept(object value)
-			{
-				PjmlRoot.addEncryptionPasswordMember(this.container, (string)value);
-			}
-		}
-
-		private sealed class AddCollectSignaturesConsumer : global::java.util.function.Consumer
-		{
-			private readonly Container container;
-
-			internal AddCollectSignaturesConsumer(Container container)
-			{
-				this.container = container;
-			}
-
-			public void accept(object value)
-			{
-				PjmlRoot.addCollectSignaturesMember(this.container, (java.lang.Boolean)value);
-			}
-		}
-
-		private sealed class AddSkipFillSignaturesConsumer : global::java.util.function.Consumer
-		{
-			private readonly Container container;
-
-			internal AddSkipFillSignaturesConsumer(Container container)
-			{
-				this.container = container;
-			}
-
-			public void accept(object value)
-			{
-				PjmlRoot.addSkipFillSignaturesMember(this.container, (java.lang.Boolean)value);
-			}
-		}
-
-		private sealed class AddPreviewWatermarkConsumer : global::java.util.function.Consumer
-		{
-			private readonly Container container;
-
-			internal AddPreviewWatermarkConsumer(Container container)
-			{
-				this.container = container;
-			}
-
-			public void accept(object value)
-			{
-				PjmlRoot.addPreviewWatermarkMember(this.container, (string)value);
-			}
-		}
-
-		private sealed class AddNonFinalWatermarkConsumer : global::java.util.function.Consumer
-		{
-			private readonly Container container;
-
-			internal AddNonFinalWatermarkConsumer(Container container)
-			{
-				this.container = container;
-			}
-
-			public void accept(object value)
-			{
-				PjmlRoot.addNonFinalWatermarkMember(this.container, (string)value);
-			}
-		}
-
-		private sealed class AddNoFileWatermarkConsumer : global::java.util.function.Consumer
-		{
-			private readonly Container container;
-
-			internal AddNoFileWatermarkConsumer(Container container)
-			{
-				this.container = container;
-			}
-
-			public void accept(object value)
-			{
-				PjmlRoot.addNoFileWatermarkMember(this.container, (string)value);
-			}
-		}
-
-		private sealed class AddNoMailWatermarkConsumer : global::java.util.function.Consumer
-		{
-			private readonly Container container;
-
-			internal AddNoMailWatermarkConsumer(Container container)
-			{
-				this.container = container;
-			}
-
-			public void accept(object value)
-			{
-				PjmlRoot.addNoMailWatermarkMember(this.container, (string)value);
-			}
-		}
-
-		private sealed class AddEFileOnlyWatermarkConsumer : global::java.util.function.Consumer
-		{
-			private readonly Container container;
-
-			internal AddEFileOnlyWatermarkConsumer(Container container)
-			{
-				this.container = container;
-			}
-
-			public void accept(object value)
-			{
-				PjmlRoot.addEFileOnlyWatermarkMember(this.container, (string)value);
-			}
-		}
-
-		private sealed class AddMaskPIIWatermarkConsumer : global::java.util.function.Consumer
-		{
-			private readonly Container container;
-
-			internal AddMaskPIIWatermarkConsumer(Container container)
-			{
-				this.container = container;
-			}
-
-			public void accept(object value)
-			{
-				PjmlRoot.addMaskPIIWatermarkMember(this.container, (string)value);
-			}
-		}
-
-		private sealed class AddCustomClientWatermarkConsumer : global::java.util.function.Consumer
-		{
-			private readonly Container container;
-
-			internal AddCustomClientWatermarkConsumer(Container container)
-			{
-				this.container = container;
-			}
-
-			public void accept(object value)
-			{
-				PjmlRoot.addCustomClientWatermark(this.container, (string)value);
-			}
-		}
-
-		private sealed class AddFontColorConsumer : global::java.util.function.Consumer
-		{
-			private readonly Container container;
-
-			internal AddFontColorConsumer(Container container)
-			{
-				this.container = container;
-			}
-
-			public void accept(object value)
-			{
-				PjmlRoot.addFontColor(this.container, (string)value);
-			}
-		}
-
-		private sealed class AddGenerateAttachmentsConsumer : global::java.util.function.Consumer
-		{
-			private readonly Container container;
-
-			internal AddGenerateAttachmentsConsumer(Container container)
-			{
-				this.container = container;
-			}
-
-			public void accept(object value)
-			{
-				PjmlRoot.addGenerateAttachments(this.container, (java.lang.Boolean)value);
-			}
-		}
-
-		private sealed class AddGenerateApplicationPrintListConsumer : global::java.util.function.Consumer
-		{
-			private readonly Container container;
-
-			internal AddGenerateApplicationPrintListConsumer(Container container)
-			{
-				this.container = container;
-			}
-
-			public void accept(object value)
-			{
-				PjmlRoot.addGenerateApplicationPrintList(this.container, (java.lang.Boolean)value);
-			}
-		}
-
-		private sealed class AddGenerateRequireActiveConsumer : global::java.util.function.Consumer
-		{
-			private readonly Container container;
-
-			internal AddGenerateRequireActiveConsumer(Container container)
-			{
-				this.container = container;
-			}
-
-			public void accept(object value)
-			{
-				PjmlRoot.addGenerateRequireActive(this.container, (java.lang.Boolean)value);
-			}
-		}
-
-		private sealed class AddGenerateRequirePORConsumer : global::java.util.function.Consumer
-		{
-			private readonly Container container;
-
-			internal AddGenerateRequirePORConsumer(Container container)
-			{
-				this.container = container;
-			}
-
-			public void accept(object value)
-			{
-				PjmlRoot.addGenerateRequirePOR(this.container, (java.lang.Boolean)value);
-			}
-		}
-
-		private sealed class AddGenerateComplianceConsumer : global::java.util.function.Consumer
-		{
-			private readonly Container container;
-
-			internal AddGenerateComplianceConsumer(Container container)
-			{
-				this.container = container;
-			}
-
-			public void accept(object value)
-			{
-				PjmlRoot.addGenerateCompliance(this.container, (PlmlCompliance)value);
-			}
-		}
-
-		private sealed class AddGenerateRequireFilterFormsConsumer : global::java.util.function.Consumer
-		{
-			private readonly Container container;
-
-			internal AddGenerateRequireFilterFormsConsumer(Container container)
-			{
-				this.container = container;
-			}
-
-			public void accept(object value)
-			{
-				PjmlRoot.addGenerateRequireFilterForms(this.container, (string)value);
-			}
-		}
-
-		private sealed class AddGenerateFormsetIdsConsumer : global::java.util.function.Consumer
-		{
-			private readonly Container container;
-
-			internal AddGenerateFormsetIdsConsumer(Container container)
-			{
-				this.container = container;
-			}
-
-			public void accept(object value)
-			{
-				PjmlRoot.addGenerateFormsetIds(this.container, (string)value);
-			}
-		}
-
-		private sealed class AddGenerateSpecialConsumer : global::java.util.function.Consumer
-		{
-			private readonly Container container;
-
-			internal AddGenerateSpecialConsumer(Container container)
-			{
-				this.container = container;
-			}
-
-			public void accept(object value)
-			{
-				PjmlRoot.addSpecial(this.container, (string)value);
-			}
-		}
-
-		private sealed class AddFilterPathsConsumer : global::java.util.function.Consumer
-		{
-			private readonly Container container;
-
-			internal AddFilterPathsConsumer(Container container)
-			{
-				this.container = container;
-			}
-
-			public void accept(object value)
-			{
-				PjmlRoot.addFilterPaths(this.container, (string)value);
-			}
-		}
-
-		private sealed class AddPrintListConsumer : global::java.util.function.Consumer
-		{
-			private readonly Container container;
-
-			internal AddPrintListConsumer(Container container)
-			{
-				this.container = container;
-			}
-
-			public void accept(object value)
-			{
-				PjmlRoot.addPrintList(this.container, (JsonObject)value);
-			}
-		}
-
-		private sealed class PrintListToJsonFunction : global::java.util.function.Function
-		{
-			internal PrintListToJsonFunction()
-			{
-			}
-
-			public object apply(object value)
-			{
-				return ((PlmlRoot)value).toJsonObject();
-			}
-		}
-
-		private sealed class CreateHandlerFunction : global::java.util.function.Function
-		{
-			internal CreateHandlerFunction()
-			{
-			}
-
-			public object apply(object value)
-			{
-				return PjmlRoot.createHandler((string)value);
-			}
-		}
-
-		private sealed class CreateContentFunction : global::java.util.function.Function
-		{
-			internal CreateContentFunction()
-			{
-			}
-
-			public object apply(object value)
-			{
-				return PjmlRoot.createContent((ContentHandler)value);
-			}
-		}
-
 		private sealed class WritePrintListConsumer : global::java.util.function.Consumer
 		{
 			private readonly global::com.intuit.cg.fs.fps.ml.common.XmlStreamHandler handler;
@@ -1159,69 +440,6 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			}
 		}
 
-		private sealed class PrintListMLReference : global::java.util.function.Consumer
-		{
-			private readonly Builder builder;
-
-			internal PrintListMLReference(Builder builder)
-			{
-				this.builder = builder;
-			}
-
-			public void accept(object value)
-			{
-				this.builder.printListML((PlmlRoot)value);
-			}
-		}
-
-		private sealed class DataReference : global::java.util.function.Consumer
-		{
-			private readonly Builder builder;
-
-			internal DataReference(Builder builder)
-			{
-				this.builder = builder;
-			}
-
-			public void accept(object value)
-			{
-				this.builder.data((global::com.intuit.cg.fs.fps.ml.xml.XmlElement)value);
-			}
-		}
-
-		private sealed class FontOverrideReference : global::java.util.function.Consumer
-		{
-			private readonly Builder builder;
-
-			internal FontOverrideReference(Builder builder)
-			{
-				this.builder = builder;
-			}
-
-			public void accept(object value)
-			{
-				this.builder.fontOverride((global::com.intuit.cg.fs.fps.ml.formatter.FmtSwitch.Case)value);
-			}
-		}
-
-
-		// The JSON-writing consumers of PjmlRoot.6 call these names; each forwards to the matching
-		// add...Member of PjmlRoot.cs, in the order the options are written.
-		internal static void kyy(Container container, global::java.lang.Boolean value) { addPrintSmartWorksheetsMember(container, value); }
-		internal static void kyz(Container container, global::java.lang.Boolean value) { addPrintAnnotationsMember(container, value); }
-		internal static void kza(Container container, global::java.lang.Boolean value) { addPrintItemizationsMember(container, value); }
-		internal static void kzb(Container container, global::java.lang.Boolean value) { addMaskPIIMember(container, value); }
-		internal static void kzc(Container container, global::java.lang.Boolean value) { addPrintAllPagesMember(container, value); }
-		internal static void kzd(Container container, global::java.lang.Boolean value) { addPrintDataOnlyMember(container, value); }
-		internal static void kze(Container container, global::java.lang.Float value) { addHorizontalOffsetMember(container, value); }
-		internal static void kzf(Container container, global::java.lang.Float value) { addVerticalOffsetMember(container, value); }
-		internal static void kzg(Container container, string value) { addEncryptionPasswordMember(container, value); }
-		internal static void kzh(Container container, global::java.lang.Boolean value) { addCollectSignaturesMember(container, value); }
-		internal static void kzi(Container container, global::java.lang.Boolean value) { addSkipFillSignaturesMember(container, value); }
-		internal static void kzj(Container container, string value) { addPreviewWatermarkMember(container, value); }
-		internal static void kzk(Container container, string value) { addNonFinalWatermarkMember(container, value); }
-		internal static void kzl(Container container, string value) { addNoFileWatermarkMember(container, value); }
-		internal static void kzm(Container container, string value) { addNoMailWatermarkMember(container, value); }
 
 		/// <summary>The XML text of the whole job (XmlElement's default toXml).</summary>
 		public string toXml()
@@ -2015,21 +1233,6 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			private sealed class AssignNoFileWatermark : global::java.util.function.Consumer
-			{
-				private readonly string value;
-
-				internal AssignNoFileWatermark(string value)
-				{
-					this.value = value;
-				}
-
-				public void accept(object value)
-				{
-					PjmlRoot.assignNoFileWatermark((PjmlRoot)value, Optional.ofNullable(this.value));
-				}
-			}
-
 			private sealed class NoMailWatermarkGetter : global::java.util.function.Supplier
 			{
 				private readonly PjmlRoot product;
@@ -2057,21 +1260,6 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				public void accept(object value)
 				{
 					this.builder.noMailWatermark((string)value);
-				}
-			}
-
-			private sealed class AssignNoMailWatermark : global::java.util.function.Consumer
-			{
-				private readonly string value;
-
-				internal AssignNoMailWatermark(string value)
-				{
-					this.value = value;
-				}
-
-				public void accept(object value)
-				{
-					PjmlRoot.assignNoMailWatermark((PjmlRoot)value, Optional.ofNullable(this.value));
 				}
 			}
 
@@ -2105,21 +1293,6 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			private sealed class AssignEFileOnlyWatermark : global::java.util.function.Consumer
-			{
-				private readonly string value;
-
-				internal AssignEFileOnlyWatermark(string value)
-				{
-					this.value = value;
-				}
-
-				public void accept(object value)
-				{
-					PjmlRoot.assignEFileOnlyWatermark((PjmlRoot)value, Optional.ofNullable(this.value));
-				}
-			}
-
 			private sealed class MaskPIIWatermarkGetter : global::java.util.function.Supplier
 			{
 				private readonly PjmlRoot product;
@@ -2147,21 +1320,6 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				public void accept(object value)
 				{
 					this.builder.maskPIIWatermark((string)value);
-				}
-			}
-
-			private sealed class AssignMaskPIIWatermark : global::java.util.function.Consumer
-			{
-				private readonly string value;
-
-				internal AssignMaskPIIWatermark(string value)
-				{
-					this.value = value;
-				}
-
-				public void accept(object value)
-				{
-					PjmlRoot.assignMaskPIIWatermark((PjmlRoot)value, Optional.ofNullable(this.value));
 				}
 			}
 
@@ -2195,21 +1353,6 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			private sealed class AssignCustomClientWatermark : global::java.util.function.Consumer
-			{
-				private readonly string value;
-
-				internal AssignCustomClientWatermark(string value)
-				{
-					this.value = value;
-				}
-
-				public void accept(object value)
-				{
-					PjmlRoot.assignCustomClientWatermark((PjmlRoot)value, Optional.ofNullable(this.value));
-				}
-			}
-
 			private sealed class FontColorGetter : global::java.util.function.Supplier
 			{
 				private readonly PjmlRoot product;
@@ -2237,21 +1380,6 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				public void accept(object value)
 				{
 					this.builder.fontColor((string)value);
-				}
-			}
-
-			private sealed class AssignFontColor : global::java.util.function.Consumer
-			{
-				private readonly string value;
-
-				internal AssignFontColor(string value)
-				{
-					this.value = value;
-				}
-
-				public void accept(object value)
-				{
-					PjmlRoot.assignFontColor((PjmlRoot)value, Optional.ofNullable(this.value));
 				}
 			}
 
@@ -2300,36 +1428,6 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			private sealed class AssignGenerateApplicationPrintList : global::java.util.function.Consumer
-			{
-				private readonly string value;
-
-				internal AssignGenerateApplicationPrintList(string value)
-				{
-					this.value = value;
-				}
-
-				public void accept(object value)
-				{
-					PjmlRoot.assignGenerateApplicationPrintList((PjmlRoot)value, global::com.intuit.cg.fs.fps.ml.common.ContentBuilder.parseBoolean(this.value));
-				}
-			}
-
-			private sealed class AssignGenerateApplicationPrintListValue : global::java.util.function.Consumer
-			{
-				private readonly bool value;
-
-				internal AssignGenerateApplicationPrintListValue(bool value)
-				{
-					this.value = value;
-				}
-
-				public void accept(object value)
-				{
-					PjmlRoot.assignGenerateApplicationPrintList((PjmlRoot)value, Optional.of(java.lang.Boolean.valueOf(this.value)));
-				}
-			}
-
 			private sealed class GenerateRequireActiveGetter : global::java.util.function.Supplier
 			{
 				private readonly PjmlRoot product;
@@ -2357,36 +1455,6 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				public void accept(object value)
 				{
 					this.builder.generateRequireActive((string)value);
-				}
-			}
-
-			private sealed class AssignGenerateRequireActive : global::java.util.function.Consumer
-			{
-				private readonly string value;
-
-				internal AssignGenerateRequireActive(string value)
-				{
-					this.value = value;
-				}
-
-				public void accept(object value)
-				{
-					PjmlRoot.assignGenerateRequireActive((PjmlRoot)value, global::com.intuit.cg.fs.fps.ml.common.ContentBuilder.parseBoolean(this.value));
-				}
-			}
-
-			private sealed class AssignGenerateRequireActiveValue : global::java.util.function.Consumer
-			{
-				private readonly bool value;
-
-				internal AssignGenerateRequireActiveValue(bool value)
-				{
-					this.value = value;
-				}
-
-				public void accept(object value)
-				{
-					PjmlRoot.assignGenerateRequireActive((PjmlRoot)value, Optional.of(java.lang.Boolean.valueOf(this.value)));
 				}
 			}
 
@@ -2420,21 +1488,6 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			private sealed class AssignGenerateRequirePOR : global::java.util.function.Consumer
-			{
-				private readonly string value;
-
-				internal AssignGenerateRequirePOR(string value)
-				{
-					this.value = value;
-				}
-
-				public void accept(object value)
-				{
-					PjmlRoot.assignGenerateRequirePOR((PjmlRoot)value, global::com.intuit.cg.fs.fps.ml.common.ContentBuilder.parseBoolean(this.value));
-				}
-			}
-
 			private sealed class GenerateComplianceGetter : global::java.util.function.Supplier
 			{
 				private readonly PjmlRoot product;
@@ -2462,21 +1515,6 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				public void accept(object value)
 				{
 					this.builder.generateCompliance((string)value);
-				}
-			}
-
-			private sealed class AssignGenerateCompliance : global::java.util.function.Consumer
-			{
-				private readonly string value;
-
-				internal AssignGenerateCompliance(string value)
-				{
-					this.value = value;
-				}
-
-				public void accept(object value)
-				{
-					PjmlRoot.assignGenerateCompliance((PjmlRoot)value, PlmlCompliance.fromString(this.value));
 				}
 			}
 
@@ -2510,21 +1548,6 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			private sealed class AssignGenerateRequireFilterForms : global::java.util.function.Consumer
-			{
-				private readonly string value;
-
-				internal AssignGenerateRequireFilterForms(string value)
-				{
-					this.value = value;
-				}
-
-				public void accept(object value)
-				{
-					PjmlRoot.assignGenerateRequireFilterForms((PjmlRoot)value, Optional.ofNullable(this.value));
-				}
-			}
-
 			private sealed class GenerateFormsetIdsGetter : global::java.util.function.Supplier
 			{
 				private readonly PjmlRoot product;
@@ -2552,21 +1575,6 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				public void accept(object value)
 				{
 					this.builder.generateFormsetIds((string)value);
-				}
-			}
-
-			private sealed class AssignGenerateFormsetIds : global::java.util.function.Consumer
-			{
-				private readonly string value;
-
-				internal AssignGenerateFormsetIds(string value)
-				{
-					this.value = value;
-				}
-
-				public void accept(object value)
-				{
-					PjmlRoot.assignGenerateFormsetIds((PjmlRoot)value, Optional.ofNullable(this.value));
 				}
 			}
 
@@ -2600,21 +1608,6 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			private sealed class AssignSpecial : global::java.util.function.Consumer
-			{
-				private readonly string value;
-
-				internal AssignSpecial(string value)
-				{
-					this.value = value;
-				}
-
-				public void accept(object value)
-				{
-					PjmlRoot.assignGenerateSpecial((PjmlRoot)value, Optional.ofNullable(this.value));
-				}
-			}
-
 			private sealed class FilterPathsGetter : global::java.util.function.Supplier
 			{
 				private readonly PjmlRoot product;
@@ -2642,21 +1635,6 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				public void accept(object value)
 				{
 					this.builder.filterPaths((string)value);
-				}
-			}
-
-			private sealed class AssignFilterPaths : global::java.util.function.Consumer
-			{
-				private readonly string value;
-
-				internal AssignFilterPaths(string value)
-				{
-					this.value = value;
-				}
-
-				public void accept(object value)
-				{
-					PjmlRoot.assignFilterPaths((PjmlRoot)value, Optional.ofNullable(this.value));
 				}
 			}
 
@@ -2752,35 +1730,6 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			/// <summary>
-			/// Applied by build: the lists gathered while building are frozen.
-			/// </summary>
-			internal sealed class FirstBuildStep : global::java.util.function.Consumer
-			{
-				internal FirstBuildStep()
-				{
-				}
-
-				public void accept(object value)
-				{
-					PjmlRoot root = (PjmlRoot)value;
-					root.fontOverrides = root.fontOverrides.immutable();
-				}
-			}
-
-			internal sealed class SecondBuildStep : global::java.util.function.Consumer
-			{
-				internal SecondBuildStep()
-				{
-				}
-
-				public void accept(object value)
-				{
-					PjmlRoot root = (PjmlRoot)value;
-					root.data = root.data.immutable();
-				}
-			}
-
 			private sealed class OffsetConverter : global::java.util.function.Function
 			{
 				internal OffsetConverter()
@@ -2790,18 +1739,6 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				public object apply(object value)
 				{
 					return global::com.intuit.cg.fs.fps.util.FloatUtil.toStringSansDotZero((java.lang.Float)value);
-				}
-			}
-
-			private sealed class ParseBoolean : global::java.util.function.Function
-			{
-				internal ParseBoolean()
-				{
-				}
-
-				public object apply(object value)
-				{
-					return java.lang.Boolean.valueOf((string)value);
 				}
 			}
 
@@ -2871,11 +1808,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class flq : global::java.util.function.Consumer
+			internal sealed class PrintSmartWorksheetsCopier : global::java.util.function.Consumer
 			{
 				private readonly Builder builder;
 
-				internal flq(Builder builder)
+				internal PrintSmartWorksheetsCopier(Builder builder)
 				{
 					this.builder = builder;
 				}
@@ -2886,11 +1823,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class flr : global::java.util.function.Consumer
+			internal sealed class PrintAnnotationsCopier : global::java.util.function.Consumer
 			{
 				private readonly Builder builder;
 
-				internal flr(Builder builder)
+				internal PrintAnnotationsCopier(Builder builder)
 				{
 					this.builder = builder;
 				}
@@ -2901,11 +1838,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class fls : global::java.util.function.Consumer
+			internal sealed class PrintItemizationsCopier : global::java.util.function.Consumer
 			{
 				private readonly Builder builder;
 
-				internal fls(Builder builder)
+				internal PrintItemizationsCopier(Builder builder)
 				{
 					this.builder = builder;
 				}
@@ -2916,11 +1853,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class flt : global::java.util.function.Consumer
+			internal sealed class MaskPIICopier : global::java.util.function.Consumer
 			{
 				private readonly Builder builder;
 
-				internal flt(Builder builder)
+				internal MaskPIICopier(Builder builder)
 				{
 					this.builder = builder;
 				}
@@ -2931,11 +1868,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class flu : global::java.util.function.Consumer
+			internal sealed class PrintAllPagesCopier : global::java.util.function.Consumer
 			{
 				private readonly Builder builder;
 
-				internal flu(Builder builder)
+				internal PrintAllPagesCopier(Builder builder)
 				{
 					this.builder = builder;
 				}
@@ -2946,11 +1883,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class flv : global::java.util.function.Consumer
+			internal sealed class PrintDataOnlyCopier : global::java.util.function.Consumer
 			{
 				private readonly Builder builder;
 
-				internal flv(Builder builder)
+				internal PrintDataOnlyCopier(Builder builder)
 				{
 					this.builder = builder;
 				}
@@ -2961,11 +1898,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class flw : global::java.util.function.Consumer
+			internal sealed class HorizontalOffsetCopier : global::java.util.function.Consumer
 			{
 				private readonly Builder builder;
 
-				internal flw(Builder builder)
+				internal HorizontalOffsetCopier(Builder builder)
 				{
 					this.builder = builder;
 				}
@@ -2976,11 +1913,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class flx : global::java.util.function.Consumer
+			internal sealed class VerticalOffsetCopier : global::java.util.function.Consumer
 			{
 				private readonly Builder builder;
 
-				internal flx(Builder builder)
+				internal VerticalOffsetCopier(Builder builder)
 				{
 					this.builder = builder;
 				}
@@ -2991,11 +1928,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class fjx : global::java.util.function.Consumer
+			internal sealed class EncryptionPasswordCopier : global::java.util.function.Consumer
 			{
 				private readonly Builder builder;
 
-				internal fjx(Builder builder)
+				internal EncryptionPasswordCopier(Builder builder)
 				{
 					this.builder = builder;
 				}
@@ -3006,11 +1943,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class fly : global::java.util.function.Consumer
+			internal sealed class CollectSignaturesCopier : global::java.util.function.Consumer
 			{
 				private readonly Builder builder;
 
-				internal fly(Builder builder)
+				internal CollectSignaturesCopier(Builder builder)
 				{
 					this.builder = builder;
 				}
@@ -3021,11 +1958,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class flz : global::java.util.function.Consumer
+			internal sealed class SkipFillSignaturesCopier : global::java.util.function.Consumer
 			{
 				private readonly Builder builder;
 
-				internal flz(Builder builder)
+				internal SkipFillSignaturesCopier(Builder builder)
 				{
 					this.builder = builder;
 				}
@@ -3036,11 +1973,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class fkd : global::java.util.function.Consumer
+			internal sealed class PreviewWatermarkCopier : global::java.util.function.Consumer
 			{
 				private readonly Builder builder;
 
-				internal fkd(Builder builder)
+				internal PreviewWatermarkCopier(Builder builder)
 				{
 					this.builder = builder;
 				}
@@ -3051,11 +1988,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class fkf : global::java.util.function.Consumer
+			internal sealed class NonFinalWatermarkCopier : global::java.util.function.Consumer
 			{
 				private readonly Builder builder;
 
-				internal fkf(Builder builder)
+				internal NonFinalWatermarkCopier(Builder builder)
 				{
 					this.builder = builder;
 				}
@@ -3066,11 +2003,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class fkh : global::java.util.function.Consumer
+			internal sealed class NoFileWatermarkCopier : global::java.util.function.Consumer
 			{
 				private readonly Builder builder;
 
-				internal fkh(Builder builder)
+				internal NoFileWatermarkCopier(Builder builder)
 				{
 					this.builder = builder;
 				}
@@ -3081,11 +2018,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class fkj : global::java.util.function.Consumer
+			internal sealed class NoMailWatermarkCopier : global::java.util.function.Consumer
 			{
 				private readonly Builder builder;
 
-				internal fkj(Builder builder)
+				internal NoMailWatermarkCopier(Builder builder)
 				{
 					this.builder = builder;
 				}
@@ -3096,11 +2033,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class fkl : global::java.util.function.Consumer
+			internal sealed class EFileOnlyWatermarkCopier : global::java.util.function.Consumer
 			{
 				private readonly Builder builder;
 
-				internal fkl(Builder builder)
+				internal EFileOnlyWatermarkCopier(Builder builder)
 				{
 					this.builder = builder;
 				}
@@ -3111,11 +2048,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class fkn : global::java.util.function.Consumer
+			internal sealed class MaskPIIWatermarkCopier : global::java.util.function.Consumer
 			{
 				private readonly Builder builder;
 
-				internal fkn(Builder builder)
+				internal MaskPIIWatermarkCopier(Builder builder)
 				{
 					this.builder = builder;
 				}
@@ -3126,11 +2063,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class fkp : global::java.util.function.Consumer
+			internal sealed class CustomClientWatermarkCopier : global::java.util.function.Consumer
 			{
 				private readonly Builder builder;
 
-				internal fkp(Builder builder)
+				internal CustomClientWatermarkCopier(Builder builder)
 				{
 					this.builder = builder;
 				}
@@ -3141,11 +2078,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class fma : global::java.util.function.Consumer
+			internal sealed class GenerateAttachmentsCopier : global::java.util.function.Consumer
 			{
 				private readonly Builder builder;
 
-				internal fma(Builder builder)
+				internal GenerateAttachmentsCopier(Builder builder)
 				{
 					this.builder = builder;
 				}
@@ -3156,11 +2093,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class fmb : global::java.util.function.Consumer
+			internal sealed class GenerateApplicationPrintListCopier : global::java.util.function.Consumer
 			{
 				private readonly Builder builder;
 
-				internal fmb(Builder builder)
+				internal GenerateApplicationPrintListCopier(Builder builder)
 				{
 					this.builder = builder;
 				}
@@ -3171,11 +2108,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class fmc : global::java.util.function.Consumer
+			internal sealed class GenerateRequireActiveCopier : global::java.util.function.Consumer
 			{
 				private readonly Builder builder;
 
-				internal fmc(Builder builder)
+				internal GenerateRequireActiveCopier(Builder builder)
 				{
 					this.builder = builder;
 				}
@@ -3186,11 +2123,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class fmd : global::java.util.function.Consumer
+			internal sealed class GenerateRequirePORCopier : global::java.util.function.Consumer
 			{
 				private readonly Builder builder;
 
-				internal fmd(Builder builder)
+				internal GenerateRequirePORCopier(Builder builder)
 				{
 					this.builder = builder;
 				}
@@ -3201,11 +2138,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class fme : global::java.util.function.Consumer
+			internal sealed class GenerateComplianceCopier : global::java.util.function.Consumer
 			{
 				private readonly Builder builder;
 
-				internal fme(Builder builder)
+				internal GenerateComplianceCopier(Builder builder)
 				{
 					this.builder = builder;
 				}
@@ -3216,11 +2153,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class fld : global::java.util.function.Consumer
+			internal sealed class GenerateRequireFilterFormsCopier : global::java.util.function.Consumer
 			{
 				private readonly Builder builder;
 
-				internal fld(Builder builder)
+				internal GenerateRequireFilterFormsCopier(Builder builder)
 				{
 					this.builder = builder;
 				}
@@ -3231,11 +2168,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class flf : global::java.util.function.Consumer
+			internal sealed class GenerateFormsetIdsCopier : global::java.util.function.Consumer
 			{
 				private readonly Builder builder;
 
-				internal flf(Builder builder)
+				internal GenerateFormsetIdsCopier(Builder builder)
 				{
 					this.builder = builder;
 				}
@@ -3246,11 +2183,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class flh : global::java.util.function.Consumer
+			internal sealed class SpecialCopier : global::java.util.function.Consumer
 			{
 				private readonly Builder builder;
 
-				internal flh(Builder builder)
+				internal SpecialCopier(Builder builder)
 				{
 					this.builder = builder;
 				}
@@ -3261,11 +2198,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class flj : global::java.util.function.Consumer
+			internal sealed class FilterPathsCopier : global::java.util.function.Consumer
 			{
 				private readonly Builder builder;
 
-				internal flj(Builder builder)
+				internal FilterPathsCopier(Builder builder)
 				{
 					this.builder = builder;
 				}
@@ -3276,11 +2213,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class fkr : global::java.util.function.Consumer
+			internal sealed class FontColorCopier : global::java.util.function.Consumer
 			{
 				private readonly Builder builder;
 
-				internal fkr(Builder builder)
+				internal FontColorCopier(Builder builder)
 				{
 					this.builder = builder;
 				}
@@ -3291,9 +2228,9 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class fmf : global::java.util.function.Function
+			internal sealed class PrintListFromJson : global::java.util.function.Function
 			{
-				internal fmf()
+				internal PrintListFromJson()
 				{
 				}
 
@@ -3303,36 +2240,22 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 				}
 			}
 
-			internal sealed class fmg : global::java.util.function.Consumer
-			{
-				private readonly Builder builder;
-
-				internal fmg(Builder builder)
-				{
-					this.builder = builder;
-				}
-
-				public void accept(object value)
-				{
-					this.builder.printListML((PlmlRoot)value);
-				}
-			}
-
 			/// <summary>
-			/// The half of fne that .6 leaves out: it holds the text and hands it to laz.
+			/// The half of AssignNoFileWatermark that PjmlRoot.Consumers.cs leaves out: it holds
+			/// the text and hands it to setNoFileWatermark.
 			/// </summary>
-			internal sealed partial class fne
+			internal sealed partial class AssignNoFileWatermark
 			{
 				private readonly string value;
 
-				internal fne(string value)
+				internal AssignNoFileWatermark(string value)
 				{
 					this.value = value;
 				}
 
 				public void accept(object item)
 				{
-					Builder.laz(this.value, (PjmlRoot)item);
+					Builder.setNoFileWatermark(this.value, (PjmlRoot)item);
 				}
 			}
 		}

@@ -9,24 +9,24 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 	
 	public sealed partial class PjmlRoot : global::com.intuit.cg.fs.fps.ml.common.DefaultContent, global::com.intuit.cg.fs.fps.ml.xml.XmlElement, global::com.intuit.cg.fs.fps.ml.common.Content
 	{
-		private sealed partial class fpd : global::java.util.function.Consumer
+		private sealed partial class AddEFileOnlyWatermarkConsumer : global::java.util.function.Consumer
 		{
 			/// <summary>
 			/// Wraps a Container so a value delivered through the Consumer interface is handed to
-			/// PjmlRoot.kzn together with that Container; every sibling class below follows the
-			/// same shape with a different static target.
+			/// PjmlRoot.addEFileOnlyWatermarkMember together with that Container; every sibling
+			/// class below follows the same shape with a different static target.
 			/// </summary>
-			internal fpd(global::com.intuit.cg.fs.fps.util.Container container)
+			internal AddEFileOnlyWatermarkConsumer(global::com.intuit.cg.fs.fps.util.Container container)
 			{
-				this.rbn = container;
+				this.container = container;
 			}
 			
 			public void accept(object value)
 			{
 				// The cast to string is unchecked: a value of any other type fails here with an
-				// InvalidCastException rather than reaching kzn, while a null passes through the
-				// cast unchanged.
-				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzn(this.rbn, (string) value);
+				// InvalidCastException rather than reaching addEFileOnlyWatermarkMember, while a
+				// null passes through the cast unchanged.
+				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addEFileOnlyWatermarkMember(this.container, (string) value);
 			}
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
@@ -45,20 +45,24 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 		/// the caller can pass it where a Consumer is required.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.SpecialName]
-		private sealed class fpe : global::java.util.function.Consumer
+		private sealed class AddMaskPIIWatermarkConsumer : global::java.util.function.Consumer
 		{
 			private readonly global::com.intuit.cg.fs.fps.util.Container container;
 			
-			internal fpe(global::com.intuit.cg.fs.fps.util.Container container)
+			internal AddMaskPIIWatermarkConsumer(global::com.intuit.cg.fs.fps.util.Container container)
 			{
 				this.container = container;
 			}
 			
 			public void accept(object value)
 			{
-				// The value must be a string or null; the string wrappers fpd, fpe, fpf, fpg, fpm,
-				// fpn, fpo and fpp differ only in which static member receives it.
-				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzo(this.container, (string) value);
+				// The value must be a string or null; the string wrappers
+				// AddEFileOnlyWatermarkConsumer, AddMaskPIIWatermarkConsumer,
+				// AddCustomClientWatermarkConsumer, AddFontColorConsumer,
+				// AddGenerateRequireFilterFormsConsumer, AddGenerateFormsetIdsConsumer,
+				// AddGenerateSpecialConsumer and AddFilterPathsConsumer differ only in which static
+				// member receives it.
+				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addMaskPIIWatermarkMember(this.container, (string) value);
 			}
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
@@ -69,18 +73,18 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 		}
 		
 		[global::System.Runtime.CompilerServices.SpecialName]
-		private sealed class fpf : global::java.util.function.Consumer
+		private sealed class AddCustomClientWatermarkConsumer : global::java.util.function.Consumer
 		{
 			private readonly global::com.intuit.cg.fs.fps.util.Container container;
 			
-			internal fpf(global::com.intuit.cg.fs.fps.util.Container container)
+			internal AddCustomClientWatermarkConsumer(global::com.intuit.cg.fs.fps.util.Container container)
 			{
 				this.container = container;
 			}
 			
 			public void accept(object value)
 			{
-				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzp(this.container, (string) value);
+				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addCustomClientWatermark(this.container, (string) value);
 			}
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
@@ -91,18 +95,18 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 		}
 		
 		[global::System.Runtime.CompilerServices.SpecialName]
-		private sealed class fpg : global::java.util.function.Consumer
+		private sealed class AddFontColorConsumer : global::java.util.function.Consumer
 		{
 			private readonly global::com.intuit.cg.fs.fps.util.Container container;
 			
-			internal fpg(global::com.intuit.cg.fs.fps.util.Container container)
+			internal AddFontColorConsumer(global::com.intuit.cg.fs.fps.util.Container container)
 			{
 				this.container = container;
 			}
 			
 			public void accept(object value)
 			{
-				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzq(this.container, (string) value);
+				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addFontColor(this.container, (string) value);
 			}
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
@@ -113,11 +117,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 		}
 		
 		[global::System.Runtime.CompilerServices.SpecialName]
-		private sealed class fph : global::java.util.function.Consumer
+		private sealed class AddGenerateAttachmentsConsumer : global::java.util.function.Consumer
 		{
 			private readonly global::com.intuit.cg.fs.fps.util.Container container;
 			
-			internal fph(global::com.intuit.cg.fs.fps.util.Container container)
+			internal AddGenerateAttachmentsConsumer(global::com.intuit.cg.fs.fps.util.Container container)
 			{
 				this.container = container;
 			}
@@ -125,9 +129,10 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			public void accept(object value)
 			{
 				// The value is cast to the boxed java.lang.Boolean, not to a .NET bool, so a null
-				// reaches kzr as null instead of failing on unboxing; fpi, fpj and fpk forward the
-				// same boxed type to their own targets.
-				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzr(this.container, (global::java.lang.Boolean) value);
+				// reaches addGenerateAttachments as null instead of failing on unboxing;
+				// AddGenerateApplicationPrintListConsumer, AddGenerateRequireActiveConsumer and
+				// AddGenerateRequirePORConsumer forward the same boxed type to their own targets.
+				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addGenerateAttachments(this.container, (global::java.lang.Boolean) value);
 			}
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
@@ -138,18 +143,18 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 		}
 		
 		[global::System.Runtime.CompilerServices.SpecialName]
-		private sealed class fpi : global::java.util.function.Consumer
+		private sealed class AddGenerateApplicationPrintListConsumer : global::java.util.function.Consumer
 		{
 			private readonly global::com.intuit.cg.fs.fps.util.Container container;
 			
-			internal fpi(global::com.intuit.cg.fs.fps.util.Container container)
+			internal AddGenerateApplicationPrintListConsumer(global::com.intuit.cg.fs.fps.util.Container container)
 			{
 				this.container = container;
 			}
 			
 			public void accept(object value)
 			{
-				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzs(this.container, (global::java.lang.Boolean) value);
+				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addGenerateApplicationPrintList(this.container, (global::java.lang.Boolean) value);
 			}
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
@@ -160,18 +165,18 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 		}
 		
 		[global::System.Runtime.CompilerServices.SpecialName]
-		private sealed class fpj : global::java.util.function.Consumer
+		private sealed class AddGenerateRequireActiveConsumer : global::java.util.function.Consumer
 		{
 			private readonly global::com.intuit.cg.fs.fps.util.Container container;
 			
-			internal fpj(global::com.intuit.cg.fs.fps.util.Container container)
+			internal AddGenerateRequireActiveConsumer(global::com.intuit.cg.fs.fps.util.Container container)
 			{
 				this.container = container;
 			}
 			
 			public void accept(object value)
 			{
-				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzt(this.container, (global::java.lang.Boolean) value);
+				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addGenerateRequireActive(this.container, (global::java.lang.Boolean) value);
 			}
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
@@ -182,18 +187,18 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 		}
 		
 		[global::System.Runtime.CompilerServices.SpecialName]
-		private sealed class fpk : global::java.util.function.Consumer
+		private sealed class AddGenerateRequirePORConsumer : global::java.util.function.Consumer
 		{
 			private readonly global::com.intuit.cg.fs.fps.util.Container container;
 			
-			internal fpk(global::com.intuit.cg.fs.fps.util.Container container)
+			internal AddGenerateRequirePORConsumer(global::com.intuit.cg.fs.fps.util.Container container)
 			{
 				this.container = container;
 			}
 			
 			public void accept(object value)
 			{
-				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzu(this.container, (global::java.lang.Boolean) value);
+				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addGenerateRequirePOR(this.container, (global::java.lang.Boolean) value);
 			}
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
@@ -204,11 +209,11 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 		}
 		
 		[global::System.Runtime.CompilerServices.SpecialName]
-		private sealed class fpl : global::java.util.function.Consumer
+		private sealed class AddGenerateComplianceConsumer : global::java.util.function.Consumer
 		{
 			private readonly global::com.intuit.cg.fs.fps.util.Container container;
 			
-			internal fpl(global::com.intuit.cg.fs.fps.util.Container container)
+			internal AddGenerateComplianceConsumer(global::com.intuit.cg.fs.fps.util.Container container)
 			{
 				this.container = container;
 			}
@@ -216,8 +221,8 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			public void accept(object value)
 			{
 				// Only a PlmlCompliance instance or null is accepted; anything else fails at this
-				// cast before kzv runs.
-				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzv(this.container, (global::com.intuit.cg.fs.fps.ml.printlist.PlmlCompliance) value);
+				// cast before addGenerateCompliance runs.
+				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addGenerateCompliance(this.container, (global::com.intuit.cg.fs.fps.ml.printlist.PlmlCompliance) value);
 			}
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
@@ -228,18 +233,18 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 		}
 		
 		[global::System.Runtime.CompilerServices.SpecialName]
-		private sealed class fpm : global::java.util.function.Consumer
+		private sealed class AddGenerateRequireFilterFormsConsumer : global::java.util.function.Consumer
 		{
 			private readonly global::com.intuit.cg.fs.fps.util.Container container;
 			
-			internal fpm(global::com.intuit.cg.fs.fps.util.Container container)
+			internal AddGenerateRequireFilterFormsConsumer(global::com.intuit.cg.fs.fps.util.Container container)
 			{
 				this.container = container;
 			}
 			
 			public void accept(object value)
 			{
-				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzw(this.container, (string) value);
+				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addGenerateRequireFilterForms(this.container, (string) value);
 			}
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
@@ -250,18 +255,18 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 		}
 		
 		[global::System.Runtime.CompilerServices.SpecialName]
-		private sealed class fpn : global::java.util.function.Consumer
+		private sealed class AddGenerateFormsetIdsConsumer : global::java.util.function.Consumer
 		{
 			private readonly global::com.intuit.cg.fs.fps.util.Container container;
 			
-			internal fpn(global::com.intuit.cg.fs.fps.util.Container container)
+			internal AddGenerateFormsetIdsConsumer(global::com.intuit.cg.fs.fps.util.Container container)
 			{
 				this.container = container;
 			}
 			
 			public void accept(object value)
 			{
-				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzx(this.container, (string) value);
+				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addGenerateFormsetIds(this.container, (string) value);
 			}
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
@@ -272,18 +277,18 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 		}
 		
 		[global::System.Runtime.CompilerServices.SpecialName]
-		private sealed class fpo : global::java.util.function.Consumer
+		private sealed class AddGenerateSpecialConsumer : global::java.util.function.Consumer
 		{
 			private readonly global::com.intuit.cg.fs.fps.util.Container container;
 			
-			internal fpo(global::com.intuit.cg.fs.fps.util.Container container)
+			internal AddGenerateSpecialConsumer(global::com.intuit.cg.fs.fps.util.Container container)
 			{
 				this.container = container;
 			}
 			
 			public void accept(object value)
 			{
-				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzy(this.container, (string) value);
+				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addSpecial(this.container, (string) value);
 			}
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
@@ -294,18 +299,18 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 		}
 		
 		[global::System.Runtime.CompilerServices.SpecialName]
-		private sealed class fpp : global::java.util.function.Consumer
+		private sealed class AddFilterPathsConsumer : global::java.util.function.Consumer
 		{
 			private readonly global::com.intuit.cg.fs.fps.util.Container container;
 			
-			internal fpp(global::com.intuit.cg.fs.fps.util.Container container)
+			internal AddFilterPathsConsumer(global::com.intuit.cg.fs.fps.util.Container container)
 			{
 				this.container = container;
 			}
 			
 			public void accept(object value)
 			{
-				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzz(this.container, (string) value);
+				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addFilterPaths(this.container, (string) value);
 			}
 			
 			[global::System.Runtime.CompilerServices.SpecialName]
@@ -320,10 +325,10 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 		/// Container, so one instance can be reused for every list it is applied to.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.SpecialName]
-		private sealed class fpq : global::java.util.function.Function
+		private sealed class PrintListToJsonFunction : global::java.util.function.Function
 		{
 			
-			internal fpq()
+			internal PrintListToJsonFunction()
 			{}
 			
 			public object apply(object value)
@@ -345,22 +350,22 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			public global::java.util.function.Function andThen(global::java.util.function.Function after)
 			{
 				// andThen feeds the JsonObject returned by apply to the after function, which is
-				// how a mapped list can be passed on to a consumer such as fpr.
+				// how a mapped list can be passed on to a consumer such as AddPrintListConsumer.
 				return global::java.util.function.Function.__n371e0bbe69d3da72c8a9571a((global::java.util.function.Function)this, after);
 			}
 		}
 		
 		/// <summary>
-		/// Receives the JsonObject values produced by fpq and forwards each to laa with the
-		/// captured Container, so the two classes are meant to be used as a map step followed by a
-		/// consume step.
+		/// Receives the JsonObject values produced by PrintListToJsonFunction and forwards each to
+		/// addPrintList with the captured Container, so the two classes are meant to be used as a
+		/// map step followed by a consume step.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.SpecialName]
-		private sealed class fpr : global::java.util.function.Consumer
+		private sealed class AddPrintListConsumer : global::java.util.function.Consumer
 		{
 			private readonly global::com.intuit.cg.fs.fps.util.Container container;
 			
-			internal fpr(global::com.intuit.cg.fs.fps.util.Container container)
+			internal AddPrintListConsumer(global::com.intuit.cg.fs.fps.util.Container container)
 			{
 				this.container = container;
 			}
@@ -369,7 +374,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			{
 				// The cast requires a JsonObject or null; passing the PlmlRoot itself instead of
 				// its mapped form fails with an InvalidCastException.
-				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.laa(this.container, (global::com.intuit.cg.fs.fps.ml.json.JsonObject) value);
+				global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addPrintList(this.container, (global::com.intuit.cg.fs.fps.ml.json.JsonObject) value);
 			}
 			
 			[global::System.Runtime.CompilerServices.SpecialName]

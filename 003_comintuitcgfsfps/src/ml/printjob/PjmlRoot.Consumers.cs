@@ -14,7 +14,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
         public partial class Builder : com.intuit.cg.fs.fps.ml.common.DefaultContent.DefaultBuilder
         {
             [global::System.Runtime.CompilerServices.SpecialName()]
-            internal sealed partial class fne : java.util.function.Consumer
+            internal sealed partial class AssignNoFileWatermark : java.util.function.Consumer
             {
                 [global::System.Runtime.CompilerServices.SpecialName()]
                 public global::java.util.function.Consumer andThen(global::java.util.function.Consumer after)
@@ -27,20 +27,20 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
-            internal sealed partial class fnf : java.util.function.Consumer
+            internal sealed partial class AssignNoMailWatermark : java.util.function.Consumer
             {
                 private readonly string value;
-                internal fnf(string value)
+                internal AssignNoMailWatermark(string value)
                 {
                     this.value = value;
                 }
 
                 public void accept(object item)
                 {
-                    // The cast runs before lba is called, so an item that is not a PjmlRoot throws
-                    // InvalidCastException and lba never runs; a null item passes the cast
-                    // unchanged.
-                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lba(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                    // The cast runs before setNoMailWatermark is called, so an item that is not a
+                    // PjmlRoot throws InvalidCastException and setNoMailWatermark never runs; a
+                    // null item passes the cast unchanged.
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.setNoMailWatermark(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
                 }
 
                 [global::System.Runtime.CompilerServices.SpecialName()]
@@ -51,17 +51,17 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
-            internal sealed partial class fng : java.util.function.Consumer
+            internal sealed partial class AssignEFileOnlyWatermark : java.util.function.Consumer
             {
                 private readonly string value;
-                internal fng(string value)
+                internal AssignEFileOnlyWatermark(string value)
                 {
                     this.value = value;
                 }
 
                 public void accept(object item)
                 {
-                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbb(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.setEFileOnlyWatermark(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
                 }
 
                 [global::System.Runtime.CompilerServices.SpecialName()]
@@ -72,17 +72,17 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
-            internal sealed partial class fnh : java.util.function.Consumer
+            internal sealed partial class AssignMaskPIIWatermark : java.util.function.Consumer
             {
                 private readonly string value;
-                internal fnh(string value)
+                internal AssignMaskPIIWatermark(string value)
                 {
                     this.value = value;
                 }
 
                 public void accept(object item)
                 {
-                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbc(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.setMaskPIIWatermark(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
                 }
 
                 [global::System.Runtime.CompilerServices.SpecialName()]
@@ -93,17 +93,17 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
-            internal sealed partial class fni : java.util.function.Consumer
+            internal sealed partial class AssignCustomClientWatermark : java.util.function.Consumer
             {
                 private readonly string value;
-                internal fni(string value)
+                internal AssignCustomClientWatermark(string value)
                 {
                     this.value = value;
                 }
 
                 public void accept(object item)
                 {
-                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbd(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.setCustomClientWatermark(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
                 }
 
                 [global::System.Runtime.CompilerServices.SpecialName()]
@@ -114,17 +114,17 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
-            internal sealed partial class fnj : java.util.function.Consumer
+            internal sealed partial class AssignFontColor : java.util.function.Consumer
             {
                 private readonly string value;
-                internal fnj(string value)
+                internal AssignFontColor(string value)
                 {
                     this.value = value;
                 }
 
                 public void accept(object item)
                 {
-                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbe(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.setFontColor(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
                 }
 
                 [global::System.Runtime.CompilerServices.SpecialName()]
@@ -135,17 +135,17 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
-            internal sealed partial class fnk : java.util.function.Consumer
+            internal sealed partial class AssignGenerateRequireFilterForms : java.util.function.Consumer
             {
                 private readonly string value;
-                internal fnk(string value)
+                internal AssignGenerateRequireFilterForms(string value)
                 {
                     this.value = value;
                 }
 
                 public void accept(object item)
                 {
-                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbf(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.setGenerateRequireFilterForms(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
                 }
 
                 [global::System.Runtime.CompilerServices.SpecialName()]
@@ -156,17 +156,17 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
-            internal sealed partial class fnl : java.util.function.Consumer
+            internal sealed partial class AssignGenerateCompliance : java.util.function.Consumer
             {
                 private readonly string value;
-                internal fnl(string value)
+                internal AssignGenerateCompliance(string value)
                 {
                     this.value = value;
                 }
 
                 public void accept(object item)
                 {
-                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbg(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.setGenerateCompliance(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
                 }
 
                 [global::System.Runtime.CompilerServices.SpecialName()]
@@ -177,21 +177,22 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
-            internal sealed partial class fnm : java.util.function.Consumer
+            internal sealed partial class AssignGenerateComplianceValue : java.util.function.Consumer
             {
                 /// <summary>
-                /// Holds one compliance level captured when the consumer is made; lbh receives it
-                /// together with each root the consumer is applied to.
+                /// Holds one compliance level captured when the consumer is made;
+                /// setGenerateCompliance receives it together with each root the consumer is
+                /// applied to.
                 /// </summary>
                 private readonly global::com.intuit.cg.fs.fps.ml.printlist.PlmlCompliance compliance;
-                internal fnm(global::com.intuit.cg.fs.fps.ml.printlist.PlmlCompliance compliance)
+                internal AssignGenerateComplianceValue(global::com.intuit.cg.fs.fps.ml.printlist.PlmlCompliance compliance)
                 {
                     this.compliance = compliance;
                 }
 
                 public void accept(object item)
                 {
-                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbh(compliance, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.setGenerateCompliance(compliance, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
                 }
 
                 [global::System.Runtime.CompilerServices.SpecialName()]
@@ -202,9 +203,9 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
-            internal sealed partial class fnn : java.util.function.Function
+            internal sealed partial class ParseBoolean : java.util.function.Function
             {
-                internal fnn()
+                internal ParseBoolean()
                 {
                 }
 
@@ -236,22 +237,23 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
-            internal sealed partial class fno : java.util.function.Consumer
+            internal sealed partial class AssignGenerateAttachmentsValue : java.util.function.Consumer
             {
                 /// <summary>
                 /// This field is the nullable java.lang.Boolean, unlike the System.Boolean flags in
-                /// fnr, fnt and fnv, so lbi can receive null as a third state besides true and
-                /// false.
+                /// AssignGenerateApplicationPrintListValue, AssignGenerateRequireActiveValue and
+                /// AssignGenerateRequirePORValue, so setGenerateAttachments can receive null as a
+                /// third state besides true and false.
                 /// </summary>
                 private readonly global::java.lang.Boolean flag;
-                internal fno(global::java.lang.Boolean flag)
+                internal AssignGenerateAttachmentsValue(global::java.lang.Boolean flag)
                 {
                     this.flag = flag;
                 }
 
                 public void accept(object item)
                 {
-                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbi(flag, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.setGenerateAttachments(flag, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
                 }
 
                 [global::System.Runtime.CompilerServices.SpecialName()]
@@ -262,17 +264,17 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
-            internal sealed partial class fnp : java.util.function.Consumer
+            internal sealed partial class AssignGenerateFormsetIds : java.util.function.Consumer
             {
                 private readonly string value;
-                internal fnp(string value)
+                internal AssignGenerateFormsetIds(string value)
                 {
                     this.value = value;
                 }
 
                 public void accept(object item)
                 {
-                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbj(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.setGenerateFormsetIds(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
                 }
 
                 [global::System.Runtime.CompilerServices.SpecialName()]
@@ -283,17 +285,17 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
-            internal sealed partial class fnq : java.util.function.Consumer
+            internal sealed partial class AssignGenerateApplicationPrintList : java.util.function.Consumer
             {
                 private readonly string value;
-                internal fnq(string value)
+                internal AssignGenerateApplicationPrintList(string value)
                 {
                     this.value = value;
                 }
 
                 public void accept(object item)
                 {
-                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbk(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.setGenerateApplicationPrintList(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
                 }
 
                 [global::System.Runtime.CompilerServices.SpecialName()]
@@ -304,20 +306,21 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
-            internal sealed partial class fnr : java.util.function.Consumer
+            internal sealed partial class AssignGenerateApplicationPrintListValue : java.util.function.Consumer
             {
                 /// <summary>
-                /// A System.Boolean can never be null, so lbl always receives true or false.
+                /// A System.Boolean can never be null, so setGenerateApplicationPrintList always
+                /// receives true or false.
                 /// </summary>
                 private readonly global::System.Boolean flag;
-                internal fnr(global::System.Boolean flag)
+                internal AssignGenerateApplicationPrintListValue(global::System.Boolean flag)
                 {
                     this.flag = flag;
                 }
 
                 public void accept(object item)
                 {
-                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbl(flag, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.setGenerateApplicationPrintList(flag, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
                 }
 
                 [global::System.Runtime.CompilerServices.SpecialName()]
@@ -328,17 +331,17 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
-            internal sealed partial class fns : java.util.function.Consumer
+            internal sealed partial class AssignGenerateRequireActive : java.util.function.Consumer
             {
                 private readonly string value;
-                internal fns(string value)
+                internal AssignGenerateRequireActive(string value)
                 {
                     this.value = value;
                 }
 
                 public void accept(object item)
                 {
-                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbm(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.setGenerateRequireActive(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
                 }
 
                 [global::System.Runtime.CompilerServices.SpecialName()]
@@ -349,20 +352,21 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
-            internal sealed partial class fnt : java.util.function.Consumer
+            internal sealed partial class AssignGenerateRequireActiveValue : java.util.function.Consumer
             {
                 /// <summary>
-                /// A System.Boolean can never be null, so lbn always receives true or false.
+                /// A System.Boolean can never be null, so setGenerateRequireActive always receives
+                /// true or false.
                 /// </summary>
                 private readonly global::System.Boolean flag;
-                internal fnt(global::System.Boolean flag)
+                internal AssignGenerateRequireActiveValue(global::System.Boolean flag)
                 {
                     this.flag = flag;
                 }
 
                 public void accept(object item)
                 {
-                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbn(flag, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.setGenerateRequireActive(flag, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
                 }
 
                 [global::System.Runtime.CompilerServices.SpecialName()]
@@ -373,17 +377,17 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
-            internal sealed partial class fnu : java.util.function.Consumer
+            internal sealed partial class AssignGenerateRequirePOR : java.util.function.Consumer
             {
                 private readonly string value;
-                internal fnu(string value)
+                internal AssignGenerateRequirePOR(string value)
                 {
                     this.value = value;
                 }
 
                 public void accept(object item)
                 {
-                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbo(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.setGenerateRequirePOR(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
                 }
 
                 [global::System.Runtime.CompilerServices.SpecialName()]
@@ -394,20 +398,21 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
-            internal sealed partial class fnv : java.util.function.Consumer
+            internal sealed partial class AssignGenerateRequirePORValue : java.util.function.Consumer
             {
                 /// <summary>
-                /// A System.Boolean can never be null, so lbp always receives true or false.
+                /// A System.Boolean can never be null, so setGenerateRequirePOR always receives
+                /// true or false.
                 /// </summary>
                 private readonly global::System.Boolean flag;
-                internal fnv(global::System.Boolean flag)
+                internal AssignGenerateRequirePORValue(global::System.Boolean flag)
                 {
                     this.flag = flag;
                 }
 
                 public void accept(object item)
                 {
-                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbp(flag, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.setGenerateRequirePOR(flag, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
                 }
 
                 [global::System.Runtime.CompilerServices.SpecialName()]
@@ -418,17 +423,17 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
-            internal sealed partial class fnw : java.util.function.Consumer
+            internal sealed partial class AssignSpecial : java.util.function.Consumer
             {
                 private readonly string value;
-                internal fnw(string value)
+                internal AssignSpecial(string value)
                 {
                     this.value = value;
                 }
 
                 public void accept(object item)
                 {
-                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbq(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.setSpecial(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
                 }
 
                 [global::System.Runtime.CompilerServices.SpecialName()]
@@ -439,17 +444,17 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
-            internal sealed partial class fnx : java.util.function.Consumer
+            internal sealed partial class AssignFilterPaths : java.util.function.Consumer
             {
                 private readonly string value;
-                internal fnx(string value)
+                internal AssignFilterPaths(string value)
                 {
                     this.value = value;
                 }
 
                 public void accept(object item)
                 {
-                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbr(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.setFilterPaths(value, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
                 }
 
                 [global::System.Runtime.CompilerServices.SpecialName()]
@@ -460,21 +465,21 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
-            internal sealed partial class fny : java.util.function.Consumer
+            internal sealed partial class AddFontOverride : java.util.function.Consumer
             {
                 /// <summary>
-                /// Holds one font case captured when the consumer is made; lbs receives it for each
-                /// root, so reusing this consumer applies the same case to every root.
+                /// Holds one font case captured when the consumer is made; addFontOverride receives
+                /// it for each root, so reusing this consumer applies the same case to every root.
                 /// </summary>
                 private readonly global::com.intuit.cg.fs.fps.ml.formatter.FmtSwitch.Case fontCase;
-                internal fny(global::com.intuit.cg.fs.fps.ml.formatter.FmtSwitch.Case fontCase)
+                internal AddFontOverride(global::com.intuit.cg.fs.fps.ml.formatter.FmtSwitch.Case fontCase)
                 {
                     this.fontCase = fontCase;
                 }
 
                 public void accept(object item)
                 {
-                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbs(fontCase, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.addFontOverride(fontCase, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
                 }
 
                 [global::System.Runtime.CompilerServices.SpecialName()]
@@ -485,21 +490,21 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
-            internal sealed partial class fnz : java.util.function.Consumer
+            internal sealed partial class AssignPrintListML : java.util.function.Consumer
             {
                 /// <summary>
                 /// Holds one print list captured when the consumer is made; applying this consumer
-                /// to several roots passes the same list to lbt each time.
+                /// to several roots passes the same list to setPrintListML each time.
                 /// </summary>
                 private readonly global::com.intuit.cg.fs.fps.ml.printlist.PlmlRoot printList;
-                internal fnz(global::com.intuit.cg.fs.fps.ml.printlist.PlmlRoot printList)
+                internal AssignPrintListML(global::com.intuit.cg.fs.fps.ml.printlist.PlmlRoot printList)
                 {
                     this.printList = printList;
                 }
 
                 public void accept(object item)
                 {
-                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbt(printList, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.setPrintListML(printList, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
                 }
 
                 [global::System.Runtime.CompilerServices.SpecialName()]
@@ -510,21 +515,21 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
-            internal sealed partial class foa : java.util.function.Consumer
+            internal sealed partial class AddData : java.util.function.Consumer
             {
                 /// <summary>
                 /// Holds one data element captured when the consumer is made; applying this
-                /// consumer to several roots passes the same element to lbu each time.
+                /// consumer to several roots passes the same element to addData each time.
                 /// </summary>
                 private readonly global::com.intuit.cg.fs.fps.ml.xml.XmlElement element;
-                internal foa(global::com.intuit.cg.fs.fps.ml.xml.XmlElement element)
+                internal AddData(global::com.intuit.cg.fs.fps.ml.xml.XmlElement element)
                 {
                     this.element = element;
                 }
 
                 public void accept(object item)
                 {
-                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbu(element, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.addData(element, (global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
                 }
 
                 [global::System.Runtime.CompilerServices.SpecialName()]
@@ -535,17 +540,17 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
-            internal sealed partial class fob : java.util.function.Consumer
+            internal sealed partial class ResetData : java.util.function.Consumer
             {
-                internal fob()
+                internal ResetData()
                 {
                 }
 
                 public void accept(object item)
                 {
-                    // Takes no captured value; lbv receives only the root, and a root of another
-                    // type throws InvalidCastException.
-                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbv((global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                    // Takes no captured value; resetData receives only the root, and a root of
+                    // another type throws InvalidCastException.
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.resetData((global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
                 }
 
                 [global::System.Runtime.CompilerServices.SpecialName()]
@@ -556,16 +561,16 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
-            internal sealed partial class foc : java.util.function.Consumer
+            internal sealed partial class FreezeFontOverrides : java.util.function.Consumer
             {
-                internal foc()
+                internal FreezeFontOverrides()
                 {
                 }
 
                 public void accept(object item)
                 {
-                    // Takes no captured value; lbw receives only the root.
-                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbw((global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                    // Takes no captured value; freezeFontOverrides receives only the root.
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.freezeFontOverrides((global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
                 }
 
                 [global::System.Runtime.CompilerServices.SpecialName()]
@@ -576,16 +581,16 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
-            internal sealed partial class fod : java.util.function.Consumer
+            internal sealed partial class FreezeData : java.util.function.Consumer
             {
-                internal fod()
+                internal FreezeData()
                 {
                 }
 
                 public void accept(object item)
                 {
-                    // Takes no captured value; lbx receives only the root.
-                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.lbx((global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
+                    // Takes no captured value; freezeData receives only the root.
+                    global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder.freezeData((global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot)item);
                 }
 
                 [global::System.Runtime.CompilerServices.SpecialName()]
@@ -597,14 +602,14 @@ namespace com.intuit.cg.fs.fps.ml.printjob
         }
 
         [global::System.Runtime.CompilerServices.SpecialName()]
-        private sealed partial class foe : java.util.function.Consumer
+        private sealed partial class PrintListMLReference : java.util.function.Consumer
         {
             /// <summary>
             /// Every consumer of this kind forwards into the one builder captured when it is made,
             /// so applying it to several items changes that single builder each time.
             /// </summary>
             private readonly global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder builder;
-            internal foe(global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder builder)
+            internal PrintListMLReference(global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder builder)
             {
                 this.builder = builder;
             }
@@ -624,10 +629,10 @@ namespace com.intuit.cg.fs.fps.ml.printjob
         }
 
         [global::System.Runtime.CompilerServices.SpecialName()]
-        private sealed partial class fof : java.util.function.Consumer
+        private sealed partial class DataReference : java.util.function.Consumer
         {
             private readonly global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder builder;
-            internal fof(global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder builder)
+            internal DataReference(global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder builder)
             {
                 this.builder = builder;
             }
@@ -647,10 +652,10 @@ namespace com.intuit.cg.fs.fps.ml.printjob
         }
 
         [global::System.Runtime.CompilerServices.SpecialName()]
-        private sealed partial class fog : java.util.function.Consumer
+        private sealed partial class FontOverrideReference : java.util.function.Consumer
         {
             private readonly global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder builder;
-            internal fog(global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder builder)
+            internal FontOverrideReference(global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.Builder builder)
             {
                 this.builder = builder;
             }
@@ -670,16 +675,17 @@ namespace com.intuit.cg.fs.fps.ml.printjob
         }
 
         [global::System.Runtime.CompilerServices.SpecialName()]
-        private sealed partial class foh : java.util.function.Function
+        private sealed partial class CreateHandlerFunction : java.util.function.Function
         {
-            internal foh()
+            internal CreateHandlerFunction()
             {
             }
 
             public object apply(object input)
             {
-                // Maps a string to a handler through createHandler; foi takes the handler next, so
-                // the two functions can be chained as string to handler to content.
+                // Maps a string to a handler through createHandler; CreateContentFunction takes the
+                // handler next, so the two functions can be chained as string to handler to
+                // content.
                 return global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.createHandler((string)input);
             }
 
@@ -697,16 +703,16 @@ namespace com.intuit.cg.fs.fps.ml.printjob
         }
 
         [global::System.Runtime.CompilerServices.SpecialName()]
-        private sealed partial class foi : java.util.function.Function
+        private sealed partial class CreateContentFunction : java.util.function.Function
         {
-            internal foi()
+            internal CreateContentFunction()
             {
             }
 
             public object apply(object input)
             {
-                // The input must be a ContentHandler, such as the one foh produces; any other type
-                // throws InvalidCastException.
+                // The input must be a ContentHandler, such as the one CreateHandlerFunction
+                // produces; any other type throws InvalidCastException.
                 return global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.createContent((global::com.intuit.cg.fs.fps.ml.common.ContentHandler)input);
             }
 
@@ -724,10 +730,10 @@ namespace com.intuit.cg.fs.fps.ml.printjob
         }
 
         [global::System.Runtime.CompilerServices.SpecialName()]
-        private sealed partial class foj : java.util.function.Predicate
+        private sealed partial class ComplianceEquals : java.util.function.Predicate
         {
             private readonly global::com.intuit.cg.fs.fps.ml.printlist.PlmlCompliance compliance;
-            internal foj(global::com.intuit.cg.fs.fps.ml.printlist.PlmlCompliance compliance)
+            internal ComplianceEquals(global::com.intuit.cg.fs.fps.ml.printlist.PlmlCompliance compliance)
             {
                 this.compliance = compliance;
             }
@@ -765,10 +771,10 @@ namespace com.intuit.cg.fs.fps.ml.printjob
         }
 
         [global::System.Runtime.CompilerServices.SpecialName()]
-        private sealed partial class fok : java.util.function.Consumer
+        private sealed partial class PrintListSerializer : java.util.function.Consumer
         {
             private readonly global::com.intuit.cg.fs.fps.ml.common.XmlStreamHandler handler;
-            internal fok(global::com.intuit.cg.fs.fps.ml.common.XmlStreamHandler handler)
+            internal PrintListSerializer(global::com.intuit.cg.fs.fps.ml.common.XmlStreamHandler handler)
             {
                 this.handler = handler;
             }
@@ -788,10 +794,10 @@ namespace com.intuit.cg.fs.fps.ml.printjob
         }
 
         [global::System.Runtime.CompilerServices.SpecialName()]
-        private sealed partial class fol : java.util.function.Consumer
+        private sealed partial class DataSerializer : java.util.function.Consumer
         {
             private readonly global::com.intuit.cg.fs.fps.ml.common.XmlStreamHandler handler;
-            internal fol(global::com.intuit.cg.fs.fps.ml.common.XmlStreamHandler handler)
+            internal DataSerializer(global::com.intuit.cg.fs.fps.ml.common.XmlStreamHandler handler)
             {
                 this.handler = handler;
             }
@@ -811,23 +817,23 @@ namespace com.intuit.cg.fs.fps.ml.printjob
         }
 
         [global::System.Runtime.CompilerServices.SpecialName()]
-        private sealed partial class fom : java.util.function.Consumer
+        private sealed partial class AddPrintSmartWorksheetsConsumer : java.util.function.Consumer
         {
             /// <summary>
             /// Every consumer of this kind writes into the one container captured when it is made,
             /// so consumers sharing a container write into the same settings.
             /// </summary>
             private readonly global::com.intuit.cg.fs.fps.util.Container container;
-            internal fom(global::com.intuit.cg.fs.fps.util.Container container)
+            internal AddPrintSmartWorksheetsConsumer(global::com.intuit.cg.fs.fps.util.Container container)
             {
                 this.container = container;
             }
 
             public void accept(object item)
             {
-                // The item must be a java.lang.Boolean; kyy receives the captured container and
-                // the value, which may be null.
-                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyy(container, (java.lang.Boolean)item);
+                // The item must be a java.lang.Boolean; addPrintSmartWorksheetsMember receives the
+                // captured container and the value, which may be null.
+                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addPrintSmartWorksheetsMember(container, (java.lang.Boolean)item);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
@@ -838,19 +844,19 @@ namespace com.intuit.cg.fs.fps.ml.printjob
         }
 
         [global::System.Runtime.CompilerServices.SpecialName()]
-        private sealed partial class fon : java.util.function.Consumer
+        private sealed partial class AddPrintAnnotationsConsumer : java.util.function.Consumer
         {
             private readonly global::com.intuit.cg.fs.fps.util.Container container;
-            internal fon(global::com.intuit.cg.fs.fps.util.Container container)
+            internal AddPrintAnnotationsConsumer(global::com.intuit.cg.fs.fps.util.Container container)
             {
                 this.container = container;
             }
 
             public void accept(object item)
             {
-                // The item must be a java.lang.Boolean; kyz receives the captured container and
-                // the value.
-                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kyz(container, (java.lang.Boolean)item);
+                // The item must be a java.lang.Boolean; addPrintAnnotationsMember receives the
+                // captured container and the value.
+                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addPrintAnnotationsMember(container, (java.lang.Boolean)item);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
@@ -861,19 +867,19 @@ namespace com.intuit.cg.fs.fps.ml.printjob
         }
 
         [global::System.Runtime.CompilerServices.SpecialName()]
-        private sealed partial class foo : java.util.function.Consumer
+        private sealed partial class AddPrintItemizationsConsumer : java.util.function.Consumer
         {
             private readonly global::com.intuit.cg.fs.fps.util.Container container;
-            internal foo(global::com.intuit.cg.fs.fps.util.Container container)
+            internal AddPrintItemizationsConsumer(global::com.intuit.cg.fs.fps.util.Container container)
             {
                 this.container = container;
             }
 
             public void accept(object item)
             {
-                // The item must be a java.lang.Boolean; kza receives the captured container and
-                // the value.
-                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kza(container, (java.lang.Boolean)item);
+                // The item must be a java.lang.Boolean; addPrintItemizationsMember receives the
+                // captured container and the value.
+                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addPrintItemizationsMember(container, (java.lang.Boolean)item);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
@@ -884,19 +890,19 @@ namespace com.intuit.cg.fs.fps.ml.printjob
         }
 
         [global::System.Runtime.CompilerServices.SpecialName()]
-        private sealed partial class fop : java.util.function.Consumer
+        private sealed partial class AddMaskPIIConsumer : java.util.function.Consumer
         {
             private readonly global::com.intuit.cg.fs.fps.util.Container container;
-            internal fop(global::com.intuit.cg.fs.fps.util.Container container)
+            internal AddMaskPIIConsumer(global::com.intuit.cg.fs.fps.util.Container container)
             {
                 this.container = container;
             }
 
             public void accept(object item)
             {
-                // The item must be a java.lang.Boolean; kzb receives the captured container and
-                // the value.
-                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzb(container, (java.lang.Boolean)item);
+                // The item must be a java.lang.Boolean; addMaskPIIMember receives the captured
+                // container and the value.
+                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addMaskPIIMember(container, (java.lang.Boolean)item);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
@@ -907,19 +913,19 @@ namespace com.intuit.cg.fs.fps.ml.printjob
         }
 
         [global::System.Runtime.CompilerServices.SpecialName()]
-        private sealed partial class foq : java.util.function.Consumer
+        private sealed partial class AddPrintAllPagesConsumer : java.util.function.Consumer
         {
             private readonly global::com.intuit.cg.fs.fps.util.Container container;
-            internal foq(global::com.intuit.cg.fs.fps.util.Container container)
+            internal AddPrintAllPagesConsumer(global::com.intuit.cg.fs.fps.util.Container container)
             {
                 this.container = container;
             }
 
             public void accept(object item)
             {
-                // The item must be a java.lang.Boolean; kzc receives the captured container and
-                // the value.
-                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzc(container, (java.lang.Boolean)item);
+                // The item must be a java.lang.Boolean; addPrintAllPagesMember receives the
+                // captured container and the value.
+                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addPrintAllPagesMember(container, (java.lang.Boolean)item);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
@@ -930,19 +936,19 @@ namespace com.intuit.cg.fs.fps.ml.printjob
         }
 
         [global::System.Runtime.CompilerServices.SpecialName()]
-        private sealed partial class fos : java.util.function.Consumer
+        private sealed partial class AddPrintDataOnlyConsumer : java.util.function.Consumer
         {
             private readonly global::com.intuit.cg.fs.fps.util.Container container;
-            internal fos(global::com.intuit.cg.fs.fps.util.Container container)
+            internal AddPrintDataOnlyConsumer(global::com.intuit.cg.fs.fps.util.Container container)
             {
                 this.container = container;
             }
 
             public void accept(object item)
             {
-                // The item must be a java.lang.Boolean; kzd receives the captured container and
-                // the value.
-                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzd(container, (java.lang.Boolean)item);
+                // The item must be a java.lang.Boolean; addPrintDataOnlyMember receives the
+                // captured container and the value.
+                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addPrintDataOnlyMember(container, (java.lang.Boolean)item);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
@@ -953,10 +959,10 @@ namespace com.intuit.cg.fs.fps.ml.printjob
         }
 
         [global::System.Runtime.CompilerServices.SpecialName()]
-        private sealed partial class fou : java.util.function.Consumer
+        private sealed partial class AddHorizontalOffsetConsumer : java.util.function.Consumer
         {
             private readonly global::com.intuit.cg.fs.fps.util.Container container;
-            internal fou(global::com.intuit.cg.fs.fps.util.Container container)
+            internal AddHorizontalOffsetConsumer(global::com.intuit.cg.fs.fps.util.Container container)
             {
                 this.container = container;
             }
@@ -965,7 +971,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             {
                 // The item must be a boxed java.lang.Float; a System.Single or a java.lang.Double
                 // throws InvalidCastException here.
-                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kze(container, (java.lang.Float)item);
+                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addHorizontalOffsetMember(container, (java.lang.Float)item);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
@@ -976,19 +982,19 @@ namespace com.intuit.cg.fs.fps.ml.printjob
         }
 
         [global::System.Runtime.CompilerServices.SpecialName()]
-        private sealed partial class fov : java.util.function.Consumer
+        private sealed partial class AddVerticalOffsetConsumer : java.util.function.Consumer
         {
             private readonly global::com.intuit.cg.fs.fps.util.Container container;
-            internal fov(global::com.intuit.cg.fs.fps.util.Container container)
+            internal AddVerticalOffsetConsumer(global::com.intuit.cg.fs.fps.util.Container container)
             {
                 this.container = container;
             }
 
             public void accept(object item)
             {
-                // The item must be a boxed java.lang.Float; kzf receives the captured container
-                // and the value.
-                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzf(container, (java.lang.Float)item);
+                // The item must be a boxed java.lang.Float; addVerticalOffsetMember receives the
+                // captured container and the value.
+                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addVerticalOffsetMember(container, (java.lang.Float)item);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
@@ -999,19 +1005,19 @@ namespace com.intuit.cg.fs.fps.ml.printjob
         }
 
         [global::System.Runtime.CompilerServices.SpecialName()]
-        private sealed partial class fow : java.util.function.Consumer
+        private sealed partial class AddEncryptionPasswordConsumer : java.util.function.Consumer
         {
             private readonly global::com.intuit.cg.fs.fps.util.Container container;
-            internal fow(global::com.intuit.cg.fs.fps.util.Container container)
+            internal AddEncryptionPasswordConsumer(global::com.intuit.cg.fs.fps.util.Container container)
             {
                 this.container = container;
             }
 
             public void accept(object item)
             {
-                // The item must be a string; kzg receives the captured container and the text,
-                // which may be null or empty.
-                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzg(container, (string)item);
+                // The item must be a string; addEncryptionPasswordMember receives the captured
+                // container and the text, which may be null or empty.
+                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addEncryptionPasswordMember(container, (string)item);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
@@ -1022,19 +1028,19 @@ namespace com.intuit.cg.fs.fps.ml.printjob
         }
 
         [global::System.Runtime.CompilerServices.SpecialName()]
-        private sealed partial class fox : java.util.function.Consumer
+        private sealed partial class AddCollectSignaturesConsumer : java.util.function.Consumer
         {
             private readonly global::com.intuit.cg.fs.fps.util.Container container;
-            internal fox(global::com.intuit.cg.fs.fps.util.Container container)
+            internal AddCollectSignaturesConsumer(global::com.intuit.cg.fs.fps.util.Container container)
             {
                 this.container = container;
             }
 
             public void accept(object item)
             {
-                // The item must be a java.lang.Boolean; kzh receives the captured container and
-                // the value.
-                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzh(container, (java.lang.Boolean)item);
+                // The item must be a java.lang.Boolean; addCollectSignaturesMember receives the
+                // captured container and the value.
+                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addCollectSignaturesMember(container, (java.lang.Boolean)item);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
@@ -1045,19 +1051,19 @@ namespace com.intuit.cg.fs.fps.ml.printjob
         }
 
         [global::System.Runtime.CompilerServices.SpecialName()]
-        private sealed partial class foy : java.util.function.Consumer
+        private sealed partial class AddSkipFillSignaturesConsumer : java.util.function.Consumer
         {
             private readonly global::com.intuit.cg.fs.fps.util.Container container;
-            internal foy(global::com.intuit.cg.fs.fps.util.Container container)
+            internal AddSkipFillSignaturesConsumer(global::com.intuit.cg.fs.fps.util.Container container)
             {
                 this.container = container;
             }
 
             public void accept(object item)
             {
-                // The item must be a java.lang.Boolean; kzi receives the captured container and
-                // the value.
-                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzi(container, (java.lang.Boolean)item);
+                // The item must be a java.lang.Boolean; addSkipFillSignaturesMember receives the
+                // captured container and the value.
+                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addSkipFillSignaturesMember(container, (java.lang.Boolean)item);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
@@ -1068,18 +1074,19 @@ namespace com.intuit.cg.fs.fps.ml.printjob
         }
 
         [global::System.Runtime.CompilerServices.SpecialName()]
-        private sealed partial class foz : java.util.function.Consumer
+        private sealed partial class AddPreviewWatermarkConsumer : java.util.function.Consumer
         {
             private readonly global::com.intuit.cg.fs.fps.util.Container container;
-            internal foz(global::com.intuit.cg.fs.fps.util.Container container)
+            internal AddPreviewWatermarkConsumer(global::com.intuit.cg.fs.fps.util.Container container)
             {
                 this.container = container;
             }
 
             public void accept(object item)
             {
-                // The item must be a string; kzj receives the captured container and the text.
-                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzj(container, (string)item);
+                // The item must be a string; addPreviewWatermarkMember receives the captured
+                // container and the text.
+                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addPreviewWatermarkMember(container, (string)item);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
@@ -1090,18 +1097,19 @@ namespace com.intuit.cg.fs.fps.ml.printjob
         }
 
         [global::System.Runtime.CompilerServices.SpecialName()]
-        private sealed partial class fpa : java.util.function.Consumer
+        private sealed partial class AddNonFinalWatermarkConsumer : java.util.function.Consumer
         {
             private readonly global::com.intuit.cg.fs.fps.util.Container container;
-            internal fpa(global::com.intuit.cg.fs.fps.util.Container container)
+            internal AddNonFinalWatermarkConsumer(global::com.intuit.cg.fs.fps.util.Container container)
             {
                 this.container = container;
             }
 
             public void accept(object item)
             {
-                // The item must be a string; kzk receives the captured container and the text.
-                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzk(container, (string)item);
+                // The item must be a string; addNonFinalWatermarkMember receives the captured
+                // container and the text.
+                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addNonFinalWatermarkMember(container, (string)item);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
@@ -1112,18 +1120,19 @@ namespace com.intuit.cg.fs.fps.ml.printjob
         }
 
         [global::System.Runtime.CompilerServices.SpecialName()]
-        private sealed partial class fpb : java.util.function.Consumer
+        private sealed partial class AddNoFileWatermarkConsumer : java.util.function.Consumer
         {
             private readonly global::com.intuit.cg.fs.fps.util.Container container;
-            internal fpb(global::com.intuit.cg.fs.fps.util.Container container)
+            internal AddNoFileWatermarkConsumer(global::com.intuit.cg.fs.fps.util.Container container)
             {
                 this.container = container;
             }
 
             public void accept(object item)
             {
-                // The item must be a string; kzl receives the captured container and the text.
-                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzl(container, (string)item);
+                // The item must be a string; addNoFileWatermarkMember receives the captured
+                // container and the text.
+                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addNoFileWatermarkMember(container, (string)item);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
@@ -1134,18 +1143,19 @@ namespace com.intuit.cg.fs.fps.ml.printjob
         }
 
         [global::System.Runtime.CompilerServices.SpecialName()]
-        private sealed partial class fpc : java.util.function.Consumer
+        private sealed partial class AddNoMailWatermarkConsumer : java.util.function.Consumer
         {
             private readonly global::com.intuit.cg.fs.fps.util.Container container;
-            internal fpc(global::com.intuit.cg.fs.fps.util.Container container)
+            internal AddNoMailWatermarkConsumer(global::com.intuit.cg.fs.fps.util.Container container)
             {
                 this.container = container;
             }
 
             public void accept(object item)
             {
-                // The item must be a string; kzm receives the captured container and the text.
-                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kzm(container, (string)item);
+                // The item must be a string; addNoMailWatermarkMember receives the captured
+                // container and the text.
+                global::com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.addNoMailWatermarkMember(container, (string)item);
             }
 
             [global::System.Runtime.CompilerServices.SpecialName()]
@@ -1156,9 +1166,9 @@ namespace com.intuit.cg.fs.fps.ml.printjob
         }
 
         [global::System.Runtime.CompilerServices.SpecialName()]
-        private sealed partial class fpd : java.util.function.Consumer
+        private sealed partial class AddEFileOnlyWatermarkConsumer : java.util.function.Consumer
         {
-            private readonly global::com.intuit.cg.fs.fps.util.Container rbn;
+            private readonly global::com.intuit.cg.fs.fps.util.Container container;
         }
 
         [global::System.Runtime.CompilerServices.SpecialName()]

@@ -7,7 +7,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 		{
 			// Runs once when the type is first used; the instance built from a builder with
 			// nothing set is the one EMPTY returns.
-			PjmlRoot.kxp = com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.builder().build();
+			PjmlRoot.emptyInstance = com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.builder().build();
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -292,8 +292,8 @@ namespace com.intuit.cg.fs.fps.ml.printjob
             {
 			    // The two build steps are queued in this order just before the base build runs, so
 			    // they run after every setter and adder the caller has queued.
-			    this.with(new PjmlRoot.Builder.FirstBuildStep());
-			    this.with(new PjmlRoot.Builder.SecondBuildStep());
+			    this.with(new PjmlRoot.Builder.FreezeFontOverrides());
+			    this.with(new PjmlRoot.Builder.FreezeData());
 			    // The cast holds because this builder is bound to PjmlRoot as its content type.
 			    return (PjmlRoot)base.build();
 			}
@@ -444,7 +444,7 @@ namespace com.intuit.cg.fs.fps.ml.printjob
 			get {
 				// Every caller gets the same shared instance, built once in the static
 				// constructor, with no options, print list, data or font overrides set.
-				return com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.kxp;
+				return com.intuit.cg.fs.fps.ml.printjob.PjmlRoot.emptyInstance;
 			}
 		}
 	}
