@@ -1139,17 +1139,17 @@ internal sealed partial class CardCommander
 
 
 
-        channel.Enqueue(PendingCommand);
-
-
-
-        // The key-load flags are set only after queueing, marking a load in progress that has not
-        // yet finished.
+        // The key-load flags are set before queueing, so a reply that comes back at once is read
+        // as the answer to a load in progress.
         IsKeyLoading = true;
 
 
 
         IsKeyLoaded = false;
+
+
+
+        channel.Enqueue(PendingCommand);
 
     }
 
