@@ -84,7 +84,7 @@ namespace com.intuit.service.fps.api
 			return array;
 		}
 
-		private void loadUnknownFormsets(PlmlRoot.Builder builder, PlmlRoot template, PlmlRoot after)
+		private void loadUnknownFormsets(PlmlRoot.Builder builder, PlmlRoot template, PlmlRoot after, PlmlRoot placed)
 		{
 			if (template != null)
 			{
@@ -92,8 +92,12 @@ namespace com.intuit.service.fps.api
 				Iterator iterator = template.getChildren().iterator();
 				while (iterator.hasNext())
 				{
-					PlmlElement plmlElement = (PlmlElement)iterator.next();
-					arrayList.add((PlmlFormset)plmlElement);
+					PlmlFormset plmlFormset = (PlmlFormset)iterator.next();
+					// A formset the placed list holds was already added, with these forms.
+					if (!placed.getFormset(plmlFormset.getId()).isPresent())
+					{
+						arrayList.add(plmlFormset);
+					}
 				}
 				iterator = actual.getChildren().iterator();
 				while (iterator.hasNext())
@@ -170,7 +174,7 @@ namespace com.intuit.service.fps.api
 				// formsets, and those only in the after list are placed after them, so the result
 				// keeps the before, own, after order. A formset in both neighbours but not in this
 				// list is placed ahead once, with the after list's forms following its own.
-				loadUnknownFormsets(builder, plmlRoot4, plmlRoot5);
+				loadUnknownFormsets(builder, plmlRoot4, plmlRoot5, PlmlRoot.EMPTY);
 				Iterator iterator = actual.getChildren().iterator();
 				while (iterator.hasNext())
 				{
@@ -195,17 +199,7 @@ namespace com.intuit.service.fps.api
 						builder.add(plmlFormset);
 					}
 				}
-				PlmlRoot.Builder afterBuilder = PlmlRoot.builder(plmlRoot5, Depth.SHALLOW);
-				Iterator afterIterator = plmlRoot5.getChildren().iterator();
-				while (afterIterator.hasNext())
-				{
-					PlmlFormset afterFormset = (PlmlFormset)afterIterator.next();
-					if (!plmlRoot4.getFormset(afterFormset.getId()).isPresent())
-					{
-						afterBuilder.add(afterFormset);
-					}
-				}
-				loadUnknownFormsets(builder, afterBuilder.build(), PlmlRoot.EMPTY);
+				loadUnknownFormsets(builder, plmlRoot5, PlmlRoot.EMPTY, plmlRoot4);
 				plmlRoot = (PlmlRoot)builder.build();
 			}
 			return new PrintListML(plmlRoot);
