@@ -54,7 +54,8 @@ namespace com.intuit.cg.fs.fps.ml.form
 		}
 
 		/// <summary>
-		/// Parses a FormML document.
+		/// Parses a FormML document. A parse failure comes as a DomainException caused by the
+		/// SAXException, which FormML's parse retries after stripping bad characters.
 		/// </summary>
 		public static FmlRoot create(java.io.InputStream input)
 		{
@@ -65,7 +66,14 @@ namespace com.intuit.cg.fs.fps.ml.form
 			reader.setFeature("http://xml.org/sax/features/external-general-entities", false);
 			reader.setFeature("http://xml.org/sax/features/external-parameter-entities", false);
 			reader.setContentHandler(documentHandler);
-			reader.parse(new org.xml.sax.InputSource(input));
+			try
+			{
+				reader.parse(new org.xml.sax.InputSource(input));
+			}
+			catch (org.xml.sax.SAXException e)
+			{
+				throw new com.intuit.services.fs.common.exception.DomainException(e);
+			}
 			return builder.build();
 		}
 

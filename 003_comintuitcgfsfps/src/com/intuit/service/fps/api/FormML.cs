@@ -94,12 +94,6 @@ namespace com.intuit.service.fps.api
 					throw;
 				}
 			}
-			catch (SAXException ex)
-			{
-				// The parser's own SAX failure is retried the same way.
-				DomainEvent.Generator generator = new DomainEvent.Generator(Event.Severity.WARNING).inResponse(true).loggable(true);
-				EventJournal.addEvent(generator.message(java.lang.Throwable.instancehelper_getMessage(ex) + ": Will attempt to strip bad XML characters and retry parse.").generate());
-			}
 			// A null result here means the first parse failed with a SAX cause. The retry reads
 			// the buffered markup again from its start.
 			if (result == null)
