@@ -44,10 +44,13 @@ namespace com.intuit.cg.fs.fps.context
 						target = xml.getTextContent();
 				}
 			}
-			// Builds a comparison such as @id='42' from key path "@id" and value 42. The value is
-			// inserted as is, so a value containing a quote yields a malformed predicate.
+			// Builds a comparison such as @id='42' from key path "@id" and value 42. A value holding
+			// an apostrophe, such as O'Neil, is quoted with double quotes instead: @id="O'Neil".
 			if (target != null)
-				return (com.intuit.cg.fs.fps.ml.xpath.Predicate)new com.intuit.cg.fs.fps.ml.xpath.ComparisonPredicate(new global::java.lang.StringBuilder().append(((com.intuit.cg.fs.fps.ml.xpath.Path)locationPredicatePath.@get()).toString()).append("='").append(target).append("'").toString());
+			{
+				string quote = global::java.lang.String.instancehelper_indexOf(target, "'") < 0 ? "'" : "\"";
+				return (com.intuit.cg.fs.fps.ml.xpath.Predicate)new com.intuit.cg.fs.fps.ml.xpath.ComparisonPredicate(new global::java.lang.StringBuilder().append(((com.intuit.cg.fs.fps.ml.xpath.Path)locationPredicatePath.@get()).toString()).append("=").append(quote).append(target).append(quote).toString());
+			}
 			// Used when no key path was given or the key could not be found on the element.
 			return (com.intuit.cg.fs.fps.ml.xpath.Predicate)new com.intuit.cg.fs.fps.ml.xpath.PositionPredicate(position);
 		}
