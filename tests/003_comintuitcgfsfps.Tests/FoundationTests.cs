@@ -6,7 +6,7 @@ using XmlElement = com.intuit.cg.fs.fps.ml.xml.XmlElement;
 namespace Tests003
 {
     // The foundations the engine reads its input with: input-context paths and XPath, the print
-    // header's SSN checksum and the check digits of state scan lines.
+    // header's SSN checksum, the check digits of state scan lines and the legacy money formats.
     public class FoundationTests
     {
         private const string Data = "<Data><Person id=\"1\"><Name>Ann</Name><Age>40</Age></Person><Person id=\"2\"><Name>Bob</Name><Age>7</Age></Person></Data>";
@@ -88,6 +88,17 @@ namespace Tests003
 
             var letters = com.intuit.cg.fs.fps.checkdigit.CheckDigitFactory.getCheckDigit("ILIndividualNumericPost");
             Assert.Equal("01020500", letters.transform("Abe", "", null, null));
+        }
+
+        [Fact]
+        public void CommaMoneyDropsTheDecimalPointWithZeroPennies()
+        {
+            string Format(string name, string value) =>
+                com.intuit.cg.fs.fps.format.FormatterFactory.getFormatter(name).format(new com.intuit.cg.fs.fps.format.Field(null, value)).getFormattedValue();
+            Assert.Equal("1,234", Format("AbsMoneyCOMMA", "-1234.00"));
+            Assert.Equal("1,234.50", Format("AbsMoneyCOMMA", "1234.50"));
+            Assert.Equal("(1,234)", Format("LPARENAbsMoneyCOMMARPAREN", "-1234.00"));
+            Assert.Equal("1,234", Format("LPARENAbsMoneyCOMMARPAREN", "1234.00"));
         }
     }
 }

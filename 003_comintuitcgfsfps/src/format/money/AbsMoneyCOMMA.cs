@@ -52,18 +52,18 @@ namespace com.intuit.cg.fs.fps.format.money
                     if (vals[0][0] == '-')
                     {
                         sb.Append(placeCommas(vals[0].Substring(1)));
-                        sb.Append(".");
                         if (!Regex.IsMatch(vals[1], "^0+$"))
                         {
+                            sb.Append(".");
                             sb.Append(vals[1]);
                         }
                     }
                     else
                     {
                         sb.Append(placeCommas(vals[0]));
-                        sb.Append(".");
                         if (!Regex.IsMatch(vals[1], "^0+$"))
                         {
+                            sb.Append(".");
                             sb.Append(vals[1]);
                         }
                     }

@@ -54,9 +54,9 @@ namespace com.intuit.cg.fs.fps.format.money
                     {
                         sb.Append("(");
                         sb.Append(placeCommas(vals[0].Substring(1)));
-                        sb.Append(".");
                         if (!Regex.IsMatch(vals[1], "^0+$"))
                         {
+                            sb.Append(".");
                             sb.Append(vals[1]);
                         }
                         sb.Append(")");
@@ -64,9 +64,9 @@ namespace com.intuit.cg.fs.fps.format.money
                     else
                     {
                         sb.Append(placeCommas(vals[0]));
-                        sb.Append(".");
                         if (!Regex.IsMatch(vals[1], "^0+$"))
                         {
+                            sb.Append(".");
                             sb.Append(vals[1]);
                         }
                     }
