@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Xml.Linq;
+using com.intuit.cg.fs.fps;
 using com.intuit.cg.fs.fps.ml.form;
 using com.intuit.cg.fs.fps.ml.printformat;
 using com.intuit.cg.fs.fps.ml.printjob;
@@ -148,6 +149,27 @@ namespace Tests003
             Assert.Equal(written, PjmlRoot.create(Stream(written)).toXml());
             // Any other child is the job's data.
             Assert.Equal(1, PjmlRoot.create(Stream("<PrintJobML><Payroll/></PrintJobML>")).getData().size());
+        }
+
+        // The least description there is, for reading a description element on its own.
+        private sealed class Description : PlmlDescription
+        {
+            public override string getId() => null;
+            public override int getChildCount() => 0;
+            public override java.lang.Iterable getChildren() => null;
+            public override com.intuit.cg.fs.fps.ml.common.Element get(com.intuit.cg.fs.fps.identity.Item.FullId id) => null;
+            public override bool accept(PlmlVisitor visitor) => false;
+            internal sealed class Builder : PlmlDescription.Builder { internal Builder() : base(new Description()) { } }
+        }
+
+        [Fact]
+        public void PrintListDescriptionKeepsItsConcatenate()
+        {
+            var builder = new Description.Builder();
+            builder.parse(Stream("<description>Form <concatenate><literal>A</literal><field id=\"Name\"/></concatenate></description>"));
+            Concatenater concatenater = builder.build().getDescriptionConcatenater();
+            Assert.NotNull(concatenater);
+            Assert.Equal(2, concatenater.getNode().getChildElements().size());
         }
     }
 }

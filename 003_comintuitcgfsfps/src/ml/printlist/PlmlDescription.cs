@@ -3,7 +3,7 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 	/// <summary>
 	/// Base for a print-list description element. Text and formatting children read from the
 	/// document are gathered into one formatter sequence, and the builder only assigns that
-	/// sequence in build().
+	/// sequence in build(); a "concatenate" child becomes the description's concatenater.
 	/// </summary>
 	public abstract class PlmlDescription : com.intuit.cg.fs.fps.ml.common.DefaultContent, PlmlElement, com.intuit.cg.fs.fps.ml.common.Element
 	{
@@ -108,10 +108,10 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 				// Pending text is turned into a literal before any child starts. This keeps text
 				// that precedes an element ahead of it in the sequence.
 				formatterBuilder.convertAnyTextContentToTextLiteral();
-				// "concatenate" gets its own generic handler and is never passed to the formatter
-				// builder.
+				// "concatenate" gets its own XML element handler and is never passed to the
+				// formatter builder.
 				if ("concatenate".Equals((object)name)) {
-					return PlmlAnyOther.builder("concatenate").supplyAttributes(atts);
+					return com.intuit.cg.fs.fps.ml.xml.XmlElement.builder("concatenate").honorTextWhitespaceIn("literal").supplyAttributes(atts);
 				}
 				return (com.intuit.cg.fs.fps.ml.common.Content.Handler)formatterBuilder.startChildElement(prefixNamespace, name, atts);
 			}
@@ -121,8 +121,9 @@ namespace com.intuit.cg.fs.fps.ml.printlist
 			{
 				string tagName = childHandler.getTagName();
 				// This mirrors startChildElement. Only handlers the formatter builder created are
-				// handed back to it, so "concatenate" ends go nowhere.
+				// handed back to it; the "concatenate" element becomes the description's concatenater.
 				if ("concatenate".Equals((object)tagName)) {
+					((PlmlDescription)(object)access()).descriptionConcatenater = Concatenater.create((com.intuit.cg.fs.fps.ml.xml.XmlElement)childHandler.build());
 				} else {
 					formatterBuilder.endChildElement(childHandler);
 				}
