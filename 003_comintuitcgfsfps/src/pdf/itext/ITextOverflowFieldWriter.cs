@@ -300,13 +300,13 @@ namespace com.intuit.cg.fs.fps.pdf.itext
 		[MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
 		public virtual void write(Document document, Checksum checksum)
 		{
-			// The order matters: the table is built and the header is laid out before the chunks
-			// are filled, and the table is added to the document last. A DocumentException is
-			// wrapped in a DomainException.
+			// The order matters: the header chunks are filled before the table is built and the
+			// title is measured, and the table is added to the document last. A DocumentException
+			// is wrapped in a DomainException.
 			try
 			{
-				initializeStatement(checksum);
 				fillSimpleHeader(checksum);
+				initializeStatement(checksum);
 				document.add(statementPTable);
 			}
 			catch (DocumentException ex)
