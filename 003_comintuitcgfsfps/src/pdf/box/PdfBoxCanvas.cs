@@ -304,9 +304,9 @@ namespace com.intuit.cg.fs.fps.pdf.box{
             this.canvas.lineTo(right, bottom);
             this.canvas.lineTo(right, top);
             this.canvas.lineTo(left, top);
-            // The path is closed back to (left, bottom) and then filled and stroked with the
-            // current fill and stroke colours. Both a border and an interior are drawn.
-            this.canvas.closeAndFillAndStroke();
+            // The path is closed back to (left, bottom) and then stroked with the current stroke
+            // colour. Only the border is drawn; the interior is left as it is.
+            this.canvas.closeAndStroke();
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
