@@ -2455,7 +2455,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 				}
 				if (isBluetoothStarted)
 				{
-					dicts = new Dictionary<string, object>();
+					dicts = new Dictionary<string, object>(data);
 					if (currencyCode != null)
 					{
 						dicts["currencyCode"] = currencyCode;
@@ -2465,7 +2465,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 						CurrencyCharacterData[] charSet = ConvertHelper.ToCurrencyCharacterCodesAlt(currencyCharacters);
 						dicts["currencyCharacters"] = charSet;
 					}
-					readerController.SendRecord(data);
+					readerController.SendRecord(dicts);
 					return;
 				}
 				else
