@@ -436,8 +436,8 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 					}
 				}
 				// At the last pixel of a row the pending run is flushed and the row is terminated
-				// with byte 10. pbColorMarker is not reset, so the next row's first run is
-				// compared against the previous row's final colour.
+				// with byte 10. pbColorMarker goes back to white, so the next row's runs start
+				// with white like every row.
 				if (i % bitmap.PixelWidth == bitmap.PixelWidth - 1)
 				{
 					if (pbCount > 0)
@@ -445,6 +445,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop
 						buf.WriteByte((byte)pbCount);
 						pbCount = 0;
 					}
+					pbColorMarker = 0;
 					buf.WriteByte((byte)10);
 				}
 			}
