@@ -271,6 +271,12 @@ namespace Lorbetix.Tests
 		}
 
 		[Fact]
+		public void PinEntryWithNoPinIsReportedAsBypassed()
+		{
+			Assert.Equal(PinEntryResult.BYPASS, ConvertHelper.ToPinEntryResultFromAlt(AccountType.NO_PIN));
+		}
+
+		[Fact]
 		public void PhoneNumberIsReadFromTheKeypadOrCancelled()
 		{
 			Connect();

@@ -906,6 +906,7 @@ namespace Lorbetix.ValsaVel.ClassicDesktop {
                         {
                             if ((value == AccountType.NO_PIN))
                             {
+                                result = Lorbetix.ValsaVel.ClassicDesktop.PinEntryResult.BYPASS;
                             }
                             else 
                             {
