@@ -184,6 +184,7 @@ namespace com.intuit.cg.fs.fps.ml.printlistattach
             {
             }
 
+#if false // A Java bridge that differs from the override below only by return type; the override serves instead.
             [MethodImpl(MethodImplOptions.NoInlining)]
             [EditorBrowsable(EditorBrowsableState.Never)]
             [LineNumberTable(46)]
@@ -192,6 +193,7 @@ namespace com.intuit.cg.fs.fps.ml.printlistattach
             {
                 return build();
             }
+#endif
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             [LineNumberTable(46)]
